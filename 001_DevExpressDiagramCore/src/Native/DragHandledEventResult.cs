@@ -1,0 +1,6 @@
+namespace DevExpress.Diagram.Core.Native {
+	public enum DragHandledEventResult {
+		Proceed,
+		Handled
+	}
+}

@@ -1,0 +1,22 @@
+using DevExpress.Internal;
+using DevExpress.Utils;
+
+namespace DevExpress.Diagram.Core.Native {
+    public static class ExecuteWithUpdatePropertiesHelper {
+        public static WrappedExecuteHelper Create(IDiagramControl diagram, bool allowMerge = false, ITransactionBase rootTransaction = null) {
+            // Refreshes once per direction: through the first step going forward and through the
+            // second step on undo.
+            return new WrappedExecuteHelper(diagram,
+                t => t.Execute(diagram, UpdateProperties, x => x),
+                t => t.Execute(diagram, x => x, UpdateProperties),
+                allowMerge, rootTransaction);
+        }
+
+        static IDiagramControl UpdateProperties(IDiagramControl diagramControl) {
+            // A null selection model skips the refresh.
+            var x = diagramControl.SelectionModel;
+            MayBe.Do(x, x1 => x1.PropertiesProvider.UpdateProperties());
+            return diagramControl;
+        }
+    }
+}

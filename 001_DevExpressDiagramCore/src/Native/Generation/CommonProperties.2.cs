@@ -1,0 +1,60 @@
+using System.Windows;
+using DevExpress.Diagram.Core.Generation;
+
+namespace DevExpress.Diagram.Core.Native.Generation {
+    public static partial class CommonProperties {
+        static PropertyInfo[] CreateDiagramControlPropertyInfos() {
+            return new PropertyInfo[] {
+                Property<IDiagramControl, object>(x => x.DocumentSource, null, onPropertyChanged: "Controller.OnDocumentSourceChanged({0})", isCacheable: false, modifier: PropertyModifier.Public, category: OptionCategory.Default),
+                Property<IDiagramControl, bool>(x => x.EnableProportionalResizing, onPropertyChanged: "Controller.OnEnableProportionalResizingChanged({0})", category: OptionCategory.Behavior),
+                Property<IDiagramControl, double>(x => x.ExportDPI, null, "Controller.OnExportDPIChanged()", "Controller.CoerceExportDPI", null, null, null, "TypeConverter(typeof(ExportDPITypeConverter))", category: OptionCategory.Export),
+                Property<IDiagramControl, double>(x => x.ExportScale, onPropertyChanged: "Controller.OnExportScaleChanged()", coercePropertyValue: "Controller.CoerceExportScale", category: OptionCategory.Export),
+                Property<IDiagramControl, string>(x => x.FileDialogFilter, defaultValue: "DiagramController.FileDialogFilter"),
+                Property<IDiagramControl, double>(x => x.MinDragDistance),
+                Property<IDiagramControl, DiagramTool>(x => x.ActiveTool, defaultValue: "DiagramController.DefaultTool", onPropertyChanged: "Controller.OnActiveToolChanged()", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, DiagramTool>(x => x.ConnectorTool, defaultValue: "DiagramController.ConnectorTool", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, DiagramTool>(x => x.PanTool,defaultValue: "DiagramController.PanTool", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, DiagramTool>(x => x.RectangleTool,defaultValue: "DiagramController.RectangleTool", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, DiagramTool>(x => x.EllipseTool, defaultValue: "DiagramController.EllipseTool", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, DiagramTool>(x => x.RightTriangleTool, defaultValue: "DiagramController.RightTriangleTool", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, DiagramTool>(x => x.HexagonTool, defaultValue: "DiagramController.HexagonTool", coercePropertyValue: "Controller.CoerceTool", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, Size>(x => x.PageSize, onPropertyChanged: "Controller.OnPageSizeChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, bool>(x => x.Landscape, onPropertyChanged: "Controller.OnLandscapeChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, System.Drawing.Printing.PaperKind>(x => x.PaperKind, onPropertyChanged: "Controller.OnPaperKindChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, ThicknessInfo>(x => x.PageMargin, onPropertyChanged: "Controller.OnPageMarginChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, ThicknessInfo>(x => x.ScrollMargin, onPropertyChanged: "Controller.OnScrollMarginChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, ThicknessInfo>(x => x.FitToDrawingMargin, onPropertyChanged: "Controller.OnFitToDrawingMarginChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, double>(x => x.BringIntoViewMargin, category: OptionCategory.View),
+                Property<IDiagramControl, double>(x => x.ZoomFactor, null, "Controller.OnZoomFactorChanged()", "CoerceZoom", null, null, null, null, null, null, "DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)", category: OptionCategory.View),
+                Property<IDiagramControl, double>(x => x.MinZoomFactor, onPropertyChanged: "Controller.OnMinZoomChanged()", coercePropertyValue: "CoerceMinZoom", category: OptionCategory.View),
+                Property<IDiagramControl, double>(x => x.MaxZoomFactor, onPropertyChanged: "Controller.OnMaxZoomChanged()", coercePropertyValue: "CoerceMaxZoom", category: OptionCategory.View),
+                Property<IDiagramControl, Size?>(x => x.GridSize, onPropertyChanged: "OnGridSizeChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, ResizingMode>(x => x.ResizingMode, category: OptionCategory.Behavior),
+                Property<IDiagramControl, bool>(x => x.SnapToGrid, category: OptionCategory.Behavior),
+                Property<IDiagramControl, bool>(x => x.SnapToItems, category: OptionCategory.Behavior),
+                Property<IDiagramControl, double>(x => x.SnapToItemsDistance, category: OptionCategory.Behavior),
+                Property<IDiagramControl, double>(x => x.GlueToConnectionPointDistance, category: OptionCategory.Behavior),
+                Property<IDiagramControl, double>(x => x.GlueToItemDistance, category: OptionCategory.Behavior),
+                Property<IDiagramControl, MeasureUnit>(x => x.MeasureUnit, defaultValue: "MeasureUnits.Pixels", category: OptionCategory.View),
+                Property<IDiagramControl, bool>(x => x.AllowEmptySelection, onPropertyChanged: "Selection().ValidateSelection()", category: OptionCategory.Behavior),
+                Property<IDiagramControl, DiagramTheme>(x => x.Theme, defaultValue: "DiagramThemes.Office", onPropertyChanged: "OnThemeChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, CanvasSizeMode>(x => x.CanvasSizeMode, onPropertyChanged: "Controller.OnCanvasSizeModeChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, PropertiesPanelVisibility>(x => x.PropertiesPanelVisibility, onPropertyChanged: "PropertiesPanelVisibilityInternal()", category: OptionCategory.View),
+                Property<IDiagramControl, ToolboxVisibility>(x => x.ToolboxVisibility, onPropertyChanged: "ToolboxVisibilityChangedInternal()", category: OptionCategory.View),
+                Property<IDiagramControl, bool>(x => x.AllowPropertiesPanel, category: OptionCategory.Behavior),
+                Property("SelectedStencils", "StencilCollection", "null", "UpdateToolbox()", "Controller.CoerceSelectedStencils", category: OptionCategory.Behavior),
+                Property<IDiagramControl, DiagramStencilCollection>(x => x.Stencils, defaultValue: "null", onPropertyChanged: "UpdateToolbox()", category: OptionCategory.Behavior, isCacheable: false),
+                Property<IDiagramControl, bool>(x => x.ShowQuickShapes, onPropertyChanged:  "UpdateToolbox()", category: OptionCategory.Behavior),
+                Property<IDiagramControl, bool>(x => x.ShowGrid, category: OptionCategory.View),
+                Property<IDiagramControl, bool>(x => x.ShowRulers, onPropertyChanged: "OnShowRulersChanged()", category: OptionCategory.View),
+                Property<IDiagramControl, bool>(x => x.ShowPageBreaks, category: OptionCategory.View),
+                Property<IDiagramControl, LineJumpDescription>(x => x.LineJumpStyle, "LineJumpDescriptions.Bow", "Controller.InvalidateConnectors()", null, null, null, null, null, DiagramCategory.Layout, category: OptionCategory.Connector),
+                Property<IDiagramControl, Size>(x => x.LineJumpSize, null, "Controller.InvalidateConnectors()", null, null, null, null, null, DiagramCategory.Layout, category: OptionCategory.Connector),
+                Property<IDiagramControl, LineJumpPlacement>(x => x.LineJumpPlacement, null, "Controller.OnLineJumpPlacementChanged()", null, null, null, null, null, DiagramCategory.Layout, category: OptionCategory.Connector),
+                Property<IDiagramControl, bool>(x => x.ShowSelectionRectangle, null, "ShowSelectionRectangleChangedInternal()", null, null, null, null, null, null, false, "EditorBrowsable(EditorBrowsableState.Never)", category: OptionCategory.Behavior),
+                Property<IDiagramControl, PointerToolDragMode>(x => x.PointerToolDragMode, category: OptionCategory.Behavior),
+                Property<IDiagramControl, bool>(x => x.SelectPartiallyCoveredItems, category: OptionCategory.Behavior),
+            };
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.Diagram.Core.Native.Generation {
+	public enum Modifier { Private, Internal, Protected }
+}

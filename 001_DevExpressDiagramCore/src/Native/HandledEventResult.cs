@@ -1,0 +1,6 @@
+namespace DevExpress.Diagram.Core.Native {
+	public enum HandledEventResult {
+		Proceed,
+		Handled
+	}
+}

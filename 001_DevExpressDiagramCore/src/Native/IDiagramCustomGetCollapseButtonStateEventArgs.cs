@@ -1,0 +1,6 @@
+namespace DevExpress.Diagram.Core.Native {
+	public interface IDiagramCustomGetCollapseButtonStateEventArgs {
+		IDiagramItem Item { get; }
+		CollapseButtonState? State { get; set; }
+	}
+}

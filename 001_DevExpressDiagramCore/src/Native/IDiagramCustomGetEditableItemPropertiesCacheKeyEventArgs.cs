@@ -1,0 +1,6 @@
+namespace DevExpress.Diagram.Core.Native {
+	public interface IDiagramCustomGetEditableItemPropertiesCacheKeyEventArgs {
+		IDiagramItem Item { get; }
+		object CacheKey { get; set; }
+	}
+}

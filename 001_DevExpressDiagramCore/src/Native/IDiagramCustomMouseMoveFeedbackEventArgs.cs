@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace DevExpress.Diagram.Core.Native {
+	public interface IDiagramCustomMouseMoveFeedbackEventArgs {
+		Point? DocumentPoint { get; }
+	}
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.Diagram.Core.Native {
+	public enum PlatformKind { Win, WPF }
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.Diagram.Core.Native.Ribbon {
+	public enum PageCategoryType { Default, Custom };
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace DevExpress.Dialogs.Core.Autocomplete {
+    interface IAutoCompleteGenerator {
+        IEnumerable<string> Enumerate( StringChangesInfo info );
+    }
+}

@@ -1,0 +1,5 @@
+namespace DevExpress.Dialogs.Core.Behaviors {
+	interface IFilter<TItem> {
+		bool Match(TItem item);
+	}
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.Dialogs.Core.Collections {
+	enum AsyncEnumerableCollectionState {
+		Calculation,
+		Calculated,
+		ReadyToCalculation,
+		Disposed,
+	}
+}

@@ -1,0 +1,5 @@
+namespace DevExpress.Dialogs.Core.Collections {
+	interface IAsyncEnumerableCollection {
+		bool Calculated { get; } 
+	}
+}

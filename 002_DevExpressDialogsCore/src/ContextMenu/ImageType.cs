@@ -1,0 +1,7 @@
+namespace DevExpress.Dialogs.Core.ContextMenu {
+	public enum ImageType {
+		Normal,
+		Checked,
+		Unchecked,
+	}
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.Dialogs.Core.DragDrop {
+	public enum DragAction {
+		Continue,
+		Drop,
+		Cancel
+	}
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.Dialogs.Core.Items {
+	public enum CreatingState {
+		Success,
+		Error,
+		Forbidden,
+	}
+}

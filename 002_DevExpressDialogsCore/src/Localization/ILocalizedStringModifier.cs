@@ -1,0 +1,5 @@
+namespace DevExpress.Dialogs.Core.Localization {
+	interface ILocalizedStringModifier {
+		string Modify(string str);
+	}
+}

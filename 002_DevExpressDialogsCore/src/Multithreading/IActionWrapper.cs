@@ -1,0 +1,5 @@
+namespace DevExpress.Dialogs.Core.Multithreading {
+	interface IActionWrapper {
+		void Invoke();
+	}
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.Dialogs.Core.View.Behaviors {
+	enum AcceptContext {
+		Normal,
+		Archive,
+		Undefined
+	}
+}

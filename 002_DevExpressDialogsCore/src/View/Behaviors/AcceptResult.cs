@@ -1,0 +1,7 @@
+namespace DevExpress.Dialogs.Core.View.Behaviors {
+	public enum AcceptResult {
+		Navigation,
+		Success,
+		BadFileName
+	}
+}

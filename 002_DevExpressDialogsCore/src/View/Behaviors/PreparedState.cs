@@ -1,0 +1,7 @@
+namespace DevExpress.Dialogs.Core.View.Behaviors {
+	enum PreparedState {
+		Prepared,
+		Unprepared,
+		NeedNavigate,
+	}
+}

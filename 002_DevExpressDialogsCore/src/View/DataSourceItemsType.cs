@@ -1,0 +1,6 @@
+namespace DevExpress.Dialogs.Core.View {
+	public enum DataSourceItemsType {
+		Folders,
+		All,
+	}
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XtraCharts.Design {
+	public delegate void ButtonColumnClickHandler(ButtonColumnEventArgs e);
+}

@@ -1,0 +1,5 @@
+namespace DevExpress.XtraCharts.Design {
+    public interface IMouseValidator {
+        bool CanMouseDown { get; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Text;
+
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraCharts.Native;
+using DevExpress.XtraCharts.Localization;
+
+namespace DevExpress.XtraCharts.Design {
+	public class StripEditor : ChartCollectionEditorBase {
+		protected override string TransactionName { get { return ChartLocalizer.GetString(ChartStringId.TransactionStrip); } }
+		
+		protected override CollectionEditorForm CreateForm(ChartCollectionBase collection) {
+			return new StripCollectionEditorForm((StripCollection)collection);
+		}
+	}
+}

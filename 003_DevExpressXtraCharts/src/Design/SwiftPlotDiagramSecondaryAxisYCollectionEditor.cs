@@ -1,0 +1,15 @@
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraCharts.Native;
+using DevExpress.XtraCharts.Localization;
+
+namespace DevExpress.XtraCharts.Design {
+	public class SwiftPlotDiagramSecondaryAxisYCollectionEditor : ChartCollectionEditorBase {
+		protected override string TransactionName { get { return ChartLocalizer.GetString(ChartStringId.TransactionSecondaryAxis); } }
+
+		protected override CollectionEditorForm CreateForm(ChartCollectionBase collection) {
+			return new SwiftPlotDiagramSecondaryAxisYCollectionEditorForm(Chart.Container.ServiceProvider, (SwiftPlotDiagramSecondaryAxisYCollection)collection);
+		}
+	}
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XtraCharts.Design {
+	internal delegate bool DrawFocusedDelegate();
+}

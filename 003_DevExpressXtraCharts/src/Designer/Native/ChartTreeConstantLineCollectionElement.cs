@@ -1,0 +1,13 @@
+namespace DevExpress.XtraCharts.Designer.Native {
+	public class ChartTreeConstantLineCollectionElement : ChartTreeCollectionElement {
+		/// <summary>
+		/// Fixed index 0, overriding the base default of -1.
+		/// </summary>
+		public override int NodeIndex {
+			get { return 0; }
+		}
+		public ChartTreeConstantLineCollectionElement(ConstantLineCollectionModel collectionModel)
+			: base(collectionModel) {
+		}
+	}
+}

@@ -1,0 +1,5 @@
+namespace DevExpress.XtraCharts.Designer.Native {
+    public interface IChartDataFilterService {
+        DataFilter CreateDataFilter();
+    }
+}

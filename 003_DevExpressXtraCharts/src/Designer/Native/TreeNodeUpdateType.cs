@@ -1,0 +1,7 @@
+namespace DevExpress.XtraCharts.Designer.Native {
+    public enum TreeNodeUpdateType {
+        None,
+        Replace,
+        Remove
+    }
+}

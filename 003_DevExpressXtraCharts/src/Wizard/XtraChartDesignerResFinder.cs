@@ -1,0 +1,4 @@
+namespace DevExpress.XtraCharts.Wizard {
+	class XtraChartDesignerResFinder {
+	}
+}

@@ -1,0 +1,5 @@
+using System;
+namespace DevExpress.XtraTreeMap {
+	public class LayoutAlgorithmChangedEventArgs : EventArgs {
+	}
+}

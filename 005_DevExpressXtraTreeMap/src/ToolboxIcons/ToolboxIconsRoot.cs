@@ -1,0 +1,4 @@
+namespace DevExpress.XtraTreeMap.ToolboxIcons {
+	class ToolboxIconsRoot {
+	}
+}

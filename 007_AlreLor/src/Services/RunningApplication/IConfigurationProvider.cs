@@ -1,0 +1,14 @@
+using System;
+
+namespace AlreLor.Services.RunningApplication
+{
+    public interface IConfigurationProvider
+    {
+        string Environment { get; set; }
+        bool Exists(string AppSetting);
+        object GetConfig(string AppSetting);
+        object GetConfig(string AppSetting, string DefaultValue);
+        void SetConfig(string AppSetting, string Value);
+        void SetConfig(string AppSetting, string Value, bool Encrypted);
+    }
+}

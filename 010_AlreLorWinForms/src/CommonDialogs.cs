@@ -1,0 +1,15 @@
+namespace AlreLor.WinForms
+{
+    public class CommonDialogs
+    {
+        public static System.Windows.Forms.DialogResult ShowFileSharingWizard(
+            System.Collections.Generic.List<frmFileSharingWizard.FileExportDelegate> files
+            )
+        {
+            var dlg = new frmFileSharingWizard();
+            dlg.Files = files;
+            return dlg.ShowDialog();
+        }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace AlreLor.WinForms
+{
+    public interface IWizardPageViewModel
+    {
+        bool IsComplete { get; }
+        bool CanReturn { get; }
+    }
+}
