@@ -1,0 +1,1 @@
+namespace DevExpress { internal static class StubsMarker { } }
