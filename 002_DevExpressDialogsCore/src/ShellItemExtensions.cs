@@ -6,7 +6,7 @@ using DevExpress.Dialogs.Core.Base;
 using DevExpress.Dialogs.Core.Base.ComInterfaces;
 using DevExpress.Dialogs.Core.Base.Enums;
 using DevExpress.Dialogs.Core.Base.Helpers;
-using DevExpress.Dialogs.Core.Base.NativeMethods;
+using static DevExpress.Dialogs.Core.Base.NativeMethods;
 using DevExpress.Dialogs.Core.Base.Structures;
 using DevExpress.Dialogs.Core.View;
 
@@ -173,7 +173,7 @@ namespace DevExpress.Dialogs.Core {
                 var shellItem2 = shellItem as IShellItem2;
                 if(shellItem2 == null) return null;
                 try {
-                    FILETIME fileTime;
+                    DevExpress.Dialogs.Core.Base.Structures.FILETIME fileTime;
                     var result = shellItem2.GetFileTime(ref PropertyKeyHelper.DateModified, out fileTime);
                     if(result != 0) return null;
                     long dateModified = ((long)fileTime.dwHighDateTime << 32) | fileTime.dwLowDateTime;

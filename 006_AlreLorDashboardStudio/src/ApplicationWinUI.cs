@@ -22,6 +22,7 @@ using DevExpress.DataAccess.Excel;
 using DevExpress.DataAccess.Sql;
 using DevExpress.DataAccess.UI.Wizard;
 using DevExpress.DashboardWin.ServiceModel;
+using GlobalAppProperties = AlreLor.WinForms.GlobalAppProperties;
 
 namespace AlreLor.DashboardStudio
 {
@@ -406,6 +407,8 @@ namespace AlreLor.DashboardStudio
 
             public void CustomizeDataSourceWizard(IWizardCustomization<DashboardDataSourceModel> customization)
             {
+                if (!string.IsNullOrEmpty(OpenFilePath))
+                    customization.RegisterPage<ChooseDataSourceNamePage<DashboardDataSourceModel>, CustomChooseDataSourceNamePage<DashboardDataSourceModel>>();
             }
         }
         public class CustomChooseDataSourceNamePage<TModel> : ChooseDataSourceNamePage<DashboardDataSourceModel> where TModel : DevExpress.DataAccess.Wizard.Model.IDataSourceModel

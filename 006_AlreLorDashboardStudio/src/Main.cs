@@ -6,7 +6,7 @@ using System.IO;
 using DevExpress.XtraBars;
 using Microsoft.VisualBasic;
 using AlreLor.Services;
-using CommonServiceProviders = AlreLor.Services.CommonServiceProviders;
+using CommonServiceProviders = AlreLor.CommonServiceProviders;
 using GlobalAppProperties = AlreLor.WinForms.GlobalAppProperties;
 using System.Diagnostics;
 
@@ -70,7 +70,7 @@ namespace AlreLor.DashboardStudio
         {
             try
             {
-                if (Environment.OSVersion.Version.Major >= 6)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
                 {
                     SetProcessDPIAware();
                 }
@@ -122,7 +122,7 @@ namespace AlreLor.DashboardStudio
                                                                           " Do you have a license code?"))
                         {
                             var fRegister = new WinForms.frmRegisterProduct();
-                            fRegister.Owner = GlobalAppProperties.MyAppForms.MainForm;
+                            fRegister.Owner = GlobalAppProperties.MyAppForms?.MainForm;
                             if (Environment.UserInteractive)
                                 fRegister.ShowDialog();
                         }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using GlobalAppProperties = AlreLor.WinForms.GlobalAppProperties;
 
 namespace AlreLor.DashboardStudio
 {

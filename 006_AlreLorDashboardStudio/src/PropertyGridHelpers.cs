@@ -417,10 +417,10 @@ namespace AlreLor.DashboardStudio
                 m_ignorePivotGridCoulumnProperties.Add("Appearance.ToolTips");
                 m_ignorePivotGridCoulumnProperties.Add("Appearance.TotalValueFormat");
                 m_ignorePivotGridCoulumnProperties.Add("Appearance.ValueFormat");
-                m_ignorePivotGridCoulumnProperties.Add("Behaviour.AllowedAreas");
-                m_ignorePivotGridCoulumnProperties.Add("Behaviour.CustomTotals");
-                m_ignorePivotGridCoulumnProperties.Add("Behaviour.SortBySummaryInfo");
-                m_ignorePivotGridCoulumnProperties.Add("Behaviour.TotalsVisibility");
+                m_ignorePivotGridCoulumnProperties.Add("Behavior.AllowedAreas");
+                m_ignorePivotGridCoulumnProperties.Add("Behavior.CustomTotals");
+                m_ignorePivotGridCoulumnProperties.Add("Behavior.SortBySummaryInfo");
+                m_ignorePivotGridCoulumnProperties.Add("Behavior.TotalsVisibility");
                 m_ignorePivotGridCoulumnProperties.Add("Data.SortMode");
                 m_ignorePivotGridCoulumnProperties.Add("Data.Tag");
                 m_ignorePivotGridCoulumnProperties.Add("Editing");

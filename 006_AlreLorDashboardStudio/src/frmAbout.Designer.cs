@@ -5,16 +5,18 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Drawing;
+using GlobalAppProperties = AlreLor.WinForms.GlobalAppProperties;
 
 namespace AlreLor.DashboardStudio
 {
-    public class frmAbout : DevExpress.XtraEditors.XtraForm
+    public partial class frmAbout : DevExpress.XtraEditors.XtraForm
     {
 
         public frmAbout()
         {
             Load += frmAbout_Load;
             InitializeComponent();
+            InitializeLinks();
         }
 
         //Form provocó una sustitución para limpiar la lista de componentes.

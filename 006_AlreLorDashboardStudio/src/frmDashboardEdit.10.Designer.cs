@@ -1,6 +1,5 @@
 using AlreLor.DashboardStudio.My;
 
-using AlreLor.DatabaseClasses;
 
 namespace AlreLor.DashboardStudio
 {

@@ -3,7 +3,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace AlreLor.DashboardStudio
 {
-    [DesignerGenerated()]
     public partial class frmDashboardEdit : DevExpress.XtraBars.Ribbon.RibbonForm
     {
 

@@ -1,6 +1,5 @@
 namespace AlreLor.DashboardStudio
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class frmDashboardEdit : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         internal virtual DevExpress.DashboardWin.Bars.DashboardItemDesignRibbonPage DashboardItemDesignRibbonPage5 { get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set; }

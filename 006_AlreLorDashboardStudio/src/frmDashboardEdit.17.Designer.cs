@@ -1,6 +1,4 @@
 using AlreLor.Utilities;
-using AlreLor.Utilities.Utility;
-using AlreLor.Utilities.WinForms;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic.CompilerServices;
 

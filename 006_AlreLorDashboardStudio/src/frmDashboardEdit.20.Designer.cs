@@ -2,17 +2,12 @@ using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using DevExpress.XtraBars;
-using CommonServiceProviders;
+using static AlreLor.CommonServiceProviders;
 using AlreLor.WinForms;
-using AlreLor.WinFormsCS;
 using AlreLor.Extensions;
-using AlreLor.WinForms.XviAutoUpdate.BasicFormsCS;
-using AlreLor.WinFormsCS.My;
 using DevExpress.DataAccess.Wizard.Services;
 using AlreLor.WinForms.XtraDataSources;
 using DevExpress.XtraPrinting;
-using AlreLor.WinFormsCS.ShellDialogGetPath;
-using AlreLor.WinFormsCS.ShellDialogGetPath.Interop;
 namespace AlreLor.DashboardStudio
 {
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
@@ -158,7 +153,6 @@ namespace AlreLor.DashboardStudio
 				}
 				
 				byte[] bdata = System.Convert.FromBase64String(layoutData);
-				bdata = System.Convert.FromBase64String(System.Text.Encoding.UTF8.GetString(bdata));
 				using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bdata))
 				{
 					this.Dashboard.LoadFromXml(ms);
@@ -208,6 +202,7 @@ namespace AlreLor.DashboardStudio
 			this.DashboardDesigner1.DataSourceWizard.SqlWizardSettings.DatabaseCredentialsSavingBehavior = (DevExpress.DataAccess.Wizard.SensitiveInfoSavingBehavior)0;
 			this.DashboardDesigner1.DataSourceWizard.SqlWizardSettings.EnableCustomSql = true;
 			this.DashboardDesigner1.EnableWaitForm = true;
+			this.DashboardDesigner1.DataSourceWizardCustomization = new DashboardWizardWizardCustomization.DataSourceWizardCustomization();
 
 
 			//clears connection storage that comes with DashboardDesigner1 & replaces it with one that is application wide
@@ -235,6 +230,8 @@ namespace AlreLor.DashboardStudio
 		
 		private void DashboardDesigner1_DashboardClosing(object sender, DevExpress.DashboardWin.DashboardClosingEventArgs e)
 		{
+			if (saveDashboard_Renamed)
+				DialogResult = DialogResult.Yes;
 		}
 		
 		private void DashboardDesigner1_DashboardOpening(object sender, DevExpress.DashboardWin.DashboardOpeningEventArgs e)
@@ -245,7 +242,7 @@ namespace AlreLor.DashboardStudio
 			dlg.FileName = System.IO.Path.GetFileNameWithoutExtension(m_FileName);
 			dlg.DefaultExt = "dashboardstudio";
 			dlg.AddExtension = true;
-			dlg.Filter = (Microsoft.VisualBasic.Strings.ChrW(34) + "Dashboard Studio File (*.dashboardstudio)|*.dashboardstudio|All files (*.*)|*.*" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34), "");
+			dlg.Filter = (Microsoft.VisualBasic.Strings.ChrW(34) + "Dashboard Studio File (*.dashboardstudio)|*.dashboardstudio|All files (*.*)|*.*" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34).ToString(), "");
 			
 			if (dlg.ShowDialog() == DialogResult.OK)
 			{
@@ -266,7 +263,7 @@ namespace AlreLor.DashboardStudio
 				dlg.FileName = System.IO.Path.GetFileNameWithoutExtension(strPath);
 				dlg.DefaultExt = "dashboardstudio";
 				dlg.AddExtension = true;
-				dlg.Filter = (Microsoft.VisualBasic.Strings.ChrW(34) + "Dashboard Studio File (*.dashboardstudio)|*.dashboardstudio|All files (*.*)|*.*" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34), "");
+				dlg.Filter = (Microsoft.VisualBasic.Strings.ChrW(34) + "Dashboard Studio File (*.dashboardstudio)|*.dashboardstudio|All files (*.*)|*.*" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34).ToString(), "");
 				if (dlg.ShowDialog() != DialogResult.OK)
 				{
 					return;
@@ -283,6 +280,7 @@ namespace AlreLor.DashboardStudio
 				file.CreateFile(strPath, f.DashboardOptions);
 				m_FileName = strPath;
 				e.Saved = true;
+				saveDashboard_Renamed = true;
 
 				Helpers.ReportFileSavedSucesffuliy(strPath);
 			}
@@ -292,7 +290,7 @@ namespace AlreLor.DashboardStudio
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, (Microsoft.VisualBasic.Strings.ChrW(34) + @"Help\DashboardHelp.chm" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34), "")));
+				System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, (Microsoft.VisualBasic.Strings.ChrW(34) + @"Help\DashboardHelp.chm" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34).ToString(), "")));
 			}
 			catch (Exception ex)
 			{
@@ -317,7 +315,7 @@ namespace AlreLor.DashboardStudio
 				}
 				catch (DevExpress.Compression.WrongPasswordException)
 				{
-					openPassword = InputBox.ShowPasswordBox((Microsoft.VisualBasic.Strings.ChrW(34) + "Please enter valid password to open this file" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34), ""), (Microsoft.VisualBasic.Strings.ChrW(34) + "Password protected dashboard" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34), ""));
+					openPassword = InputBox.ShowPasswordBox((Microsoft.VisualBasic.Strings.ChrW(34) + "Please enter valid password to open this file" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34).ToString(), ""), (Microsoft.VisualBasic.Strings.ChrW(34) + "Password protected dashboard" + Microsoft.VisualBasic.Strings.ChrW(34)).Replace(Microsoft.VisualBasic.Strings.ChrW(34).ToString(), ""));
 					if (string.IsNullOrEmpty(openPassword))
 					{
 						return;

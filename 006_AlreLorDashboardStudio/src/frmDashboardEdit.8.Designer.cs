@@ -1,7 +1,6 @@
 using AlreLor.DashboardStudio;
 namespace AlreLor.DashboardStudio
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class frmDashboardEdit : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         [global::System.Diagnostics.DebuggerStepThrough()]

@@ -10,7 +10,7 @@ using DevExpress.Compression;
 
 namespace DashboardStudioCommon
 {
-    public class DashboardStudioFile : IDisposable
+    public partial class DashboardStudioFile : IDisposable
     {
         public const string DefaultExtension = "dashboardstudio";
 
@@ -105,7 +105,7 @@ namespace DashboardStudioCommon
                     if(ds is DashboardExcelDataSource)
                     {
                         DashboardExcelDataSource exds = (DashboardExcelDataSource)ds;
-                        string temp = System.IO.Path.Combine(TempDirName, "Data\\" + System.IO.Path.GetFileName(((ExcelDataSource)exds).FileName));
+                        string temp = System.IO.Path.Combine(TempDirName, "Data/" + System.IO.Path.GetFileName(((ExcelDataSource)exds).FileName));
                         if (File.Exists(temp))
                         {
                             ((ExcelDataSource)exds).FileName = temp;
@@ -114,7 +114,7 @@ namespace DashboardStudioCommon
                     }
                     if (log)
                     {
-                        string xds = System.IO.Path.Combine(TempDirName, "Data\\" + ds.Name + ".dataextract");
+                        string xds = System.IO.Path.Combine(TempDirName, "Data/" + ds.Name + ".dataextract");
                         if (File.Exists(xds))
                         {
                             DevExpress.DashboardCommon.DashboardExtractDataSource lds = new DashboardExtractDataSource(ds.Name, xds);
@@ -124,6 +124,7 @@ namespace DashboardStudioCommon
                 }
                 foreach (var ds in datasources)
                 {
+                    dashboard.DataSources.Remove(dashboard.DataSources[ds.Name]);
                     dashboard.DataSources.Add(ds);
                     foreach (DataDashboardItem di in dashboard.Items.Where((DevExpress.DashboardCommon.DashboardItem i) => i is DataDashboardItem).Cast<DataDashboardItem>())
                     {

@@ -1,4 +1,4 @@
-using AlreLor.ApplicationBuildingBlocks.Cryptography;
+using AlreLor.Cryptography;
 using System.IO;
 using System.Resources;
 using System.Text;

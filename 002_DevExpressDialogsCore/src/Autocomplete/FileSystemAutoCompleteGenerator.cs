@@ -31,7 +31,7 @@ namespace DevExpress.Dialogs.Core.Autocomplete  {
         bool disposedValue = false;
         protected virtual void Dispose( bool disposing ) {
             if( !disposedValue ) {
-                Helpers.MarshalHelper.ReleaseComObject( ACGenerator );
+                global::DevExpress.Dialogs.Core.Base.Helpers.MarshalHelper.ReleaseComObject( ACGenerator );
                 disposedValue = true;
             }
         }

@@ -14,6 +14,12 @@ namespace DevExpress.Dialogs.Core.Base {
     using System.Text;
 
     internal static class NativeMethods {
+        public const int S_OK = 0;
+        public const int WM_DRAWITEM = 0x002B;
+        public const int WM_MEASUREITEM = 0x002C;
+        public const int WM_INITMENUPOPUP = 0x0117;
+        public const uint MIM_BACKGROUND = 0x00000002;
+        public const uint LOCALE_SNAME = 0x0000005c;
         [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
         private static extern bool DeleteObjectInternal(IntPtr hObject);
         [DllImport("ole32.dll", EntryPoint = "CoTaskMemFree")]

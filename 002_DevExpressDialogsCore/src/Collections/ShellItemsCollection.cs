@@ -1,8 +1,8 @@
 using DevExpress.Dialogs.Core.Base.ComInterfaces;
-using DevExpress.Dialogs.Core.Base.Constants;
+using static DevExpress.Dialogs.Core.Base.Constants;
 using DevExpress.Dialogs.Core.Base.Enums;
 using DevExpress.Dialogs.Core.Base.Helpers;
-using DevExpress.Dialogs.Core.Base.NativeMethods;
+using static DevExpress.Dialogs.Core.Base.NativeMethods;
 using DevExpress.Dialogs.Core.Items;
 using DevExpress.Dialogs.Core.Multithreading;
 using System;

@@ -1,6 +1,7 @@
 using DevExpress.Dialogs.Core.Base.ComInterfaces;
+using DevExpress.Dialogs.Core.Base;
 using DevExpress.Dialogs.Core.Base.Helpers;
-using DevExpress.Dialogs.Core.Base.NativeMethods;
+using static DevExpress.Dialogs.Core.Base.NativeMethods;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using DevExpress.Dialogs.Core.Base.ComInterfaces;
 using DevExpress.Dialogs.Core.Base.Helpers;
-using DevExpress.Dialogs.Core.Base.NativeMethods;
+using static DevExpress.Dialogs.Core.Base.NativeMethods;
 using DevExpress.Dialogs.Core.Items;
 using System;
 using System.Collections;

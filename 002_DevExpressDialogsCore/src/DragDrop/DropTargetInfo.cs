@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices.ComTypes;
 using DevExpress.Dialogs.Core.Base;
 using DevExpress.Dialogs.Core.Base.ComInterfaces;
-using DevExpress.Dialogs.Core.Base.Constants;
+using static DevExpress.Dialogs.Core.Base.Constants;
 using DevExpress.Dialogs.Core.Base.Enums;
 using DevExpress.Dialogs.Core.Base.Helpers;
 using DevExpress.Dialogs.Core.Base.Structures;

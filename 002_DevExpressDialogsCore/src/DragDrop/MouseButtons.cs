@@ -7,5 +7,8 @@ namespace DevExpress.Dialogs.Core.DragDrop {
 		LeftButton = 0x0001,
 		RightButton = 0x0002,
 		MiddleButton = 0x0010,
+		Left = LeftButton,
+		Right = RightButton,
+		Middle = MiddleButton,
 	}
 }

@@ -102,7 +102,7 @@ namespace DevExpress.Dialogs.Core.Items {
 				var sink = new FileOperationProgressSink();
 				EventHandler<NewItemCreatedEventArgs> handler = (o, e) =>
 				{
-					CreatingState state = e.HR == 0 ? CreatingState.Success : CreatingState.Fail;
+					CreatingState state = e.HR == 0 ? CreatingState.Success : CreatingState.Error;
 					result = new NewFolderInfo(state, e.HR, e.ItemName, e.Attributes);
 				};
 				sink.NewItemCreated += handler;

@@ -79,5 +79,10 @@ namespace DevExpress.Dialogs.Core.Localization {
 		ContextMenuDisplaySettingsCommandText,
 		ContextMenuPropertiesCommandText,
 		ContextMenuAddNetworkPlaceCommandText,
+		CollapseFolder = ContextMenuCollapseCommandText,
+		ExpandFolder = ContextMenuExpandCommandText,
+		DragDrop_ConfirmationCaption_Copy = DragDropConfirmationDialog_Copy,
+		DragDrop_ConfirmationCaption_Move = DragDropConfirmationDialog_Move,
+		DragDrop_ConfirmationCaption_Link = DragDropConfirmationDialog_CreateLink,
 	}
 }

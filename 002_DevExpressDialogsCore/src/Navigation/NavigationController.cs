@@ -1,6 +1,6 @@
 using DevExpress.Dialogs.Core.Base;
 using DevExpress.Dialogs.Core.Base.Helpers;
-using DevExpress.Dialogs.Core.Extensions;
+
 using DevExpress.Dialogs.Core.Items;
 using DevExpress.Dialogs.Core.Search;
 using System;

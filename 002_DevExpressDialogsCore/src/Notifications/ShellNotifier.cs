@@ -119,18 +119,18 @@ namespace DevExpress.Dialogs.Core.Notifications {
         public IShellObjectFolder ShellFolder { get; private set; }
 
         static void InitMessagesMap(UpdateController updateProvider) {
-            updateProvider.handlers.Add(SHCNE.MKDIR, updateProvider.CreateFolder);
-            updateProvider.handlers.Add(SHCNE.DRIVEADD, updateProvider.CreateFolder);
-            updateProvider.handlers.Add(SHCNE.NETWORKADD, updateProvider.CreateFolder);
-            updateProvider.handlers.Add(SHCNE.RMDIR, updateProvider.RemoveFolder);
-            updateProvider.handlers.Add(SHCNE.DRIVEREMOVED, updateProvider.RemoveFolder);
-            updateProvider.handlers.Add(SHCNE.UPDATEDIR, updateProvider.UpdateFolder);
-            updateProvider.handlers.Add(SHCNE.UPDATEIMAGE, updateProvider.UpdateImage);
-            updateProvider.handlers.Add(SHCNE.RENAMEFOLDER, updateProvider.RenameFolder);
-            updateProvider.handlers.Add(SHCNE.RENAMEITEM, updateProvider.RenameItem);
-            updateProvider.handlers.Add(SHCNE.CREATE, updateProvider.CreateItem);
-            updateProvider.handlers.Add(SHCNE.DELETE, updateProvider.RemoveItem);
-            updateProvider.handlers.Add(SHCNE.UPDATEITEM, updateProvider.UpdateItem);
+            updateProvider.handlers.Add((long)SHCNE.MKDIR, updateProvider.CreateFolder);
+            updateProvider.handlers.Add((long)SHCNE.DRIVEADD, updateProvider.CreateFolder);
+            updateProvider.handlers.Add((long)SHCNE.NETWORKADD, updateProvider.CreateFolder);
+            updateProvider.handlers.Add((long)SHCNE.RMDIR, updateProvider.RemoveFolder);
+            updateProvider.handlers.Add((long)SHCNE.DRIVEREMOVED, updateProvider.RemoveFolder);
+            updateProvider.handlers.Add((long)SHCNE.UPDATEDIR, updateProvider.UpdateFolder);
+            updateProvider.handlers.Add((long)SHCNE.UPDATEIMAGE, updateProvider.UpdateImage);
+            updateProvider.handlers.Add((long)SHCNE.RENAMEFOLDER, updateProvider.RenameFolder);
+            updateProvider.handlers.Add((long)SHCNE.RENAMEITEM, updateProvider.RenameItem);
+            updateProvider.handlers.Add((long)SHCNE.CREATE, updateProvider.CreateItem);
+            updateProvider.handlers.Add((long)SHCNE.DELETE, updateProvider.RemoveItem);
+            updateProvider.handlers.Add((long)SHCNE.UPDATEITEM, updateProvider.UpdateItem);
         }
 
         public void HandleMessage(long plEvent, IntPtr absolutePidl1, IntPtr absolutePidl2) {

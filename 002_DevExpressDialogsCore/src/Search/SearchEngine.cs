@@ -19,7 +19,7 @@ namespace DevExpress.Dialogs.Core.Search {
         };
 
         public SearchEngine() {
-            queryParser = CreateQueryParser();
+            queryParser = OSHelper.IsWinVistaOrHigher ? CreateQueryParser() : null;
             canSearch = queryParser != null;
         }
 

@@ -8,5 +8,6 @@ namespace DevExpress.Dialogs.Core.View {
 		MediumIcon = 0x00000141,
 		LargeIcon = 0x0000014B,
 		ExtraLargeIcon = 0x00000155,
+		SkinnableDetails = 0x00000069,
 	}
 }

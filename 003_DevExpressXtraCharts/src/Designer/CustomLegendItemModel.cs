@@ -6,10 +6,7 @@ namespace DevExpress.XtraCharts.Designer {
     using DevExpress.XtraCharts.Designer.Native;
     using System.Drawing.Drawing2D;
     using DevExpress.Utils.Design;
-    using DevExpress.XtraCharts.Designer.Model;
     using DevExpress.XtraCharts.Native;
-    using DevExpress.XtraCharts.Designer.Natives;
-    using DevExpress.XtraCharts.Utils;
     using DevExpress.Data;
     using DevExpress.Data.Utils;
     [TypeConverter(typeof(DevExpress.XtraCharts.Design.CustomLegendItemTypeConverter)), ModelOf(typeof(CustomLegendItem))]

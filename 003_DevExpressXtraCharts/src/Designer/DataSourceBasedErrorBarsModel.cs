@@ -6,7 +6,6 @@ namespace DevExpress.XtraCharts.Designer {
 	using System.ComponentModel.Design;
 	using DevExpress.Utils.Design;
 	using DevExpress.XtraCharts.Native;
-	using DevExpress.XtraCharts.Designer.Design;
 	using DevExpress.XtraCharts.Designer.Native;
 	using DevExpress.XtraCharts.Designer.Localization;
 	using DevExpress.XtraPrinting.Native;

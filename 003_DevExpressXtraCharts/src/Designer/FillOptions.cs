@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.Utils.Design;
 using DevExpress.XtraCharts.Design;
 using DevExpress.XtraCharts.Designer.Native.Localization;
-using DevExpress.XtraCharts.Designer.Design;
 using System.Drawing.Design;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraCharts.Designer.NativeWrappers;

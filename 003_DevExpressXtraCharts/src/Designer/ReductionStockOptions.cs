@@ -2,7 +2,6 @@ namespace DevExpress.XtraCharts.Designer {
 	using DevExpress.XtraCharts.Designer.Native;
 	using System.ComponentModel;
 	using DevExpress.Utils;
-	using DevExpress.XtraCharts.Designer.Design;
 	using System.Drawing;
 	using DevExpress.Utils.Design;
 	using DevExpress.XtraCharts.Designer.Native.Localization;

@@ -192,9 +192,9 @@ namespace DevExpress.XtraTreeMap.Native {
 				TreeMapItemStyleProvider.DefaultTreeMapBorderColor, this);
 			view = new TreeMapView(renderer, this, defaultStyleProvider);
 			leafStyle = new TreeMapItemLeafStyle();
-			leafStyle.ChangeOwner(this);
+			ElementHelper.ChangeOwner(this, leafStyle);
 			groupStyle = new TreeMapItemGroupStyle();
-			groupStyle.ChangeOwner(this);
+			ElementHelper.ChangeOwner(this, groupStyle);
 			Owner = viewController;
 			printOptions = new PrintOptions();
 			SetClientRectangle(container.ClientRectangle);
@@ -335,6 +335,9 @@ namespace DevExpress.XtraTreeMap.Native {
 			PatternParser parser = new PatternParser(pattern, this);
 			parser.SetContext(item);
 			return parser.GetText();
+		}
+		protected override TreeMapElement CreateObjectForClone() {
+			return new InnerTreeMap();
 		}
 		protected virtual TreeMapPrinter CreatePrinter() {
 			return new TreeMapPrinter(this);

@@ -49,7 +49,11 @@ namespace AlreLor.Services
             Info = 3,
             Warning = 4,
             Error = 5,
-            Fatal = 6
+            Fatal = 6,
+            Information = 7,
+            Suggestion = 8,
+            Trace = 9,
+            Security = 10
         }
 
     }

@@ -1,4 +1,4 @@
-using AlreLor.CommonServiceProviders;
+using static AlreLor.CommonServiceProviders;
 using AlreLor.RunningApplication;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

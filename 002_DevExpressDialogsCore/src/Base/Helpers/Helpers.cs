@@ -80,7 +80,7 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
 		}
 		public static IntPtr TryCreatePidlFromPathWithBindContext(string path) {
 			WIN32_FIND_DATAW fd = new WIN32_FIND_DATAW();
-			fd.dwFileAttributes = FileAttributes.DIRECTORY;
+			fd.dwFileAttributes = System.IO.FileAttributes.Directory;
 			fd.nFileSizeLow = uint.MaxValue;
 			fd.nFileSizeHigh = uint.MaxValue;
 			ComTypes.IBindCtx bindCtx = CreateFileSysBindCtx(ref fd);

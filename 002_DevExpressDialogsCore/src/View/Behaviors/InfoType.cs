@@ -5,5 +5,6 @@ namespace DevExpress.Dialogs.Core.View.Behaviors {
 		InvalidFolderPathChars,
 		InvalidItemNameChars,
 		SomeItem,
+		None,
 	}
 }

@@ -13,7 +13,6 @@ namespace DevExpress.XtraCharts.Designer.Native {
 	using DevExpress.Charts.Model;
 	using DevExpress.Charts.Native;
 	using DevExpress.Utils.About;
-	using DevExpress.XtraCharts.Wizard.Native;
 
 	[
 	ModelBindingAttribute(typeof(PointSeriesLabelModel))

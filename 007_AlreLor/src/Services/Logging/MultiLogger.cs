@@ -7,14 +7,14 @@ namespace AlreLor.Services.Logging
     public class MultiLogger : AlreLor.Services.Logging.LoggerBase
     {
 
-        private List<AlreLor.Services.Logging.ILogger> _Loggers;
+        private List<AlreLor.Services.ILogger> _Loggers;
 
         public MultiLogger()
         {
-            Loggers = new List<AlreLor.Services.Logging.ILogger>();
+            Loggers = new List<AlreLor.Services.ILogger>();
         }
 
-        public List<AlreLor.Services.Logging.ILogger> Loggers
+        public List<AlreLor.Services.ILogger> Loggers
         {
             get
             {
@@ -26,7 +26,7 @@ namespace AlreLor.Services.Logging
             }
         }
 
-        public void AddLogger(AlreLor.Services.Logging.ILogger logger)
+        public void AddLogger(AlreLor.Services.ILogger logger)
         {
             this.Loggers.Add(logger);
         }
@@ -48,7 +48,7 @@ namespace AlreLor.Services.Logging
 
         }
 
-        public override void Write(AlreLor.Services.Logging.ILogger.MessageType type, string Message, Exception Exception = null)
+        public override void Write(AlreLor.Services.ILogger.MessageType type, string Message, Exception Exception = null)
         {
 
             foreach (var l in this.Loggers)

@@ -10,7 +10,7 @@ namespace AlreLor.Services.Logging
 
         private class LogMessage
         {
-            public AlreLor.Services.Logging.ILogger.MessageType Type;
+            public AlreLor.Services.ILogger.MessageType Type;
             public string Message;
             public Exception Exception;
 
@@ -24,8 +24,8 @@ namespace AlreLor.Services.Logging
 
         private ConcurrentQueue<LogMessage> m_Messages;
 
-        private AlreLor.Services.Logging.ILogger _Logger = null;
-        public AlreLor.Services.Logging.ILogger Logger
+        private AlreLor.Services.ILogger _Logger = null;
+        public AlreLor.Services.ILogger Logger
         {
             get
             {
@@ -40,7 +40,7 @@ namespace AlreLor.Services.Logging
         private bool m_Cancel = false;
         private bool m_Writting = false;
 
-        public ThreadSafeLogger(AlreLor.Services.Logging.ILogger logger)
+        public ThreadSafeLogger(AlreLor.Services.ILogger logger)
         {
             this.m_Messages = null;
             this.Logger = null;
@@ -77,7 +77,7 @@ namespace AlreLor.Services.Logging
                      });
         }
 
-        public override void Write(AlreLor.Services.Logging.ILogger.MessageType type, string Message, Exception Exception = null)
+        public override void Write(AlreLor.Services.ILogger.MessageType type, string Message, Exception Exception = null)
         {
 
             try

@@ -14,7 +14,7 @@ namespace AlreLor.Services.Logging
 
         }
 
-        public override void Write(AlreLor.Services.Logging.ILogger.MessageType type, string Message, Exception Exception = null)
+        public override void Write(AlreLor.Services.ILogger.MessageType type, string Message, Exception Exception = null)
         {
             try
             {

@@ -24,20 +24,20 @@ namespace AlreLor.Services.RunningApplication
 
 		private void SetDatesFirstRun()
 		{
-			if (string.IsNullOrEmpty(Conversions.ToString(AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.GetConfig("DFR"))))
+			if (string.IsNullOrEmpty(Conversions.ToString(AlreLor.CommonServiceProviders.Configuration.GetConfig("DFR"))))
 			{
 				m_IsFirstRun = true;
-				AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.SetConfig("DFR", DateAndTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), true);
+				AlreLor.CommonServiceProviders.Configuration.SetConfig("DFR", DateAndTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), true);
 			}
-			if (string.IsNullOrEmpty(Conversions.ToString(AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.GetConfig("DFR_" + Conversions.ToString(this.AppContext.ApplicationVersionMajor)))))
+			if (string.IsNullOrEmpty(Conversions.ToString(AlreLor.CommonServiceProviders.Configuration.GetConfig("DFR_" + Conversions.ToString(this.AppContext.ApplicationVersionMajor)))))
 			{
 				this.m_IsFirstRunMajorVersion = true;
-				AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.SetConfig("DFR_" + Conversions.ToString(this.AppContext.ApplicationVersionMajor), DateAndTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), true);
+				AlreLor.CommonServiceProviders.Configuration.SetConfig("DFR_" + Conversions.ToString(this.AppContext.ApplicationVersionMajor), DateAndTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), true);
 			}
-			if (string.IsNullOrEmpty(Conversions.ToString(AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.GetConfig("DFR_" + this.AppContext.ApplicationVersionShort))))
+			if (string.IsNullOrEmpty(Conversions.ToString(AlreLor.CommonServiceProviders.Configuration.GetConfig("DFR_" + this.AppContext.ApplicationVersionShort))))
 			{
 				this.m_IsFirstRunLastVersion = true;
-				AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.SetConfig("DFR_" + this.AppContext.ApplicationVersionShort, DateAndTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), true);
+				AlreLor.CommonServiceProviders.Configuration.SetConfig("DFR_" + this.AppContext.ApplicationVersionShort, DateAndTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), true);
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace AlreLor.Services.RunningApplication
 			{
 				try
 				{
-					string text = Conversions.ToString(AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.GetConfig("DFR"));
+					string text = Conversions.ToString(AlreLor.CommonServiceProviders.Configuration.GetConfig("DFR"));
 					if (!string.IsNullOrEmpty(text))
 					{
 						return DateTime.Parse(text);
@@ -72,7 +72,7 @@ namespace AlreLor.Services.RunningApplication
 				try
 				{
 					string name = "DFR_" + this.AppContext.ApplicationVersionShort;
-					string text = Conversions.ToString(AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.GetConfig(name));
+					string text = Conversions.ToString(AlreLor.CommonServiceProviders.Configuration.GetConfig(name));
 					if (!string.IsNullOrEmpty(text))
 					{
 						return DateTime.Parse(text);
@@ -97,7 +97,7 @@ namespace AlreLor.Services.RunningApplication
 				try
 				{
 					string name = "DFR_" + Conversions.ToString(this.AppContext.ApplicationVersionMajor);
-					string text = Conversions.ToString(AlreLor.Services.RunningApplication.CommonServiceProviders.Configuration.GetConfig(name));
+					string text = Conversions.ToString(AlreLor.CommonServiceProviders.Configuration.GetConfig(name));
 					if (!string.IsNullOrEmpty(text))
 					{
 						return DateTime.Parse(text);

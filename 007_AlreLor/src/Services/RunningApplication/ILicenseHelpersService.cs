@@ -19,7 +19,8 @@ namespace AlreLor.Services.RunningApplication
             NotLicensed = 1,
             Standard = 2,
             Professional = 3,
-            Free = 4
+            Free = 4,
+            Silver = 5
         }
     }
 }

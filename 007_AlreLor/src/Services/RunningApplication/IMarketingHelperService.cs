@@ -16,7 +16,11 @@ namespace AlreLor.Services.RunningApplication
             SendUsEmail,
             BuyUrl,
             ProductURL,
-            Slogan
+            Slogan,
+            BuyNow,
+            BuyLicense,
+            OrderProduct,
+            LicenseInfo
         }
 
         string GetUrl(MarketingHelperType helperType);

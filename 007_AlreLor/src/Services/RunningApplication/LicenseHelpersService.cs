@@ -4,7 +4,6 @@ using AlreLor.RunningApplication;
 using System;
 using System.Diagnostics;
 using System.IO;
-using ApplicationBuildingBlocksVB;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using AlreLor.Services.UI;
@@ -137,7 +136,7 @@ namespace AlreLor.Services.RunningApplication
                     }
                     else
                     {
-                        CommonServiceProviders.Configuration.SetConfig("DFR", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), persistConfigImmidiatly: true);
+                        CommonServiceProviders.Configuration.SetConfig("RD", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Encrypted: true);
                     }
                 }
                 catch (Exception ex)
@@ -176,7 +175,7 @@ namespace AlreLor.Services.RunningApplication
             set
             {
                 string str1_ = MethodBase.GetCurrentMethod().Name.Substring(3);
-                CommonServiceProviders.Configuration.SetConfig(str1_, value, persistConfigImmidiatly: false);
+                CommonServiceProviders.Configuration.SetConfig(str1_, value, Encrypted: false);
             }
         }
         public string OrderID

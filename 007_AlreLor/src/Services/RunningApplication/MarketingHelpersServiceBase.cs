@@ -1,7 +1,6 @@
 using AlreLor;
 using AlreLor.RunningApplication;
 using System;
-using ApplicationBuildingBlocksVB;
 
 
 namespace AlreLor.Services.RunningApplication
@@ -90,11 +89,15 @@ namespace AlreLor.Services.RunningApplication
             switch (urlType)
             {
                 case IMarketingHelperService.MarketingHelperType.BuyUrl:
+                case IMarketingHelperService.MarketingHelperType.BuyNow:
+                case IMarketingHelperService.MarketingHelperType.BuyLicense:
+                case IMarketingHelperService.MarketingHelperType.OrderProduct:
                     {
                         return "https://www.contoso.example/buyproduct.aspx?product=" + CommonServiceProviders.AppContext.ApplicationCodeName;
                     }
 
                 case IMarketingHelperService.MarketingHelperType.ProductURL:
+                case IMarketingHelperService.MarketingHelperType.LicenseInfo:
                     {
                         resultUrl = "https://www.contoso.example/products.aspx";
                         break;

@@ -1,0 +1,12 @@
+namespace DevExpress.Dialogs.Core.Base {
+	public enum ImageState {
+		Undefined,
+		None,
+		SmallIcon,
+		IconInMemory,
+		IconInCache,
+		ThumbnailInMemory,
+		ThumbnailInCache,
+		AlwaysCalculateThumbnail,
+	}
+}

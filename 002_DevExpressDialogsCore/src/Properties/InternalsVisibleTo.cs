@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("DevExpress.XtraEditors.Base")]
+[assembly: InternalsVisibleTo("AlreLor.WinForms")]
+[assembly: InternalsVisibleTo("DevExpress.Dialogs.Tests")]

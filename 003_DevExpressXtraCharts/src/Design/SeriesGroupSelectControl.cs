@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Design {
+	public partial class SeriesGroupSelectControl {
+		public SeriesGroupSelectControl() { }
+		public SeriesGroupSelectControl(System.Windows.Forms.Design.IWindowsFormsEditorService arg0, DevExpress.XtraCharts.Design.SeriesGroupWrappers arg1, object arg2) { }
+		public object CurrentGroup { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Design {
+	public partial class SeriesGroupWrappers {
+		public void AddGroup(object arg0) { }
+	}
+}

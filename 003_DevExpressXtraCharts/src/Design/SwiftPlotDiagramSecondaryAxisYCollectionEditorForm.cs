@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Design {
+	public partial class SwiftPlotDiagramSecondaryAxisYCollectionEditorForm {
+		public SwiftPlotDiagramSecondaryAxisYCollectionEditorForm() { }
+		public SwiftPlotDiagramSecondaryAxisYCollectionEditorForm(object arg0, DevExpress.XtraCharts.SwiftPlotDiagramSecondaryAxisYCollection arg1) { }
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	[ModelOf(typeof(DevExpress.XtraCharts.Axis2D))]
+	public partial class Axis2DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal Axis2DModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		protected internal virtual string ChartTreeImageKey { get; set; }
+		internal virtual void AddChildren() { }
+		internal virtual void Update() { }
+		internal virtual DevExpress.XtraCharts.Designer.Native.ChartTreeElement GetTreeElement(DevExpress.XtraCharts.Designer.Native.ChartTreeCollectionElement parentCollection) { return default(DevExpress.XtraCharts.Designer.Native.ChartTreeElement); }
+		DevExpress.XtraCharts.QualitativeScaleOptions _userQualitativeScaleOptions;
+		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get { return _userQualitativeScaleOptions ?? (_userQualitativeScaleOptions = new DevExpress.XtraCharts.QualitativeScaleOptions()); } set { _userQualitativeScaleOptions = value; } }
+		DevExpress.XtraCharts.Axis _axis;
+		public DevExpress.XtraCharts.Axis Axis { get { return _axis ?? (_axis = new DevExpress.XtraCharts.Axis()); } set { _axis = value; } }
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class Bar3DSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal Bar3DSeriesViewModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
+		public object SeriesView { get; set; }
+	}
+}

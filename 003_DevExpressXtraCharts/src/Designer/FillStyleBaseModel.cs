@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class FillStyleBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal FillStyleBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		internal virtual bool NeedUpdate() { return default(bool); }
+		public DevExpress.XtraCharts.Designer.FillOptionsBaseModel Options { get; set; }
+		public object FillStyle { get; set; }
+	}
+}

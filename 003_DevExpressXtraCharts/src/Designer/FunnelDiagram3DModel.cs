@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class FunnelDiagram3DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal FunnelDiagram3DModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	[ModelOf(typeof(DevExpress.XtraCharts.Indicator))]
+	public partial class IndicatorModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal IndicatorModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		internal virtual void AddChildren() { }
+		internal virtual void Update() { }
+		internal virtual bool IsSupportsDataControl(bool isDesignTime) { return default(bool); }
+		internal virtual void InitializeCommandManager(DevExpress.XtraCharts.Designer.Native.CommandManager commandManager) { }
+		internal virtual void SetDataMember(DevExpress.XtraCharts.Designer.DataMemberInfo dataMemberInfo, string dataMember) { }
+		internal virtual System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo> GetDataMembersInfo() { return default(System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo>); }
+		DevExpress.XtraCharts.Indicator _indicator;
+		public DevExpress.XtraCharts.Indicator Indicator { get { return _indicator ?? (_indicator = new DevExpress.XtraCharts.Indicator()); } set { _indicator = value; } }
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	[ModelOf(typeof(DevExpress.XtraCharts.Legend))]
+	public partial class LegendModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal LegendModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		public object Name { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	[ModelOf(typeof(DevExpress.XtraCharts.LineSeriesView))]
+	public partial class LineSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal LineSeriesViewModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
+		public object SeriesView { get; set; }
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class MarkerBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal MarkerBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		DevExpress.XtraCharts.Marker _marker;
+		public DevExpress.XtraCharts.Marker Marker { get { return _marker ?? (_marker = new DevExpress.XtraCharts.Marker()); } set { _marker = value; } }
+	}
+}

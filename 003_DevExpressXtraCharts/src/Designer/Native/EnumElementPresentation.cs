@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer.Native {
+	public partial class EnumElementPresentation : DevExpress.XtraCharts.Wizard.DataSourceComboBoxItem {
+		public System.Type EnumType { get; set; }
+		public object Value { get; set; }
+	}
+}

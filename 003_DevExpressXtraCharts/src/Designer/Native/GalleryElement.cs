@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer.Native {
+	public partial class GalleryElement {
+		public GalleryElement() { }
+		public GalleryElement(DevExpress.XtraCharts.Designer.LegendAlignment arg0, string arg1, object arg2) { }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer.Native {
+	public partial class KeyCollectionEditorForm : DevExpress.XtraCharts.Designer.Native.DesignerCollectionEditorForm {
+		public KeyCollectionEditorForm() { }
+		public KeyCollectionEditorForm(DevExpress.XtraCharts.KeyCollection arg0, DevExpress.XtraCharts.Designer.Native.CommandManager arg1) { }
+	}
+}

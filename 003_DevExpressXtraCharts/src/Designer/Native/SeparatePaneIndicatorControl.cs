@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer.Native {
+	public partial class SeparatePaneIndicatorControl : DevExpress.XtraEditors.XtraUserControl {
+		DevExpress.XtraCharts.Designer.Native.PaneControl _paneControl;
+		protected virtual DevExpress.XtraCharts.Designer.Native.PaneControl PaneControl { get { return _paneControl ?? (_paneControl = new DevExpress.XtraCharts.Designer.Native.PaneControl()); } set { _paneControl = value; } }
+		DevExpress.XtraCharts.Designer.Native.AxisControl _axisYControl;
+		protected virtual DevExpress.XtraCharts.Designer.Native.AxisControl AxisYControl { get { return _axisYControl ?? (_axisYControl = new DevExpress.XtraCharts.Designer.Native.AxisControl()); } set { _axisYControl = value; } }
+		protected virtual void Dispose(bool disposing) { }
+		public object PropertyLinks { get; set; }
+		public object Titles { get; set; }
+	}
+}

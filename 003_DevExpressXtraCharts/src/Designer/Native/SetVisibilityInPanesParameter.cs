@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer.Native {
+	public partial class SetVisibilityInPanesParameter {
+		public SetVisibilityInPanesParameter() { }
+		public SetVisibilityInPanesParameter(DevExpress.XtraCharts.XYDiagramPaneBase arg0, bool arg1) { }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer.Native {
+	public partial class TitleElement : DevExpress.XtraEditors.XtraUserControl {
+		public bool AllowHtmlString { get; set; }
+		public object Appearance { get; set; }
+		public string Prefix { get; set; }
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+		public string Title { get; set; }
+	}
+}

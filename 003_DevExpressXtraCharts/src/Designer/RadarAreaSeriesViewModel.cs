@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class RadarAreaSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal RadarAreaSeriesViewModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
+		internal virtual void AddChildren() { }
+		internal virtual System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo> GetDataMembersInfo() { return default(System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo>); }
+		internal virtual void Update() { }
+		public object SeriesView { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class SeriesLabelBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal SeriesLabelBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		public object SeriesLabel { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	public partial class SeriesPointCollectionModel : DevExpress.XtraCharts.Designer.ChartCollectionBaseModel {
+		protected internal SeriesPointCollectionModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+	}
+}

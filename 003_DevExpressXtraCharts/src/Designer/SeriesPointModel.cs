@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	[ModelOf(typeof(DevExpress.XtraCharts.SeriesPoint))]
+	public partial class SeriesPointModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal SeriesPointModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Designer {
+	[ModelOf(typeof(DevExpress.XtraCharts.SeriesViewBase))]
+	public partial class SeriesViewBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+		protected internal SeriesViewBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		}
+		internal virtual void AddChildren() { }
+		internal virtual void Update() { }
+		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
+		public object SeriesView { get; set; }
+	}
+}

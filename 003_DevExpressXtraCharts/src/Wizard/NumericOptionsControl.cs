@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Wizard {
+	public partial class NumericOptionsControl : DevExpress.XtraCharts.Designer.Native.ElementsOptionsControlBase {
+		protected virtual void Dispose(bool disposing) { }
+	}
+}

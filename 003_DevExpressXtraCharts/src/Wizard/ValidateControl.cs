@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Wizard {
+	public partial class ValidateControl {
+		protected virtual void Dispose(bool disposing) { }
+		public bool ValidateContent() { return default(bool); }
+	}
+}

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+
+namespace AlreLor.Cryptography
+{
+    // Symmetric encryption under a caller-given key (any text: it is hashed to the cipher's key size).
+    public class Symmetric
+    {
+        public enum Provider
+        {
+            TripleDES
+        }
+
+        // The key QuickEncrypt/QuickDecrypt use for the program's own data.
+        private const string QuickKey = "AlreLor Dashboard Studio / local data key";
+        private static readonly byte[] DefaultIV = { 0x41, 0x6C, 0x72, 0x65, 0x4C, 0x6F, 0x72, 0x31 };
+
+        private readonly Provider m_Provider;
+        private readonly bool m_UseDefaultInitializationVector;
+
+        public Symmetric(Provider provider, bool useDefaultInitializationVector = true)
+        {
+            m_Provider = provider;
+            m_UseDefaultInitializationVector = useDefaultInitializationVector;
+            Key = new Data();
+        }
+
+        public Data Key { get; set; }
+
+        private SymmetricAlgorithm CreateAlgorithm()
+        {
+            var algorithm = System.Security.Cryptography.TripleDES.Create();
+            using (var sha = SHA256.Create())
+            {
+                var key = new byte[24];
+                Array.Copy(sha.ComputeHash(Key.Bytes), key, key.Length);
+                algorithm.Key = key;
+            }
+            algorithm.IV = DefaultIV;
+            return algorithm;
+        }
+
+        // Without the default IV, a random one is made and written ahead of the encrypted bytes.
+        public Data Encrypt(Data data)
+        {
+            using (var algorithm = CreateAlgorithm())
+            using (var ms = new MemoryStream())
+            {
+                if (!m_UseDefaultInitializationVector)
+                {
+                    algorithm.GenerateIV();
+                    ms.Write(algorithm.IV, 0, algorithm.IV.Length);
+                }
+                using (var cs = new CryptoStream(ms, algorithm.CreateEncryptor(), CryptoStreamMode.Write))
+                    cs.Write(data.Bytes, 0, data.Bytes.Length);
+                return new Data(ms.ToArray());
+            }
+        }
+
+        public Data Decrypt(Data encryptedData)
+        {
+            using (var algorithm = CreateAlgorithm())
+            {
+                int offset = 0;
+                if (!m_UseDefaultInitializationVector)
+                {
+                    var iv = new byte[algorithm.BlockSize / 8];
+                    Array.Copy(encryptedData.Bytes, iv, iv.Length);
+                    algorithm.IV = iv;
+                    offset = iv.Length;
+                }
+                using (var decryptor = algorithm.CreateDecryptor())
+                    return new Data(decryptor.TransformFinalBlock(encryptedData.Bytes, offset, encryptedData.Bytes.Length - offset));
+            }
+        }
+
+        public static string QuickEncrypt(string text)
+        {
+            var symmetric = new Symmetric(Provider.TripleDES, true);
+            symmetric.Key.Text = QuickKey;
+            return symmetric.Encrypt(new Data(text)).Base64;
+        }
+
+        // Empty text stays empty; text that QuickEncrypt did not make fails (CryptographicException or FormatException).
+        public static string QuickDecrypt(string encryptedText)
+        {
+            if (string.IsNullOrEmpty(encryptedText))
+                return "";
+            var symmetric = new Symmetric(Provider.TripleDES, true);
+            symmetric.Key.Text = QuickKey;
+            var data = new Data();
+            data.Base64 = encryptedText;
+            return symmetric.Decrypt(data).Text;
+        }
+    }
+}

@@ -1,0 +1,162 @@
+// Plain stand-in for the vendor's DevExpress.XtraCharts.Native types that 003 uses: members written from their callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts.Native {
+	public partial class Chart {
+		public object Container { get; set; }
+		public object IndicatorsPaletteRepository { get; set; }
+		DevExpress.XtraCharts.Native.PaletteRepository _paletteRepository;
+		public DevExpress.XtraCharts.Native.PaletteRepository PaletteRepository { get { return _paletteRepository ?? (_paletteRepository = new DevExpress.XtraCharts.Native.PaletteRepository()); } set { _paletteRepository = value; } }
+		public object IndicatorsPalette { get; set; }
+		DevExpress.XtraCharts.Palette _palette;
+		public DevExpress.XtraCharts.Palette Palette { get { return _palette ?? (_palette = new DevExpress.XtraCharts.Palette()); } set { _palette = value; } }
+		public static DevExpress.XtraCharts.Native.DataContainer DataContainer { get; set; }
+		public void RaiseControlChanging() { }
+		public void RaiseControlChanged() { }
+		DevExpress.XtraCharts.Legend _legend;
+		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
+		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Legend> Legends { get; set; }
+		DevExpress.XtraCharts.Series _series;
+		public DevExpress.XtraCharts.Series Series { get { return _series ?? (_series = new DevExpress.XtraCharts.Series()); } set { _series = value; } }
+		DevExpress.XtraCharts.AnnotationRepository _annotationRepository;
+		public DevExpress.XtraCharts.AnnotationRepository AnnotationRepository { get { return _annotationRepository ?? (_annotationRepository = new DevExpress.XtraCharts.AnnotationRepository()); } set { _annotationRepository = value; } }
+		DevExpress.XtraCharts.Diagram _diagram;
+		public DevExpress.XtraCharts.Diagram Diagram { get { return _diagram ?? (_diagram = new DevExpress.XtraCharts.Diagram()); } set { _diagram = value; } }
+		DevExpress.XtraCharts.Native.AppearanceRepository _appearanceRepository;
+		public DevExpress.XtraCharts.Native.AppearanceRepository AppearanceRepository { get { return _appearanceRepository ?? (_appearanceRepository = new DevExpress.XtraCharts.Native.AppearanceRepository()); } set { _appearanceRepository = value; } }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface IChartContainer {
+		object DataProvider { get; set; }
+		DevExpress.XtraCharts.Native.Chart Chart { get; set; }
+		object ControlType { get; set; }
+		object RenderProvider { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface ILegendItem {
+		DevExpress.XtraCharts.Legend Legend { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class ChartAppearance {
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class PaletteRepository {
+		public DevExpress.XtraCharts.Palette this[string index0] { get { return default(DevExpress.XtraCharts.Palette); } set { } }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface IOwnedElement {
+		DevExpress.XtraCharts.Native.IOwnedElement Owner { get; set; }
+		DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class DataContainer {
+		public string DataMember { get; set; }
+		public object ActualDataSource { get; set; }
+		public string SeriesDataMember { get; set; }
+		public object SeriesTemplate { get; set; }
+		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Series> Series { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class MathUtils {
+		public static int Ceiling(float arg0) { return default(int); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class PaletteUtils {
+		public static System.Drawing.Image CreateEditorImage(object arg0, int arg1) { return default(System.Drawing.Image); }
+		public static System.Drawing.Image CreateEditorImage(DevExpress.XtraCharts.Palette arg0, int arg1) { return default(System.Drawing.Image); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public enum ImageResourcesUtils {
+		DesignerImagePath
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class ChartDebug {
+		public static void Assert(bool arg0, string arg1) { }
+		public static void Fail(string arg0) { }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class ChartDesignHelper {
+		public static void SelectObject(DevExpress.XtraCharts.Native.Chart arg0, object arg1) { }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class StringResourcesUtils {
+		public static object GetStringId(DevExpress.XtraCharts.SeriesViewBase arg0) { return default(object); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class SeriesViewFactory {
+		public static DevExpress.XtraCharts.SeriesViewBase CreateInstance(object arg0) { return default(DevExpress.XtraCharts.SeriesViewBase); }
+		public static object GetViewType(DevExpress.XtraCharts.SeriesViewBase arg0) { return default(object); }
+		public static System.Type GetType(DevExpress.XtraCharts.ViewType arg0) { return default(System.Type); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class CommonUtils {
+		public static void CopySettings(DevExpress.XtraCharts.SeriesViewBase arg0, DevExpress.XtraCharts.SeriesViewBase arg1) { }
+		public static void AddWithoutChanged(object arg0, DevExpress.XtraCharts.Legend arg1) { }
+		public static DevExpress.XtraCharts.Native.IChartContainer FindChartContainer(DevExpress.XtraCharts.Series arg0) { return default(DevExpress.XtraCharts.Native.IChartContainer); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class SeriesDataBindingUtils {
+		public static object GetDataSource(DevExpress.XtraCharts.Series arg0) { return default(object); }
+		public static string GetDataMember(DevExpress.XtraCharts.Series arg0) { return default(string); }
+		public static object GetDataSource(object arg0) { return default(object); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class AppearanceRepository {
+		public object this[string index0] { get { return default(object); } set { } }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class ValueScaleTypes {
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface IXYDiagram2D {
+		DevExpress.XtraCharts.Axis2D AxisX { get; set; }
+		DevExpress.XtraCharts.Axis2D AxisY { get; set; }
+		System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Axis2D> SecondaryAxesX { get; set; }
+		System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Axis2D> SecondaryAxesY { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class TextMeasurer {
+		public System.Drawing.SizeF MeasureString(string arg0, System.Drawing.Font arg1) { return default(System.Drawing.SizeF); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class TypeConverterHelper {
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public enum ChartContainerType {
+		WebControl
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface IDockTarget {
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial class AnnotationHelper {
+		public static object GetDockTargetName(DevExpress.XtraCharts.Native.IDockTarget arg0) { return default(object); }
+	}
+}

@@ -1,0 +1,16 @@
+// Plain stand-in for the vendor's DevExpress.XtraEditors.ViewInfo types that 003 uses: members written from their callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraEditors.ViewInfo {
+	public partial class TextEditViewInfo {
+		public bool AllowDrawText { get; set; }
+		public System.Drawing.Rectangle MaskBoxRect { get; set; }
+		public object DisplayText { get; set; }
+		public object PaintAppearance { get; set; }
+		public object OwnerEdit { get; set; }
+	}
+}

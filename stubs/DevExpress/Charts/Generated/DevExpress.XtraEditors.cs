@@ -1,0 +1,74 @@
+// Plain stand-in for the vendor's DevExpress.XtraEditors types that 003 uses: members written from their callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraEditors {
+	public partial class TextEdit : System.Windows.Forms.TextBox {
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit _properties;
+		public DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit()); } set { _properties = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class ButtonEdit : DevExpress.XtraEditors.TextEdit {
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class PopupBaseEdit : DevExpress.XtraEditors.ButtonEdit {
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class ComboBoxEdit : DevExpress.XtraEditors.PopupBaseEdit {
+		public DevExpress.XtraCharts.Wizard.DataSourceComboBoxItem EditValue { get; set; }
+		public int SelectedIndex { get; set; }
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+		DevExpress.XtraCharts.Designer.Native.EnumElementPresentation _selectedItem;
+		public DevExpress.XtraCharts.Designer.Native.EnumElementPresentation SelectedItem { get { return _selectedItem ?? (_selectedItem = new DevExpress.XtraCharts.Designer.Native.EnumElementPresentation()); } set { _selectedItem = value; } }
+		public event System.EventHandler SelectedIndexChanged;
+		DevExpress.XtraEditors.Repository.RepositoryItemComboBox _properties;
+		public DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox()); } set { _properties = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class SpinEdit : DevExpress.XtraEditors.ButtonEdit {
+		public decimal EditValue { get; set; }
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+		public byte Value { get; set; }
+		public event System.EventHandler ValueChanged;
+		DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit _properties;
+		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit()); } set { _properties = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class ColorPickEdit : DevExpress.XtraEditors.PopupBaseEdit {
+		public System.Drawing.Color Color { get; set; }
+		public event System.EventHandler ColorChanged;
+		public System.Drawing.Color EditValue { get; set; }
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+		DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit _properties;
+		public DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit()); } set { _properties = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class MemoEdit : DevExpress.XtraEditors.TextEdit {
+		public event System.EventHandler EditValueChanged;
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class VistaCalendarControl : System.Windows.Forms.MonthCalendar {
+		public event System.EventHandler EditValueChanged;
+		public object EditValue { get; set; }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class WindowsFormsSettings {
+		public static bool GetIsRightToLeft(object arg0) { return default(bool); }
+	}
+}

@@ -1,0 +1,342 @@
+// Plain stand-in for the vendor suite's basic form and control classes (DevExpress.XtraEditors): forms,
+// buttons, check boxes, labels, lists, panels and the message box, each over its Windows Forms control.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum CheckStyles { Standard, Radio, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16, UserDefined }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The settings of a CheckEdit.</summary>
+    public partial class RepositoryItemCheckEdit
+    {
+        internal CheckEdit OwnerEdit;
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public bool AllowGrayed { get { return OwnerEdit != null && OwnerEdit.Box.ThreeState; } set { if (OwnerEdit != null) OwnerEdit.Box.ThreeState = value; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string Caption { get { return OwnerEdit?.Text; } set { if (OwnerEdit != null) OwnerEdit.Text = value; } }
+        public CheckStyles CheckStyle { get; set; }
+        public int RadioGroupIndex { get; set; } = -1;
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum MessageBeepSound { None, Beep, Asterisk, Exclamation, Hand, Question }
+
+    internal static class HtmlText
+    {
+        static readonly Regex tags = new Regex("<[^>]*>");
+        /// <summary>The text without its markup tags, as a plain control shows it.</summary>
+        public static string Strip(string text) { return text == null ? null : System.Net.WebUtility.HtmlDecode(tags.Replace(text.Replace("<br>", "\n"), "")); }
+    }
+
+    public partial class XtraBaseForm : Form { }
+    public partial class XtraForm : XtraBaseForm { }
+    public partial class XtraUserControl : UserControl { }
+
+    public partial class SimpleButtonImageOptions
+    {
+        readonly SimpleButton owner;
+        internal SimpleButtonImageOptions(SimpleButton owner) { this.owner = owner; }
+        public Image Image { get { return owner.Image; } set { owner.Image = value; } }
+        public ImageLocation Location { get { return owner.ImageLocation; } set { owner.ImageLocation = value; } }
+    }
+
+    public partial class SimpleButton : Button
+    {
+        ToolTip toolTip;
+        string toolTipText;
+        ImageLocation imageLocation;
+        public SimpleButton() { ImageOptions = new SimpleButtonImageOptions(this); }
+        public SimpleButtonImageOptions ImageOptions { get; }
+        public ImageLocation ImageLocation
+        {
+            get { return imageLocation; }
+            set
+            {
+                imageLocation = value;
+                if (value == ImageLocation.MiddleCenter) { ImageAlign = ContentAlignment.MiddleCenter; TextImageRelation = TextImageRelation.Overlay; }
+                else if (value == ImageLocation.MiddleLeft) { ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; }
+            }
+        }
+        public string ToolTip
+        {
+            get { return toolTipText; }
+            set
+            {
+                toolTipText = value;
+                if (toolTip == null) toolTip = new ToolTip();
+                toolTip.SetToolTip(this, value);
+            }
+        }
+        protected override void Dispose(bool disposing) { if (disposing) toolTip?.Dispose(); base.Dispose(disposing); }
+    }
+
+    /// <summary>The base of the editors: a text box whose EditValue is its value.</summary>
+    public partial class BaseEdit : TextBox
+    {
+        public virtual object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
+    }
+
+    /// <summary>A check box editor; it shows a Windows Forms check box filling the editor.</summary>
+    public partial class CheckEdit : BaseEdit
+    {
+        readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill, AutoSize = false };
+        public CheckEdit()
+        {
+            Properties = new RepositoryItemCheckEdit { OwnerEdit = this };
+            Multiline = true; ReadOnly = true; BorderStyle = System.Windows.Forms.BorderStyle.None; TabStop = false;
+            Size = new Size(100, 19);
+            box.CheckedChanged += (s, e) => OnCheckedChanged(e);
+            box.CheckStateChanged += (s, e) => CheckStateChanged?.Invoke(this, e);
+            box.Click += (s, e) => OnClick(e);
+            Controls.Add(box);
+        }
+        public RepositoryItemCheckEdit Properties { get; }
+        internal CheckBox Box { get { return box; } }
+        public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
+        public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
+        public event EventHandler CheckedChanged;
+        public event EventHandler CheckStateChanged;
+        public override object EditValue
+        {
+            get { return box.ThreeState && box.CheckState == CheckState.Indeterminate ? null : (object)box.Checked; }
+            set { if (value == null || value is DBNull) { if (box.ThreeState) box.CheckState = CheckState.Indeterminate; else box.Checked = false; } else box.Checked = Convert.ToBoolean(value); }
+        }
+        /// <summary>A radio-style check unchecks the other checks of its group in the same parent.</summary>
+        protected virtual void OnCheckedChanged(EventArgs e)
+        {
+            if (box.Checked && Properties.CheckStyle == CheckStyles.Radio && Properties.RadioGroupIndex >= 0 && Parent != null)
+            {
+                foreach (var other in Parent.Controls.OfType<CheckEdit>())
+                    if (other != this && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex) other.Checked = false;
+            }
+            CheckedChanged?.Invoke(this, e);
+        }
+        public override string Text
+        {
+            get { return box == null ? base.Text : box.Text; }
+            set { if (box == null) base.Text = value; else box.Text = Properties != null && Properties.AllowHtmlDraw == DefaultBoolean.True ? HtmlText.Strip(value) : value; }
+        }
+    }
+
+    public partial class LabelControl : Label
+    {
+        static readonly Regex href = new Regex("<href\\s*=\\s*['\"]?(?<link>[^'\">]*)['\"]?\\s*>(?<text>.*?)</href>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        string rawText;
+        bool allowHtml;
+        LabelAutoSizeMode autoSizeMode;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowHtmlString { get { return allowHtml; } set { allowHtml = value; base.Text = Shown(rawText); } }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
+        public event HyperlinkClickEventHandler HyperlinkClick;
+        /// <summary>The text as set, markup included; the label shows it without tags when HTML is allowed.</summary>
+        public override string Text
+        {
+            get { return rawText ?? base.Text; }
+            set { rawText = value; base.Text = Shown(value); }
+        }
+        string Shown(string text) { return allowHtml ? HtmlText.Strip(text) : text; }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (!allowHtml || rawText == null) return;
+            var m = href.Match(rawText);
+            if (m.Success) HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = m.Groups["link"].Value, Text = m.Groups["text"].Value });
+        }
+    }
+
+    public partial class ListBoxControl : ListBox
+    {
+        public ToolTipIconType ToolTipIconType { get; set; }
+    }
+
+    /// <summary>An item of a CheckedListBoxControl as its caller sees it: the value and its check state.</summary>
+    public partial class CheckedListBoxItem
+    {
+        readonly CheckedListBoxControl owner;
+        readonly int index;
+        internal CheckedListBoxItem(CheckedListBoxControl owner, int index) { this.owner = owner; this.index = index; }
+        public object Value { get { return owner.BaseItems[index]; } }
+        public CheckState CheckState { get { return owner.GetItemCheckState(index); } set { owner.SetItemCheckState(index, value); } }
+        public override string ToString() { return Convert.ToString(Value); }
+    }
+
+    public partial class CheckedListBoxItemCollection : IEnumerable
+    {
+        readonly CheckedListBoxControl owner;
+        internal CheckedListBoxItemCollection(CheckedListBoxControl owner) { this.owner = owner; }
+        public CheckedListBoxItem this[int index] { get { return new CheckedListBoxItem(owner, index); } }
+        public int Count { get { return owner.BaseItems.Count; } }
+        public int Add(object value) { return owner.BaseItems.Add(value); }
+        public void Clear() { owner.BaseItems.Clear(); }
+        public void Remove(object value) { owner.BaseItems.Remove(value); }
+        public void BeginUpdate() { owner.BeginUpdate(); }
+        public void EndUpdate() { owner.EndUpdate(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+    }
+
+    public partial class CheckedListBoxControl : CheckedListBox
+    {
+        public CheckedListBoxControl() { CheckOnClick = true; Items = new CheckedListBoxItemCollection(this); }
+        internal ObjectCollection BaseItems { get { return base.Items; } }
+        public new CheckedListBoxItemCollection Items { get; }
+    }
+
+    public partial class PanelControl : Panel
+    {
+        BorderStyles borderStyle;
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+    }
+
+    public partial class SplitterControl : Splitter { }
+
+    public partial class XtraMessageShowingArgs : EventArgs
+    {
+        public XtraMessageShowingArgs(XtraBaseForm form) { Form = form; }
+        public XtraBaseForm Form { get; }
+    }
+
+    public partial class XtraMessageBoxArgs
+    {
+        public XtraMessageBoxArgs() { }
+        public XtraMessageBoxArgs(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, object autoCloseOptions, int defaultButtonIndex, DefaultBoolean allowHtmlText, MessageBeepSound beepSound)
+        {
+            Owner = owner; Text = text; Caption = caption; Buttons = buttons; Icon = icon;
+            DefaultButtonIndex = defaultButtonIndex; AllowHtmlText = allowHtmlText; BeepSound = beepSound;
+        }
+        public IWin32Window Owner { get; set; }
+        public string Text { get; set; }
+        public string Caption { get; set; }
+        public DialogResult[] Buttons { get; set; }
+        public Icon Icon { get; set; }
+        public int DefaultButtonIndex { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public MessageBeepSound BeepSound { get; set; }
+        public event EventHandler<XtraMessageShowingArgs> Showing;
+        internal void RaiseShowing(XtraBaseForm form) { Showing?.Invoke(this, new XtraMessageShowingArgs(form)); }
+    }
+
+    public partial class XtraMessageBox
+    {
+        public static bool SmartTextWrap { get; set; }
+
+        public static DialogResult Show(string text) { return Show(null, text, "", MessageBoxButtons.OK, MessageBoxIcon.None); }
+        public static DialogResult Show(string text, string caption) { return Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Show(null, text, caption, buttons, icon); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return Show(new XtraMessageBoxArgs(owner, text, caption, MessageBoxButtonsToDialogResults(buttons), MessageBoxIconToIcon(icon), null, 0, DefaultBoolean.Default, MessageBeepSound.None));
+        }
+
+        /// <summary>Shows a modal form with the text, the icon and one button per result; returns the result of the button chosen.</summary>
+        public static DialogResult Show(XtraMessageBoxArgs args)
+        {
+            using (var form = new XtraBaseForm())
+            {
+                form.Text = args.Caption ?? "";
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.MinimizeBox = form.MaximizeBox = false;
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.ShowInTaskbar = false;
+                var buttons = args.Buttons ?? new[] { DialogResult.OK };
+                int left = 12;
+                if (args.Icon != null)
+                {
+                    form.Controls.Add(new PictureBox { Image = args.Icon.ToBitmap(), Location = new Point(12, 12), Size = new Size(32, 32) });
+                    left = 56;
+                }
+                var text = args.AllowHtmlText == DefaultBoolean.True ? HtmlText.Strip(args.Text) : args.Text;
+                var label = new Label { Text = text ?? "", Location = new Point(left, 12), AutoSize = true, MaximumSize = new Size(SmartTextWrap ? 480 : 900, 0) };
+                form.Controls.Add(label);
+                var textSize = label.GetPreferredSize(new Size(label.MaximumSize.Width, 0));
+                int width = Math.Max(left + textSize.Width + 24, buttons.Length * 87 + 24);
+                int top = 12 + Math.Max(textSize.Height, 32) + 16;
+                for (int i = 0; i < buttons.Length; i++)
+                {
+                    var b = new SimpleButton { Text = buttons[i].ToString(), DialogResult = buttons[i], Size = new Size(75, 25) };
+                    b.Location = new Point(width - (buttons.Length - i) * 87, top);
+                    form.Controls.Add(b);
+                    if (i == args.DefaultButtonIndex) form.AcceptButton = b;
+                    if (buttons[i] == DialogResult.Cancel || buttons.Length == 1) form.CancelButton = b;
+                }
+                form.ClientSize = new Size(width, top + 37);
+                args.RaiseShowing(form);
+                return form.ShowDialog(args.Owner);
+            }
+        }
+
+        static Icon MessageBoxIconToIcon(MessageBoxIcon icon)
+        {
+            switch (icon)
+            {
+                case MessageBoxIcon.Error: return SystemIcons.Error;
+                case MessageBoxIcon.Warning: return SystemIcons.Warning;
+                case MessageBoxIcon.Question: return SystemIcons.Question;
+                case MessageBoxIcon.Information: return SystemIcons.Information;
+                default: return null;
+            }
+        }
+
+        static DialogResult[] MessageBoxButtonsToDialogResults(MessageBoxButtons buttons)
+        {
+            switch (buttons)
+            {
+                case MessageBoxButtons.OKCancel: return new[] { DialogResult.OK, DialogResult.Cancel };
+                case MessageBoxButtons.AbortRetryIgnore: return new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore };
+                case MessageBoxButtons.YesNoCancel: return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
+                case MessageBoxButtons.YesNo: return new[] { DialogResult.Yes, DialogResult.No };
+                case MessageBoxButtons.RetryCancel: return new[] { DialogResult.Retry, DialogResult.Cancel };
+                default: return new[] { DialogResult.OK };
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+
+    /// <summary>Shows an error mark beside a control, as the Windows Forms error provider does.</summary>
+    public partial class DXErrorProvider : ErrorProvider
+    {
+        readonly Dictionary<Control, ErrorType> types = new Dictionary<Control, ErrorType>();
+        public DXErrorProvider() { }
+        public DXErrorProvider(IContainer container) : base(container) { }
+        public void SetError(Control control, string text, ErrorType type) { SetError(control, text); types[control] = type; }
+        public void SetErrorType(Control control, ErrorType type) { types[control] = type; }
+        public ErrorType GetErrorType(Control control) { ErrorType t; return types.TryGetValue(control, out t) ? t : ErrorType.None; }
+        public bool HasErrors { get { return ContainerControl != null && HasErrorIn(ContainerControl); } }
+        bool HasErrorIn(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+                if (!string.IsNullOrEmpty(GetError(c)) || HasErrorIn(c)) return true;
+            return false;
+        }
+        public void ClearErrors() { Clear(); types.Clear(); }
+    }
+}

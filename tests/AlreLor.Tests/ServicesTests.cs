@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using AlreLor.Cryptography;
+using AlreLor.Services.RunningApplication;
+using Xunit;
+
+namespace AlreLor.Tests
+{
+    public class ServicesTests
+    {
+        [Fact]
+        public void Configuration_PlainAndEncryptedValues_ReadBackAfterReload()
+        {
+            using (var s = new TestServices())
+            {
+                s.Configuration.SetConfig("Plain", "first value");
+                s.Configuration.SetConfig("Secret", "hidden value", true);
+
+                var reloaded = new ConfigurationManagerService("Test", Path.Combine(s.Folder, "Test.config"));
+                Assert.Equal("first value", reloaded.GetConfig("Plain"));
+                Assert.Equal("hidden value", reloaded.GetConfig("Secret"));
+                Assert.Equal("default", reloaded.GetConfig("Missing", "default"));
+                string file = File.ReadAllText(Path.Combine(s.Folder, "Test.config"));
+                Assert.Contains("Secret_enc", file);
+                Assert.DoesNotContain("hidden value", file);
+            }
+        }
+
+        [Fact]
+        public void Licence_StaysInForce()
+        {
+            using (var s = new TestServices())
+            {
+                var license = new LicenseHelpersService();
+                Assert.False(license.IsRegisteredProduct);
+                Assert.Equal("Free Trial", license.EditionName);
+
+                var ex = Assert.Throws<Exception>(() => license.RegisterApplication("ORDER1", "not a code", "User", "Company"));
+                Assert.StartsWith("Invalid registration code", ex.Message);
+
+                // A well-formed code that no licence list holds: refused (or its check fails), nothing is stored.
+                try { Assert.False(license.RegisterApplication("ORDER1", "SSA00-123-456", "User", "Company")); }
+                catch (Exception) { }
+                Assert.False(new LicenseHelpersService().IsRegisteredProduct);
+                Assert.Null(s.Configuration.GetConfig("RRLKH"));
+            }
+        }
+
+        [Fact]
+        public void DatesFirstRun_RecordsTheFirstRunOnce()
+        {
+            using (var s = new TestServices())
+            {
+                var dates = new DatesFirstRunDefault();
+                DateTime first = dates.DateFirstRunLastMajorVersion;
+                Assert.False(string.IsNullOrEmpty((string)s.Configuration.GetConfig("DFR_0")));
+                Assert.Equal(first.ToString("yyyy-MM-dd HH:mm:ss"), new DatesFirstRunDefault().DateFirstRunLastMajorVersion.ToString("yyyy-MM-dd HH:mm:ss"));
+                Assert.True((DateTime.Now - first).TotalMinutes < 1);
+            }
+        }
+
+        [Fact]
+        public void RegistrationDate_DoesNotTouchTheTrialStart()
+        {
+            using (var s = new TestServices())
+            {
+                s.Configuration.SetConfig("DFR", "2020-01-02 03:04:05", true);
+                var date = new LicenseHelpersService().RegistrationDate;
+                Assert.Equal("2020-01-02 03:04:05", s.Configuration.GetConfig("DFR"));
+                Assert.Equal(date.ToString("yyyy-MM-dd HH:mm:ss"), (string)s.Configuration.GetConfig("RD"));
+            }
+        }
+
+        public class StateValue
+        {
+            public string Text { get; set; }
+            public int Number { get; set; }
+            public string[] Items { get; set; }
+        }
+
+        // The constructor names a file after the entry assembly, which a test host lacks: the test gives the path instead.
+        private static SimpleApplicationPersistentState NewState(string path)
+        {
+            var state = (SimpleApplicationPersistentState)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SimpleApplicationPersistentState));
+            state.AppStatePath = path;
+            return state;
+        }
+
+        [Fact]
+        public void PersistentState_RoundTripsThroughItsFile()
+        {
+            using (var s = new TestServices())
+            {
+                string path = Path.Combine(s.Folder, "app.persistentstate");
+                var state = NewState(path);
+                state.SetState("window", new StateValue { Text = "a <b> & c", Number = 42, Items = new[] { "x", "y" } });
+                state.SaveApplicationState();
+                Assert.DoesNotContain("42", File.ReadAllText(path));
+
+                var read = NewState(path).GetState<StateValue>("window");
+                Assert.Equal("a <b> & c", read.Text);
+                Assert.Equal(42, read.Number);
+                Assert.Equal(new[] { "x", "y" }, read.Items);
+            }
+        }
+
+        [Fact]
+        public void QuickEncrypt_RoundTrips_AndRejectsForeignData()
+        {
+            string text = "Server=db;User=me;Ä";
+            Assert.NotEqual(text, Symmetric.QuickEncrypt(text));
+            Assert.Equal(text, Symmetric.QuickDecrypt(Symmetric.QuickEncrypt(text)));
+            Assert.Equal("", Symmetric.QuickDecrypt(""));
+            Assert.ThrowsAny<Exception>(() => Symmetric.QuickDecrypt(Convert.ToBase64String(new byte[] { 1, 2, 3, 4, 5, 6, 7 })));
+        }
+
+        [Fact]
+        public void Hash_Sha1_MatchesTheKnownDigest()
+        {
+            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", new Hash(Hash.Provider.SHA1).Calculate(new Data("abc")).Hex);
+        }
+    }
+}
