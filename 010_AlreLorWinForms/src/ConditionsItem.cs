@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraVerticalGrid;
-using AlreLor.CSCode;
 using AlreLor;
 using AlreLor.Extensions;
 

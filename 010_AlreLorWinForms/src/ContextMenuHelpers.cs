@@ -153,7 +153,7 @@ namespace AlreLor.WinForms
             {
                 if (!page.Visible)
                 {
-                    return;
+                    continue;
                 }
 
                 var oldCount = dxMenu.Items.Count - 1;

@@ -42,7 +42,7 @@ namespace AlreLor.WinForms
         public frmActivationWizard()
         {
             this.Load += frmActivationWizard_Load;
-            m_TeialAkticationKeyStart = AlreLor.GlobalProperties.AppContext.ApplicationCodeName.ToUpper() + "TRIAL-";
+            m_TeialAkticationKeyStart = GlobalProperties.AppContext.ApplicationCodeName.ToUpper() + "TRIAL-";
             InitializeComponent();
         }
 
@@ -258,15 +258,15 @@ namespace AlreLor.WinForms
         private void frmActivationWizard_Load(object sender, EventArgs e)
         {
             // replace text
-            this.Text = AlreLor.GlobalProperties.AppContext.ApplicationNameAndVersion + " activation wizard";
+            this.Text = GlobalProperties.AppContext.ApplicationNameAndVersion + " activation wizard";
             CompletionWizardPage1.AllowBack = false;
             // clear any possible error from the trial key textbox
             DxErrorProvider1.SetError(TextEdit1, "");
             var replaceList = new System.Collections.Generic.Dictionary<string, string>();
-            replaceList.Add("REQUESTACTIVATIONKEY", string.Format("http://www.vendor-site.example/redirect.aspx?arg={0}-ak", AlreLor.GlobalProperties.AppContext.ApplicationCodeName.ToLower()));
+            replaceList.Add("REQUESTACTIVATIONKEY", string.Format("http://www.vendor-site.example/redirect.aspx?arg={0}-ak", GlobalProperties.AppContext.ApplicationCodeName.ToLower()));
             replaceList.Add("BUYNOWLINK", BuyNowUrl);
-            replaceList.Add("APPNAME", AlreLor.GlobalProperties.AppContext.ApplicationName);
-            replaceList.Add("TRIALDAYS", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(AlreLor.GlobalProperties.AppContext.Extensions.TrialPeriod == 9999 ? "UNLIMITED" : Microsoft.VisualBasic.CompilerServices.Conversions.ToString(AlreLor.GlobalProperties.AppContext.Extensions.TrialPeriod)));
+            replaceList.Add("APPNAME", GlobalProperties.AppContext.ApplicationName);
+            replaceList.Add("TRIALDAYS", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(GlobalProperties.AppContext.Extensions.TrialPeriod == 9999 ? "UNLIMITED" : Microsoft.VisualBasic.CompilerServices.Conversions.ToString(GlobalProperties.AppContext.Extensions.TrialPeriod)));
             foreach (var item in replaceList)
             {
                 lblActivationInfo.Text = lblActivationInfo.Text.Replace(item.Key, item.Value);
@@ -487,7 +487,7 @@ namespace AlreLor.WinForms
                 {
                     // if we want to register a license, we need to show the register form and wait for the OK button on it
                     // so we can complete the registration
-                    if (chkLicensed.Checked && e.Page != CompletionWizardPage1 && !AlreLor.GlobalProperties.AppContext.Extensions.License.IsRegisteredProduct)
+                    if (chkLicensed.Checked && e.Page != CompletionWizardPage1 && !GlobalProperties.AppContext.Extensions.License.IsRegisteredProduct)
                     {
                         // as we show a form lets cancel the actual page wizard so it remains on the current page
                         e.Cancel = true;
@@ -495,7 +495,7 @@ namespace AlreLor.WinForms
                         {
                             // the user did enter a license and clicked the OK button
                             // set an application config so the next time this wizard does not kick in
-                            AlreLor.GlobalProperties.Configuration.SetConfig("IsActivated", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true));
+                            GlobalProperties.Configuration.SetConfig("IsActivated", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true));
                             // show the wizard completion page, as anyway the registration form already displayed the license result
                             WizardControl1.SelectedPage = CompletionWizardPage1;
                         }
@@ -516,7 +516,7 @@ namespace AlreLor.WinForms
                     else
                     {
                         // set an application config so the next time this wizard does not kick in
-                        AlreLor.GlobalProperties.Configuration.SetConfig("IsActivated", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true));
+                        GlobalProperties.Configuration.SetConfig("IsActivated", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(true));
                     }
                 }
             }

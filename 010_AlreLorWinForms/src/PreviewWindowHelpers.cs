@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Utils.About;
 using DevExpress.Utils.Design;
-using AlreLor.WinFormsCS;
 using Microsoft.VisualBasic.CompilerServices;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

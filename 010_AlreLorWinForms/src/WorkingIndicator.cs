@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Utils.Animation;
 using AlreLor.Extensions;
-using AlreLor.CommonServiceProviders;
+using static AlreLor.CommonServiceProviders;
 
 namespace AlreLor.WinForms
 {

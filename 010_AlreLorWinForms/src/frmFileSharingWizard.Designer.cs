@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
-using AlreLor.CommonServiceProviders;
+using static AlreLor.CommonServiceProviders;
 using AlreLor.Shared.FileSender;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
@@ -248,6 +248,8 @@ public class frmFileSharingWizard : BaseWizardForm
 		}
 		catch (Exception ex)
 		{
+			if (SharingWizardState == null)
+				SharingWizardState = new SharingWizardStateClass();
 			if (Debugger.IsAttached)
 				ExceptionHandler.HandleAppException(ex);
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using AlreLor;
-using AlreLor.CommonServiceProviders;
+using static AlreLor.CommonServiceProviders;
 using DevExpress.Utils;
 
 
@@ -406,7 +406,7 @@ namespace AlreLor.WinForms
 					return;
 				}
 
-				string licenseUserName = txtName.Text;
+				string licenseUserName = txtName.Text.Trim() != "" ? txtName.Text : txtCompanyName.Text;
 
 				if (Operators.CompareString((licenseUserName), "", false) == 0)
 					return;

@@ -18,9 +18,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using AlreLor.Common.Extensions;
 using AlreLor.Shared.FileSender;
-using AlreLor.WinFormsCS;
 using AlreLor.WinForms.XtraGridHelpers;
 using AlreLor.Images;
 
@@ -76,11 +74,12 @@ namespace AlreLor.WinForms
         {
             if (GridView is not null && !GridView.GridControl.IsDisposed)
             {
-                GridView.Dispose();
-                Ribbon.Dispose();
                 GridView.MouseUp -= View_MouseUp;
                 GridView.KeyDown -= View_KeyDown;
+                GridView.Dispose();
+                Ribbon.Dispose();
             }
+            base.Dispose();
         }
 
         private void ucDataGridRbnCtl_Load(object sender, EventArgs e)

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraRichEdit.Services;
-using AlreLor.ApplicationBuildingBlocks.Shared;
-using AlreLor.ApplicationBuildingBlocks;
 using System.Diagnostics;
 using AlreLor.Extensions;
 using AlreLor.Services;
@@ -15,7 +13,7 @@ namespace AlreLor.WinForms
 {
     public partial class ucOutputWindow
     {
-        public static string[] SupportedRichEditExportFormats;
+        public static string[] SupportedRichEditExportFormats = { "html", "rtf", "txt", "mht" };
 
         public ucOutputWindow()
         {
@@ -327,10 +325,9 @@ namespace AlreLor.WinForms
 
         protected virtual string GetDefaultSaveAsFileName()
         {
-            // DateTime.Today has a midnight time, and "hh" renders hour 0 as 12, so the stamp
-            // always ends in "1200". The name contains spaces, and an extension is appended by the
-            // callers.
-            return GlobalProperties.AppContext.ApplicationCodeName + " out " + DateTime.Today.ToString("yyyyMMddhhmm");
+            // The stamp is the current date and time (24-hour). The name contains spaces, and an
+            // extension is appended by the callers.
+            return GlobalProperties.AppContext.ApplicationCodeName + " out " + DateTime.Now.ToString("yyyyMMddHHmm");
         }
         public bool AllowCopyInTrial
         {

@@ -20,7 +20,6 @@ using System.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Diagnostics;
-using AlreLor.WinFormsCS;
 using DevExpress.XtraRichEdit.Export.Html;
 using DevExpress.XtraRichEdit.API.Native;
 using AlreLor.Services;

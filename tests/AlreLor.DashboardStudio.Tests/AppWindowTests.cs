@@ -20,7 +20,8 @@ namespace AlreLor.DashboardStudio.Tests
             string text = null, openSource = null;
             AppHost.Run(main => main.ExecuteCommand("About"), f =>
             {
-                var about = (frmAbout)f;
+                if (!(f is frmAbout about))
+                    return;
                 text = about.RichTextBox1.Text;
                 typeof(RichTextBox).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(about.RichTextBox1, new object[] { new LinkClickedEventArgs("file://open-source-software") });
@@ -122,8 +123,8 @@ namespace AlreLor.DashboardStudio.Tests
                 }, f =>
                 {
                     opened.Add(f.GetType().Name);
-                    var box = f.Controls.Find("txtPassword", true).OfType<TextBox>().FirstOrDefault() ?? AllControls(f).OfType<TextBox>().FirstOrDefault();
-                    if (f is frmProperties || box == null)
+                    var box = AllControls(f).OfType<TextBox>().FirstOrDefault(t => t.UseSystemPasswordChar);
+                    if (box == null)
                         return;
                     box.Text = passwords.Dequeue();
                     f.DialogResult = DialogResult.OK;

@@ -28,6 +28,20 @@ namespace AlreLor.Tests
         }
 
         [Fact]
+        public void Configuration_UnreadableFile_IsStartedAfresh()
+        {
+            using (var s = new TestServices())
+            {
+                string path = Path.Combine(s.Folder, "Broken.config");
+                File.WriteAllText(path, "not xml");
+                var config = new ConfigurationManagerService("Broken", path);
+                Assert.Equal("default", config.GetConfig("Key", "default"));
+                config.SetConfig("Key", "v");
+                Assert.Equal("v", new ConfigurationManagerService("Broken", path).GetConfig("Key"));
+            }
+        }
+
+        [Fact]
         public void Licence_StaysInForce()
         {
             using (var s = new TestServices())

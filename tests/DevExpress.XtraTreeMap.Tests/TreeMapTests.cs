@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -28,6 +29,9 @@ namespace DevExpress.XtraTreeMap.Tests {
 			treeMap.LookAndFeel.UseDefaultLookAndFeel = false;
 			treeMap.LookAndFeel.Style = LookAndFeelStyle.Flat;
 			treeMap.DataAdapter = adapter;
+			Form form = new Form { ClientSize = new Size(W, H) };
+			form.Controls.Add(treeMap);
+			form.Show();
 			Render(treeMap);
 			return treeMap;
 		}
@@ -84,6 +88,7 @@ namespace DevExpress.XtraTreeMap.Tests {
 			TreeMapItemViewData north = treeMap.TreeMap.View.Items[0];
 			Assert.True(north.RoundedBounds.Width * north.RoundedBounds.Height > treeMap.TreeMap.View.Items[1].RoundedBounds.Width * treeMap.TreeMap.View.Items[1].RoundedBounds.Height * 4);
 			Assert.Equal("Milk", treeMap.CalcHitInfo(Center(Leaf(treeMap, "Milk"))).TreeMapItem.Label);
+			Assert.Equal("Specifies the data member that supplies item values.", TypeDescriptor.GetProperties(adapter)["ValueDataMember"].Description);
 		}
 
 		class Department {
@@ -162,7 +167,7 @@ namespace DevExpress.XtraTreeMap.Tests {
 			ITreeMapColorizer gradient = new TreeMapGradientColorizer { StartColor = Color.FromArgb(255, 0, 0, 0), EndColor = Color.FromArgb(255, 200, 100, 0) };
 			Assert.Equal(Color.FromArgb(255, 150, 75, 0), gradient.GetItemColor(leaf, group));
 			ITreeMapColorizer groupGradient = new TreeMapGroupGradientColorizer { Palette = Palette.CreatePalette(Color.Black, Color.Black, Color.FromArgb(255, 0, 0, 200)), GradientColor = Color.White, Min = 0.5, Max = 0.9 };
-			Assert.Equal(Color.FromArgb(255, 102, 102, 202), groupGradient.GetItemColor(new TreeMapItem(0, "min"), group));
+			Assert.Equal(Color.FromArgb(255, 128, 128, 228), groupGradient.GetItemColor(new TreeMapItem(0, "min"), group));
 			TreeMapRangeColorizer range = new TreeMapRangeColorizer { Palette = Palette.CreatePalette(Color.Red, Color.Green), GroupColor = Color.Gray };
 			range.RangeStops.AddRange(new double[] { 0, 20, 50 });
 			Assert.Equal(Color.Green.ToArgb(), ((ITreeMapColorizer)range).GetItemColor(leaf, group).ToArgb());

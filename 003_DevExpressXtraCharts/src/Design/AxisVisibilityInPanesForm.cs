@@ -9,7 +9,6 @@ namespace DevExpress.XtraCharts.Design {
 		public AxisVisibilityInPanesForm() { }
 		public AxisVisibilityInPanesForm(object arg0, DevExpress.XtraCharts.Native.Chart arg1) { }
 		protected virtual void SetVisibilityInPane(DevExpress.XtraCharts.XYDiagramPaneBase pane, bool visible) { }
-		public object LookAndFeel { get; set; }
 		public bool IsModified { get; set; }
 	}
 }

@@ -13,7 +13,6 @@ namespace DevExpress.XtraCharts.Design {
 		protected virtual void RemoveItem(object item) { }
 		protected virtual void Swap(int index1, int index2) { }
 		protected virtual void Dispose(bool disposing) { }
-		public object LookAndFeel { get; set; }
 		public void Initialize(DevExpress.XtraCharts.Native.Chart arg0) { }
 	}
 }

@@ -8,7 +8,6 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class DataFilterCollectionForm : DevExpress.XtraEditors.XtraForm {
 		public DataFilterCollectionForm() { }
 		public DataFilterCollectionForm(DevExpress.XtraCharts.DataFilterCollection arg0, DevExpress.XtraCharts.Designer.Native.IChartDataFilterService arg1) { }
-		public object LookAndFeel { get; set; }
 		public DataFilterCollectionForm(DevExpress.XtraCharts.Designer.Native.DataFilterModelCollectionAccessor arg0, DevExpress.XtraCharts.Designer.Native.IChartDataFilterService arg1) { }
 	}
 }

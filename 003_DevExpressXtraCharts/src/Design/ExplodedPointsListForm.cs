@@ -8,6 +8,5 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class ExplodedPointsListForm : DevExpress.XtraEditors.XtraForm {
 		public ExplodedPointsListForm() { }
 		public ExplodedPointsListForm(DevExpress.XtraCharts.Series arg0, object arg1) { }
-		public object LookAndFeel { get; set; }
 	}
 }

@@ -1,10 +1,26 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class GenericTypePickerEditor<T> {
+	using System;
+	using System.ComponentModel;
+	using System.Drawing.Design;
+	using System.Windows.Forms.Design;
+	public abstract partial class GenericTypePickerEditor<T> : UITypeEditor where T : class {
+		IWindowsFormsEditorService editorService;
+		protected abstract GenericTypePickerControl<T> CreateObjectPickerControl(ITypeDescriptorContext context, object value);
+		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context) {
+			return UITypeEditorEditStyle.DropDown;
+		}
+		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) {
+			editorService = provider == null ? null : (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+			if (editorService == null)
+				return value;
+			GenericTypePickerControl<T> control = CreateObjectPickerControl(context, value);
+			control.Fill(context);
+			editorService.DropDownControl(control);
+			return control.EditValue;
+		}
+		internal void CloseDropDown() {
+			if (editorService != null)
+				editorService.CloseDropDown();
+		}
 	}
 }

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class PaletteEditControl {
+	public partial class PaletteEditControl : System.Windows.Forms.Control {
 		public PaletteEditControl() { }
 		public PaletteEditControl(System.Windows.Forms.Design.IWindowsFormsEditorService arg0) { }
 		DevExpress.XtraCharts.Native.PaletteRepository _paletteRepository;

@@ -8,6 +8,5 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class SeriesPointFilterCollectionForm : DevExpress.XtraEditors.XtraForm {
 		public SeriesPointFilterCollectionForm() { }
 		public SeriesPointFilterCollectionForm(DevExpress.XtraCharts.SeriesPointFilterCollection arg0) { }
-		public object LookAndFeel { get; set; }
 	}
 }

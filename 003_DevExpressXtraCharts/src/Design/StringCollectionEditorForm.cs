@@ -8,7 +8,6 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class StringCollectionEditorForm : DevExpress.XtraEditors.XtraForm {
 		public StringCollectionEditorForm() { }
 		public StringCollectionEditorForm(string[] arg0) { }
-		public object LookAndFeel { get; set; }
 		public object Lines { get; set; }
 	}
 }

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
 	public partial class ViewTypesForm : DevExpress.XtraEditors.XtraForm {
-		public object LookAndFeel { get; set; }
 		public object EditValue { get; set; }
 	}
 }

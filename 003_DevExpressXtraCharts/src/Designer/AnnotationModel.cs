@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.Annotation))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Annotation))]
 	public partial class AnnotationModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal AnnotationModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal AnnotationModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		protected internal virtual string ChartTreeImageKey { get; set; }
 		internal virtual void AddChildren() { }

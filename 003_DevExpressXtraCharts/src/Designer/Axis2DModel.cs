@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.Axis2D))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Axis2D))]
 	public partial class Axis2DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal Axis2DModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal Axis2DModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		protected internal virtual string ChartTreeImageKey { get; set; }
 		internal virtual void AddChildren() { }
@@ -17,5 +17,6 @@ namespace DevExpress.XtraCharts.Designer {
 		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get { return _userQualitativeScaleOptions ?? (_userQualitativeScaleOptions = new DevExpress.XtraCharts.QualitativeScaleOptions()); } set { _userQualitativeScaleOptions = value; } }
 		DevExpress.XtraCharts.Axis _axis;
 		public DevExpress.XtraCharts.Axis Axis { get { return _axis ?? (_axis = new DevExpress.XtraCharts.Axis()); } set { _axis = value; } }
+		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }
 	}
 }

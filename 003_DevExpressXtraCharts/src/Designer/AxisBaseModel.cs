@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class AxisBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal AxisBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal AxisBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual void AddChildren() { }
 		internal virtual void Update() { }
@@ -16,5 +16,6 @@ namespace DevExpress.XtraCharts.Designer {
 		public object EditorValueToNative(string arg0) { return default(object); }
 		DevExpress.XtraCharts.Axis _axis;
 		public DevExpress.XtraCharts.Axis Axis { get { return _axis ?? (_axis = new DevExpress.XtraCharts.Axis()); } set { _axis = value; } }
+		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }
 	}
 }

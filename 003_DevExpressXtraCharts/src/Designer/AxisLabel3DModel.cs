@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class AxisLabel3DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal AxisLabel3DModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal AxisLabel3DModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class ChartModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal ChartModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal ChartModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		public DevExpress.XtraCharts.Designer.ChartElementModel FindElementModel(object arg0) { return default(DevExpress.XtraCharts.Designer.ChartElementModel); }
 		DevExpress.XtraCharts.Designer.SeriesBaseModel _seriesTemplate;

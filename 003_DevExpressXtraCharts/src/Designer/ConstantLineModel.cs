@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.ConstantLine))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.ConstantLine))]
 	public partial class ConstantLineModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal ConstantLineModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal ConstantLineModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.CustomAxisLabel))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.CustomAxisLabel))]
 	public partial class CustomAxisLabelModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal CustomAxisLabelModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal CustomAxisLabelModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

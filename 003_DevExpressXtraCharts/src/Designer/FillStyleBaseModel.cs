@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class FillStyleBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal FillStyleBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal FillStyleBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual bool NeedUpdate() { return default(bool); }
 		public DevExpress.XtraCharts.Designer.FillOptionsBaseModel Options { get; set; }

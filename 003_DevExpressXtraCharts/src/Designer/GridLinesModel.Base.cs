@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class GridLinesModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal GridLinesModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal GridLinesModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		public object GridLines { get; set; }
 	}

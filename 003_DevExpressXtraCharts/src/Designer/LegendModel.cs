@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.Legend))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Legend))]
 	public partial class LegendModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal LegendModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal LegendModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		public object Name { get; set; }
 	}

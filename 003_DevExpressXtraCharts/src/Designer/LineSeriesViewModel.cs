@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.LineSeriesView))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.LineSeriesView))]
 	public partial class LineSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal LineSeriesViewModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal LineSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
 		public object SeriesView { get; set; }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class MarkerBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal MarkerBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal MarkerBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		DevExpress.XtraCharts.Marker _marker;
 		public DevExpress.XtraCharts.Marker Marker { get { return _marker ?? (_marker = new DevExpress.XtraCharts.Marker()); } set { _marker = value; } }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class RadarAreaSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal RadarAreaSeriesViewModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal RadarAreaSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
 		internal virtual void AddChildren() { }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class RadarAxisYModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal RadarAxisYModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal RadarAxisYModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

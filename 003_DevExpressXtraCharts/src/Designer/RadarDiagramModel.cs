@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class RadarDiagramModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal RadarDiagramModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal RadarDiagramModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

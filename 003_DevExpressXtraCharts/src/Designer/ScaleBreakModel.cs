@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.ScaleBreak))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.ScaleBreak))]
 	public partial class ScaleBreakModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal ScaleBreakModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal ScaleBreakModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

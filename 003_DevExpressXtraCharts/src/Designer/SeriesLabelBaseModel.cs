@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class SeriesLabelBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesLabelBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal SeriesLabelBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		public object SeriesLabel { get; set; }
 	}

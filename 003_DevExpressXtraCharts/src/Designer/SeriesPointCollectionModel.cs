@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class SeriesPointCollectionModel : DevExpress.XtraCharts.Designer.ChartCollectionBaseModel {
-		protected internal SeriesPointCollectionModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal SeriesPointCollectionModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

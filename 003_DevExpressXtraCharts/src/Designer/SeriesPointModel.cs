@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.SeriesPoint))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.SeriesPoint))]
 	public partial class SeriesPointModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesPointModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal SeriesPointModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.SeriesViewBase))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.SeriesViewBase))]
 	public partial class SeriesViewBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesViewBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal SeriesViewBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual void AddChildren() { }
 		internal virtual void Update() { }

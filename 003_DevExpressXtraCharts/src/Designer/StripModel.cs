@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[ModelOf(typeof(DevExpress.XtraCharts.Strip))]
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Strip))]
 	public partial class StripModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal StripModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal StripModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class XYDiagram3DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal XYDiagram3DModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal XYDiagram3DModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class XYDiagramDefaultPaneModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal XYDiagramDefaultPaneModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal XYDiagramDefaultPaneModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 	}
 }

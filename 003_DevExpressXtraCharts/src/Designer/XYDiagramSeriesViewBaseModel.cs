@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	public partial class XYDiagramSeriesViewBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal XYDiagramSeriesViewBaseModel(object element, CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+		protected internal XYDiagramSeriesViewBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual void AddChildren() { }
 		internal virtual void Update() { }

@@ -169,7 +169,7 @@ namespace DevExpress.XtraEditors.Base.Controls {
 
 		void FoldersViewer_CustomDrawNodeImages(object sender, CustomDrawNodeImagesEventArgs e) {
 			var node = (CustomTreeListNode)e.Node;
-			using(var entry = node.GetImageEntry(ViewMode.Tile, this.ScaleFactor, imageEntryAsyncCalculationManager)) {
+			using(var entry = node.GetImageEntry(ViewMode.Tiles, this.ScaleFactor, imageEntryAsyncCalculationManager)) {
 				var matrix = node.TransparentImage ? transparentImageColorMatrix : normalMatrix;
 			    var rect = RectangleF.Inflate(e.StateRect, -((e.StateRect.Width - entry.Bitmap.Width) / 2),
 			        -((e.StateRect.Height - entry.Bitmap.Height) / 2));
@@ -248,12 +248,12 @@ namespace DevExpress.XtraEditors.Base.Controls {
 			var node = rowInfo.Node as FolderTreeListNode;
 			IShellObjectFolder folder = node == null ? null : node.ShellFolder;
 			IShellObject[] model = folder == null ? null : new[] { folder };
-			if(e.Button == MouseButtons.Right) {
+			if(e.Button == System.Windows.Forms.MouseButtons.Right) {
 				string currentFolderPath = folder == null ? null : folder.FullPath;
 				ContextMenuManager.Default.ShowContextMenu(model, folder, currentFolderPath, contextMenuProvider);
 			}
 
-			if(!this.SyncCurrentFolderWithFocusedNode && e.Button == MouseButtons.Left && folder != null) {
+			if(!this.SyncCurrentFolderWithFocusedNode && e.Button == System.Windows.Forms.MouseButtons.Left && folder != null) {
 				ViewModelController.TreeViewModel.NavigationController.CurrentFolder = folder;
 			}
 		}

@@ -13,23 +13,23 @@ namespace DevExpress.XtraEditors.Base.Controls {
         static WinFileSystemAutoCompleteEditorTraits defaultCore;
 
         WinFileSystemAutoCompleteEditorTraits() : base(
-            subscribeAutoCompleteTextChanging: (e, a) => {
+            subscribeTextChangingEvent: (e, a) => {
                 // Old and new values are passed as strings. A value of another type arrives as
                 // null.
                 ChangingEventHandler g = (o, args) => { a((DialogsComboBoxEditAutoCompleteHelper)o, args.OldValue as string, args.NewValue as string); };
                 e.AutoCompleteTextChanging += g;
                 return g;
             },
-            unsubscribeAutoCompleteTextChanging: (e, h) => { e.AutoCompleteTextChanging -= h; },
-            setAutoCompleteItems: (e, r) => { e.AutoCompleteItems = r.ToArray(); },
-            subscribeActiveFolderChanged: (e, setCurrentFolder) => {
+            unsubscribeTextChangingEvent: (e, h) => { e.AutoCompleteTextChanging -= h; },
+            setAutoCompleteResult: (e, r) => { e.AutoCompleteItems = r.ToArray(); },
+            subscribeCurrentFolderChanged: (e, setCurrentFolder) => {
                 // Reads the folder from the sender, so the handler works for whichever editor it
                 // is attached to.
                 System.EventHandler f = (o, args) => { setCurrentFolder(((DialogsComboBoxEditAutoCompleteHelper)o).CurrentFolder); };
                 e.CurrentFolderChanged += f;
                 return f;
             },
-            unsubscribeFolderChanged: (e, h) => { e.CurrentFolderChanged -= h; }
+            unsubscribeCurrentFolderChanged: (e, h) => { e.CurrentFolderChanged -= h; }
             ) { }
 
         public static WinFileSystemAutoCompleteEditorTraits Default {

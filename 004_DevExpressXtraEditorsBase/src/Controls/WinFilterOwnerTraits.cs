@@ -10,13 +10,13 @@ namespace DevExpress.XtraEditors.Base.Controls {
         static WinFilterOwnerTraits defaultCore;
 
         public WinFilterOwnerTraits() : base(
-            subscribe: (e, a) => {
+            subscribeFilterChanged: (e, a) => {
                 // Passes the sender's filter value as it stands after the change.
                 EventHandler g = (o, args) => { a(((DialogsComboBoxEditHistoryHelper)o).Filter); };
                 e.FilterChanged += g;
                 return g;
             },
-            unsubscribe: (e, h) => { e.FilterChanged -= h; }
+            unsubscribeFilterChanged: (e, h) => { e.FilterChanged -= h; }
             ) { }
 
         /// <summary>

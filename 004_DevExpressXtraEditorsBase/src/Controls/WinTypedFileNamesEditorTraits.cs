@@ -10,15 +10,15 @@ namespace DevExpress.XtraEditors.Base.Controls {
     class WinTypedFileNamesEditorTraits : TypedFileNamesEditorTraits<DialogsComboBoxEditHistoryHelper, CancelEventHandler> {
         static WinTypedFileNamesEditorTraits defaultCore;
 
-        WinTypedFileNamesEditorTraits() : base(subscribe: (e, addItems) => {
+        WinTypedFileNamesEditorTraits() : base(subscribeQueryItems: (e, addItems) => {
             CancelEventHandler f = (o, args) => {
                 addItems((DialogsComboBoxEditHistoryHelper)o);
             };
             e.HistoryButtonClick += f;
             return f;
         },
-        unsubscribe: (e, h) => { e.HistoryButtonClick -= h; },
-        setItems: (e, items) => { e.HistoryItems = items.ToArray(); }) { }
+        unsubscribeQueryItems: (e, h) => { e.HistoryButtonClick -= h; },
+        addItems: (e, items) => { e.HistoryItems = items.ToArray(); }) { }
 
         public static WinTypedFileNamesEditorTraits Default {
             get {

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using AlreLor.ApplicationBuildingBlocksCS;
 using DXFD = DevExpress.XtraEditors;
-using GL = GlobalProperties;
+using GL = AlreLor.WinForms.GlobalProperties;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using AlreLor.ApplicationBuildingBlocksCS;
 using DevExpress.XtraBars.Alerter;
 using DXFD = DevExpress.XtraEditors;
-using GL = GlobalProperties;
+using GL = AlreLor.WinForms.GlobalProperties;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

@@ -1,11 +1,10 @@
 using System.Linq;
-using AlreLor.ApplicationBuildingBlocksCS;
 using DevExpress.DataAccess;
 using DevExpress.DataAccess.Sql;
 using DevExpress.DataAccess.Wizard.Model;
 using DevExpress.DataAccess.Wizard.Services;
 using System.Collections.Generic;
-using GL = GlobalProperties;
+using GL = AlreLor.WinForms.GlobalProperties;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

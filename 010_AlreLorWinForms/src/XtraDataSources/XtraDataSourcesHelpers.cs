@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DevExpress.DataAccess;
 using DevExpress.DataAccess.ConnectionParameters;
 using DevExpress.DataAccess.Sql;
 using DevExpress.DataAccess.UI.Sql;
@@ -117,7 +118,7 @@ namespace AlreLor.WinForms.XtraDataSources
                     {
                         if (System.Diagnostics.Debugger.IsAttached)
                         {
-                            GlobalProperties.Logger.Debug(ex);
+                            GlobalProperties.Logger.Debug(ex1);
                         }
                     }
                 }
@@ -221,6 +222,7 @@ namespace AlreLor.WinForms.XtraDataSources
             }
             set
             {
+                m_DefaultProvider = value;
             }
         }
         public static SqlDataSource CreateSqLConnection(System.Windows.Forms.Form owner)
@@ -250,9 +252,7 @@ namespace AlreLor.WinForms.XtraDataSources
             var editContext = new EditQueryContext { Owner = owner };
 
             editContext.Options = editContext.Options | SqlWizardOptions.QueryBuilderLight;
-            SqlDataSourceUIHelper.AddQuery(sqlDataSource, editContext);
-
-            return null;
+            return SqlDataSourceUIHelper.AddQuery(sqlDataSource, editContext) ? sqlDataSource : null;
         }
         public static SqlDataSource CreateSqlDataSource(System.Windows.Forms.Form owner)
         {

@@ -7,6 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Charts.Native {
 	public partial interface ISupportSeriesGroups {
-		object SeriesGroup { get; set; }
+		object SeriesGroup { get; }
 	}
 }

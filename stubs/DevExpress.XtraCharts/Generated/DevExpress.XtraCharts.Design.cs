@@ -225,7 +225,7 @@ namespace DevExpress.XtraCharts.Design {
 }
 namespace DevExpress.XtraCharts.Design {
 	public partial interface IObjectValueTypeProvider {
-		System.Type DataType { get; set; }
+		System.Type DataType { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Design {

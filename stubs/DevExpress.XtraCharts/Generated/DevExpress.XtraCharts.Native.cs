@@ -7,40 +7,32 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Native {
 	public partial class Chart {
-		public object Container { get; set; }
 		public object IndicatorsPaletteRepository { get; set; }
 		DevExpress.XtraCharts.Native.PaletteRepository _paletteRepository;
 		public DevExpress.XtraCharts.Native.PaletteRepository PaletteRepository { get { return _paletteRepository ?? (_paletteRepository = new DevExpress.XtraCharts.Native.PaletteRepository()); } set { _paletteRepository = value; } }
 		public object IndicatorsPalette { get; set; }
 		DevExpress.XtraCharts.Palette _palette;
 		public DevExpress.XtraCharts.Palette Palette { get { return _palette ?? (_palette = new DevExpress.XtraCharts.Palette()); } set { _palette = value; } }
-		public static DevExpress.XtraCharts.Native.DataContainer DataContainer { get; set; }
-		public void RaiseControlChanging() { }
-		public void RaiseControlChanged() { }
-		DevExpress.XtraCharts.Legend _legend;
-		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
-		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Legend> Legends { get; set; }
-		DevExpress.XtraCharts.Series _series;
-		public DevExpress.XtraCharts.Series Series { get { return _series ?? (_series = new DevExpress.XtraCharts.Series()); } set { _series = value; } }
-		DevExpress.XtraCharts.AnnotationRepository _annotationRepository;
-		public DevExpress.XtraCharts.AnnotationRepository AnnotationRepository { get { return _annotationRepository ?? (_annotationRepository = new DevExpress.XtraCharts.AnnotationRepository()); } set { _annotationRepository = value; } }
-		DevExpress.XtraCharts.Diagram _diagram;
-		public DevExpress.XtraCharts.Diagram Diagram { get { return _diagram ?? (_diagram = new DevExpress.XtraCharts.Diagram()); } set { _diagram = value; } }
 		DevExpress.XtraCharts.Native.AppearanceRepository _appearanceRepository;
 		public DevExpress.XtraCharts.Native.AppearanceRepository AppearanceRepository { get { return _appearanceRepository ?? (_appearanceRepository = new DevExpress.XtraCharts.Native.AppearanceRepository()); } set { _appearanceRepository = value; } }
+		public Chart() { }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial interface IChartContainer {
-		object DataProvider { get; set; }
-		DevExpress.XtraCharts.Native.Chart Chart { get; set; }
-		object ControlType { get; set; }
-		object RenderProvider { get; set; }
+		DevExpress.XtraCharts.Native.IChartContainerDataProvider DataProvider { get; }
+		object ControlType { get; }
+		DevExpress.XtraCharts.Native.IChartContainerRenderProvider RenderProvider { get; }
+		object ServiceProvider { get; }
+		void LockChangeService();
+		void UnlockChangeService();
+		void Changed();
+		DevExpress.XtraCharts.Native.Chart Chart { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial interface ILegendItem {
-		DevExpress.XtraCharts.Legend Legend { get; set; }
+		DevExpress.XtraCharts.Legend Legend { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -54,8 +46,8 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial interface IOwnedElement {
-		DevExpress.XtraCharts.Native.IOwnedElement Owner { get; set; }
-		DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
+		DevExpress.XtraCharts.Native.IOwnedElement Owner { get; }
+		DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -102,8 +94,6 @@ namespace DevExpress.XtraCharts.Native {
 namespace DevExpress.XtraCharts.Native {
 	public partial class SeriesViewFactory {
 		public static DevExpress.XtraCharts.SeriesViewBase CreateInstance(object arg0) { return default(DevExpress.XtraCharts.SeriesViewBase); }
-		public static object GetViewType(DevExpress.XtraCharts.SeriesViewBase arg0) { return default(object); }
-		public static System.Type GetType(DevExpress.XtraCharts.ViewType arg0) { return default(System.Type); }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -131,10 +121,10 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial interface IXYDiagram2D {
-		DevExpress.XtraCharts.Axis2D AxisX { get; set; }
-		DevExpress.XtraCharts.Axis2D AxisY { get; set; }
-		System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Axis2D> SecondaryAxesX { get; set; }
-		System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Axis2D> SecondaryAxesY { get; set; }
+		DevExpress.XtraCharts.Axis2D AxisX { get; }
+		DevExpress.XtraCharts.Axis2D AxisY { get; }
+		System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Axis2D> SecondaryAxesX { get; }
+		System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Axis2D> SecondaryAxesY { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -158,5 +148,15 @@ namespace DevExpress.XtraCharts.Native {
 namespace DevExpress.XtraCharts.Native {
 	public partial class AnnotationHelper {
 		public static object GetDockTargetName(DevExpress.XtraCharts.Native.IDockTarget arg0) { return default(object); }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface IChartContainerRenderProvider {
+		DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public partial interface IChartContainerDataProvider {
+		object DataContext { get; }
 	}
 }

@@ -7,11 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts {
 	public partial class SeriesPoint {
-		public string Argument { get; set; }
 		public string GetValueString(int arg0) { return default(string); }
-		public object ChartContainer { get; set; }
-		public static double[] Values { get; set; }
-		public static System.DateTime[] DateTimeValues { get; set; }
+		DevExpress.XtraCharts.SeriesPointChartContainer _chartContainer;
+		public DevExpress.XtraCharts.SeriesPointChartContainer ChartContainer { get { return _chartContainer ?? (_chartContainer = new DevExpress.XtraCharts.SeriesPointChartContainer()); } set { _chartContainer = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -20,13 +18,10 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class Legend {
-		public Legend() { }
-		public Legend(object arg0) { }
-		public object Name { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class QuarticEasingFunction {
+	public partial class QuarticEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -40,11 +35,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class QuinticEasingFunction {
+	public partial class QuinticEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SineEasingFunction {
+	public partial class SineEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -70,20 +65,18 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Series : DevExpress.XtraCharts.SeriesBase {
-		public Series() { }
-		public object View { get; set; }
+	public partial class Series : DevExpress.XtraCharts.Native.ILegendItem {
 		public bool IsAutoCreated { get; set; }
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
 		public int ToArray() { return default(int); }
 		public object GenerateName() { return default(object); }
-		public Series(object arg0, DevExpress.XtraCharts.ViewType arg1) { }
 	}
 }
 namespace DevExpress.XtraCharts {
 	public partial class Axis2D {
-		public object ChartContainer { get; set; }
+		DevExpress.XtraCharts.Axis2DChartContainer _chartContainer;
+		public DevExpress.XtraCharts.Axis2DChartContainer ChartContainer { get { return _chartContainer ?? (_chartContainer = new DevExpress.XtraCharts.Axis2DChartContainer()); } set { _chartContainer = value; } }
 		public void RaiseControlChanging() { }
 		public void RaiseControlChanged() { }
 		public object VisibilityInPanes { get; set; }
@@ -92,7 +85,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYDiagram2DSeriesViewBase {
+	public partial class XYDiagram2DSeriesViewBase : DevExpress.XtraCharts.SeriesViewBase {
 		DevExpress.XtraCharts.SeriesAggregateFunction _aggregateFunction;
 		public DevExpress.XtraCharts.SeriesAggregateFunction AggregateFunction { get { return _aggregateFunction ?? (_aggregateFunction = new DevExpress.XtraCharts.SeriesAggregateFunction()); } set { _aggregateFunction = value; } }
 		DevExpress.XtraCharts.IndicatorCollection _indicators;
@@ -102,13 +95,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class LegendCollection : DevExpress.XtraCharts.ChartCollectionBase {
-		public object[] ToArray() { return default(object[]); }
-		public object GenerateName() { return default(object); }
+	public partial class LegendCollection : System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Legend> {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ConstantLine {
+	public partial class ConstantLine : DevExpress.XtraCharts.Native.ILegendItem {
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
 	}
@@ -119,21 +110,17 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class SeriesBase {
-		DevExpress.XtraCharts.SeriesViewBase _view;
-		public DevExpress.XtraCharts.SeriesViewBase View { get { return _view ?? (_view = new DevExpress.XtraCharts.SeriesViewBase()); } set { _view = value; } }
 		public void RaiseControlChanging() { }
 		public void RaiseControlChanged() { }
-		public void ChangeView(DevExpress.XtraCharts.ViewType arg0) { }
-		public void ChangeView(object arg0) { }
 		public string ArgumentDataMember { get; set; }
-		public object ValueDataMembers { get; set; }
 		public string ColorDataMember { get; set; }
 		public string ToolTipHintDataMember { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
 	public partial class SeriesViewBase {
-		public object ChartContainer { get; set; }
+		DevExpress.XtraCharts.SeriesViewBaseChartContainer _chartContainer;
+		public DevExpress.XtraCharts.SeriesViewBaseChartContainer ChartContainer { get { return _chartContainer ?? (_chartContainer = new DevExpress.XtraCharts.SeriesViewBaseChartContainer()); } set { _chartContainer = value; } }
 		public void Assign(DevExpress.XtraCharts.SeriesViewBase arg0) { }
 	}
 }
@@ -277,6 +264,8 @@ namespace DevExpress.XtraCharts {
 namespace DevExpress.XtraCharts {
 	public partial class KnownDate : DevExpress.XtraCharts.ChartElementNamed {
 		public System.DateTime Date { get; set; }
+		public partial class KnownDateTypeConverter : System.ComponentModel.TypeConverter {
+		}
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -388,6 +377,8 @@ namespace DevExpress.XtraCharts {
 		public DevExpress.XtraCharts.SeriesPointKey Key { get { return _key ?? (_key = new DevExpress.XtraCharts.SeriesPointKey()); } set { _key = value; } }
 		public DevExpress.XtraCharts.DataFilterCondition Condition { get; set; }
 		public object Value { get; set; }
+		public partial class TypeConverter : System.ComponentModel.TypeConverter {
+		}
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -400,7 +391,6 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class ValueDataMemberCollection {
-		public string this[int index0] { get { return default(string); } set { } }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -457,11 +447,13 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ChartPaletteColorizerBase : DevExpress.XtraCharts.ChartColorizerBase {
+	public partial class ChartPaletteColorizerBase : DevExpress.XtraCharts.ChartColorizerBase, DevExpress.XtraCharts.Native.IOwnedElement {
 		DevExpress.XtraCharts.Palette _palette;
 		public DevExpress.XtraCharts.Palette Palette { get { return _palette ?? (_palette = new DevExpress.XtraCharts.Palette()); } set { _palette = value; } }
 		public string PaletteName { get; set; }
 		public bool ShowInLegend { get; set; }
+		public DevExpress.XtraCharts.Native.IOwnedElement Owner { get; set; }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -470,6 +462,8 @@ namespace DevExpress.XtraCharts {
 		public DevExpress.XtraCharts.DataFilterCondition Condition { get; set; }
 		public System.Type DataType { get; set; }
 		public object Value { get; set; }
+		public partial class DataFilterTypeConverter : System.ComponentModel.TypeConverter {
+		}
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -481,11 +475,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularMarkerWidenAnimation {
+	public partial class CircularMarkerWidenAnimation : DevExpress.XtraCharts.CircularMarkerAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SeriesPointAnimationBase {
+	public partial class SeriesPointAnimationBase : DevExpress.XtraCharts.AnimationBase {
 		public System.TimeSpan PointDelay { get; set; }
 		DevExpress.XtraCharts.PointAnimationOrder _pointOrder;
 		public DevExpress.XtraCharts.PointAnimationOrder PointOrder { get { return _pointOrder ?? (_pointOrder = new DevExpress.XtraCharts.PointAnimationOrder()); } set { _pointOrder = value; } }
@@ -496,7 +490,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularMarkerSlideAnimation {
+	public partial class CircularMarkerSlideAnimation : DevExpress.XtraCharts.CircularMarkerAnimationBase {
 		DevExpress.XtraCharts.CircularMarkerAnimationDirection _direction;
 		public DevExpress.XtraCharts.CircularMarkerAnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.CircularMarkerAnimationDirection()); } set { _direction = value; } }
 	}
@@ -507,7 +501,6 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class DataFilterCollection : DevExpress.XtraCharts.ChartCollectionBase {
-		public object ChartContainer { get; set; }
 		DevExpress.XtraCharts.ConjunctionTypes _conjunctionMode;
 		public DevExpress.XtraCharts.ConjunctionTypes ConjunctionMode { get { return _conjunctionMode ?? (_conjunctionMode = new DevExpress.XtraCharts.ConjunctionTypes()); } set { _conjunctionMode = value; } }
 	}
@@ -521,7 +514,9 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class TripleExponentialMovingAverageTrix {
+	public partial class TripleExponentialMovingAverageTrix : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
+		public DevExpress.XtraCharts.ValueLevel ValueLevel { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -567,7 +562,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Strip {
+	public partial class Strip : DevExpress.XtraCharts.Native.ILegendItem {
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
 	}
@@ -577,7 +572,8 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class WilliamsR {
+	public partial class WilliamsR : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -604,13 +600,13 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ChaikinsVolatility {
+	public partial class ChaikinsVolatility : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
 	public partial class AxisTitle : DevExpress.XtraCharts.Title {
 		public System.Drawing.StringAlignment Alignment { get; set; }
-		public System.Drawing.Color TextColor { get; set; }
 		public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
 		public bool WordWrap { get; set; }
 		public int MaxLineCount { get; set; }
@@ -693,7 +689,8 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SeriesCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class SeriesCollection {
+		public int ToArray() { return default(int); }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -702,7 +699,8 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class AverageTrueRange {
+	public partial class AverageTrueRange : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -716,7 +714,9 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class MassIndex {
+	public partial class MassIndex : DevExpress.XtraCharts.Indicator {
+		public int MovingAveragePointsCount { get; set; }
+		public int SumPointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -726,7 +726,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularMarkerAnimationBase {
+	public partial class CircularMarkerAnimationBase : DevExpress.XtraCharts.SeriesPointAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -785,11 +785,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieAnimationBase {
+	public partial class PieAnimationBase : DevExpress.XtraCharts.SeriesPointAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularSeriesCircularUnwindAnimation {
+	public partial class CircularSeriesCircularUnwindAnimation : DevExpress.XtraCharts.CircularSeriesAnimationBase {
 		DevExpress.XtraCharts.SweepDirection _direction;
 		public DevExpress.XtraCharts.SweepDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.SweepDirection()); } set { _direction = value; } }
 		public float StartAngle { get; set; }
@@ -910,7 +910,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ScaleOptionsBase {
+	public partial class ScaleOptionsBase : DevExpress.XtraCharts.ScaleGridOptionsBase {
 		DevExpress.XtraCharts.ScaleMode _scaleMode;
 		public DevExpress.XtraCharts.ScaleMode ScaleMode { get { return _scaleMode ?? (_scaleMode = new DevExpress.XtraCharts.ScaleMode()); } set { _scaleMode = value; } }
 		DevExpress.XtraCharts.AggregateFunction _aggregateFunction;
@@ -932,7 +932,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class DataSourceBasedErrorBars : DevExpress.XtraCharts.Indicator {
+	public partial class DataSourceBasedErrorBars : DevExpress.XtraCharts.ErrorBars {
 		public string NegativeErrorDataMember { get; set; }
 		public string PositiveErrorDataMember { get; set; }
 	}
@@ -954,7 +954,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularSeriesLinearUnwindAnimation {
+	public partial class CircularSeriesLinearUnwindAnimation : DevExpress.XtraCharts.CircularSeriesAnimationBase {
 		DevExpress.XtraCharts.AnimationDirection _direction;
 		public DevExpress.XtraCharts.AnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.AnimationDirection()); } set { _direction = value; } }
 	}
@@ -964,7 +964,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYMarkerSlideAnimation {
+	public partial class XYMarkerSlideAnimation : DevExpress.XtraCharts.XYMarkerAnimationBase {
 		DevExpress.XtraCharts.XYMarkerSlideAnimationDirection _direction;
 		public DevExpress.XtraCharts.XYMarkerSlideAnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.XYMarkerSlideAnimationDirection()); } set { _direction = value; } }
 	}
@@ -974,7 +974,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FinancialAnimationBase {
+	public partial class FinancialAnimationBase : DevExpress.XtraCharts.SeriesPointAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1101,7 +1101,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesAnimationBase {
+	public partial class XYSeriesAnimationBase : DevExpress.XtraCharts.SeriesAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1161,7 +1161,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularSeriesAnimationBase {
+	public partial class CircularSeriesAnimationBase : DevExpress.XtraCharts.SeriesAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1185,7 +1185,9 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RelativeStrengthIndex {
+	public partial class RelativeStrengthIndex : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
+		public DevExpress.XtraCharts.ValueLevel ValueLevel { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1200,11 +1202,13 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularSeriesUnwindFromCenterAnimation {
+	public partial class CircularSeriesUnwindFromCenterAnimation : DevExpress.XtraCharts.CircularSeriesAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class DetrendedPriceOscillator {
+	public partial class DetrendedPriceOscillator : DevExpress.XtraCharts.Indicator {
+		public DevExpress.XtraCharts.ValueLevel ValueLevel { get; set; }
+		public int PointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1231,12 +1235,10 @@ namespace DevExpress.XtraCharts {
 	public partial class SeriesPointFilterCollection : DevExpress.XtraCharts.ChartCollectionBase {
 		DevExpress.XtraCharts.ConjunctionTypes _conjunctionMode;
 		public DevExpress.XtraCharts.ConjunctionTypes ConjunctionMode { get { return _conjunctionMode ?? (_conjunctionMode = new DevExpress.XtraCharts.ConjunctionTypes()); } set { _conjunctionMode = value; } }
-		public object ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
 	public partial class ExplodedSeriesPointCollection : DevExpress.XtraCharts.ChartCollectionBase {
-		public object ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1244,17 +1246,17 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class BarGrowUpAnimation {
+	public partial class BarGrowUpAnimation : DevExpress.XtraCharts.BarAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class BarSlideAnimation {
+	public partial class BarSlideAnimation : DevExpress.XtraCharts.BarAnimationBase {
 		DevExpress.XtraCharts.AnimationDirection _direction;
 		public DevExpress.XtraCharts.AnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.AnimationDirection()); } set { _direction = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class BarWidenAnimation {
+	public partial class BarWidenAnimation : DevExpress.XtraCharts.BarAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1287,14 +1289,14 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularSeriesSpinZoomInAnimation {
+	public partial class CircularSeriesSpinZoomInAnimation : DevExpress.XtraCharts.CircularSeriesAnimationBase {
 		DevExpress.XtraCharts.SweepDirection _direction;
 		public DevExpress.XtraCharts.SweepDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.SweepDirection()); } set { _direction = value; } }
 		public float RotationCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircularSeriesZoomInAnimation {
+	public partial class CircularSeriesZoomInAnimation : DevExpress.XtraCharts.CircularSeriesAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1328,7 +1330,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SecondaryAxisCollection {
+	public partial class SecondaryAxisCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1336,7 +1338,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SwiftPlotDiagramSecondaryAxisXCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class SwiftPlotDiagramSecondaryAxisXCollection : DevExpress.XtraCharts.SecondaryAxisCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1355,7 +1357,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYMarkerAnimationBase {
+	public partial class XYMarkerAnimationBase : DevExpress.XtraCharts.SeriesPointAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1363,7 +1365,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SeriesAnimationBase {
+	public partial class SeriesAnimationBase : DevExpress.XtraCharts.AnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1374,7 +1376,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYMarkerWidenAnimation {
+	public partial class XYMarkerWidenAnimation : DevExpress.XtraCharts.XYMarkerAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1396,15 +1398,17 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SecondaryAxisYCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class SecondaryAxisYCollection : DevExpress.XtraCharts.SecondaryAxisCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FinancialExpandAnimation {
+	public partial class FinancialExpandAnimation : DevExpress.XtraCharts.FinancialAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StandardDeviation {
+	public partial class StandardDeviation : DevExpress.XtraCharts.Indicator {
+		public DevExpress.XtraCharts.ValueLevel ValueLevel { get; set; }
+		public int PointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1436,13 +1440,13 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FinancialSlideAnimation {
+	public partial class FinancialSlideAnimation : DevExpress.XtraCharts.FinancialAnimationBase {
 		DevExpress.XtraCharts.AnimationDirection _direction;
 		public DevExpress.XtraCharts.AnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.AnimationDirection()); } set { _direction = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class MovingAverageConvergenceDivergence {
+	public partial class MovingAverageConvergenceDivergence : DevExpress.XtraCharts.Indicator {
 		public int LongPeriod { get; set; }
 		public int ShortPeriod { get; set; }
 		public int SignalSmoothingPeriod { get; set; }
@@ -1453,29 +1457,29 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesDirectedAnimationBase {
+	public partial class XYSeriesDirectedAnimationBase : DevExpress.XtraCharts.XYSeriesAnimationBase {
 		DevExpress.XtraCharts.AnimationDirection _direction;
 		public DevExpress.XtraCharts.AnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.AnimationDirection()); } set { _direction = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesUnwindAnimation {
+	public partial class XYSeriesUnwindAnimation : DevExpress.XtraCharts.XYSeriesDirectedAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesStretchAnimation {
+	public partial class XYSeriesStretchAnimation : DevExpress.XtraCharts.XYSeriesDirectedAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesSlideAnimation {
+	public partial class XYSeriesSlideAnimation : DevExpress.XtraCharts.XYSeriesDirectedAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesBlowUpAnimation {
+	public partial class XYSeriesBlowUpAnimation : DevExpress.XtraCharts.XYSeriesAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYSeriesUnwrapAnimation {
+	public partial class XYSeriesUnwrapAnimation : DevExpress.XtraCharts.XYSeriesAnimationBase {
 		DevExpress.XtraCharts.XYSeriesAnimationUnwrapDirection _direction;
 		public DevExpress.XtraCharts.XYSeriesAnimationUnwrapDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.XYSeriesAnimationUnwrapDirection()); } set { _direction = value; } }
 	}
@@ -1485,7 +1489,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class BarAnimationBase {
+	public partial class BarAnimationBase : DevExpress.XtraCharts.SeriesPointAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1542,7 +1546,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SecondaryAxisXCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class SecondaryAxisXCollection : DevExpress.XtraCharts.SecondaryAxisCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1558,11 +1562,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StandardErrorBars {
+	public partial class StandardErrorBars : DevExpress.XtraCharts.ErrorBars {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StandardDeviationErrorBars : DevExpress.XtraCharts.Indicator {
+	public partial class StandardDeviationErrorBars : DevExpress.XtraCharts.ErrorBars {
 		public double Multiplier { get; set; }
 	}
 }
@@ -1605,26 +1609,26 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PercentageErrorBars : DevExpress.XtraCharts.Indicator {
+	public partial class PercentageErrorBars : DevExpress.XtraCharts.ErrorBars {
 		public double Percent { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FixedValueErrorBars : DevExpress.XtraCharts.Indicator {
+	public partial class FixedValueErrorBars : DevExpress.XtraCharts.ErrorBars {
 		public double NegativeError { get; set; }
 		public double PositiveError { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FunnelWidenAnimation {
+	public partial class FunnelWidenAnimation : DevExpress.XtraCharts.FunnelAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FunnelGrowUpAnimation {
+	public partial class FunnelGrowUpAnimation : DevExpress.XtraCharts.FunnelAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FunnelFlyInAnimation {
+	public partial class FunnelFlyInAnimation : DevExpress.XtraCharts.FunnelAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1660,7 +1664,6 @@ namespace DevExpress.XtraCharts {
 namespace DevExpress.XtraCharts {
 	public partial class DockableTitle : DevExpress.XtraCharts.MultilineTitle {
 		public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
-		public string Text { get; set; }
 		public bool WordWrap { get; set; }
 		public int MaxLineCount { get; set; }
 		DevExpress.XtraCharts.ChartTitleDockStyle _dock;
@@ -1678,25 +1681,21 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FunnelSlideAnimation {
+	public partial class FunnelSlideAnimation : DevExpress.XtraCharts.FunnelAnimationBase {
 		DevExpress.XtraCharts.AnimationDirection _direction;
 		public DevExpress.XtraCharts.AnimationDirection Direction { get { return _direction ?? (_direction = new DevExpress.XtraCharts.AnimationDirection()); } set { _direction = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
 	public partial class FillStyle3D {
-		DevExpress.XtraCharts.FillMode3D _fillMode;
-		public DevExpress.XtraCharts.FillMode3D FillMode { get { return _fillMode ?? (_fillMode = new DevExpress.XtraCharts.FillMode3D()); } set { _fillMode = value; } }
+		public DevExpress.XtraCharts.FillMode3D FillMode { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FillMode3D {
-		DevExpress.XtraCharts.FillMode3D _gradient;
-		public DevExpress.XtraCharts.FillMode3D Gradient { get { return _gradient ?? (_gradient = new DevExpress.XtraCharts.FillMode3D()); } set { _gradient = value; } }
-		DevExpress.XtraCharts.FillMode3D _empty;
-		public DevExpress.XtraCharts.FillMode3D Empty { get { return _empty ?? (_empty = new DevExpress.XtraCharts.FillMode3D()); } set { _empty = value; } }
-		DevExpress.XtraCharts.FillMode3D _solid;
-		public DevExpress.XtraCharts.FillMode3D Solid { get { return _solid ?? (_solid = new DevExpress.XtraCharts.FillMode3D()); } set { _solid = value; } }
+	public enum FillMode3D {
+		Gradient,
+		Empty,
+		Solid
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1752,43 +1751,44 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CommodityChannelIndex {
+	public partial class CommodityChannelIndex : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieGrowUpAnimation {
+	public partial class PieGrowUpAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PiePopUpAnimation {
+	public partial class PiePopUpAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieDropInAnimation {
+	public partial class PieDropInAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieWidenAnimation {
+	public partial class PieWidenAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieFlyInAnimation {
+	public partial class PieFlyInAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieBurstAnimation {
+	public partial class PieBurstAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieFanAnimation {
+	public partial class PieFanAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieFanGrowUpAnimation {
+	public partial class PieFanGrowUpAnimation : DevExpress.XtraCharts.PieAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieSpinAnimationBase {
+	public partial class PieSpinAnimationBase : DevExpress.XtraCharts.PieAnimationBase {
 		public DevExpress.XtraCharts.PieSweepDirection Direction { get; set; }
 		public float RotationCount { get; set; }
 	}
@@ -1797,6 +1797,8 @@ namespace DevExpress.XtraCharts {
 	public partial class TaskLink : DevExpress.XtraCharts.Relation {
 		DevExpress.XtraCharts.TaskLinkType _linkType;
 		public DevExpress.XtraCharts.TaskLinkType LinkType { get { return _linkType ?? (_linkType = new DevExpress.XtraCharts.TaskLinkType()); } set { _linkType = value; } }
+		public partial class TaskLinkTypeConverter : System.ComponentModel.TypeConverter {
+		}
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1805,20 +1807,15 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class FillStyle2D {
-		DevExpress.XtraCharts.FillMode _fillMode;
-		public DevExpress.XtraCharts.FillMode FillMode { get { return _fillMode ?? (_fillMode = new DevExpress.XtraCharts.FillMode()); } set { _fillMode = value; } }
+		public DevExpress.XtraCharts.FillMode FillMode { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FillMode {
-		DevExpress.XtraCharts.FillMode _gradient;
-		public DevExpress.XtraCharts.FillMode Gradient { get { return _gradient ?? (_gradient = new DevExpress.XtraCharts.FillMode()); } set { _gradient = value; } }
-		DevExpress.XtraCharts.FillMode _hatch;
-		public DevExpress.XtraCharts.FillMode Hatch { get { return _hatch ?? (_hatch = new DevExpress.XtraCharts.FillMode()); } set { _hatch = value; } }
-		DevExpress.XtraCharts.FillMode _solid;
-		public DevExpress.XtraCharts.FillMode Solid { get { return _solid ?? (_solid = new DevExpress.XtraCharts.FillMode()); } set { _solid = value; } }
-		DevExpress.XtraCharts.FillMode _empty;
-		public DevExpress.XtraCharts.FillMode Empty { get { return _empty ?? (_empty = new DevExpress.XtraCharts.FillMode()); } set { _empty = value; } }
+	public enum FillMode {
+		Gradient,
+		Hatch,
+		Solid,
+		Empty
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1900,11 +1897,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieSpinAnimation {
+	public partial class PieSpinAnimation : DevExpress.XtraCharts.PieSpinAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieSpinGrowUpAnimation {
+	public partial class PieSpinGrowUpAnimation : DevExpress.XtraCharts.PieSpinAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1922,7 +1919,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SwiftPlotDiagramSecondaryAxisYCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class SwiftPlotDiagramSecondaryAxisYCollection : DevExpress.XtraCharts.SecondaryAxisCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1951,7 +1948,9 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RateOfChange {
+	public partial class RateOfChange : DevExpress.XtraCharts.Indicator {
+		public int PointsCount { get; set; }
+		public DevExpress.XtraCharts.ValueLevel ValueLevel { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1981,7 +1980,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FunnelAnimationBase {
+	public partial class FunnelAnimationBase : DevExpress.XtraCharts.SeriesPointAnimationBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1989,7 +1988,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class LinearEasingFunction {
+	public partial class LinearEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2004,11 +2003,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CircleEasingFunction {
+	public partial class CircleEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CubicEasingFunction {
+	public partial class CubicEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2028,7 +2027,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class QuadraticEasingFunction {
+	public partial class QuadraticEasingFunction : DevExpress.XtraCharts.EasingFunctionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2159,7 +2158,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class HatchFillOptions : DevExpress.XtraCharts.FillOptionsBase {
+	public partial class HatchFillOptions : DevExpress.XtraCharts.FillOptionsColor2Base {
 		public System.Drawing.Drawing2D.HatchStyle HatchStyle { get; set; }
 	}
 }
@@ -2168,11 +2167,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class GradientFillOptionsBase : DevExpress.XtraCharts.FillOptionsBase {
+	public partial class GradientFillOptionsBase : DevExpress.XtraCharts.FillOptionsColor2Base {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RectangleGradientFillOptions : DevExpress.XtraCharts.FillOptionsBase {
+	public partial class RectangleGradientFillOptions : DevExpress.XtraCharts.GradientFillOptionsBase {
 		DevExpress.XtraCharts.RectangleGradientMode _gradientMode;
 		public DevExpress.XtraCharts.RectangleGradientMode GradientMode { get { return _gradientMode ?? (_gradientMode = new DevExpress.XtraCharts.RectangleGradientMode()); } set { _gradientMode = value; } }
 	}
@@ -2208,7 +2207,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PolygonGradientFillOptions : DevExpress.XtraCharts.FillOptionsBase {
+	public partial class PolygonGradientFillOptions : DevExpress.XtraCharts.GradientFillOptionsBase {
 		DevExpress.XtraCharts.PolygonGradientMode _gradientMode;
 		public DevExpress.XtraCharts.PolygonGradientMode GradientMode { get { return _gradientMode ?? (_gradientMode = new DevExpress.XtraCharts.PolygonGradientMode()); } set { _gradientMode = value; } }
 	}
@@ -2228,7 +2227,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Indicator {
+	public partial class Indicator : DevExpress.XtraCharts.Native.ILegendItem {
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
 	}
@@ -2244,5 +2243,59 @@ namespace DevExpress.XtraCharts {
 namespace DevExpress.XtraCharts {
 	public partial class Annotation {
 		public object Owner { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class Axis2DChartContainer {
+		DevExpress.XtraCharts.Native.Chart _chart;
+		public DevExpress.XtraCharts.Native.Chart Chart { get { return _chart ?? (_chart = new DevExpress.XtraCharts.Native.Chart()); } set { _chart = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesPointFilterCollectionChartContainer {
+		DevExpress.XtraCharts.SeriesPointFilterCollectionChartContainerRenderProvider _renderProvider;
+		public DevExpress.XtraCharts.SeriesPointFilterCollectionChartContainerRenderProvider RenderProvider { get { return _renderProvider ?? (_renderProvider = new DevExpress.XtraCharts.SeriesPointFilterCollectionChartContainerRenderProvider()); } set { _renderProvider = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class ExplodedSeriesPointCollectionChartContainer {
+		DevExpress.XtraCharts.Native.Chart _chart;
+		public DevExpress.XtraCharts.Native.Chart Chart { get { return _chart ?? (_chart = new DevExpress.XtraCharts.Native.Chart()); } set { _chart = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesViewBaseChartContainer {
+		DevExpress.XtraCharts.SeriesViewBaseChartContainerRenderProvider _renderProvider;
+		public DevExpress.XtraCharts.SeriesViewBaseChartContainerRenderProvider RenderProvider { get { return _renderProvider ?? (_renderProvider = new DevExpress.XtraCharts.SeriesViewBaseChartContainerRenderProvider()); } set { _renderProvider = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class DataFilterCollectionChartContainer {
+		DevExpress.XtraCharts.DataFilterCollectionChartContainerRenderProvider _renderProvider;
+		public DevExpress.XtraCharts.DataFilterCollectionChartContainerRenderProvider RenderProvider { get { return _renderProvider ?? (_renderProvider = new DevExpress.XtraCharts.DataFilterCollectionChartContainerRenderProvider()); } set { _renderProvider = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesPointChartContainer {
+		DevExpress.XtraCharts.Native.Chart _chart;
+		public DevExpress.XtraCharts.Native.Chart Chart { get { return _chart ?? (_chart = new DevExpress.XtraCharts.Native.Chart()); } set { _chart = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesPointFilterCollectionChartContainerRenderProvider {
+		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesViewBaseChartContainerRenderProvider {
+		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class DataFilterCollectionChartContainerRenderProvider {
+		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
 	}
 }

@@ -224,7 +224,7 @@ namespace DevExpress.DataAccess.Sql
             var builder = new DbConnectionStringBuilder { ConnectionString = parameters.ConnectionString };
             string provider = builder.ContainsKey("DataProvider") ? (string)builder["DataProvider"] : "";
             builder.Remove("DataProvider");
-            var data = new DataSet(Name);
+            var data = new DataSet();
             using (var connection = CreateConnection(provider))
             {
                 connection.ConnectionString = builder.ConnectionString;

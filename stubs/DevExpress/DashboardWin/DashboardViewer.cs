@@ -30,6 +30,7 @@ namespace DevExpress.DashboardWin
         readonly Panel itemsPanel;
         readonly List<ItemView> views = new List<ItemView>();
         readonly Dictionary<IDashboardDataSource, string> loadErrors = new Dictionary<IDashboardDataSource, string>();
+        string shownKey;
 
         public DashboardViewer()
         {
@@ -37,6 +38,7 @@ namespace DevExpress.DashboardWin
             titleLabel = new Label { Name = "titleLabel", Dock = DockStyle.Top, Height = 36, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 14f, FontStyle.Bold), Visible = false };
             itemsPanel = new Panel { Name = "itemsPanel", Dock = DockStyle.Fill };
             itemsPanel.Layout += (s, e) => LayoutItemPanels();
+            itemsPanel.Paint += (s, e) => { if (dashboard != null && StateKey() != shownKey) BeginInvoke(new Action(Refresh)); };
             Controls.Add(itemsPanel);
             Controls.Add(titleLabel);
         }
@@ -179,8 +181,20 @@ namespace DevExpress.DashboardWin
             return fields.Count == 0 ? data : new DataView(data).ToTable(false, fields.ToArray());
         }
 
+        // What the shown picture depends on: the title and the item and data source objects; when code changes the
+        // dashboard in place (a layout loaded into it) and repaints, the viewer shows it anew.
+        string StateKey()
+        {
+            if (dashboard == null) return null;
+            var parts = new List<object> { dashboard.Title.Text, dashboard.Title.Visible, dashboard.LayoutOrientation };
+            parts.AddRange(dashboard.Items.Select(i => (object)System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(i) + ":" + i.Name));
+            parts.AddRange(dashboard.DataSources.Select(d => (object)System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(d)));
+            return string.Join("|", parts);
+        }
+
         void BuildViews()
         {
+            shownKey = StateKey();
             SuspendLayout();
             foreach (var v in views) v.Panel.Dispose();
             views.Clear();

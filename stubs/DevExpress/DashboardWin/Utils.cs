@@ -14,3 +14,4 @@ namespace DevExpress.Utils.Svg
 {
     public partial class SvgImage { }
 }
+

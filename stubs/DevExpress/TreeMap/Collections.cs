@@ -105,9 +105,6 @@ namespace DevExpress.Utils {
 				OnCollectionChanged(new CollectionChangedEventArgs<T>(CollectionChangedAction.EndBatchUpdate, default(T)));
 			}
 		}
-		public void CancelUpdate() {
-			if(updateCount > 0) updateCount--;
-		}
 		protected virtual bool OnInsert(int index, T value) { return RaiseCollectionChanging(CollectionChangedAction.Add, value); }
 		protected virtual bool OnRemove(int index, T value) { return RaiseCollectionChanging(CollectionChangedAction.Remove, value); }
 		protected virtual bool OnClear() { return RaiseCollectionChanging(CollectionChangedAction.Clear, default(T)); }

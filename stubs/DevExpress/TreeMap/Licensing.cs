@@ -48,10 +48,7 @@ namespace DevExpress.Utils.About {
 		public ProductStringInfoWin StringInfo { get; private set; }
 	}
 	public static partial class AboutHelper {
-		// The last product whose about box was asked for (shown or not).
-		public static ProductInfo LastShown { get; private set; }
 		public static void ShowStatic(ProductInfo info) {
-			LastShown = info;
 			if(!CanShowWindow) return;
 			Form form = new Form {
 				Text = "About", Width = 360, Height = 140, StartPosition = FormStartPosition.CenterScreen,

@@ -96,7 +96,7 @@ namespace DevExpress.Utils.Serializing {
 			return new XmlWriterSettings { Indent = true, Encoding = Encoding.UTF8 };
 		}
 		protected virtual XmlReader CreateReader(Stream stream) {
-			return XmlReader.Create(stream, new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true, DtdProcessing = DtdProcessing.Prohibit });
+			return XmlReader.Create(stream, new XmlReaderSettings { IgnoreComments = true, DtdProcessing = DtdProcessing.Prohibit });
 		}
 		protected virtual void WriteStartDocument(XmlWriter tw) {
 			tw.WriteStartDocument();

@@ -23,7 +23,38 @@ namespace DevExpress.Utils.Text {
 		public static int RightOffset { get { return 0; } }
 		public static int BottomOffset { get { return 0; } }
 	}
-	// Character widths of one font, measured once per character.
+	// Advance widths of characters, measured once per font and character; FontCache and
+	// GraphicsCache.Paint measure with it, so that their results agree.
+	static class CharacterWidths {
+		static readonly Dictionary<Font, Dictionary<char, int>> cache = new Dictionary<Font, Dictionary<char, int>>();
+		public static int Get(Graphics g, Font font, char ch) {
+			if(FontCache.IsNewLine(ch)) return 0;
+			Dictionary<char, int> widths;
+			lock(cache) {
+				if(!cache.TryGetValue(font, out widths)) {
+					widths = new Dictionary<char, int>();
+					cache[font] = widths;
+				}
+				int width;
+				if(!widths.TryGetValue(ch, out width)) {
+					string s = ch == FontCache.TabStopChar ? "    " : ch.ToString();
+					width = TextRenderer.MeasureText(g, s, font, Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix).Width;
+					widths[ch] = width;
+				}
+				return width;
+			}
+		}
+		public static int GetWidestLine(Graphics g, Font font, string text) {
+			int widest = 0;
+			foreach(string line in text.Split(FontCache.NewLineChar)) {
+				int width = 0;
+				foreach(char ch in line) width += Get(g, font, ch);
+				widest = Math.Max(widest, width);
+			}
+			return widest;
+		}
+	}
+	// Character widths of one font.
 	public partial class FontCache {
 		public const char NewLineChar = '\n';
 		public const char ReturnChar = '\r';
@@ -31,7 +62,6 @@ namespace DevExpress.Utils.Text {
 		public const char SpaceChar = ' ';
 		readonly Graphics graphics;
 		readonly Font font;
-		readonly Dictionary<char, int> widths = new Dictionary<char, int>();
 		public FontCache(Graphics graphics, Font font) {
 			this.graphics = graphics;
 			this.font = font;
@@ -43,18 +73,8 @@ namespace DevExpress.Utils.Text {
 		public int[] GetCharactersWidth(Graphics g, string text, StringFormat format) {
 			int[] result = new int[text == null ? 0 : text.Length];
 			for(int i = 0; i < result.Length; i++)
-				result[i] = GetCharWidth(g ?? graphics, text[i]);
+				result[i] = CharacterWidths.Get(g ?? graphics, font, text[i]);
 			return result;
-		}
-		int GetCharWidth(Graphics g, char ch) {
-			if(IsNewLine(ch)) return 0;
-			int width;
-			if(!widths.TryGetValue(ch, out width)) {
-				string s = ch == TabStopChar ? "    " : ch.ToString();
-				width = TextRenderer.MeasureText(g, s, font, Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix).Width;
-				widths[ch] = width;
-			}
-			return width;
 		}
 		// The overhang of a character beyond its advance width; GDI+ measuring includes it already.
 		public int GetCharABCWidths(char ch) { return 0; }
@@ -62,10 +82,13 @@ namespace DevExpress.Utils.Text {
 }
 namespace DevExpress.Utils.Drawing {
 	public partial class TextPainter {
+		// The width of the widest line, at most maxWidth, and the height of the text wrapped to that width.
 		public Size CalcTextSizeInt(Graphics g, string text, Font font, StringFormat format, int maxWidth) {
 			if(string.IsNullOrEmpty(text)) return Size.Empty;
-			SizeF size = g.MeasureString(text, font, maxWidth > 0 ? maxWidth : int.MaxValue, format);
-			return new Size((int)Math.Ceiling(size.Width), (int)Math.Ceiling(size.Height));
+			int width = DevExpress.Utils.Text.CharacterWidths.GetWidestLine(g, font, text);
+			if(maxWidth > 0) width = Math.Min(width, maxWidth);
+			SizeF size = g.MeasureString(text, font, Math.Max(width, 1), format);
+			return new Size(width, (int)Math.Ceiling(size.Height));
 		}
 	}
 	public partial class GraphicsCache : IDisposable {

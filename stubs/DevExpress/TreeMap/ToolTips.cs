@@ -1,6 +1,6 @@
 // Plain stand-in for the vendor tooltip controller (DevExpress.Utils.ToolTipController): it watches the
 // mouse over its client controls, asks each client (IToolTipControlClient) for the object under the
-// pointer and shows the text in a Windows Forms ToolTip.
+// pointer and shows the text in a Windows Forms ToolTip (when the control is on a form).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -43,8 +43,6 @@ namespace DevExpress.Utils {
 		// The text shown now, or null when no tooltip is up.
 		[Browsable(false)]
 		public string ActiveText { get { return activeInfo == null ? null : activeInfo.Text; } }
-		[Browsable(false)]
-		public ToolTipControlInfo ActiveObjectInfo { get { return activeInfo; } }
 		public void AddClientControl(Control control) {
 			if(control == null || clients.Contains(control)) return;
 			clients.Add(control);
@@ -76,7 +74,8 @@ namespace DevExpress.Utils {
 			activeInfo = info;
 			activeControl = control;
 			toolTip.ToolTipTitle = info.Title ?? string.Empty;
-			toolTip.Show(info.Text, control, point.X + 12, point.Y + 16);
+			if(control.IsHandleCreated && control.TopLevelControl is Form)
+				toolTip.Show(info.Text, control, point.X + 12, point.Y + 16);
 		}
 		public void HideHint() {
 			if(activeControl != null && !activeControl.IsDisposed) toolTip.Hide(activeControl);

@@ -16,8 +16,6 @@ namespace DevExpress.DataAccess.Wizard
     [Flags] public enum SqlWizardOptions { None = 0, EnableCustomSql = 1, QueryBuilderLight = 2, QueryBuilderDiagramView = 4, DisableNewConnections = 8, AlwaysSaveCredentials = 16 }
     public enum SensitiveInfoSavingBehavior { Prompt, Always, Never }
 }
-namespace DevExpress.DataAccess.Wizard.Model { }
-namespace DevExpress.DataAccess.Wizard.Presenters { }
 
 namespace DevExpress.DataAccess.Wizard.Services
 {

@@ -18,9 +18,6 @@ using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-namespace DevExpress.Data { }
-namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { }
-namespace DevExpress.XtraGrid.Views.Card.ViewInfo { }
 
 namespace DevExpress.Export
 {

@@ -21,7 +21,6 @@ namespace DevExpress.XtraRichEdit.Export.Html
     public enum CssPropertiesExportType { Style, Link, Inline }
 }
 
-namespace DevExpress.XtraRichEdit.Services { }
 
 namespace DevExpress.XtraRichEdit.API.Native
 {

@@ -88,7 +88,9 @@ namespace DevExpress.XtraEditors
         protected override void Dispose(bool disposing) { if (disposing) toolTip?.Dispose(); base.Dispose(disposing); }
     }
 
-    /// <summary>The base of the editors: a text box whose EditValue is its value.</summary>
+    /// <summary>The base of the editors: a text box whose EditValue is its value. The editors (TextEdit and
+    /// so ButtonEdit, SpinEdit, DateEdit..., and CheckEdit) derive from it: ConditionsItem (010) keeps
+    /// TextEdit, SpinEdit, DateEdit and CheckEdit instances in BaseEdit fields.</summary>
     public partial class BaseEdit : TextBox
     {
         public virtual object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
@@ -166,9 +168,34 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>The items of a list control, with BeginUpdate/EndUpdate.</summary>
+    public partial class ListBoxItemCollection : IEnumerable
+    {
+        readonly ListBox owner;
+        readonly ListBox.ObjectCollection items;
+        internal ListBoxItemCollection(ListBox owner, ListBox.ObjectCollection items) { this.owner = owner; this.items = items; }
+        public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+        public int Count { get { return items.Count; } }
+        public int Add(object value) { return items.Add(value); }
+        public void AddRange(object[] values) { items.AddRange(values); }
+        public void Insert(int index, object value) { items.Insert(index, value); }
+        public void Clear() { items.Clear(); }
+        public void Remove(object value) { items.Remove(value); }
+        public void RemoveAt(int index) { items.RemoveAt(index); }
+        public bool Contains(object value) { return items.Contains(value); }
+        public int IndexOf(object value) { return items.IndexOf(value); }
+        public void BeginUpdate() { owner.BeginUpdate(); }
+        public void EndUpdate() { owner.EndUpdate(); }
+        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+    }
+
     public partial class ListBoxControl : ListBox
     {
+        public ListBoxControl() { Items = new ListBoxItemCollection(this, base.Items); }
+        public new ListBoxItemCollection Items { get; }
         public ToolTipIconType ToolTipIconType { get; set; }
+        /// <summary>Shows the items' current texts again.</summary>
+        public override void Refresh() { RefreshItems(); base.Refresh(); }
     }
 
     /// <summary>An item of a CheckedListBoxControl as its caller sees it: the value and its check state.</summary>

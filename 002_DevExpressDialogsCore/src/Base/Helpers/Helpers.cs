@@ -44,6 +44,7 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
 		public static string ConvertPidlByteArrayToPath(byte[] value) {
 			if(value == null || value.Length == 0)
 				return string.Empty;
+			if(!DialogsShellHelper.ShellAvailable) return System.Text.Encoding.Unicode.GetString(value);
 			IntPtr pidl = ConvertPidlByteArrayToPathCore(value);
 			string result = NativeMethods.Shell.GetPathFromIDList(pidl);
 			MarshalHelper.FreeCoTaskMem(pidl);
@@ -70,6 +71,7 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
 		public static byte[] ConvertPathToPidlByteArray(string path) {
 			if(string.IsNullOrEmpty(path))
 				return new byte[0];
+			if(!DialogsShellHelper.ShellAvailable) return System.Text.Encoding.Unicode.GetBytes(path);
 			IntPtr pidl = NativeMethods.Shell.GetIDListFromPath(path);
 			if(pidl == IntPtr.Zero) {
 				pidl = TryCreatePidlFromPathWithBindContext(path);

@@ -5,8 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
-	public partial class EnumElementPresentation : DevExpress.XtraCharts.Wizard.DataSourceComboBoxItem {
+	public partial class EnumElementPresentation {
 		public System.Type EnumType { get; set; }
 		public object Value { get; set; }
+		public string Name { get; set; }
 	}
 }

@@ -1,11 +1,5 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
-	public partial class GenericModelTypePickerEditor<T> {
-		protected virtual DevExpress.XtraCharts.Design.GenericTypePickerControl<DevExpress.XtraCharts.Designer.FunnelAnimationBaseModel> CreateObjectPickerControl(System.ComponentModel.ITypeDescriptorContext context, object value) { return default(DevExpress.XtraCharts.Design.GenericTypePickerControl<DevExpress.XtraCharts.Designer.FunnelAnimationBaseModel>); }
+	using DevExpress.XtraCharts.Design;
+	public abstract partial class GenericModelTypePickerEditor<T> : GenericTypePickerEditor<T> where T : class {
 	}
 }

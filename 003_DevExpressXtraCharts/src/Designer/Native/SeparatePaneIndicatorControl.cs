@@ -11,7 +11,9 @@ namespace DevExpress.XtraCharts.Designer.Native {
 		DevExpress.XtraCharts.Designer.Native.AxisControl _axisYControl;
 		protected virtual DevExpress.XtraCharts.Designer.Native.AxisControl AxisYControl { get { return _axisYControl ?? (_axisYControl = new DevExpress.XtraCharts.Designer.Native.AxisControl()); } set { _axisYControl = value; } }
 		protected virtual void Dispose(bool disposing) { }
-		public object PropertyLinks { get; set; }
-		public object Titles { get; set; }
+		DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlPropertyLinks _propertyLinks;
+		public DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlPropertyLinks PropertyLinks { get { return _propertyLinks ?? (_propertyLinks = new DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlPropertyLinks()); } set { _propertyLinks = value; } }
+		DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlTitles _titles;
+		public DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlTitles Titles { get { return _titles ?? (_titles = new DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlTitles()); } set { _titles = value; } }
 	}
 }

@@ -7,11 +7,11 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Localization {
 	public partial class XtraLocalizer<T> {
-		public static void SetActiveLocalizerProvider(DevExpress.XtraCharts.Designer.Localization.DefaultActiveLocalizerProvider<DevExpress.XtraCharts.Designer.Localization.ChartDesignerStringId> arg0) { }
+		public static void SetActiveLocalizerProvider(object arg0) { }
 	}
 }
 namespace DevExpress.Utils.Localization {
 	public partial class XtraResXLocalizer<T> {
-		public string GetInvariantString(DevExpress.XtraCharts.Designer.Localization.ChartDesignerStringId arg0) { return default(string); }
+		public string GetInvariantString(object arg0) { return default(string); }
 	}
 }

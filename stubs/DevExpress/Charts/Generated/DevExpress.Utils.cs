@@ -31,3 +31,16 @@ namespace DevExpress.Utils {
 		Center
 	}
 }
+namespace DevExpress.Utils {
+	public partial class TextOptions {
+		public System.Drawing.Color TextColor { get; set; }
+		public System.Drawing.Font Font { get; set; }
+		public DevExpress.Utils.DefaultBoolean EnableAntialiasing { get; set; }
+		public DevExpress.Utils.HorzAlignment HAlignment { get; set; }
+		public DevExpress.Utils.VertAlignment VAlignment { get; set; }
+	}
+}
+namespace DevExpress.Utils {
+	public partial class AppearanceObject {
+	}
+}

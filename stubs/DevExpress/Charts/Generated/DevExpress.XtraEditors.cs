@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraEditors {
-	public partial class TextEdit : System.Windows.Forms.TextBox {
+	public partial class TextEdit {
 		DevExpress.XtraLayout.LayoutControl _styleController;
 		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
 		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit _properties;
@@ -14,21 +14,18 @@ namespace DevExpress.XtraEditors {
 	}
 }
 namespace DevExpress.XtraEditors {
-	public partial class ButtonEdit : DevExpress.XtraEditors.TextEdit {
+	public partial class ButtonEdit {
 	}
 }
 namespace DevExpress.XtraEditors {
-	public partial class PopupBaseEdit : DevExpress.XtraEditors.ButtonEdit {
+	public partial class PopupBaseEdit {
 	}
 }
 namespace DevExpress.XtraEditors {
-	public partial class ComboBoxEdit : DevExpress.XtraEditors.PopupBaseEdit {
-		public DevExpress.XtraCharts.Wizard.DataSourceComboBoxItem EditValue { get; set; }
+	public partial class ComboBoxEdit {
+		public virtual object EditValue { get; set; }
 		public int SelectedIndex { get; set; }
-		DevExpress.XtraLayout.LayoutControl _styleController;
-		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
-		DevExpress.XtraCharts.Designer.Native.EnumElementPresentation _selectedItem;
-		public DevExpress.XtraCharts.Designer.Native.EnumElementPresentation SelectedItem { get { return _selectedItem ?? (_selectedItem = new DevExpress.XtraCharts.Designer.Native.EnumElementPresentation()); } set { _selectedItem = value; } }
+		public object SelectedItem { get; set; }
 		public event System.EventHandler SelectedIndexChanged;
 		DevExpress.XtraEditors.Repository.RepositoryItemComboBox _properties;
 		public DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox()); } set { _properties = value; } }
@@ -36,9 +33,6 @@ namespace DevExpress.XtraEditors {
 }
 namespace DevExpress.XtraEditors {
 	public partial class SpinEdit : DevExpress.XtraEditors.ButtonEdit {
-		public decimal EditValue { get; set; }
-		DevExpress.XtraLayout.LayoutControl _styleController;
-		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
 		public byte Value { get; set; }
 		public event System.EventHandler ValueChanged;
 		DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit _properties;
@@ -49,9 +43,6 @@ namespace DevExpress.XtraEditors {
 	public partial class ColorPickEdit : DevExpress.XtraEditors.PopupBaseEdit {
 		public System.Drawing.Color Color { get; set; }
 		public event System.EventHandler ColorChanged;
-		public System.Drawing.Color EditValue { get; set; }
-		DevExpress.XtraLayout.LayoutControl _styleController;
-		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
 		DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit _properties;
 		public DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit()); } set { _properties = value; } }
 	}
@@ -70,5 +61,28 @@ namespace DevExpress.XtraEditors {
 namespace DevExpress.XtraEditors {
 	public partial class WindowsFormsSettings {
 		public static bool GetIsRightToLeft(object arg0) { return default(bool); }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class LabelControl {
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class CheckEdit {
+		DevExpress.XtraLayout.LayoutControl _styleController;
+		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class XtraForm {
+		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class XtraUserControl {
+		public void InitializeComponent() { }
 	}
 }

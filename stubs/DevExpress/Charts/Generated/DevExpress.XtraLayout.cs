@@ -7,8 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraLayout {
 	public partial class LayoutControlItem : DevExpress.XtraLayout.BaseLayoutItem {
-		DevExpress.XtraCharts.Designer.Native.TitleElement _control;
-		public DevExpress.XtraCharts.Designer.Native.TitleElement Control { get { return _control ?? (_control = new DevExpress.XtraCharts.Designer.Native.TitleElement()); } set { _control = value; } }
 		public System.Drawing.Point Location { get; set; }
 		public System.Drawing.Size MaxSize { get; set; }
 		public System.Drawing.Size MinSize { get; set; }
@@ -21,6 +19,7 @@ namespace DevExpress.XtraLayout {
 		public bool TextVisible { get; set; }
 		public System.Drawing.ContentAlignment ControlAlignment { get; set; }
 		public bool FillControlToClientArea { get; set; }
+		public System.Windows.Forms.Control Control { get; set; }
 	}
 }
 namespace DevExpress.XtraLayout {
@@ -58,7 +57,8 @@ namespace DevExpress.XtraLayout {
 namespace DevExpress.XtraLayout {
 	public partial class LayoutControl : System.Windows.Forms.Panel {
 		public bool AllowCustomization { get; set; }
-		public object OptionsView { get; set; }
+		DevExpress.XtraLayout.LayoutControlOptionsView _optionsView;
+		public DevExpress.XtraLayout.LayoutControlOptionsView OptionsView { get { return _optionsView ?? (_optionsView = new DevExpress.XtraLayout.LayoutControlOptionsView()); } set { _optionsView = value; } }
 		DevExpress.XtraLayout.LayoutControlGroup _root;
 		public DevExpress.XtraLayout.LayoutControlGroup Root { get { return _root ?? (_root = new DevExpress.XtraLayout.LayoutControlGroup()); } set { _root = value; } }
 	}
@@ -70,5 +70,10 @@ namespace DevExpress.XtraLayout {
 namespace DevExpress.XtraLayout {
 	public enum SizeConstraintsType {
 		Custom
+	}
+}
+namespace DevExpress.XtraLayout {
+	public partial class LayoutControlOptionsView {
+		public bool UseParentAutoScaleFactor { get; set; }
 	}
 }

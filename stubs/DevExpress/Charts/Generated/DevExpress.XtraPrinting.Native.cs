@@ -7,10 +7,16 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraPrinting.Native {
 	public partial class LocalizableObjectConverter : System.ComponentModel.ExpandableObjectConverter {
-		public object FilterPropertiesUtils { get; set; }
+		DevExpress.XtraPrinting.Native.LocalizableObjectConverterFilterPropertiesUtils _filterPropertiesUtils;
+		public DevExpress.XtraPrinting.Native.LocalizableObjectConverterFilterPropertiesUtils FilterPropertiesUtils { get { return _filterPropertiesUtils ?? (_filterPropertiesUtils = new DevExpress.XtraPrinting.Native.LocalizableObjectConverterFilterPropertiesUtils()); } set { _filterPropertiesUtils = value; } }
 	}
 }
 namespace DevExpress.XtraPrinting.Native {
 	public partial class SimpleLocalizableObjectConverter : System.ComponentModel.TypeConverter {
+	}
+}
+namespace DevExpress.XtraPrinting.Native {
+	public partial class LocalizableObjectConverterFilterPropertiesUtils {
+		public System.ComponentModel.PropertyDescriptorCollection FilterProperties(System.ComponentModel.PropertyDescriptorCollection arg0, System.Collections.Generic.List<string> arg1) { return default(System.ComponentModel.PropertyDescriptorCollection); }
 	}
 }

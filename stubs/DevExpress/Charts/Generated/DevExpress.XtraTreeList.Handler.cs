@@ -7,6 +7,11 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.Handler {
 	public partial class TreeListHandler {
-		public object StateData { get; set; }
+		DevExpress.XtraTreeList.Handler.TreeListHandlerStateData _stateData;
+		public DevExpress.XtraTreeList.Handler.TreeListHandlerStateData StateData { get { return _stateData ?? (_stateData = new DevExpress.XtraTreeList.Handler.TreeListHandlerStateData()); } set { _stateData = value; } }
+	}
+}
+namespace DevExpress.XtraTreeList.Handler {
+	public partial class TreeListHandlerStateData {
 	}
 }

@@ -8,5 +8,6 @@ using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.Nodes {
 	public partial class TreeListNode {
 		public int StateImageIndex { get; set; }
+		public int SelectImageIndex { get; set; }
 	}
 }

@@ -7,17 +7,25 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraTreeList.ViewInfo {
 	public partial class TreeListViewInfo {
-		public TreeListViewInfo() { }
 		protected virtual System.Drawing.Point GetDataBoundsLocation(DevExpress.XtraTreeList.Nodes.TreeListNode node, int top) { return default(System.Drawing.Point); }
 		protected virtual void CalcStateImage(DevExpress.XtraTreeList.ViewInfo.RowInfo rowInfo) { }
-		public object RC { get; set; }
-		public TreeListViewInfo(DevExpress.XtraTreeList.TreeList arg0) { }
+		DevExpress.XtraTreeList.ViewInfo.TreeListViewInfoRC _rC;
+		public DevExpress.XtraTreeList.ViewInfo.TreeListViewInfoRC RC { get { return _rC ?? (_rC = new DevExpress.XtraTreeList.ViewInfo.TreeListViewInfoRC()); } set { _rC = value; } }
 	}
 }
 namespace DevExpress.XtraTreeList.ViewInfo {
 	public partial class RowInfo {
-		public object Node { get; set; }
-		public object StateImageLocation { get; set; }
-		public object StateImageBounds { get; set; }
+		DevExpress.XtraTreeList.ViewInfo.RowInfoStateImageLocation _stateImageLocation;
+		public DevExpress.XtraTreeList.ViewInfo.RowInfoStateImageLocation StateImageLocation { get { return _stateImageLocation ?? (_stateImageLocation = new DevExpress.XtraTreeList.ViewInfo.RowInfoStateImageLocation()); } set { _stateImageLocation = value; } }
+	}
+}
+namespace DevExpress.XtraTreeList.ViewInfo {
+	public partial class TreeListViewInfoRC {
+		public System.Drawing.Size StateImageSize { get; set; }
+	}
+}
+namespace DevExpress.XtraTreeList.ViewInfo {
+	public partial class RowInfoStateImageLocation {
+		public int X { get; set; }
 	}
 }

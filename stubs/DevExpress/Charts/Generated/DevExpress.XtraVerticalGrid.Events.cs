@@ -6,6 +6,5 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraVerticalGrid.Events {
-	public partial class CustomPropertyDescriptorsEventHandler {
-	}
+	public delegate void CustomPropertyDescriptorsEventHandler(object sender, EventArgs e);
 }

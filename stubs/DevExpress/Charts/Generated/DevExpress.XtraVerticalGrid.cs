@@ -7,19 +7,40 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraVerticalGrid {
 	public partial class PropertyGridControl {
-		DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventHandler _customPropertyDescriptors;
-		public DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventHandler CustomPropertyDescriptors { get { return _customPropertyDescriptors ?? (_customPropertyDescriptors = new DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventHandler()); } set { _customPropertyDescriptors = value; } }
 		public System.IServiceProvider ServiceProvider { get; set; }
-		public object DefaultEditors { get; set; }
-		public object OptionsBehavior { get; set; }
+		DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors _defaultEditors;
+		public DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors DefaultEditors { get { return _defaultEditors ?? (_defaultEditors = new DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors()); } set { _defaultEditors = value; } }
+		DevExpress.XtraVerticalGrid.PropertyGridControlOptionsBehavior _optionsBehavior;
+		public DevExpress.XtraVerticalGrid.PropertyGridControlOptionsBehavior OptionsBehavior { get { return _optionsBehavior ?? (_optionsBehavior = new DevExpress.XtraVerticalGrid.PropertyGridControlOptionsBehavior()); } set { _optionsBehavior = value; } }
 		public void UpdateRows() { }
 		public bool AutoGenerateRows { get; set; }
 		public bool FindPanelVisible { get; set; }
-		public object OptionsFind { get; set; }
+		DevExpress.XtraVerticalGrid.PropertyGridControlOptionsFind _optionsFind;
+		public DevExpress.XtraVerticalGrid.PropertyGridControlOptionsFind OptionsFind { get { return _optionsFind ?? (_optionsFind = new DevExpress.XtraVerticalGrid.PropertyGridControlOptionsFind()); } set { _optionsFind = value; } }
+		public event DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventHandler CustomPropertyDescriptors;
 	}
 }
 namespace DevExpress.XtraVerticalGrid {
 	public enum FindPanelVisibility {
 		Always
+	}
+}
+namespace DevExpress.XtraVerticalGrid {
+	public partial class PropertyGridControlDefaultEditors {
+		public void Add(System.Type arg0, DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit arg1) { }
+	}
+}
+namespace DevExpress.XtraVerticalGrid {
+	public partial class PropertyGridControlOptionsBehavior {
+		public bool UseDefaultEditorsCollection { get; set; }
+		public bool ResizeRowHeaders { get; set; }
+	}
+}
+namespace DevExpress.XtraVerticalGrid {
+	public partial class PropertyGridControlOptionsFind {
+		public bool ShowClearButton { get; set; }
+		public bool ShowCloseButton { get; set; }
+		public bool ShowFindButton { get; set; }
+		public DevExpress.XtraVerticalGrid.FindPanelVisibility Visibility { get; set; }
 	}
 }

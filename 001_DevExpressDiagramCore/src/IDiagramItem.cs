@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+using System.Windows;
+
+namespace DevExpress.Diagram.Core {
+	public interface IDiagramItem {
+	}
+}

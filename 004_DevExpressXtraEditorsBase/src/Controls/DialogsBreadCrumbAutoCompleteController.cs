@@ -1,0 +1,5 @@
+namespace DevExpress.XtraEditors.Base.Controls {
+	class DialogsBreadCrumbAutoCompleteController : BreadCrumbAutoCompleteController {
+		public DialogsBreadCrumbAutoCompleteController(DialogsBreadCrumbEdit edit) : base(edit) { }
+	}
+}

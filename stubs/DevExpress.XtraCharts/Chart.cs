@@ -1,0 +1,141 @@
+// Plain stand-in for the charts model's chart core: the chart and its element collections, really held and changed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using DevExpress.XtraCharts.Native;
+namespace DevExpress.XtraCharts.Native {
+	public partial class Chart {
+		readonly IChartContainer container;
+		readonly SeriesCollection series;
+		readonly ChartTitleCollection titles;
+		readonly LegendCollection legends;
+		readonly AnnotationRepository annotationRepository;
+		readonly DataContainer dataContainer;
+		Diagram diagram;
+		Legend legend;
+		public Chart(IChartContainer container) {
+			this.container = container;
+			series = new SeriesCollection { Owner = this, ChartContainer = container };
+			titles = new ChartTitleCollection { Owner = this, ChartContainer = container };
+			legends = new LegendCollection { Owner = this, ChartContainer = container };
+			annotationRepository = new AnnotationRepository { Owner = this, ChartContainer = container };
+			dataContainer = new DataContainer();
+			legend = new Legend("Default Legend");
+			series.CollectionChanged += (s, e) => OnSeriesChanged();
+			titles.CollectionChanged += (s, e) => RaiseControlChanged();
+		}
+		public IChartContainer Container { get { return container; } }
+		public SeriesCollection Series { get { return series; } }
+		public ChartTitleCollection Titles { get { return titles; } }
+		public LegendCollection Legends { get { return legends; } }
+		public AnnotationRepository AnnotationRepository { get { return annotationRepository; } }
+		public DataContainer DataContainer { get { return dataContainer; } }
+		public Legend Legend { get { return legend; } set { legend = value; } }
+		public Diagram Diagram { get { return diagram; } set { diagram = value; } }
+		public event EventHandler Changed;
+		void OnSeriesChanged() {
+			if (diagram == null && series.Count > 0) {
+				Series first = (Series)series[0];
+				diagram = first.View is XYDiagram2DSeriesViewBase || first.View == null ? (Diagram)new XYDiagram() : new SimpleDiagram();
+			}
+			RaiseControlChanged();
+		}
+		public void RaiseControlChanging() {
+		}
+		public void RaiseControlChanged() {
+			if (Changed != null)
+				Changed(this, EventArgs.Empty);
+			if (container != null)
+				container.Changed();
+		}
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class ChartCollectionBase {
+		public IChartContainer ChartContainer { get; set; }
+	}
+	public partial class SeriesCollection : ChartCollectionBase {
+		public new Series this[int index] { get { return (Series)base[index]; } }
+		public string GenerateName() {
+			for (int i = 1; ; i++) {
+				string name = "Series " + i;
+				bool used = false;
+				foreach (Series item in this)
+					used |= item.Name == name;
+				if (!used)
+					return name;
+			}
+		}
+	}
+	public partial class LegendCollection : ChartCollectionBase {
+		public string GenerateName() {
+			return "Legend " + (Count + 1);
+		}
+		public Legend[] ToArray() {
+			Legend[] result = new Legend[Count];
+			for (int i = 0; i < Count; i++)
+				result[i] = (Legend)this[i];
+			return result;
+		}
+	}
+	public partial class Legend {
+		public Legend() { }
+		public Legend(string name) { Name = name; }
+		public string Name { get; set; }
+	}
+	public partial class Series : SeriesBase {
+		readonly SeriesPointCollection points;
+		public Series() : this(null, ViewType.Bar) { }
+		public Series(string name, ViewType viewType) {
+			Name = name;
+			points = new SeriesPointCollection { Owner = this };
+			ChangeView(viewType);
+		}
+		public string Name { get; set; }
+		public SeriesPointCollection Points { get { return points; } }
+		public override string ToString() { return Name; }
+	}
+	public partial class SeriesBase {
+		readonly ValueDataMemberCollection valueDataMembers = new ValueDataMemberCollection();
+		public SeriesViewBase View { get; set; }
+		public ValueDataMemberCollection ValueDataMembers { get { return valueDataMembers; } }
+		public void ChangeView(ViewType viewType) {
+			View = SeriesViewFactory.CreateInstance(viewType);
+		}
+	}
+	public partial class ValueDataMemberCollection {
+		readonly List<string> members = new List<string> { string.Empty, string.Empty, string.Empty, string.Empty };
+		public int Count { get { return members.Count; } }
+		public string this[int index] { get { return members[index]; } set { members[index] = value ?? string.Empty; } }
+	}
+	public partial class SeriesPointCollection : ChartCollectionBase {
+		public new SeriesPoint this[int index] { get { return (SeriesPoint)base[index]; } }
+	}
+	public partial class SeriesPoint {
+		public SeriesPoint() { }
+		public SeriesPoint(object argument, params double[] values) {
+			Argument = Convert.ToString(argument);
+			Values = values;
+		}
+		public string Argument { get; set; }
+		public double[] Values { get; set; }
+		public DateTime[] DateTimeValues { get; set; }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public static partial class SeriesViewFactory {
+		public static SeriesViewBase CreateInstance(ViewType viewType) {
+			Type type = GetType(viewType);
+			return type == null ? null : (SeriesViewBase)Activator.CreateInstance(type);
+		}
+		public static Type GetType(ViewType viewType) {
+			return typeof(Series).Assembly.GetType("DevExpress.XtraCharts." + viewType + "SeriesView");
+		}
+		public static ViewType GetViewType(SeriesViewBase view) {
+			foreach (ViewType viewType in Enum.GetValues(typeof(ViewType)))
+				if (view != null && GetType(viewType) == view.GetType())
+					return viewType;
+			return ViewType.Bar;
+		}
+	}
+}

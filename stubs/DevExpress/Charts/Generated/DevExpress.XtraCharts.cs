@@ -1,0 +1,11 @@
+// Plain stand-in for the vendor's DevExpress.XtraCharts types that 003 uses: members written from their callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace DevExpress.XtraCharts {
+	public partial class XYDiagramPane {
+	}
+}
