@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using JetBrains.Annotations;
+using DevExpress.Diagram.Core.Native;
 
 namespace DevExpress.Diagram.Core {
     /// <summary>

@@ -25,7 +25,8 @@ namespace DevExpress.Diagram.Core {
         public override string ToString() {
             // The first registered function that returns non-null wins. Otherwise the cursor's own
             // ToString is used, or "None" when the cursor is null.
-            lock(CursorsNames) return CursorsNames.Select(x => x(Cursor))
+            var cursor = Cursor;
+            lock(CursorsNames) return CursorsNames.Select(x => x(cursor))
                 .Where(x => x != null)
                 .FirstOrDefault() ?? MayBe.Return(Cursor, x => x.ToString(), () => "None");
         }

@@ -62,7 +62,7 @@ namespace DevExpress.Diagram.Core {
             }
         }
         public static void DoDragDrop(this IDiagramControl diagram, IDiagramItem sourceItem, IDiagramItem[] draggingItems, IMouseArgs mouse, Point startPosition, DragDropEffectsKind allowedEffects, Func<IDiagramDragDropData> createDefaultDragDropData, MouseButtonKind button) {
-            var continueDragMask = button.ToKeyStates();
+            var continueDragMask = button.ToKeyStates(false);
             var canceled = false;
             Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag = (keyStates, escapePressed) => {
                 var isCancellationRequested = escapePressed || diagram.Controller.CancelDragDrop;

@@ -1,4 +1,3 @@
-using DevExpress.Diagram.Core.Native.Utils;
 using DevExpress.Internal;
 using System;
 using System.Collections.Generic;

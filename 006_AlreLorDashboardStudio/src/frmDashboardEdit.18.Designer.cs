@@ -1,11 +1,9 @@
 using System.Runtime.CompilerServices;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.Dashboard;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace AlreLor.DashboardStudio

@@ -1,6 +1,4 @@
 using DevExpress.Data;
-using DevExpress.DataAccess.EntityFramework;
-using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.DataAccess.Sql;
 using DevExpress.DataAccess.Wizard.Model;
 using DevExpress.DataAccess.Wizard.Services;

@@ -1,5 +1,3 @@
-using DevExpress.Dashboard;
-using DevExpress.Dashboard.Printing;
 using DevExpress.Data;
 using DevExpress.DataAccess.ConnectionParameters;
 using DevExpress.XtraEditors;

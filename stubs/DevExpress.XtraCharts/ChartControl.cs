@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraCharts.Native;
 namespace DevExpress.XtraCharts {
-	public partial class ChartControl : Control, IChartContainer {
+	public partial class ChartControl : Control, IChartContainer, IChartContainerRenderProvider, IChartContainerDataProvider {
 		readonly Chart chart;
 		public ChartControl() {
 			chart = new Chart(this);
@@ -16,13 +16,15 @@ namespace DevExpress.XtraCharts {
 		public ChartTitleCollection Titles { get { return chart.Titles; } }
 		public Legend Legend { get { return chart.Legend; } }
 		public Diagram Diagram { get { return chart.Diagram; } set { chart.Diagram = value; } }
-		IChartContainerRenderProvider renderProvider;
-		IChartContainerDataProvider dataProvider;
+		DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
 		int changeServiceLock;
 		ChartContainerType IChartContainer.ControlType { get { return ChartContainerType.WinControl; } }
 		IServiceProvider IChartContainer.ServiceProvider { get { return Site; } }
-		IChartContainerRenderProvider IChartContainer.RenderProvider { get { return renderProvider ?? (renderProvider = new IChartContainerRenderProvider()); } }
-		IChartContainerDataProvider IChartContainer.DataProvider { get { return dataProvider ?? (dataProvider = new IChartContainerDataProvider()); } }
+		IChartContainerRenderProvider IChartContainer.RenderProvider { get { return this; } }
+		IChartContainerDataProvider IChartContainer.DataProvider { get { return this; } }
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this)); } }
+		public object DataSource { get; set; }
+		object IChartContainerDataProvider.DataContext { get { return DataSource; } }
 		void IChartContainer.LockChangeService() {
 			changeServiceLock++;
 		}

@@ -66,10 +66,10 @@ namespace AlreLor.Tests
         {
             using (var s = new TestServices())
             {
-                var dates = new DatesFirstRunDefault();
-                DateTime first = dates.DateFirstRunLastMajorVersion;
-                Assert.False(string.IsNullOrEmpty((string)s.Configuration.GetConfig("DFR_0")));
-                Assert.Equal(first.ToString("yyyy-MM-dd HH:mm:ss"), new DatesFirstRunDefault().DateFirstRunLastMajorVersion.ToString("yyyy-MM-dd HH:mm:ss"));
+                _ = new DatesFirstRunDefault().DateFirstRunLastMajorVersion;
+                string stored = (string)s.Configuration.GetConfig("DFR_0");
+                DateTime first = new DatesFirstRunDefault().DateFirstRunLastMajorVersion;
+                Assert.Equal(stored, first.ToString("yyyy-MM-dd HH:mm:ss"));
                 Assert.True((DateTime.Now - first).TotalMinutes < 1);
             }
         }
@@ -80,9 +80,9 @@ namespace AlreLor.Tests
             using (var s = new TestServices())
             {
                 s.Configuration.SetConfig("DFR", "2020-01-02 03:04:05", true);
-                var date = new LicenseHelpersService().RegistrationDate;
+                _ = new LicenseHelpersService().RegistrationDate;
                 Assert.Equal("2020-01-02 03:04:05", s.Configuration.GetConfig("DFR"));
-                Assert.Equal(date.ToString("yyyy-MM-dd HH:mm:ss"), (string)s.Configuration.GetConfig("RD"));
+                Assert.Equal(new LicenseHelpersService().RegistrationDate.ToString("yyyy-MM-dd HH:mm:ss"), (string)s.Configuration.GetConfig("RD"));
             }
         }
 

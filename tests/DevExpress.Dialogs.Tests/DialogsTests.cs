@@ -36,6 +36,7 @@ namespace DevExpress.Dialogs.Tests {
 			Assert.True(ItemsHelper.FilterFullText("notes.LOG", filters[0]));
 			Assert.False(ItemsHelper.FilterFullText("notes.csv", filters[0]));
 			Assert.True(ItemsHelper.FilterFullText("notes.csv", filters[1]));
+			Assert.True(ItemsHelper.FilterFullText("README", ItemsHelper.ParseFilterString("Any file|*.txt; *", false, false)[0]));
 			Assert.Throws<InvalidOperationException>(() => ItemsHelper.ParseFilterString("Text files|*.txt|All files", false, false));
 		}
 

@@ -190,7 +190,7 @@ namespace DevExpress.Diagram.Core.Native {
 			}
 			byte[] bytes = sourceObject as byte[];
 			if(bytes != null)
-				return new MemoryStream(bytes).AsDisposableInfo(true);
+				return new MemoryStream(bytes).AsDisposableInfo<Stream>(true);
 			Uri uri = sourceObject as Uri;
 			if(!ReferenceEquals(uri, null)) {
 				// Relative and pack URIs are read as application resources. PresentationFramework
@@ -205,13 +205,13 @@ namespace DevExpress.Diagram.Core.Native {
 				else if(uri.IsFile) {
 					// The path is unescaped so that encoded characters, such as %20 for a space,
 					// match the file on disk.
-					return File.OpenRead(Uri.UnescapeDataString(uri.AbsolutePath)).AsDisposableInfo(true);
+					return File.OpenRead(Uri.UnescapeDataString(uri.AbsolutePath)).AsDisposableInfo<Stream>(true);
 				}
 				else {
 					// Other absolute URIs are downloaded in full into memory before the document
 					// loads.
 					using(System.Net.WebClient client = new System.Net.WebClient())
-						return new MemoryStream(client.DownloadData(uri)).AsDisposableInfo(true);
+						return new MemoryStream(client.DownloadData(uri)).AsDisposableInfo<Stream>(true);
 				}
 			}
 			else {

@@ -32,7 +32,7 @@ namespace DevExpress.Diagram.Core.Native {
 		readonly Func<IDragArgs, DragDropState> tryReturn;
 		public NoActionState(IDiagramControl diagram, IDragArgs args, Func<IDragArgs, DragDropState> tryReturn) : base(diagram) {
 			this.tryReturn = tryReturn;
-			this.UpdateEffect(args);
+			this.UpdateEffect(args, null);
 		}
 		protected override void Clear() {
 		}
@@ -41,7 +41,7 @@ namespace DevExpress.Diagram.Core.Native {
 			// with an updated effect.
 			DragDropState result = tryReturn(args);
 			if (result == null)
-				result = this.UpdateEffect(args);
+				result = this.UpdateEffect(args, null);
 			return result;
 		}
 		/// <summary>

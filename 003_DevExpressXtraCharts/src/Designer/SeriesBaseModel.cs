@@ -1,16 +1,30 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.SeriesBase))]
-	public partial class SeriesBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(SeriesBase))]
+	public abstract partial class SeriesBaseModel : ChartElementModel {
+		ChartElementModel viewModel;
+		ValueDataMembersModel valueDataMembersModel;
+		public SeriesBase SeriesBase { get { return (SeriesBase)ChartElement; } }
+		public string ArgumentDataMember {
+			get { return SeriesBase.ArgumentDataMember; }
+			set { SetProperty("ArgumentDataMember", value); }
 		}
-		DevExpress.XtraCharts.SeriesBase _seriesBase;
-		public DevExpress.XtraCharts.SeriesBase SeriesBase { get { return _seriesBase ?? (_seriesBase = new DevExpress.XtraCharts.SeriesBase()); } set { _seriesBase = value; } }
-		public object ValueDataMembers { get; set; }
+		public ChartElementModel View { get { return viewModel; } }
+		public ValueDataMembersModel ValueDataMembers { get { return valueDataMembersModel; } }
+		protected internal SeriesBaseModel(SeriesBase seriesBase, CustomModelProvider customModelProvider)
+			: base(seriesBase, customModelProvider) {
+		}
+		internal override void AddChildren() {
+			if (viewModel != null)
+				Children.Add(viewModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			viewModel = CreateModelItem<ChartElementModel>(SeriesBase.View);
+			valueDataMembersModel = CreateModelItem<ValueDataMembersModel>(SeriesBase.ValueDataMembers);
+			ClearChildren();
+			AddChildren();
+			base.Update();
+		}
 	}
 }

@@ -1,15 +1,31 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Series))]
-	public partial class SeriesModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(Series))]
+	public partial class SeriesModel : SeriesBaseModel {
+		SeriesPointCollectionModel pointsModel;
+		public Series Series { get { return (Series)ChartElement; } }
+		public string Name {
+			get { return Series.Name; }
+			set { SetProperty("Name", value); }
 		}
-		DevExpress.XtraCharts.Series _series;
-		public DevExpress.XtraCharts.Series Series { get { return _series ?? (_series = new DevExpress.XtraCharts.Series()); } set { _series = value; } }
+		public SeriesPointCollectionModel Points { get { return pointsModel; } }
+		protected internal override string ChartTreeText { get { return Series.Name; } }
+		protected internal override string ChartTreeImageKey { get { return "Series"; } }
+		protected internal SeriesModel(Series series, CustomModelProvider customModelProvider)
+			: base(series, customModelProvider) {
+			Update();
+		}
+		internal override void AddChildren() {
+			if (pointsModel != null)
+				Children.Add(pointsModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			pointsModel = CreateModelItem<SeriesPointCollectionModel>(Series.Points);
+			base.Update();
+		}
+		public override string ToString() {
+			return Series.Name;
+		}
 	}
 }

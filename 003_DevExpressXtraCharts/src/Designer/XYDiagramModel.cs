@@ -1,12 +1,45 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	public partial class XYDiagramModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal XYDiagramModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using System.ComponentModel;
+	using DevExpress.Utils.Design;
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(XYDiagram))]
+	public class XYDiagramModel : DiagramModel {
+		AxisXModel axisXModel;
+		AxisYModel axisYModel;
+		XYDiagramPaneCollectionModel panesModel;
+		protected XYDiagram XYDiagram { get { return (XYDiagram)Diagram; } }
+		[TypeConverter(typeof(BooleanTypeConverter))]
+		public bool Rotated {
+			get { return XYDiagram.Rotated; }
+			set { SetProperty("Rotated", value); }
+		}
+		public AxisXModel AxisX { get { return axisXModel; } }
+		public AxisYModel AxisY { get { return axisYModel; } }
+		public XYDiagramPaneCollectionModel Panes { get { return panesModel; } }
+		protected internal override string ChartTreeText { get { return "Diagram"; } }
+		protected internal XYDiagramModel(XYDiagram diagram, CustomModelProvider customModelProvider)
+			: base(diagram, customModelProvider) {
+			Update();
+		}
+		internal override void AddChildren() {
+			if (axisXModel != null)
+				Children.Add(axisXModel);
+			if (axisYModel != null)
+				Children.Add(axisYModel);
+			if (panesModel != null)
+				Children.Add(panesModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			axisXModel = CreateModelItem<AxisXModel>(XYDiagram.AxisX);
+			axisYModel = CreateModelItem<AxisYModel>(XYDiagram.AxisY);
+			panesModel = CreateModelItem<XYDiagramPaneCollectionModel>(XYDiagram.Panes);
+			ClearChildren();
+			AddChildren();
+			base.Update();
+		}
+		public override string ToString() {
+			return "XY Diagram";
 		}
 	}
 }

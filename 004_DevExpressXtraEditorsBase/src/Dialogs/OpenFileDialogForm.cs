@@ -1,3 +1,4 @@
+// Plain stand-in for the dialogs' own skinnable explorer-style dialog window, which is not rebuilt here.
 using System;
 using System.Windows.Forms;
 using DevExpress.Dialogs.Core.Dialogs.Services;

@@ -21,13 +21,13 @@ namespace DevExpress.XtraCharts.Native {
 namespace DevExpress.XtraCharts.Native {
 	public partial interface IChartContainer {
 		DevExpress.XtraCharts.Native.IChartContainerDataProvider DataProvider { get; }
-		object ControlType { get; }
 		DevExpress.XtraCharts.Native.IChartContainerRenderProvider RenderProvider { get; }
-		object ServiceProvider { get; }
 		void LockChangeService();
 		void UnlockChangeService();
 		void Changed();
 		DevExpress.XtraCharts.Native.Chart Chart { get; }
+		DevExpress.XtraCharts.Native.ChartContainerType ControlType { get; }
+		System.IServiceProvider ServiceProvider { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -138,7 +138,8 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public enum ChartContainerType {
-		WebControl
+		WebControl,
+		WinControl
 	}
 }
 namespace DevExpress.XtraCharts.Native {

@@ -65,7 +65,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Series : DevExpress.XtraCharts.Native.ILegendItem {
+	public partial class Series : DevExpress.XtraCharts.SeriesBase, DevExpress.XtraCharts.Native.ILegendItem {
 		public bool IsAutoCreated { get; set; }
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
@@ -95,7 +95,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class LegendCollection : System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Legend> {
+	public partial class LegendCollection : DevExpress.XtraCharts.ChartCollectionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1020,7 +1020,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CrosshairAxisLabelOptions : DevExpress.Utils.TextOptions {
+	public partial class CrosshairAxisLabelOptions {
 		public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
 		public string Pattern { get; set; }
 		public System.Drawing.Color BackColor { get; set; }

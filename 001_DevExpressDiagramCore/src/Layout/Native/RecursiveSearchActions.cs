@@ -10,16 +10,16 @@ namespace DevExpress.Diagram.Core.Layout.Native {
 		public readonly Action<Edge<T>> BeginIncomingAction;
 		public readonly Action<Edge<T>> EndIncomingAction;
 		public readonly Action<T> AllParentAreViewed;
-		public RecursiveSearchActions(Action<T> viewNode, Func<T, bool> nodeIsViewed, Func<Edge<T>, bool> edgeIsViewed, Action<Edge<T>> beginOutAction, Action<Edge<T>> endOutAction, Action<T> allChildrenAreViewed, Action<Edge<T>> beginIncomingAction, Action<Edge<T>> endIncomingAction, Action<T> allParentAreViewed) {
-			ViewNode = viewNode;
-			NodeIsViewed = nodeIsViewed;
-			EdgeIsViewed = edgeIsViewed;
-			BeginOutAction = beginOutAction;
-			EndOutAction = endOutAction;
-			AllChildrenAreViewed = allChildrenAreViewed;
-			BeginIncomingAction = beginIncomingAction;
-			EndIncomingAction = endIncomingAction;
-			AllParentAreViewed = allParentAreViewed;
+		public RecursiveSearchActions(Action<T> processNode, Func<T, bool> isNodeVisited, Func<Edge<T>, bool> isCurrentEdgeVisited, Action<Edge<T>> processOutgoingEdge, Action<Edge<T>> processOutgoingEdgeEnd, Action<T> processNodeEnd, Action<Edge<T>> addParent, Action<Edge<T>> processParent, Action<T> processParentNodeEnd) {
+			ViewNode = processNode;
+			NodeIsViewed = isNodeVisited;
+			EdgeIsViewed = isCurrentEdgeVisited;
+			BeginOutAction = processOutgoingEdge;
+			EndOutAction = processOutgoingEdgeEnd;
+			AllChildrenAreViewed = processNodeEnd;
+			BeginIncomingAction = addParent;
+			EndIncomingAction = processParent;
+			AllParentAreViewed = processParentNodeEnd;
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
                 return normalizedFilterString;
             string[] extensionParts = normalizedFilterString.Split(FilterExtensionSeparator);
             if (extensionParts.Length == 1)
-                return filterString;
+                return normalizedFilterString;
             return CombineExtension(extensionParts.First(), extensionParts.Last());
         }
         static string UpdateFilterDescription(string filterDescription, string filterExpression, bool autoUpdateFilterDescription) {

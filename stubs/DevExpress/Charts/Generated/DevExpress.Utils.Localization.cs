@@ -11,7 +11,7 @@ namespace DevExpress.Utils.Localization {
 	}
 }
 namespace DevExpress.Utils.Localization {
-	public partial class XtraResXLocalizer<T> {
+	public partial class XtraResXLocalizer<T> : DevExpress.Utils.Localization.XtraLocalizer<T> {
 		public string GetInvariantString(object arg0) { return default(string); }
 	}
 }

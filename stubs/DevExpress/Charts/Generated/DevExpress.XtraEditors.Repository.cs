@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors.Repository {
 }
 namespace DevExpress.XtraEditors.Repository {
 	public partial class RepositoryItemComboBox {
+		System.Collections.ArrayList _items;
+		public System.Collections.ArrayList Items { get { return _items ?? (_items = new System.Collections.ArrayList()); } set { _items = value; } }
 	}
 }
 namespace DevExpress.XtraEditors.Repository {

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraEditors {
-	public partial class TextEdit {
+	public partial class TextEdit : System.Windows.Forms.TextBox {
 		DevExpress.XtraLayout.LayoutControl _styleController;
 		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
 		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit _properties;
@@ -14,15 +14,15 @@ namespace DevExpress.XtraEditors {
 	}
 }
 namespace DevExpress.XtraEditors {
-	public partial class ButtonEdit {
+	public partial class ButtonEdit : DevExpress.XtraEditors.TextEdit {
 	}
 }
 namespace DevExpress.XtraEditors {
-	public partial class PopupBaseEdit {
+	public partial class PopupBaseEdit : DevExpress.XtraEditors.ButtonEdit {
 	}
 }
 namespace DevExpress.XtraEditors {
-	public partial class ComboBoxEdit {
+	public partial class ComboBoxEdit : DevExpress.XtraEditors.PopupBaseEdit {
 		public virtual object EditValue { get; set; }
 		public int SelectedIndex { get; set; }
 		public object SelectedItem { get; set; }

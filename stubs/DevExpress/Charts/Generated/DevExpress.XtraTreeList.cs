@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraTreeList {
-	public partial class TreeList {
+	public partial class TreeList : System.Windows.Forms.Control {
 		protected virtual DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo CreateViewInfo() { return default(DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo); }
 		protected virtual DevExpress.XtraEditors.Container.EditorContainerHelper CreateHelper() { return default(DevExpress.XtraEditors.Container.EditorContainerHelper); }
 	}

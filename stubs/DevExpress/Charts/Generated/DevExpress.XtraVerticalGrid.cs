@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraVerticalGrid {
-	public partial class PropertyGridControl {
+	public partial class PropertyGridControl : System.Windows.Forms.PropertyGrid {
 		public System.IServiceProvider ServiceProvider { get; set; }
 		DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors _defaultEditors;
 		public DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors DefaultEditors { get { return _defaultEditors ?? (_defaultEditors = new DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors()); } set { _defaultEditors = value; } }
