@@ -22,6 +22,7 @@ namespace AlreLor.WinForms.Tests
             Ui.Run(() =>
             {
                 ServiceHelpers.RegisterCommonWinFormsServices(new GenericAppContextBase());
+                ServiceProviders.Instance.SetProvider<ILicenseHelpersService>(new LicenseHelpersService());
                 using (var form = new Form())
                 {
                     var output = new ucOutputWindow { Dock = DockStyle.Fill };

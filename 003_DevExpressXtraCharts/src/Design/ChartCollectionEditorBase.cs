@@ -26,7 +26,7 @@ namespace DevExpress.XtraCharts.Design {
 			chart.RaiseControlChanged();
 		}
 		protected override void RestoreSelection() {
-			ChartDesignHelper.SelectObject(chart, Value.Owner);
+			ChartDesignHelper.SelectObject(chart, ((ChartCollectionBase)Value).Owner);
 		}
 	}
 }

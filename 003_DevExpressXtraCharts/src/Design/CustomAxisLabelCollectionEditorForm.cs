@@ -1,12 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class CustomAxisLabelCollectionEditorForm : DevExpress.XtraCharts.Design.CollectionEditorForm {
-		public CustomAxisLabelCollectionEditorForm() { }
-		public CustomAxisLabelCollectionEditorForm(DevExpress.XtraCharts.CustomAxisLabelCollection arg0) { }
+	public class CustomAxisLabelCollectionEditorForm : CollectionEditorForm {
+		public CustomAxisLabelCollectionEditorForm(CustomAxisLabelCollection collection)
+			: base(collection, typeof(CustomAxisLabel)) {
+			Text = "CustomAxisLabel Collection Editor";
+		}
 	}
 }

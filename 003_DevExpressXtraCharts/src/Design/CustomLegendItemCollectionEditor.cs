@@ -11,7 +11,7 @@ namespace DevExpress.XtraCharts.Design {
 			return new CustomLegendItemCollectionEditorForm((CustomLegendItemCollection)collection);
 		}
 		protected override void RestoreSelection() {
-			ChartDesignHelper.SelectObject(Chart, Value.Owner);
+			ChartDesignHelper.SelectObject(Chart, ((ChartCollectionBase)Value).Owner);
 		}
 	}
 }

@@ -1,12 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class ScaleBreakCollectionEditorForm : DevExpress.XtraCharts.Design.CollectionEditorForm {
-		public ScaleBreakCollectionEditorForm() { }
-		public ScaleBreakCollectionEditorForm(DevExpress.XtraCharts.ScaleBreakCollection arg0) { }
+	public class ScaleBreakCollectionEditorForm : CollectionEditorForm {
+		public ScaleBreakCollectionEditorForm(ScaleBreakCollection collection)
+			: base(collection, typeof(ScaleBreak)) {
+			Text = "ScaleBreak Collection Editor";
+		}
 	}
 }

@@ -8,7 +8,6 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class SeriesPointListForm : DevExpress.XtraEditors.XtraForm {
 		public SeriesPointListForm() { }
 		public SeriesPointListForm(object arg0) { }
-		DevExpress.XtraCharts.SeriesPoint _editValue;
-		public DevExpress.XtraCharts.SeriesPoint EditValue { get { return _editValue ?? (_editValue = new DevExpress.XtraCharts.SeriesPoint()); } set { _editValue = value; } }
+		public DevExpress.XtraCharts.SeriesPoint EditValue { get; set; }
 	}
 }

@@ -1,12 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class StripCollectionEditorForm : DevExpress.XtraCharts.Design.CollectionEditorForm {
-		public StripCollectionEditorForm() { }
-		public StripCollectionEditorForm(DevExpress.XtraCharts.StripCollection arg0) { }
+	public class StripCollectionEditorForm : CollectionEditorForm {
+		public StripCollectionEditorForm(StripCollection collection)
+			: base(collection, typeof(Strip)) {
+			Text = "Strip Collection Editor";
+		}
 	}
 }

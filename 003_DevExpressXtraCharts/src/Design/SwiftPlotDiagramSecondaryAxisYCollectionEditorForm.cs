@@ -1,12 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class SwiftPlotDiagramSecondaryAxisYCollectionEditorForm : DevExpress.XtraCharts.Design.CollectionEditorForm {
-		public SwiftPlotDiagramSecondaryAxisYCollectionEditorForm() { }
-		public SwiftPlotDiagramSecondaryAxisYCollectionEditorForm(object arg0, DevExpress.XtraCharts.SwiftPlotDiagramSecondaryAxisYCollection arg1) { }
+	public class SwiftPlotDiagramSecondaryAxisYCollectionEditorForm : CollectionEditorForm {
+		public SwiftPlotDiagramSecondaryAxisYCollectionEditorForm(System.IServiceProvider serviceProvider, SwiftPlotDiagramSecondaryAxisYCollection collection)
+			: base(collection, typeof(SwiftPlotDiagramSecondaryAxisY)) {
+			Text = "SwiftPlotDiagramSecondaryAxisY Collection Editor";
+		}
 	}
 }

@@ -12,7 +12,6 @@ namespace DevExpress.XtraCharts.Designer {
 		protected internal virtual string ChartTreeImageKey { get; set; }
 		internal virtual void AddChildren() { }
 		internal virtual void Update() { }
-		DevExpress.XtraCharts.Annotation _annotation;
-		public DevExpress.XtraCharts.Annotation Annotation { get { return _annotation ?? (_annotation = new DevExpress.XtraCharts.Annotation()); } set { _annotation = value; } }
+		public DevExpress.XtraCharts.Annotation Annotation { get; set; }
 	}
 }

@@ -13,10 +13,8 @@ namespace DevExpress.XtraCharts.Designer {
 		internal virtual void AddChildren() { }
 		internal virtual void Update() { }
 		internal virtual DevExpress.XtraCharts.Designer.Native.ChartTreeElement GetTreeElement(DevExpress.XtraCharts.Designer.Native.ChartTreeCollectionElement parentCollection) { return default(DevExpress.XtraCharts.Designer.Native.ChartTreeElement); }
-		DevExpress.XtraCharts.QualitativeScaleOptions _userQualitativeScaleOptions;
-		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get { return _userQualitativeScaleOptions ?? (_userQualitativeScaleOptions = new DevExpress.XtraCharts.QualitativeScaleOptions()); } set { _userQualitativeScaleOptions = value; } }
-		DevExpress.XtraCharts.Axis _axis;
-		public DevExpress.XtraCharts.Axis Axis { get { return _axis ?? (_axis = new DevExpress.XtraCharts.Axis()); } set { _axis = value; } }
+		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get; set; }
+		public DevExpress.XtraCharts.Axis Axis { get; set; }
 		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }
 	}
 }

@@ -10,12 +10,10 @@ namespace DevExpress.XtraCharts.Designer {
 		}
 		internal virtual void AddChildren() { }
 		internal virtual void Update() { }
-		DevExpress.XtraCharts.QualitativeScaleOptions _userQualitativeScaleOptions;
-		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get { return _userQualitativeScaleOptions ?? (_userQualitativeScaleOptions = new DevExpress.XtraCharts.QualitativeScaleOptions()); } set { _userQualitativeScaleOptions = value; } }
+		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get; set; }
 		protected internal virtual string ChartTreeImageKey { get; set; }
 		public object EditorValueToNative(string arg0) { return default(object); }
-		DevExpress.XtraCharts.Axis _axis;
-		public DevExpress.XtraCharts.Axis Axis { get { return _axis ?? (_axis = new DevExpress.XtraCharts.Axis()); } set { _axis = value; } }
+		public DevExpress.XtraCharts.Axis Axis { get; set; }
 		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }
 	}
 }

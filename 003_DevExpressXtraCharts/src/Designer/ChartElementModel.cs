@@ -3,6 +3,7 @@ namespace DevExpress.XtraCharts.Designer {
 	using System.Collections.Generic;
 	using System.Reflection;
 	using DevExpress.XtraCharts.Designer.Native;
+	using DevExpress.XtraCharts.Native;
 	public abstract partial class ChartElementModel {
 		readonly object element;
 		readonly CustomModelProvider customModelProvider;
@@ -11,7 +12,16 @@ namespace DevExpress.XtraCharts.Designer {
 		CommandManager commandManager;
 		public object Element { get { return element; } }
 		public object ChartElement { get { return element; } }
-		public ChartElementModel Parent { get { return parent; } }
+		public ChartElementModel Parent { get { return parent; } internal set { parent = value; } }
+		protected internal Chart Chart {
+			get {
+				for (ChartElementModel model = this; model != null; model = model.parent)
+					if (model.element is Chart)
+						return (Chart)model.element;
+				ChartCollectionBase collection = element as ChartCollectionBase;
+				return collection != null && collection.ChartContainer != null ? collection.ChartContainer.Chart : null;
+			}
+		}
 		public List<ChartElementModel> Children { get { return children; } }
 		public CommandManager CommandManager { get { return commandManager; } }
 		protected CustomModelProvider CustomModelProvider { get { return customModelProvider; } }

@@ -1,12 +1,9 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	public partial class ChartTreeSeriesCollectionElement : DevExpress.XtraCharts.Designer.Native.ChartTreeElement {
-		public ChartTreeSeriesCollectionElement() { }
-		public ChartTreeSeriesCollectionElement(DevExpress.XtraCharts.Designer.SeriesCollectionModel arg0) { }
+	using DevExpress.XtraCharts.Designer.Native;
+	public partial class ChartTreeSeriesCollectionElement : ChartTreeCollectionElement {
+		public override int NodeIndex { get { return 0; } }
+		public ChartTreeSeriesCollectionElement(SeriesCollectionModel collectionModel)
+			: base(collectionModel) {
+		}
 	}
 }

@@ -15,7 +15,6 @@ namespace DevExpress.XtraCharts.Designer {
 		internal virtual void InitializeCommandManager(DevExpress.XtraCharts.Designer.Native.CommandManager commandManager) { }
 		internal virtual void SetDataMember(DevExpress.XtraCharts.Designer.DataMemberInfo dataMemberInfo, string dataMember) { }
 		internal virtual System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo> GetDataMembersInfo() { return default(System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo>); }
-		DevExpress.XtraCharts.Indicator _indicator;
-		public DevExpress.XtraCharts.Indicator Indicator { get { return _indicator ?? (_indicator = new DevExpress.XtraCharts.Indicator()); } set { _indicator = value; } }
+		public DevExpress.XtraCharts.Indicator Indicator { get; set; }
 	}
 }

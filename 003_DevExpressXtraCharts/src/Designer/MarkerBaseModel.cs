@@ -8,7 +8,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class MarkerBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal MarkerBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		DevExpress.XtraCharts.Marker _marker;
-		public DevExpress.XtraCharts.Marker Marker { get { return _marker ?? (_marker = new DevExpress.XtraCharts.Marker()); } set { _marker = value; } }
+		public DevExpress.XtraCharts.Marker Marker { get; set; }
 	}
 }

@@ -8,7 +8,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class SeparatePaneIndicatorModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal SeparatePaneIndicatorModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		DevExpress.XtraCharts.Indicator _indicator;
-		public DevExpress.XtraCharts.Indicator Indicator { get { return _indicator ?? (_indicator = new DevExpress.XtraCharts.Indicator()); } set { _indicator = value; } }
+		public DevExpress.XtraCharts.Indicator Indicator { get; set; }
 	}
 }

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Wizard {
 	public partial class FilterTabsControl {
 		protected virtual void Dispose(bool disposing) { }
-		DevExpress.XtraTab.XtraTabControl _tabControl;
-		public virtual DevExpress.XtraTab.XtraTabControl TabControl { get { return _tabControl ?? (_tabControl = new DevExpress.XtraTab.XtraTabControl()); } set { _tabControl = value; } }
+		public virtual DevExpress.XtraTab.XtraTabControl TabControl { get; set; }
 		public void InitializeCore(DevExpress.LookAndFeel.UserLookAndFeel arg0, System.Collections.CollectionBase arg1, object arg2) { }
 	}
 }

@@ -13,9 +13,9 @@ namespace DevExpress.XtraCharts.Native {
 		public object IndicatorsPalette { get; set; }
 		DevExpress.XtraCharts.Palette _palette;
 		public DevExpress.XtraCharts.Palette Palette { get { return _palette ?? (_palette = new DevExpress.XtraCharts.Palette()); } set { _palette = value; } }
+		public Chart() { }
 		DevExpress.XtraCharts.Native.AppearanceRepository _appearanceRepository;
 		public DevExpress.XtraCharts.Native.AppearanceRepository AppearanceRepository { get { return _appearanceRepository ?? (_appearanceRepository = new DevExpress.XtraCharts.Native.AppearanceRepository()); } set { _appearanceRepository = value; } }
-		public Chart() { }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -55,8 +55,9 @@ namespace DevExpress.XtraCharts.Native {
 		public string DataMember { get; set; }
 		public object ActualDataSource { get; set; }
 		public string SeriesDataMember { get; set; }
-		public object SeriesTemplate { get; set; }
 		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Series> Series { get; set; }
+		DevExpress.XtraCharts.SeriesBase _seriesTemplate;
+		public DevExpress.XtraCharts.SeriesBase SeriesTemplate { get { return _seriesTemplate ?? (_seriesTemplate = new DevExpress.XtraCharts.SeriesBase()); } set { _seriesTemplate = value; } }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -128,8 +129,9 @@ namespace DevExpress.XtraCharts.Native {
 	}
 }
 namespace DevExpress.XtraCharts.Native {
-	public partial class TextMeasurer {
+	public partial class TextMeasurer : System.IDisposable {
 		public System.Drawing.SizeF MeasureString(string arg0, System.Drawing.Font arg1) { return default(System.Drawing.SizeF); }
+		public void Dispose() { }
 	}
 }
 namespace DevExpress.XtraCharts.Native {

@@ -59,9 +59,8 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CustomLegendItemCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class CustomLegendItemCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 		public object[] ToArray() { return default(object[]); }
-		public string GenerateName() { return default(string); }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -105,7 +104,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ConstantLineCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class ConstantLineCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -277,7 +276,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ScaleBreakCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class ScaleBreakCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -310,7 +309,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CustomAxisLabelCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class CustomAxisLabelCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -568,7 +567,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StripCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class StripCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1020,7 +1019,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CrosshairAxisLabelOptions {
+	public partial class CrosshairAxisLabelOptions : DevExpress.Utils.TextOptions {
 		public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
 		public string Pattern { get; set; }
 		public System.Drawing.Color BackColor { get; set; }
@@ -1165,11 +1164,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class DockableTitleCollectionBase {
+	public partial class DockableTitleCollectionBase : DevExpress.XtraCharts.ChartCollectionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SeriesTitleCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class SeriesTitleCollection : DevExpress.XtraCharts.DockableTitleCollectionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1198,7 +1197,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYDiagramPaneCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class XYDiagramPaneCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1242,7 +1241,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ChartTitleCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class ChartTitleCollection : DevExpress.XtraCharts.DockableTitleCollectionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1334,7 +1333,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class IndicatorCollection : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class IndicatorCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1550,7 +1549,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FullStackedLineSeriesView : DevExpress.XtraCharts.StackedLineSeriesView {
+	public partial class FullStackedLineSeriesView : DevExpress.XtraCharts.LineSeriesView {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1909,7 +1908,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class AnnotationRepository : DevExpress.XtraCharts.ChartCollectionBase {
+	public partial class AnnotationRepository : DevExpress.XtraCharts.ChartElementNamedCollection {
 		public object ToArray() { return default(object); }
 	}
 }

@@ -31,6 +31,13 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Designer code brackets the settings of an editor between BeginInit and EndInit.</summary>
+    public partial class RepositoryItem : ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
     public partial class RepositoryItemTextEdit
     {
         public DefaultBoolean AllowNullInput { get; set; }

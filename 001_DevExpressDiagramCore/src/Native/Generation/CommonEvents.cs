@@ -181,10 +181,10 @@ namespace DevExpress.Diagram.Core.Native.Generation {
 
             DataBindingBehaviorBase = new EventInfo[]
             {
-                DataBindingBehaviorBaseEventInfo(x => x.RaiseGenerateItem(out RefItem, null, null),
+                DataBindingBehaviorBaseEventInfo(x => x.RaiseGenerateItem(ref RefItem, null, null),
                     eventArgsMixin: CreateItemFromTemplateMixin),
                 DataBindingBehaviorBaseEventInfo(x => x.RaiseUpdateItem(null, null)),
-                DataBindingBehaviorBaseEventInfo(x => x.RaiseGenerateConnector(out RefConnector, null, null, null, null),
+                DataBindingBehaviorBaseEventInfo(x => x.RaiseGenerateConnector(ref RefConnector, null, null, null, null),
                     eventArgsMixin: CreateItemFromConnectorMixin),
                 DataBindingBehaviorBaseEventInfo(x => x.RaiseUpdateConnector(null, null, null, null)),
                 DataBindingBehaviorBaseEventInfo(x => x.RaiseCustomLayoutItems(null, null, null),

@@ -22,14 +22,6 @@ namespace DevExpress.XtraEditors.Repository {
 }
 namespace DevExpress.XtraEditors.Repository {
 	public partial class RepositoryItemSpinEdit {
-		DevExpress.XtraEditors.Repository.RepositoryItemSpinEditButtons _buttons;
-		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEditButtons Buttons { get { return _buttons ?? (_buttons = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEditButtons()); } set { _buttons = value; } }
-		public bool IsFloatValue { get; set; }
-		DevExpress.XtraEditors.Repository.RepositoryItemSpinEditMask _mask;
-		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEditMask Mask { get { return _mask ?? (_mask = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEditMask()); } set { _mask = value; } }
-		DevExpress.XtraEditors.Repository.RepositoryItemSpinEditAppearance _appearance;
-		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEditAppearance Appearance { get { return _appearance ?? (_appearance = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEditAppearance()); } set { _appearance = value; } }
-		public decimal Increment { get; set; }
 	}
 }
 namespace DevExpress.XtraEditors.Repository {
