@@ -91,7 +91,11 @@ namespace AlreLor.DashboardStudio
         public string StatusBarText
         {
             get { return lblStatusBarText.Caption; }
-            set { lblStatusBarText.Caption = value; }
+            set
+            {
+                lblStatusBarText.Caption = value;
+                RibbonStatusBar1.Invalidate();
+            }
         }
 
         public void ExecuteCommand(string cmd, ItemClickEventArgs e = null)

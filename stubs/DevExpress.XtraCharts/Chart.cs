@@ -139,3 +139,14 @@ namespace DevExpress.XtraCharts.Native {
 		}
 	}
 }
+namespace DevExpress.XtraCharts {
+	public partial class LegendCollection : System.Collections.Generic.IEnumerable<Legend> {
+		System.Collections.Generic.IEnumerator<Legend> System.Collections.Generic.IEnumerable<Legend>.GetEnumerator() {
+			foreach (Legend legend in this)
+				yield return legend;
+		}
+	}
+	public partial class DataFilterCollection {
+		public new DataFilter this[int index] { get { return (DataFilter)base[index]; } }
+	}
+}

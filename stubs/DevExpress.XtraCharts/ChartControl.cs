@@ -24,7 +24,8 @@ namespace DevExpress.XtraCharts {
 		IChartContainerDataProvider IChartContainer.DataProvider { get { return this; } }
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this)); } }
 		public object DataSource { get; set; }
-		object IChartContainerDataProvider.DataContext { get { return DataSource; } }
+		DevExpress.Data.Browsing.DataContext IChartContainerDataProvider.DataContext { get { return dataContext; } }
+		readonly DevExpress.Data.Browsing.DataContext dataContext = new DevExpress.Data.Browsing.DataContext();
 		void IChartContainer.LockChangeService() {
 			changeServiceLock++;
 		}

@@ -32,6 +32,9 @@ namespace AlreLor.DashboardStudio.Tests
         public DashboardJobTests()
         {
             Directory.CreateDirectory(dir);
+            // Mono's file dialogs start in the desktop folder and refuse a typed path while it is missing.
+            Directory.CreateDirectory(Path.Combine(AppHost.Home, "Desktop"));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             csv = Path.Combine(dir, "sales.csv");
             File.WriteAllText(csv, "Region,Amount\nNorth,10\nSouth,20\nEast,30\n");
         }
@@ -61,8 +64,18 @@ namespace AlreLor.DashboardStudio.Tests
             }
         }
 
+        static void Run(Action<frmMain> onShown, Action<Form> onDialog)
+        {
+            Assert.True(AppHost.Run(onShown, onDialog), "no main window: " + string.Join("\n", AppHost.Seen));
+        }
+
         static DashboardViewer Viewer(frmMain main) => AppHost.Find<DashboardViewerEx>(main, "DashboardViewerEx1");
-        static string Title(DashboardViewer v) => v.Controls["titleLabel"].Visible ? v.Controls["titleLabel"].Text : null;
+        // What the viewer shows once the window has repainted.
+        static string Title(DashboardViewer v)
+        {
+            for (int i = 0; i < 3; i++) Application.DoEvents();
+            return v.Controls["titleLabel"].Visible ? v.Controls["titleLabel"].Text : null;
+        }
         static DataTable Table(Control v, string item) => (DataTable)((DataGridView)v.Controls.Find(item, true).Single().Controls[0]).DataSource;
         static void Click<T>(Form editor) where T : DevExpress.XtraBars.BarItem => AppHost.Find<RibbonControl>(editor, "RibbonControl1").Items.OfType<T>().Single().PerformClick();
 
@@ -85,26 +98,31 @@ namespace AlreLor.DashboardStudio.Tests
         }
 
         [Fact]
-        public void OpenShowsTheFirstDashboardAndAsksAgainForAWrongPassword()
+        public void OpenShowsTheFirstDashboardAsksAgainForAWrongPasswordAndCancels()
         {
             var path = Package("two.dashboardstudio", "secret", SalesDashboard("Sales", new DashboardExcelDataSource("Sales", csv)), SalesDashboard("Second", new DashboardExcelDataSource("Sales", csv)));
-            var passwords = new Queue<string>(new[] { "wrong", "secret" });
+            var other = Package("other.dashboardstudio", "secret", SalesDashboard("Other", new DashboardExcelDataSource("Sales", csv)));
+            var answers = new Queue<string>(new[] { path, "wrong", "secret", other, "" });
             int asked = 0;
-            string title = null;
+            string title = null, afterCancel = null;
             int rows = 0;
-            AppHost.Run(main =>
+            Run(main =>
             {
                 main.ExecuteCommand("Open");
                 title = Title(Viewer(main));
                 rows = Table(Viewer(main), "Orders").Rows.Count;
+                main.ExecuteCommand("Open");
+                afterCancel = Title(Viewer(main));
             }, f =>
             {
                 if (f.Text == "Password protected dashboard") asked++;
-                Answer(f, path, f.Text == "Password protected dashboard" ? passwords.Dequeue() : null);
+                var answer = answers.Dequeue();
+                Answer(f, answer, answer);
             });
-            Assert.Equal(2, asked);
+            Assert.Equal(3, asked);
             Assert.Equal("Sales", title);
             Assert.Equal(3, rows);
+            Assert.Equal("Sales", afterCancel);
         }
 
         [Fact]
@@ -112,7 +130,7 @@ namespace AlreLor.DashboardStudio.Tests
         {
             var path = Package("one.dashboardstudio", "", SalesDashboard("Sales", new DashboardExcelDataSource("Sales", csv)));
             string unsaved = null, saved = null, edited = null;
-            AppHost.Run(main =>
+            Run(main =>
             {
                 main.OpenFile(path);
                 edited = "Not saved";
@@ -141,7 +159,7 @@ namespace AlreLor.DashboardStudio.Tests
             var saved = Path.Combine(dir, "extracts.dashboardstudio");
             string title = null;
             int rows = 0;
-            AppHost.Run(main =>
+            Run(main =>
             {
                 main.OpenFile(path);
                 main.ExecuteCommand("Design");
@@ -173,7 +191,7 @@ namespace AlreLor.DashboardStudio.Tests
             var path = Package("other.dashboardstudio", "", SalesDashboard("Other", new DashboardExcelDataSource("Sales", csv)));
             string opened = null, answer = path;
             IDashboardDataSource added = null;
-            AppHost.Run(main => main.ExecuteCommand("Design"), f =>
+            Run(main => main.ExecuteCommand("Design"), f =>
             {
                 if (f is frmDashboardEdit editor)
                 {
@@ -214,7 +232,7 @@ namespace AlreLor.DashboardStudio.Tests
             dashboard.Items.Add(new GridDashboardItem { Name = "Failing", DataSource = broken });
             var path = Package("sql.dashboardstudio", "", dashboard);
             int rows = 0;
-            AppHost.Run(main =>
+            Run(main =>
             {
                 AlreLor.WinForms.XtraDataSources.XtraDataSourcesHelpers.DefaultConnectionStorageService.SaveConnection("ShopDb",
                     new SqlDataConnection("ShopDb", new CustomStringConnectionParameters("DataProvider=\"" + SqliteProvider + "\";Data Source=" + db)), true);
@@ -230,7 +248,7 @@ namespace AlreLor.DashboardStudio.Tests
         {
             string title = null;
             bool preview = false;
-            AppHost.Run(main =>
+            Run(main =>
             {
                 main.ExecuteCommand("New");
                 title = Title(Viewer(main));
@@ -251,7 +269,7 @@ namespace AlreLor.DashboardStudio.Tests
             var path = Package("one.dashboardstudio", "", SalesDashboard("Sales", new DashboardExcelDataSource("Sales", csv)));
             string viewerTitle = null, designerTitle = null;
             int rows = 0;
-            AppHost.Run(main =>
+            Run(main =>
             {
                 main.OpenFile(path);
                 var viewer = (DashboardViewerEx)Viewer(main);

@@ -20,6 +20,11 @@ namespace AlreLor.DashboardStudio.Tests
         public static readonly string ConfigFile = Path.Combine(DataHome, "AlreLor", "Ultimate Dashboard Studio.config");
         public static readonly string AppDataFolder = Path.Combine(DataHome, "AlreLor", "Ultimate Dashboard Studio");
 
+        /// <summary>
+        /// The other windows that showed: type, caption and texts.
+        /// </summary>
+        public static readonly System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
+
         static AppHost()
         {
             Directory.CreateDirectory(DataHome);
@@ -55,6 +60,8 @@ namespace AlreLor.DashboardStudio.Tests
                                 }
                                 else
                                 {
+                                    Seen.Add(form.GetType().Name + ": " + form.Text + " " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text))
+                                        + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form));
                                     onDialog?.Invoke(form);
                                 }
                             }
@@ -118,7 +125,7 @@ namespace AlreLor.DashboardStudio.Tests
                 if (!p.WaitForExit(120000))
                 {
                     p.Kill();
-                    Assert.True(false, "the program did not end: " + string.Join(" ", args));
+                    Assert.Fail("the program did not end: " + string.Join(" ", args));
                 }
                 return p.ExitCode;
             }

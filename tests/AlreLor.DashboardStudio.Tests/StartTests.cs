@@ -31,7 +31,9 @@ namespace AlreLor.DashboardStudio.Tests
             {
                 status = main.StatusBarText;
                 Helpers.ReportFileSavedSucesffuliy(saved);
-            }));
+                main.ExecuteCommand("Exit");
+                Assert.False(main.Visible);
+            }), string.Join("\n", AppHost.Seen));
             Assert.Equal("Copyright (C) 2019", status);
             Assert.Contains("Application exit.", LogText());
             Assert.Contains(saved, File.ReadAllText(AppHost.ConfigFile));

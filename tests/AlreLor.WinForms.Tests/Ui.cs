@@ -10,16 +10,29 @@ using Xunit;
 
 namespace AlreLor.WinForms.Tests
 {
-    /// <summary>Runs test code on an STA thread, pumps messages, and answers modal dialogs from a timer.</summary>
+    /// <summary>Runs test code on one long-lived STA thread with a message loop (async continuations
+    /// and Windows Forms state stay on that thread), and answers modal dialogs from a timer.</summary>
     static class Ui
     {
-        public static void Run(Action body)
+        static Form host;
+
+        static void Start()
         {
-            Exception error = null;
-            var t = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
+            if (host != null) return;
+            var ready = new ManualResetEvent(false);
+            var t = new Thread(() => { host = new Form(); var handle = host.Handle; ready.Set(); Application.Run(); }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            Assert.True(t.Join(TimeSpan.FromSeconds(90)), "UI test timed out");
+            ready.WaitOne();
+        }
+
+        public static void Run(Action body)
+        {
+            Start();
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            host.BeginInvoke(new Action(() => { try { body(); } catch (Exception ex) { error = ex; } finally { done.Set(); } }));
+            Assert.True(done.WaitOne(TimeSpan.FromSeconds(90)), "UI test timed out");
             if (error != null) throw new Exception(error.Message, error);
         }
 

@@ -9,9 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class AnnotationModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal AnnotationModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		protected internal virtual string ChartTreeImageKey { get; set; }
-		internal virtual void AddChildren() { }
-		internal virtual void Update() { }
 		public DevExpress.XtraCharts.Annotation Annotation { get; set; }
 	}
 }

@@ -9,10 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class Axis2DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal Axis2DModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		protected internal virtual string ChartTreeImageKey { get; set; }
-		internal virtual void AddChildren() { }
-		internal virtual void Update() { }
-		internal virtual DevExpress.XtraCharts.Designer.Native.ChartTreeElement GetTreeElement(DevExpress.XtraCharts.Designer.Native.ChartTreeCollectionElement parentCollection) { return default(DevExpress.XtraCharts.Designer.Native.ChartTreeElement); }
 		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get; set; }
 		public DevExpress.XtraCharts.Axis Axis { get; set; }
 		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }

@@ -5,13 +5,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.AxisBase))]
 	public partial class AxisBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal AxisBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		internal virtual void AddChildren() { }
-		internal virtual void Update() { }
 		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get; set; }
-		protected internal virtual string ChartTreeImageKey { get; set; }
 		public object EditorValueToNative(string arg0) { return default(object); }
 		public DevExpress.XtraCharts.Axis Axis { get; set; }
 		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }

@@ -9,12 +9,8 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class IndicatorModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal IndicatorModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		internal virtual void AddChildren() { }
-		internal virtual void Update() { }
 		internal virtual bool IsSupportsDataControl(bool isDesignTime) { return default(bool); }
-		internal virtual void InitializeCommandManager(DevExpress.XtraCharts.Designer.Native.CommandManager commandManager) { }
 		internal virtual void SetDataMember(DevExpress.XtraCharts.Designer.DataMemberInfo dataMemberInfo, string dataMember) { }
-		internal virtual System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo> GetDataMembersInfo() { return default(System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo>); }
 		public DevExpress.XtraCharts.Indicator Indicator { get; set; }
 	}
 }

@@ -1,14 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Legend))]
-	public partial class LegendModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal LegendModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(Legend))]
+	public partial class LegendModel : ChartElementModel {
+		protected Legend Legend { get { return (Legend)ChartElement; } }
+		public string Name {
+			get { return Legend.Name; }
+			set { SetProperty("Name", value); }
 		}
-		public object Name { get; set; }
+		protected internal override string ChartTreeText { get { return Legend.Name; } }
+		protected internal override string ChartTreeImageKey { get { return "Legend"; } }
+		protected internal LegendModel(Legend legend, CustomModelProvider customModelProvider)
+			: base(legend, customModelProvider) {
+		}
+		public override string ToString() {
+			return Legend.Name;
+		}
 	}
 }

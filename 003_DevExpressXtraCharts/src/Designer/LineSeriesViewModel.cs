@@ -6,10 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.LineSeriesView))]
-	public partial class LineSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+	public partial class LineSeriesViewModel : DevExpress.XtraCharts.Designer.SeriesViewBaseModel {
 		protected internal LineSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
-		public object SeriesView { get; set; }
 	}
 }

@@ -5,13 +5,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	public partial class RadarAreaSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.RadarAreaSeriesView))]
+	public partial class RadarAreaSeriesViewModel : DevExpress.XtraCharts.Designer.SeriesViewBaseModel {
 		protected internal RadarAreaSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
-		internal virtual void AddChildren() { }
-		internal virtual System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo> GetDataMembersInfo() { return default(System.Collections.Generic.List<DevExpress.XtraCharts.Designer.DataMemberInfo>); }
-		internal virtual void Update() { }
-		public object SeriesView { get; set; }
 	}
 }

@@ -5,10 +5,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	public partial class RangeBarSeriesViewModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.RangeBarSeriesView))]
+	public partial class RangeBarSeriesViewModel : DevExpress.XtraCharts.Designer.SeriesViewBaseModel {
 		protected internal RangeBarSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
 		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
-		public object SeriesView { get; set; }
 	}
 }

@@ -1,13 +1,43 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	public partial class SeriesLabelBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesLabelBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using System.Drawing;
+	using DevExpress.Utils;
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(SeriesLabelBase))]
+	public abstract partial class SeriesLabelBaseModel : ChartElementModel {
+		BorderBaseModel borderModel;
+		protected SeriesLabelBase SeriesLabel { get { return (SeriesLabelBase)ChartElement; } }
+		public DefaultBoolean LabelsVisibility {
+			get { return SeriesLabel.LabelsVisibility; }
+			set { SetProperty("LabelsVisibility", value); }
 		}
-		public object SeriesLabel { get; set; }
+		public Color TextColor {
+			get { return SeriesLabel.TextColor; }
+			set { SetProperty("TextColor", value); }
+		}
+		public Color BackColor {
+			get { return SeriesLabel.BackColor; }
+			set { SetProperty("BackColor", value); }
+		}
+		public string TextPattern {
+			get { return SeriesLabel.TextPattern; }
+			set { SetProperty("TextPattern", value); }
+		}
+		public BorderBaseModel Border { get { return borderModel; } }
+		protected internal override string ChartTreeText { get { return "Label"; } }
+		protected internal SeriesLabelBaseModel(SeriesLabelBase seriesLabel, CustomModelProvider customModelProvider)
+			: base(seriesLabel, customModelProvider) {
+			Update();
+		}
+		internal override void AddChildren() {
+			if (borderModel != null)
+				Children.Add(borderModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			borderModel = CreateModelItem<BorderBaseModel>(SeriesLabel.Border);
+			ClearChildren();
+			AddChildren();
+			base.Update();
+		}
 	}
 }

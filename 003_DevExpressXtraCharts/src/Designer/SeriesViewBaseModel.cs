@@ -9,9 +9,9 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class SeriesViewBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal SeriesViewBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		internal virtual void AddChildren() { }
-		internal virtual void Update() { }
 		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
 		public object SeriesView { get; set; }
+		protected internal DevExpress.XtraCharts.ScaleType[] ValueScaleTypes { get; set; }
+		public System.Drawing.Color Color { get; set; }
 	}
 }

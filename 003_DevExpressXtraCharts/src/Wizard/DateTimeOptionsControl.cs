@@ -5,7 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Wizard {
-	public partial class DateTimeOptionsControl : DevExpress.XtraCharts.Designer.Native.ElementsOptionsControlBase {
-		protected virtual void Dispose(bool disposing) { }
+	public partial class DateTimeOptionsControl : DevExpress.XtraEditors.XtraUserControl {
+		protected DevExpress.XtraEditors.LabelControl chartLabelControl1 { get; set; }
+		protected DevExpress.XtraEditors.LabelControl chartLabelControl3 { get; set; }
 	}
 }

@@ -5,8 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Wizard {
-	public partial class FilterTabsControl {
-		protected virtual void Dispose(bool disposing) { }
+	public partial class FilterTabsControl : DevExpress.XtraCharts.Wizard.ValidateControl {
 		public virtual DevExpress.XtraTab.XtraTabControl TabControl { get; set; }
 		public void InitializeCore(DevExpress.LookAndFeel.UserLookAndFeel arg0, System.Collections.CollectionBase arg1, object arg2) { }
 	}

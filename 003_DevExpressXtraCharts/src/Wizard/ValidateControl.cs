@@ -5,8 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Wizard {
-	public partial class ValidateControl {
-		protected virtual void Dispose(bool disposing) { }
+	public partial class ValidateControl : DevExpress.XtraEditors.XtraUserControl {
 		public bool ValidateContent() { return default(bool); }
 	}
 }

@@ -5,8 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Wizard {
-	public partial class WizardFormBase {
-		public object FormLayout { get; set; }
-		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; }
+	public partial class WizardFormBase : DevExpress.XtraEditors.XtraForm {
+		public DevExpress.XtraCharts.Wizard.WizardFormLayout FormLayout { get; set; }
 	}
 }

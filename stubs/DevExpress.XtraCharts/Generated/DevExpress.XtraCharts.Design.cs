@@ -67,11 +67,6 @@ namespace DevExpress.XtraCharts.Design {
 	}
 }
 namespace DevExpress.XtraCharts.Design {
-	public partial class ValueDataMemberCollectionConverter {
-		protected virtual System.ComponentModel.PropertyDescriptor CreateValuePropertyDescriptor(System.ComponentModel.ITypeDescriptorContext context, string caption, int valueIndex) { return default(System.ComponentModel.PropertyDescriptor); }
-	}
-}
-namespace DevExpress.XtraCharts.Design {
 	public partial class ChartRangeControlClientGridOptionsTypeConverter {
 	}
 }

@@ -7,15 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Native {
 	public partial class Chart {
-		public object IndicatorsPaletteRepository { get; set; }
-		DevExpress.XtraCharts.Native.PaletteRepository _paletteRepository;
-		public DevExpress.XtraCharts.Native.PaletteRepository PaletteRepository { get { return _paletteRepository ?? (_paletteRepository = new DevExpress.XtraCharts.Native.PaletteRepository()); } set { _paletteRepository = value; } }
-		public object IndicatorsPalette { get; set; }
-		DevExpress.XtraCharts.Palette _palette;
-		public DevExpress.XtraCharts.Palette Palette { get { return _palette ?? (_palette = new DevExpress.XtraCharts.Palette()); } set { _palette = value; } }
 		public Chart() { }
-		DevExpress.XtraCharts.Native.AppearanceRepository _appearanceRepository;
-		public DevExpress.XtraCharts.Native.AppearanceRepository AppearanceRepository { get { return _appearanceRepository ?? (_appearanceRepository = new DevExpress.XtraCharts.Native.AppearanceRepository()); } set { _appearanceRepository = value; } }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -32,7 +24,6 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial interface ILegendItem {
-		DevExpress.XtraCharts.Legend Legend { get; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -41,7 +32,6 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class PaletteRepository {
-		public DevExpress.XtraCharts.Palette this[string index0] { get { return default(DevExpress.XtraCharts.Palette); } set { } }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -77,12 +67,6 @@ namespace DevExpress.XtraCharts.Native {
 	}
 }
 namespace DevExpress.XtraCharts.Native {
-	public partial class ChartDebug {
-		public static void Assert(bool arg0, string arg1) { }
-		public static void Fail(string arg0) { }
-	}
-}
-namespace DevExpress.XtraCharts.Native {
 	public partial class ChartDesignHelper {
 		public static void SelectObject(DevExpress.XtraCharts.Native.Chart arg0, object arg1) { }
 	}
@@ -109,11 +93,6 @@ namespace DevExpress.XtraCharts.Native {
 		public static object GetDataSource(DevExpress.XtraCharts.Series arg0) { return default(object); }
 		public static string GetDataMember(DevExpress.XtraCharts.Series arg0) { return default(string); }
 		public static object GetDataSource(object arg0) { return default(object); }
-	}
-}
-namespace DevExpress.XtraCharts.Native {
-	public partial class AppearanceRepository {
-		public object this[string index0] { get { return default(object); } set { } }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -160,6 +139,6 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial interface IChartContainerDataProvider {
-		object DataContext { get; }
+		DevExpress.Data.Browsing.DataContext DataContext { get; }
 	}
 }

@@ -616,14 +616,6 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ValueDataMemberPropertyDescriptor {
-		public ValueDataMemberPropertyDescriptor() { }
-		protected virtual void SetValueDataMember(object component, string dataMember, int valueIndex) { }
-		public virtual object GetValue(object component) { return default(object); }
-		public ValueDataMemberPropertyDescriptor(string arg0, int arg1) { }
-	}
-}
-namespace DevExpress.XtraCharts {
 	public partial class Weekday {
 	}
 }
@@ -852,7 +844,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PointSeriesLabel {
+	public partial class PointSeriesLabel : SeriesLabelBase {
 		public int Angle { get; set; }
 		DevExpress.XtraCharts.PointLabelPosition _position;
 		public DevExpress.XtraCharts.PointLabelPosition Position { get { return _position ?? (_position = new DevExpress.XtraCharts.PointLabelPosition()); } set { _position = value; } }
@@ -1310,7 +1302,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StackedLineSeriesView {
+	public partial class StackedLineSeriesView : DevExpress.XtraCharts.LineSeriesView {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1379,7 +1371,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FunnelSeriesLabel {
+	public partial class FunnelSeriesLabel : SeriesLabelBase {
 		DevExpress.XtraCharts.FunnelSeriesLabelPosition _position;
 		public DevExpress.XtraCharts.FunnelSeriesLabelPosition Position { get { return _position ?? (_position = new DevExpress.XtraCharts.FunnelSeriesLabelPosition()); } set { _position = value; } }
 	}
@@ -1411,7 +1403,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RangeAreaSeriesLabel {
+	public partial class RangeAreaSeriesLabel : SeriesLabelBase {
 		DevExpress.XtraCharts.RangeAreaLabelKind _kind;
 		public DevExpress.XtraCharts.RangeAreaLabelKind Kind { get { return _kind ?? (_kind = new DevExpress.XtraCharts.RangeAreaLabelKind()); } set { _kind = value; } }
 		public int MinValueAngle { get; set; }
@@ -1505,7 +1497,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Line3DSeriesLabel {
+	public partial class Line3DSeriesLabel : SeriesLabelBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1517,7 +1509,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PieSeriesLabel {
+	public partial class PieSeriesLabel : SeriesLabelBase {
 		DevExpress.XtraCharts.PieSeriesLabelPosition _position;
 		public DevExpress.XtraCharts.PieSeriesLabelPosition Position { get { return _position ?? (_position = new DevExpress.XtraCharts.PieSeriesLabelPosition()); } set { _position = value; } }
 		public int ColumnIndent { get; set; }
@@ -1549,7 +1541,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FullStackedLineSeriesView : DevExpress.XtraCharts.LineSeriesView {
+	public partial class FullStackedLineSeriesView : DevExpress.XtraCharts.StackedLineSeriesView {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1592,7 +1584,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class BarSeriesLabel {
+	public partial class BarSeriesLabel : SeriesLabelBase {
 		public bool ShowForZeroValues { get; set; }
 		DevExpress.XtraCharts.BarSeriesLabelPosition _position;
 		public DevExpress.XtraCharts.BarSeriesLabelPosition Position { get { return _position ?? (_position = new DevExpress.XtraCharts.BarSeriesLabelPosition()); } set { _position = value; } }
@@ -1738,7 +1730,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StackedArea3DSeriesLabel {
+	public partial class StackedArea3DSeriesLabel : SeriesLabelBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1746,7 +1738,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FullStackedAreaSeriesLabel {
+	public partial class FullStackedAreaSeriesLabel : SeriesLabelBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1842,7 +1834,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RangeBarSeriesLabel {
+	public partial class RangeBarSeriesLabel : SeriesLabelBase {
 		DevExpress.XtraCharts.RangeBarLabelKind _kind;
 		public DevExpress.XtraCharts.RangeBarLabelKind Kind { get { return _kind ?? (_kind = new DevExpress.XtraCharts.RangeBarLabelKind()); } set { _kind = value; } }
 		DevExpress.XtraCharts.RangeBarLabelPosition _position;
@@ -2042,7 +2034,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StockSeriesLabel {
+	public partial class StockSeriesLabel : SeriesLabelBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2233,10 +2225,7 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class Palette {
-		public int Count { get; set; }
-		public object this[int index0] { get { return default(object); } set { } }
-		public object Name { get; set; }
-		public object DisplayName { get; set; }
+		public Palette() { }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2296,5 +2285,151 @@ namespace DevExpress.XtraCharts {
 	public partial class DataFilterCollectionChartContainerRenderProvider {
 		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class XYDiagramPane : DevExpress.XtraCharts.XYDiagramPaneBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesLabelBase {
+		public DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
+		public System.Drawing.Color TextColor { get; set; }
+		public System.Drawing.Color BackColor { get; set; }
+		public string TextPattern { get; set; }
+		DevExpress.XtraCharts.InsideRectangularBorder _border;
+		public DevExpress.XtraCharts.InsideRectangularBorder Border { get { return _border ?? (_border = new DevExpress.XtraCharts.InsideRectangularBorder()); } set { _border = value; } }
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RangeBarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class XYDiagramDefaultPane {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RadarLineSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeparatePaneIndicator {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class BarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class MovingAverage {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class PieSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class FinancialSeriesViewBase : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class XYDiagramSeriesViewBase : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class Bar3DSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class AxisBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class AxisLabel3D {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RadarAreaSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RadarAxisXLabel {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class Pie3DSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RadarPointSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class MarkerBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class FillStyleBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class GridLines {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class GanttSeriesView : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class AreaSeriesViewBase : DevExpress.XtraCharts.SeriesViewBase {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RadarAxisY {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SimpleDiagram {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SimpleDiagram3D {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class XYDiagram3D {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class FunnelDiagram3D {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class RadarDiagram {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class PolarDiagram {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SwiftPlotDiagram {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class GanttDiagram {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class TextAnnotation {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class FibonacciIndicator {
+	}
+}
+namespace DevExpress.XtraCharts {
+	public partial class SeriesPointCollection {
 	}
 }

@@ -1,384 +1,390 @@
-// Plain stand-in for the dashboard designer's ribbon items, pages, groups and categories: empty subclasses of the bar items, pages, groups and command categories, which the designer form only declares and sets up.
+// Plain stand-in for the dashboard designer's ribbon items, pages, groups and categories: subclasses of the bar
+// items, pages, groups and command categories, captioned after their names, which the designer form declares and
+// sets up; the bar controller runs the commands of those in BarCommands.cs.
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DashboardCategory = DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId>;
+
 namespace DevExpress.DashboardWin.Bars
 {
-	public partial class AddCalculatedFieldBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class AddFederationQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class AddQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class BoundImageToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class BubbleMapToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class CardsToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class ChangeWeightedLegendTypeBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class ChartLayoutPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ChartLegendPositionPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ChartRotateBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChartShowLegendBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChartStylePageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ChartTargetDimensionsArgumentsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChartTargetDimensionsPointsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChartTargetDimensionsSeriesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChartToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class ChartXAxisSettingsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChartYAxisSettingsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChoroplethMapShapeLabelsAttributeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ChoroplethMapToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class ClearDataSourceFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ClearFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ColoringOptionsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ComboBoxCheckedTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ComboBoxStandardTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class CommonItemDesignRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ContentArrangeInColumnsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ContentArrangeInRowsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ContentArrangementCountBarItem : DevExpress.XtraBars.BarEditItem { }
-	public partial class ContentArrangementRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ContentAutoArrangeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertDashboardItemTypeBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class ConvertGeoPointMapBaseBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class ConvertToBoundImageBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToBubbleMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToCardBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToChartBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToChoroplethMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToComboBoxBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToDateFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToFilterElementsBaseBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class ConvertToGaugeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToGeoPointMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToGridBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToListBoxBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToPieBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToPieMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToPivotBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToRangeFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToScatterChartBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToTextBoxBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToTreeViewBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ConvertToTreemapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class CrossDataSourceFilteringBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DashboardAutomaticUpdatesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DashboardColorSchemeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DashboardDesignRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class DashboardItemDesignRibbonPage : DevExpress.XtraBars.Ribbon.RibbonPage { }
-	public partial class DashboardParametersBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DashboardSkinDropDownButtonItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DashboardSkinPaletteRibbonGalleryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DashboardSkinsBarItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class DataRibbonPage : DevExpress.XtraBars.Ribbon.RibbonPage { }
-	public partial class DataSourceFilteringRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class DataSourceRibbonPage : DevExpress.XtraBars.Ribbon.RibbonPage { }
-	public partial class DataSourceRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class DateFilterArrangementModeBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class DateFilterAutoHeightArrangementModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterDatePickerLocationBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class DateFilterEditDateTimePeriodsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterExactTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterFarDatePickerLocationBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterFromTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterHiddenDatePickerLocationBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterHorizontalArrangementModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterInteractivityRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class DateFilterLayoutRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class DateFilterNearDatePickerLocationBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterRangeTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterToTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DateFilterToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class DateFilterTypeBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class DateFilterVerticalArrangementModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteDataSourceBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteFederationQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteGroupBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteItemBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteTabContainerBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DeleteTabPageBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DisplayItemAsTabPageBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DrillDownBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class DuplicateItemBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditActualColorsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditDataSourceFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditEFDataSourceBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditExcelDataSourceBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditExtractOptionsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditExtractSourceBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditExtractSourceConnectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditExtractSourceQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditFederationQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditGroupNamesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditItemNamesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditObjectDataSourceBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditOlapConnectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditQueryFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditRulesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditSqlConnectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class EditTabPageNamesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ExtractSourceRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class FederationDataSourceQueryRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class FileRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class FilterElementEnableSearchBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class FilterElementItemOptionsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class FilterElementShowAllValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class FilterElementToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class FilterElementTypeRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class FilteringRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GalleryChartLegendPositionItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class GalleryChartSeriesTypeItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class GalleryMapLegendPositionItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class GalleryRangeFilterSeriesTypeItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class GalleryScatterChartLegendPositionItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class GalleryWeightedLegendPositionItem : DevExpress.XtraBars.RibbonGalleryBarItem { }
-	public partial class GaugeShowCaptionsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleFullCircularBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleHalfCircularBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleLeftQuarterCircularBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleLinearHorizontalBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleLinearVerticalBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GaugeStyleRightQuarterCircularBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugeStyleThreeForthCircularBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GaugesLabelsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GaugesToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class GeoPointMapClusterizationBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GeoPointMapClusterizationRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GeoPointMapToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class GridAutoFitToContentsColumnWidthModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridAutoFitToGridColumnWidthModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridBandedRowsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridColumnHeadersBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridColumnWidthModeRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GridHorizontalLinesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridLayoutRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GridMergeCellsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridStyleRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GridToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class GridVerticalLinesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GridWordWrapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GroupIgnoreMasterFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GroupMasterFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class GroupOperationRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class GroupToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class HistoryRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class HomeRibbonPage : DevExpress.XtraBars.Ribbon.RibbonPage { }
-	public partial class IgnoreMasterFiltersBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentBottomCenterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentBottomLeftBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentBottomRightBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentCenterCenterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentCenterLeftBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentCenterRightBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ImageAlignmentTopCenterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentTopLeftBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageAlignmentTopRightBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageImportBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageLoadBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageOpenRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ImageSizeModeClipBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageSizeModeRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ImageSizeModeSqueezeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageSizeModeStretchBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageSizeModeZoomBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ImageToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class InsertBoundImageBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertBubbleMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertCardsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertChartBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertChoroplethMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertComboBoxBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertDateFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertFilterElementSubItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class InsertGaugesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertGeoPointMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertGeoPointMapBarSubItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class InsertGridBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertGroupBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertImageBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertImagesBarSubItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class InsertListBoxBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertPieMapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertPiesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertPivotBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertRangeFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class InsertScatterChartBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertTabContainerBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertTextBoxBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertTreeViewBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InsertTreemapBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class InteractivitySettingsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ItemOperationRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ListBoxCheckedTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ListBoxRadioTypeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ManualGridColumnWidthModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapAfricaBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapAsiaBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapCanadaBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapDefaultShapefileBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class MapEuropeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapFullExtentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapImportBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapLegendPositionPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class MapLoadBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapLockNavigationBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapNavigationPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class MapNorthAmericaBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapShapeLabelsAttributePageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class MapShapeTitleAttributeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapShapefileRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class MapShowLegendBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapSouthAmericaBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapUSABarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MapWorldCountriesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MasterFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class MasterFilterRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class MultipleValuesMasterFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelPositionBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PieLabelPositionInsideBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelPositionOutsideBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelArgumentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsArgumentAndPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsArgumentAndValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsArgumentValueAndPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PieLabelsDataLabelsNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsValueAndPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsDataLabelsValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class PieLabelsTooltipsArgumentAndPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsArgumentAndValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsArgumentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsArgumentValueAndPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsValueAndPercentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieLabelsTooltipsValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieMapIsWeightedBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieMapOptionsPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class PieMapToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class PieShowCaptionsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieStyleDonutBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieStylePieBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieStyleRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class PieTargetDimensionsArgumentsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieTargetDimensionsPointsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieTargetDimensionsSeriesBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PieTooltipsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PiesToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class PivotAutoExpandColumnBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotAutoExpandRowBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotColumnTotalsPositionBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotColumnTotalsPositionFarBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotColumnTotalsPositionNearBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotInitialStateBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotInitialStateRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class PivotLayoutRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class PivotLayoutTypeBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotLayoutTypeCompactBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotLayoutTypeTabularBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotResetLayoutOptionsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotRowTotalsPositionBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotRowTotalsPositionBottomBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotRowTotalsPositionTopBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotShowColumnGrandTotalsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotShowColumnTotalsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotShowGrandTotalsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotShowRowGrandTotalsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotShowRowTotalsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotShowTotalsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class PivotValuesPositionBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class PivotValuesPositionColumnsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class PivotValuesPositionRowsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class QuickAccessHistoryRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class QuickAccessRedoBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class QuickAccessUndoBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class RangeFilterEditDateTimePeriodsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class RangeFilterInteractivityRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class RangeFilterSeriesTypeRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class RangeFilterToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class RedoBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class RemoveDataItemsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class RenameDataSourceBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class RenameFederationQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class RenameQueryBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ReorderTabsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ScatterChartLayoutPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ScatterChartLegendPositionPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ScatterChartPointLabelOptionsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ScatterChartPointLabelPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class ScatterChartRotateBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ScatterChartShowLegendBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ScatterChartToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class ScatterChartXAxisSettingsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ScatterChartYAxisSettingsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ServerModeBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class SetCurrencyCultureBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ShowGroupCaptionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ShowItemCaptionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ShowTabPageCaptionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class SkinPaletteGalleryRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class SkinsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class SqlDataSourceQueryRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TabContainerOperationRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TabContainerReorderTabsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TabContainerToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class TabPageIgnoreMasterFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TabPageLayoutRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TabPageMasterFilterBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TabPageOperationRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TabPageToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class TargetDimensionsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TextBoxEditTextBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TextBoxEditingRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TextBoxEditorRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class TextBoxInsertFieldBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TextBoxToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class TransposeItemBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreeViewAutoExpandBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreeViewLayoutRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TreeViewOptionsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TreemapBottomLeftToTopRightLayoutDirectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapBottomRightToTopLeftLayoutDirectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupLabelsArgumentAndValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupLabelsArgumentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupLabelsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class TreemapGroupLabelsNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupLabelsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TreemapGroupLabelsValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupTooltipsArgumentAndValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupTooltipsArgumentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupTooltipsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class TreemapGroupTooltipsNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapGroupTooltipsValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapLayoutDirectionBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class TreemapLayoutRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TreemapSliceAndDiceLayoutAlgorithmBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapSquarifiedLayoutAlgorithmBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapStripedLayoutAlgorithmBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileLabelsArgumentAndValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileLabelsArgumentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileLabelsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class TreemapTileLabelsNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileLabelsRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
-	public partial class TreemapTileLabelsValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileTooltipsArgumentAndValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileTooltipsArgumentBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileTooltipsBarItem : DevExpress.XtraBars.BarSubItem { }
-	public partial class TreemapTileTooltipsNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTileTooltipsValueBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapToolsRibbonPageCategory : DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId> { }
-	public partial class TreemapTopLeftToBottomRightLayoutDirectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class TreemapTopRightToBottomLeftLayoutDirectionBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class UndoBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class UpateDataExtractBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class UpdateDataBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class UseGlobalColorsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class UseLocalColorsBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class ViewRibbonPage : DevExpress.XtraBars.Ribbon.RibbonPage { }
-	public partial class WeightedLegendLinearBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class WeightedLegendNestedBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class WeightedLegendNoneBarItem : DevExpress.XtraBars.BarButtonItem { }
-	public partial class WeightedLegendPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
+    public partial class AddCalculatedFieldBarItem : BarButtonItem { public AddCalculatedFieldBarItem() { Caption = "Add Calculated Field"; } }
+    public partial class AddFederationQueryBarItem : BarButtonItem { public AddFederationQueryBarItem() { Caption = "Add Federation Query"; } }
+    public partial class AddQueryBarItem : BarButtonItem { public AddQueryBarItem() { Caption = "Add Query"; } }
+    public partial class BoundImageToolsRibbonPageCategory : DashboardCategory { public BoundImageToolsRibbonPageCategory() { Text = "Bound Image Tools"; } }
+    public partial class BubbleMapToolsRibbonPageCategory : DashboardCategory { public BubbleMapToolsRibbonPageCategory() { Text = "Bubble Map Tools"; } }
+    public partial class CardsToolsRibbonPageCategory : DashboardCategory { public CardsToolsRibbonPageCategory() { Text = "Cards Tools"; } }
+    public partial class ChangeWeightedLegendTypeBarItem : BarSubItem { public ChangeWeightedLegendTypeBarItem() { Caption = "Change Weighted Legend Type"; } }
+    public partial class ChartLayoutPageGroup : RibbonPageGroup { public ChartLayoutPageGroup() { Text = "Chart Layout"; } }
+    public partial class ChartLegendPositionPageGroup : RibbonPageGroup { public ChartLegendPositionPageGroup() { Text = "Chart Legend Position"; } }
+    public partial class ChartRotateBarItem : BarButtonItem { public ChartRotateBarItem() { Caption = "Chart Rotate"; } }
+    public partial class ChartShowLegendBarItem : BarButtonItem { public ChartShowLegendBarItem() { Caption = "Chart Show Legend"; } }
+    public partial class ChartStylePageGroup : RibbonPageGroup { public ChartStylePageGroup() { Text = "Chart Style"; } }
+    public partial class ChartTargetDimensionsArgumentsBarItem : BarButtonItem { public ChartTargetDimensionsArgumentsBarItem() { Caption = "Chart Target Dimensions Arguments"; } }
+    public partial class ChartTargetDimensionsPointsBarItem : BarButtonItem { public ChartTargetDimensionsPointsBarItem() { Caption = "Chart Target Dimensions Points"; } }
+    public partial class ChartTargetDimensionsSeriesBarItem : BarButtonItem { public ChartTargetDimensionsSeriesBarItem() { Caption = "Chart Target Dimensions Series"; } }
+    public partial class ChartToolsRibbonPageCategory : DashboardCategory { public ChartToolsRibbonPageCategory() { Text = "Chart Tools"; } }
+    public partial class ChartXAxisSettingsBarItem : BarButtonItem { public ChartXAxisSettingsBarItem() { Caption = "Chart X Axis Settings"; } }
+    public partial class ChartYAxisSettingsBarItem : BarButtonItem { public ChartYAxisSettingsBarItem() { Caption = "Chart Y Axis Settings"; } }
+    public partial class ChoroplethMapShapeLabelsAttributeBarItem : BarButtonItem { public ChoroplethMapShapeLabelsAttributeBarItem() { Caption = "Choropleth Map Shape Labels Attribute"; } }
+    public partial class ChoroplethMapToolsRibbonPageCategory : DashboardCategory { public ChoroplethMapToolsRibbonPageCategory() { Text = "Choropleth Map Tools"; } }
+    public partial class ClearDataSourceFilterBarItem : BarButtonItem { public ClearDataSourceFilterBarItem() { Caption = "Clear Data Source Filter"; } }
+    public partial class ClearFilterBarItem : BarButtonItem { public ClearFilterBarItem() { Caption = "Clear Filter"; } }
+    public partial class ColoringOptionsRibbonPageGroup : RibbonPageGroup { public ColoringOptionsRibbonPageGroup() { Text = "Coloring Options"; } }
+    public partial class ComboBoxCheckedTypeBarItem : BarButtonItem { public ComboBoxCheckedTypeBarItem() { Caption = "Combo Box Checked Type"; } }
+    public partial class ComboBoxStandardTypeBarItem : BarButtonItem { public ComboBoxStandardTypeBarItem() { Caption = "Combo Box Standard Type"; } }
+    public partial class CommonItemDesignRibbonPageGroup : RibbonPageGroup { public CommonItemDesignRibbonPageGroup() { Text = "Common Item Design"; } }
+    public partial class ContentArrangeInColumnsBarItem : BarButtonItem { public ContentArrangeInColumnsBarItem() { Caption = "Content Arrange In Columns"; } }
+    public partial class ContentArrangeInRowsBarItem : BarButtonItem { public ContentArrangeInRowsBarItem() { Caption = "Content Arrange In Rows"; } }
+    public partial class ContentArrangementCountBarItem : BarEditItem { public ContentArrangementCountBarItem() { Caption = "Content Arrangement Count"; } }
+    public partial class ContentArrangementRibbonPageGroup : RibbonPageGroup { public ContentArrangementRibbonPageGroup() { Text = "Content Arrangement"; } }
+    public partial class ContentAutoArrangeBarItem : BarButtonItem { public ContentAutoArrangeBarItem() { Caption = "Content Auto Arrange"; } }
+    public partial class ConvertDashboardItemTypeBarItem : BarSubItem { public ConvertDashboardItemTypeBarItem() { Caption = "Convert Dashboard Item Type"; } }
+    public partial class ConvertGeoPointMapBaseBarItem : BarSubItem { public ConvertGeoPointMapBaseBarItem() { Caption = "Convert Geo Point Map Base"; } }
+    public partial class ConvertToBoundImageBarItem : BarButtonItem { public ConvertToBoundImageBarItem() { Caption = "Convert To Bound Image"; } }
+    public partial class ConvertToBubbleMapBarItem : BarButtonItem { public ConvertToBubbleMapBarItem() { Caption = "Convert To Bubble Map"; } }
+    public partial class ConvertToCardBarItem : BarButtonItem { public ConvertToCardBarItem() { Caption = "Convert To Card"; } }
+    public partial class ConvertToChartBarItem : BarButtonItem { public ConvertToChartBarItem() { Caption = "Convert To Chart"; } }
+    public partial class ConvertToChoroplethMapBarItem : BarButtonItem { public ConvertToChoroplethMapBarItem() { Caption = "Convert To Choropleth Map"; } }
+    public partial class ConvertToComboBoxBarItem : BarButtonItem { public ConvertToComboBoxBarItem() { Caption = "Convert To Combo Box"; } }
+    public partial class ConvertToDateFilterBarItem : BarButtonItem { public ConvertToDateFilterBarItem() { Caption = "Convert To Date Filter"; } }
+    public partial class ConvertToFilterElementsBaseBarItem : BarSubItem { public ConvertToFilterElementsBaseBarItem() { Caption = "Convert To Filter Elements Base"; } }
+    public partial class ConvertToGaugeBarItem : BarButtonItem { public ConvertToGaugeBarItem() { Caption = "Convert To Gauge"; } }
+    public partial class ConvertToGeoPointMapBarItem : BarButtonItem { public ConvertToGeoPointMapBarItem() { Caption = "Convert To Geo Point Map"; } }
+    public partial class ConvertToGridBarItem : BarButtonItem { public ConvertToGridBarItem() { Caption = "Convert To Grid"; } }
+    public partial class ConvertToListBoxBarItem : BarButtonItem { public ConvertToListBoxBarItem() { Caption = "Convert To List Box"; } }
+    public partial class ConvertToPieBarItem : BarButtonItem { public ConvertToPieBarItem() { Caption = "Convert To Pie"; } }
+    public partial class ConvertToPieMapBarItem : BarButtonItem { public ConvertToPieMapBarItem() { Caption = "Convert To Pie Map"; } }
+    public partial class ConvertToPivotBarItem : BarButtonItem { public ConvertToPivotBarItem() { Caption = "Convert To Pivot"; } }
+    public partial class ConvertToRangeFilterBarItem : BarButtonItem { public ConvertToRangeFilterBarItem() { Caption = "Convert To Range Filter"; } }
+    public partial class ConvertToScatterChartBarItem : BarButtonItem { public ConvertToScatterChartBarItem() { Caption = "Convert To Scatter Chart"; } }
+    public partial class ConvertToTextBoxBarItem : BarButtonItem { public ConvertToTextBoxBarItem() { Caption = "Convert To Text Box"; } }
+    public partial class ConvertToTreeViewBarItem : BarButtonItem { public ConvertToTreeViewBarItem() { Caption = "Convert To Tree View"; } }
+    public partial class ConvertToTreemapBarItem : BarButtonItem { public ConvertToTreemapBarItem() { Caption = "Convert To Treemap"; } }
+    public partial class CrossDataSourceFilteringBarItem : BarButtonItem { public CrossDataSourceFilteringBarItem() { Caption = "Cross Data Source Filtering"; } }
+    public partial class DashboardAutomaticUpdatesBarItem : BarButtonItem { public DashboardAutomaticUpdatesBarItem() { Caption = "Dashboard Automatic Updates"; } }
+    public partial class DashboardColorSchemeBarItem : BarButtonItem { public DashboardColorSchemeBarItem() { Caption = "Dashboard Color Scheme"; } }
+    public partial class DashboardDesignRibbonPageGroup : RibbonPageGroup { public DashboardDesignRibbonPageGroup() { Text = "Dashboard Design"; } }
+    public partial class DashboardItemDesignRibbonPage : RibbonPage { public DashboardItemDesignRibbonPage() { Text = "Dashboard Item Design"; } }
+    public partial class DashboardParametersBarItem : BarButtonItem { public DashboardParametersBarItem() { Caption = "Dashboard Parameters"; } }
+    public partial class DashboardSkinDropDownButtonItem : BarButtonItem { public DashboardSkinDropDownButtonItem() { Caption = "Dashboard Skin Drop Down Button"; } }
+    public partial class DashboardSkinPaletteRibbonGalleryBarItem : BarButtonItem { public DashboardSkinPaletteRibbonGalleryBarItem() { Caption = "Dashboard Skin Palette Ribbon Gallery"; } }
+    public partial class DashboardSkinsBarItem : RibbonGalleryBarItem { public DashboardSkinsBarItem() { Caption = "Dashboard Skins"; } }
+    public partial class DataRibbonPage : RibbonPage { public DataRibbonPage() { Text = "Data"; } }
+    public partial class DataSourceFilteringRibbonPageGroup : RibbonPageGroup { public DataSourceFilteringRibbonPageGroup() { Text = "Data Source Filtering"; } }
+    public partial class DataSourceRibbonPage : RibbonPage { public DataSourceRibbonPage() { Text = "Data Source"; } }
+    public partial class DataSourceRibbonPageGroup : RibbonPageGroup { public DataSourceRibbonPageGroup() { Text = "Data Source"; } }
+    public partial class DateFilterArrangementModeBarItem : BarSubItem { public DateFilterArrangementModeBarItem() { Caption = "Date Filter Arrangement Mode"; } }
+    public partial class DateFilterAutoHeightArrangementModeBarItem : BarButtonItem { public DateFilterAutoHeightArrangementModeBarItem() { Caption = "Date Filter Auto Height Arrangement Mode"; } }
+    public partial class DateFilterDatePickerLocationBarItem : BarSubItem { public DateFilterDatePickerLocationBarItem() { Caption = "Date Filter Date Picker Location"; } }
+    public partial class DateFilterEditDateTimePeriodsBarItem : BarButtonItem { public DateFilterEditDateTimePeriodsBarItem() { Caption = "Date Filter Edit Date Time Periods"; } }
+    public partial class DateFilterExactTypeBarItem : BarButtonItem { public DateFilterExactTypeBarItem() { Caption = "Date Filter Exact Type"; } }
+    public partial class DateFilterFarDatePickerLocationBarItem : BarButtonItem { public DateFilterFarDatePickerLocationBarItem() { Caption = "Date Filter Far Date Picker Location"; } }
+    public partial class DateFilterFromTypeBarItem : BarButtonItem { public DateFilterFromTypeBarItem() { Caption = "Date Filter From Type"; } }
+    public partial class DateFilterHiddenDatePickerLocationBarItem : BarButtonItem { public DateFilterHiddenDatePickerLocationBarItem() { Caption = "Date Filter Hidden Date Picker Location"; } }
+    public partial class DateFilterHorizontalArrangementModeBarItem : BarButtonItem { public DateFilterHorizontalArrangementModeBarItem() { Caption = "Date Filter Horizontal Arrangement Mode"; } }
+    public partial class DateFilterInteractivityRibbonPageGroup : RibbonPageGroup { public DateFilterInteractivityRibbonPageGroup() { Text = "Date Filter Interactivity"; } }
+    public partial class DateFilterLayoutRibbonPageGroup : RibbonPageGroup { public DateFilterLayoutRibbonPageGroup() { Text = "Date Filter Layout"; } }
+    public partial class DateFilterNearDatePickerLocationBarItem : BarButtonItem { public DateFilterNearDatePickerLocationBarItem() { Caption = "Date Filter Near Date Picker Location"; } }
+    public partial class DateFilterRangeTypeBarItem : BarButtonItem { public DateFilterRangeTypeBarItem() { Caption = "Date Filter Range Type"; } }
+    public partial class DateFilterToTypeBarItem : BarButtonItem { public DateFilterToTypeBarItem() { Caption = "Date Filter To Type"; } }
+    public partial class DateFilterToolsRibbonPageCategory : DashboardCategory { public DateFilterToolsRibbonPageCategory() { Text = "Date Filter Tools"; } }
+    public partial class DateFilterTypeBarItem : BarSubItem { public DateFilterTypeBarItem() { Caption = "Date Filter Type"; } }
+    public partial class DateFilterVerticalArrangementModeBarItem : BarButtonItem { public DateFilterVerticalArrangementModeBarItem() { Caption = "Date Filter Vertical Arrangement Mode"; } }
+    public partial class DeleteDataSourceBarItem : BarButtonItem { public DeleteDataSourceBarItem() { Caption = "Delete Data Source"; } }
+    public partial class DeleteFederationQueryBarItem : BarButtonItem { public DeleteFederationQueryBarItem() { Caption = "Delete Federation Query"; } }
+    public partial class DeleteGroupBarItem : BarButtonItem { public DeleteGroupBarItem() { Caption = "Delete Group"; } }
+    public partial class DeleteItemBarItem : BarButtonItem { public DeleteItemBarItem() { Caption = "Delete Item"; } }
+    public partial class DeleteQueryBarItem : BarButtonItem { public DeleteQueryBarItem() { Caption = "Delete Query"; } }
+    public partial class DeleteTabContainerBarItem : BarButtonItem { public DeleteTabContainerBarItem() { Caption = "Delete Tab Container"; } }
+    public partial class DeleteTabPageBarItem : BarButtonItem { public DeleteTabPageBarItem() { Caption = "Delete Tab Page"; } }
+    public partial class DisplayItemAsTabPageBarItem : BarButtonItem { public DisplayItemAsTabPageBarItem() { Caption = "Display Item As Tab Page"; } }
+    public partial class DrillDownBarItem : BarButtonItem { public DrillDownBarItem() { Caption = "Drill Down"; } }
+    public partial class DuplicateItemBarItem : BarButtonItem { public DuplicateItemBarItem() { Caption = "Duplicate Item"; } }
+    public partial class EditActualColorsBarItem : BarButtonItem { public EditActualColorsBarItem() { Caption = "Edit Actual Colors"; } }
+    public partial class EditDataSourceFilterBarItem : BarButtonItem { public EditDataSourceFilterBarItem() { Caption = "Edit Data Source Filter"; } }
+    public partial class EditEFDataSourceBarItem : BarButtonItem { public EditEFDataSourceBarItem() { Caption = "Edit EF Data Source"; } }
+    public partial class EditExcelDataSourceBarItem : BarButtonItem { public EditExcelDataSourceBarItem() { Caption = "Edit Excel Data Source"; } }
+    public partial class EditExtractOptionsBarItem : BarButtonItem { public EditExtractOptionsBarItem() { Caption = "Edit Extract Options"; } }
+    public partial class EditExtractSourceBarItem : BarButtonItem { public EditExtractSourceBarItem() { Caption = "Edit Extract Source"; } }
+    public partial class EditExtractSourceConnectionBarItem : BarButtonItem { public EditExtractSourceConnectionBarItem() { Caption = "Edit Extract Source Connection"; } }
+    public partial class EditExtractSourceQueryBarItem : BarButtonItem { public EditExtractSourceQueryBarItem() { Caption = "Edit Extract Source Query"; } }
+    public partial class EditFederationQueryBarItem : BarButtonItem { public EditFederationQueryBarItem() { Caption = "Edit Federation Query"; } }
+    public partial class EditFilterBarItem : BarButtonItem { public EditFilterBarItem() { Caption = "Edit Filter"; } }
+    public partial class EditGroupNamesBarItem : BarButtonItem { public EditGroupNamesBarItem() { Caption = "Edit Group Names"; } }
+    public partial class EditItemNamesBarItem : BarButtonItem { public EditItemNamesBarItem() { Caption = "Edit Item Names"; } }
+    public partial class EditObjectDataSourceBarItem : BarButtonItem { public EditObjectDataSourceBarItem() { Caption = "Edit Object Data Source"; } }
+    public partial class EditOlapConnectionBarItem : BarButtonItem { public EditOlapConnectionBarItem() { Caption = "Edit Olap Connection"; } }
+    public partial class EditQueryBarItem : BarButtonItem { public EditQueryBarItem() { Caption = "Edit Query"; } }
+    public partial class EditQueryFilterBarItem : BarButtonItem { public EditQueryFilterBarItem() { Caption = "Edit Query Filter"; } }
+    public partial class EditRulesBarItem : BarButtonItem { public EditRulesBarItem() { Caption = "Edit Rules"; } }
+    public partial class EditSqlConnectionBarItem : BarButtonItem { public EditSqlConnectionBarItem() { Caption = "Edit Sql Connection"; } }
+    public partial class EditTabPageNamesBarItem : BarButtonItem { public EditTabPageNamesBarItem() { Caption = "Edit Tab Page Names"; } }
+    public partial class ExtractSourceRibbonPageGroup : RibbonPageGroup { public ExtractSourceRibbonPageGroup() { Text = "Extract Source"; } }
+    public partial class FederationDataSourceQueryRibbonPageGroup : RibbonPageGroup { public FederationDataSourceQueryRibbonPageGroup() { Text = "Federation Data Source Query"; } }
+    public partial class FileRibbonPageGroup : RibbonPageGroup { public FileRibbonPageGroup() { Text = "File"; } }
+    public partial class FilterElementEnableSearchBarItem : BarButtonItem { public FilterElementEnableSearchBarItem() { Caption = "Filter Element Enable Search"; } }
+    public partial class FilterElementItemOptionsRibbonPageGroup : RibbonPageGroup { public FilterElementItemOptionsRibbonPageGroup() { Text = "Filter Element Item Options"; } }
+    public partial class FilterElementShowAllValueBarItem : BarButtonItem { public FilterElementShowAllValueBarItem() { Caption = "Filter Element Show All Value"; } }
+    public partial class FilterElementToolsRibbonPageCategory : DashboardCategory { public FilterElementToolsRibbonPageCategory() { Text = "Filter Element Tools"; } }
+    public partial class FilterElementTypeRibbonPageGroup : RibbonPageGroup { public FilterElementTypeRibbonPageGroup() { Text = "Filter Element Type"; } }
+    public partial class FilteringRibbonPageGroup : RibbonPageGroup { public FilteringRibbonPageGroup() { Text = "Filtering"; } }
+    public partial class GalleryChartLegendPositionItem : RibbonGalleryBarItem { public GalleryChartLegendPositionItem() { Caption = "Gallery Chart Legend Position"; } }
+    public partial class GalleryChartSeriesTypeItem : RibbonGalleryBarItem { public GalleryChartSeriesTypeItem() { Caption = "Gallery Chart Series Type"; } }
+    public partial class GalleryMapLegendPositionItem : RibbonGalleryBarItem { public GalleryMapLegendPositionItem() { Caption = "Gallery Map Legend Position"; } }
+    public partial class GalleryRangeFilterSeriesTypeItem : RibbonGalleryBarItem { public GalleryRangeFilterSeriesTypeItem() { Caption = "Gallery Range Filter Series Type"; } }
+    public partial class GalleryScatterChartLegendPositionItem : RibbonGalleryBarItem { public GalleryScatterChartLegendPositionItem() { Caption = "Gallery Scatter Chart Legend Position"; } }
+    public partial class GalleryWeightedLegendPositionItem : RibbonGalleryBarItem { public GalleryWeightedLegendPositionItem() { Caption = "Gallery Weighted Legend Position"; } }
+    public partial class GaugeShowCaptionsBarItem : BarButtonItem { public GaugeShowCaptionsBarItem() { Caption = "Gauge Show Captions"; } }
+    public partial class GaugeStyleFullCircularBarItem : BarButtonItem { public GaugeStyleFullCircularBarItem() { Caption = "Gauge Style Full Circular"; } }
+    public partial class GaugeStyleHalfCircularBarItem : BarButtonItem { public GaugeStyleHalfCircularBarItem() { Caption = "Gauge Style Half Circular"; } }
+    public partial class GaugeStyleLeftQuarterCircularBarItem : BarButtonItem { public GaugeStyleLeftQuarterCircularBarItem() { Caption = "Gauge Style Left Quarter Circular"; } }
+    public partial class GaugeStyleLinearHorizontalBarItem : BarButtonItem { public GaugeStyleLinearHorizontalBarItem() { Caption = "Gauge Style Linear Horizontal"; } }
+    public partial class GaugeStyleLinearVerticalBarItem : BarButtonItem { public GaugeStyleLinearVerticalBarItem() { Caption = "Gauge Style Linear Vertical"; } }
+    public partial class GaugeStyleRibbonPageGroup : RibbonPageGroup { public GaugeStyleRibbonPageGroup() { Text = "Gauge Style"; } }
+    public partial class GaugeStyleRightQuarterCircularBarItem : BarButtonItem { public GaugeStyleRightQuarterCircularBarItem() { Caption = "Gauge Style Right Quarter Circular"; } }
+    public partial class GaugeStyleThreeForthCircularBarItem : BarButtonItem { public GaugeStyleThreeForthCircularBarItem() { Caption = "Gauge Style Three Forth Circular"; } }
+    public partial class GaugesLabelsRibbonPageGroup : RibbonPageGroup { public GaugesLabelsRibbonPageGroup() { Text = "Gauges Labels"; } }
+    public partial class GaugesToolsRibbonPageCategory : DashboardCategory { public GaugesToolsRibbonPageCategory() { Text = "Gauges Tools"; } }
+    public partial class GeoPointMapClusterizationBarItem : BarButtonItem { public GeoPointMapClusterizationBarItem() { Caption = "Geo Point Map Clusterization"; } }
+    public partial class GeoPointMapClusterizationRibbonPageGroup : RibbonPageGroup { public GeoPointMapClusterizationRibbonPageGroup() { Text = "Geo Point Map Clusterization"; } }
+    public partial class GeoPointMapToolsRibbonPageCategory : DashboardCategory { public GeoPointMapToolsRibbonPageCategory() { Text = "Geo Point Map Tools"; } }
+    public partial class GridAutoFitToContentsColumnWidthModeBarItem : BarButtonItem { public GridAutoFitToContentsColumnWidthModeBarItem() { Caption = "Grid Auto Fit To Contents Column Width Mode"; } }
+    public partial class GridAutoFitToGridColumnWidthModeBarItem : BarButtonItem { public GridAutoFitToGridColumnWidthModeBarItem() { Caption = "Grid Auto Fit To Grid Column Width Mode"; } }
+    public partial class GridBandedRowsBarItem : BarButtonItem { public GridBandedRowsBarItem() { Caption = "Grid Banded Rows"; } }
+    public partial class GridColumnHeadersBarItem : BarButtonItem { public GridColumnHeadersBarItem() { Caption = "Grid Column Headers"; } }
+    public partial class GridColumnWidthModeRibbonPageGroup : RibbonPageGroup { public GridColumnWidthModeRibbonPageGroup() { Text = "Grid Column Width Mode"; } }
+    public partial class GridHorizontalLinesBarItem : BarButtonItem { public GridHorizontalLinesBarItem() { Caption = "Grid Horizontal Lines"; } }
+    public partial class GridLayoutRibbonPageGroup : RibbonPageGroup { public GridLayoutRibbonPageGroup() { Text = "Grid Layout"; } }
+    public partial class GridMergeCellsBarItem : BarButtonItem { public GridMergeCellsBarItem() { Caption = "Grid Merge Cells"; } }
+    public partial class GridStyleRibbonPageGroup : RibbonPageGroup { public GridStyleRibbonPageGroup() { Text = "Grid Style"; } }
+    public partial class GridToolsRibbonPageCategory : DashboardCategory { public GridToolsRibbonPageCategory() { Text = "Grid Tools"; } }
+    public partial class GridVerticalLinesBarItem : BarButtonItem { public GridVerticalLinesBarItem() { Caption = "Grid Vertical Lines"; } }
+    public partial class GridWordWrapBarItem : BarButtonItem { public GridWordWrapBarItem() { Caption = "Grid Word Wrap"; } }
+    public partial class GroupIgnoreMasterFilterBarItem : BarButtonItem { public GroupIgnoreMasterFilterBarItem() { Caption = "Group Ignore Master Filter"; } }
+    public partial class GroupMasterFilterBarItem : BarButtonItem { public GroupMasterFilterBarItem() { Caption = "Group Master Filter"; } }
+    public partial class GroupOperationRibbonPageGroup : RibbonPageGroup { public GroupOperationRibbonPageGroup() { Text = "Group Operation"; } }
+    public partial class GroupToolsRibbonPageCategory : DashboardCategory { public GroupToolsRibbonPageCategory() { Text = "Group Tools"; } }
+    public partial class HistoryRibbonPageGroup : RibbonPageGroup { public HistoryRibbonPageGroup() { Text = "History"; } }
+    public partial class HomeRibbonPage : RibbonPage { public HomeRibbonPage() { Text = "Home"; } }
+    public partial class IgnoreMasterFiltersBarItem : BarButtonItem { public IgnoreMasterFiltersBarItem() { Caption = "Ignore Master Filters"; } }
+    public partial class ImageAlignmentBottomCenterBarItem : BarButtonItem { public ImageAlignmentBottomCenterBarItem() { Caption = "Image Alignment Bottom Center"; } }
+    public partial class ImageAlignmentBottomLeftBarItem : BarButtonItem { public ImageAlignmentBottomLeftBarItem() { Caption = "Image Alignment Bottom Left"; } }
+    public partial class ImageAlignmentBottomRightBarItem : BarButtonItem { public ImageAlignmentBottomRightBarItem() { Caption = "Image Alignment Bottom Right"; } }
+    public partial class ImageAlignmentCenterCenterBarItem : BarButtonItem { public ImageAlignmentCenterCenterBarItem() { Caption = "Image Alignment Center Center"; } }
+    public partial class ImageAlignmentCenterLeftBarItem : BarButtonItem { public ImageAlignmentCenterLeftBarItem() { Caption = "Image Alignment Center Left"; } }
+    public partial class ImageAlignmentCenterRightBarItem : BarButtonItem { public ImageAlignmentCenterRightBarItem() { Caption = "Image Alignment Center Right"; } }
+    public partial class ImageAlignmentRibbonPageGroup : RibbonPageGroup { public ImageAlignmentRibbonPageGroup() { Text = "Image Alignment"; } }
+    public partial class ImageAlignmentTopCenterBarItem : BarButtonItem { public ImageAlignmentTopCenterBarItem() { Caption = "Image Alignment Top Center"; } }
+    public partial class ImageAlignmentTopLeftBarItem : BarButtonItem { public ImageAlignmentTopLeftBarItem() { Caption = "Image Alignment Top Left"; } }
+    public partial class ImageAlignmentTopRightBarItem : BarButtonItem { public ImageAlignmentTopRightBarItem() { Caption = "Image Alignment Top Right"; } }
+    public partial class ImageImportBarItem : BarButtonItem { public ImageImportBarItem() { Caption = "Image Import"; } }
+    public partial class ImageLoadBarItem : BarButtonItem { public ImageLoadBarItem() { Caption = "Image Load"; } }
+    public partial class ImageOpenRibbonPageGroup : RibbonPageGroup { public ImageOpenRibbonPageGroup() { Text = "Image Open"; } }
+    public partial class ImageSizeModeClipBarItem : BarButtonItem { public ImageSizeModeClipBarItem() { Caption = "Image Size Mode Clip"; } }
+    public partial class ImageSizeModeRibbonPageGroup : RibbonPageGroup { public ImageSizeModeRibbonPageGroup() { Text = "Image Size Mode"; } }
+    public partial class ImageSizeModeSqueezeBarItem : BarButtonItem { public ImageSizeModeSqueezeBarItem() { Caption = "Image Size Mode Squeeze"; } }
+    public partial class ImageSizeModeStretchBarItem : BarButtonItem { public ImageSizeModeStretchBarItem() { Caption = "Image Size Mode Stretch"; } }
+    public partial class ImageSizeModeZoomBarItem : BarButtonItem { public ImageSizeModeZoomBarItem() { Caption = "Image Size Mode Zoom"; } }
+    public partial class ImageToolsRibbonPageCategory : DashboardCategory { public ImageToolsRibbonPageCategory() { Text = "Image Tools"; } }
+    public partial class InsertBoundImageBarItem : BarButtonItem { public InsertBoundImageBarItem() { Caption = "Insert Bound Image"; } }
+    public partial class InsertBubbleMapBarItem : BarButtonItem { public InsertBubbleMapBarItem() { Caption = "Insert Bubble Map"; } }
+    public partial class InsertCardsBarItem : BarButtonItem { public InsertCardsBarItem() { Caption = "Insert Cards"; } }
+    public partial class InsertChartBarItem : BarButtonItem { public InsertChartBarItem() { Caption = "Insert Chart"; } }
+    public partial class InsertChoroplethMapBarItem : BarButtonItem { public InsertChoroplethMapBarItem() { Caption = "Insert Choropleth Map"; } }
+    public partial class InsertComboBoxBarItem : BarButtonItem { public InsertComboBoxBarItem() { Caption = "Insert Combo Box"; } }
+    public partial class InsertDateFilterBarItem : BarButtonItem { public InsertDateFilterBarItem() { Caption = "Insert Date Filter"; } }
+    public partial class InsertFilterElementSubItem : BarSubItem { public InsertFilterElementSubItem() { Caption = "Insert Filter Element"; } }
+    public partial class InsertGaugesBarItem : BarButtonItem { public InsertGaugesBarItem() { Caption = "Insert Gauges"; } }
+    public partial class InsertGeoPointMapBarItem : BarButtonItem { public InsertGeoPointMapBarItem() { Caption = "Insert Geo Point Map"; } }
+    public partial class InsertGeoPointMapBarSubItem : BarSubItem { public InsertGeoPointMapBarSubItem() { Caption = "Insert Geo Point Map"; } }
+    public partial class InsertGridBarItem : BarButtonItem { public InsertGridBarItem() { Caption = "Insert Grid"; } }
+    public partial class InsertGroupBarItem : BarButtonItem { public InsertGroupBarItem() { Caption = "Insert Group"; } }
+    public partial class InsertImageBarItem : BarButtonItem { public InsertImageBarItem() { Caption = "Insert Image"; } }
+    public partial class InsertImagesBarSubItem : BarSubItem { public InsertImagesBarSubItem() { Caption = "Insert Images"; } }
+    public partial class InsertListBoxBarItem : BarButtonItem { public InsertListBoxBarItem() { Caption = "Insert List Box"; } }
+    public partial class InsertPieMapBarItem : BarButtonItem { public InsertPieMapBarItem() { Caption = "Insert Pie Map"; } }
+    public partial class InsertPiesBarItem : BarButtonItem { public InsertPiesBarItem() { Caption = "Insert Pies"; } }
+    public partial class InsertPivotBarItem : BarButtonItem { public InsertPivotBarItem() { Caption = "Insert Pivot"; } }
+    public partial class InsertRangeFilterBarItem : BarButtonItem { public InsertRangeFilterBarItem() { Caption = "Insert Range Filter"; } }
+    public partial class InsertRibbonPageGroup : RibbonPageGroup { public InsertRibbonPageGroup() { Text = "Insert"; } }
+    public partial class InsertScatterChartBarItem : BarButtonItem { public InsertScatterChartBarItem() { Caption = "Insert Scatter Chart"; } }
+    public partial class InsertTabContainerBarItem : BarButtonItem { public InsertTabContainerBarItem() { Caption = "Insert Tab Container"; } }
+    public partial class InsertTextBoxBarItem : BarButtonItem { public InsertTextBoxBarItem() { Caption = "Insert Text Box"; } }
+    public partial class InsertTreeViewBarItem : BarButtonItem { public InsertTreeViewBarItem() { Caption = "Insert Tree View"; } }
+    public partial class InsertTreemapBarItem : BarButtonItem { public InsertTreemapBarItem() { Caption = "Insert Treemap"; } }
+    public partial class InteractivitySettingsRibbonPageGroup : RibbonPageGroup { public InteractivitySettingsRibbonPageGroup() { Text = "Interactivity Settings"; } }
+    public partial class ItemOperationRibbonPageGroup : RibbonPageGroup { public ItemOperationRibbonPageGroup() { Text = "Item Operation"; } }
+    public partial class ListBoxCheckedTypeBarItem : BarButtonItem { public ListBoxCheckedTypeBarItem() { Caption = "List Box Checked Type"; } }
+    public partial class ListBoxRadioTypeBarItem : BarButtonItem { public ListBoxRadioTypeBarItem() { Caption = "List Box Radio Type"; } }
+    public partial class ManualGridColumnWidthModeBarItem : BarButtonItem { public ManualGridColumnWidthModeBarItem() { Caption = "Manual Grid Column Width Mode"; } }
+    public partial class MapAfricaBarItem : BarButtonItem { public MapAfricaBarItem() { Caption = "Map Africa"; } }
+    public partial class MapAsiaBarItem : BarButtonItem { public MapAsiaBarItem() { Caption = "Map Asia"; } }
+    public partial class MapCanadaBarItem : BarButtonItem { public MapCanadaBarItem() { Caption = "Map Canada"; } }
+    public partial class MapDefaultShapefileBarItem : BarSubItem { public MapDefaultShapefileBarItem() { Caption = "Map Default Shapefile"; } }
+    public partial class MapEuropeBarItem : BarButtonItem { public MapEuropeBarItem() { Caption = "Map Europe"; } }
+    public partial class MapFullExtentBarItem : BarButtonItem { public MapFullExtentBarItem() { Caption = "Map Full Extent"; } }
+    public partial class MapImportBarItem : BarButtonItem { public MapImportBarItem() { Caption = "Map Import"; } }
+    public partial class MapLegendPositionPageGroup : RibbonPageGroup { public MapLegendPositionPageGroup() { Text = "Map Legend Position"; } }
+    public partial class MapLoadBarItem : BarButtonItem { public MapLoadBarItem() { Caption = "Map Load"; } }
+    public partial class MapLockNavigationBarItem : BarButtonItem { public MapLockNavigationBarItem() { Caption = "Map Lock Navigation"; } }
+    public partial class MapNavigationPageGroup : RibbonPageGroup { public MapNavigationPageGroup() { Text = "Map Navigation"; } }
+    public partial class MapNorthAmericaBarItem : BarButtonItem { public MapNorthAmericaBarItem() { Caption = "Map North America"; } }
+    public partial class MapShapeLabelsAttributePageGroup : RibbonPageGroup { public MapShapeLabelsAttributePageGroup() { Text = "Map Shape Labels Attribute"; } }
+    public partial class MapShapeTitleAttributeBarItem : BarButtonItem { public MapShapeTitleAttributeBarItem() { Caption = "Map Shape Title Attribute"; } }
+    public partial class MapShapefileRibbonPageGroup : RibbonPageGroup { public MapShapefileRibbonPageGroup() { Text = "Map Shapefile"; } }
+    public partial class MapShowLegendBarItem : BarButtonItem { public MapShowLegendBarItem() { Caption = "Map Show Legend"; } }
+    public partial class MapSouthAmericaBarItem : BarButtonItem { public MapSouthAmericaBarItem() { Caption = "Map South America"; } }
+    public partial class MapUSABarItem : BarButtonItem { public MapUSABarItem() { Caption = "Map USA"; } }
+    public partial class MapWorldCountriesBarItem : BarButtonItem { public MapWorldCountriesBarItem() { Caption = "Map World Countries"; } }
+    public partial class MasterFilterBarItem : BarButtonItem { public MasterFilterBarItem() { Caption = "Master Filter"; } }
+    public partial class MasterFilterRibbonPageGroup : RibbonPageGroup { public MasterFilterRibbonPageGroup() { Text = "Master Filter"; } }
+    public partial class MultipleValuesMasterFilterBarItem : BarButtonItem { public MultipleValuesMasterFilterBarItem() { Caption = "Multiple Values Master Filter"; } }
+    public partial class PieLabelPositionBarItem : BarSubItem { public PieLabelPositionBarItem() { Caption = "Pie Label Position"; } }
+    public partial class PieLabelPositionInsideBarItem : BarButtonItem { public PieLabelPositionInsideBarItem() { Caption = "Pie Label Position Inside"; } }
+    public partial class PieLabelPositionOutsideBarItem : BarButtonItem { public PieLabelPositionOutsideBarItem() { Caption = "Pie Label Position Outside"; } }
+    public partial class PieLabelsDataLabelArgumentBarItem : BarButtonItem { public PieLabelsDataLabelArgumentBarItem() { Caption = "Pie Labels Data Label Argument"; } }
+    public partial class PieLabelsDataLabelsArgumentAndPercentBarItem : BarButtonItem { public PieLabelsDataLabelsArgumentAndPercentBarItem() { Caption = "Pie Labels Data Labels Argument And Percent"; } }
+    public partial class PieLabelsDataLabelsArgumentAndValueBarItem : BarButtonItem { public PieLabelsDataLabelsArgumentAndValueBarItem() { Caption = "Pie Labels Data Labels Argument And Value"; } }
+    public partial class PieLabelsDataLabelsArgumentValueAndPercentBarItem : BarButtonItem { public PieLabelsDataLabelsArgumentValueAndPercentBarItem() { Caption = "Pie Labels Data Labels Argument Value And Percent"; } }
+    public partial class PieLabelsDataLabelsBarItem : BarSubItem { public PieLabelsDataLabelsBarItem() { Caption = "Pie Labels Data Labels"; } }
+    public partial class PieLabelsDataLabelsNoneBarItem : BarButtonItem { public PieLabelsDataLabelsNoneBarItem() { Caption = "Pie Labels Data Labels None"; } }
+    public partial class PieLabelsDataLabelsPercentBarItem : BarButtonItem { public PieLabelsDataLabelsPercentBarItem() { Caption = "Pie Labels Data Labels Percent"; } }
+    public partial class PieLabelsDataLabelsValueAndPercentBarItem : BarButtonItem { public PieLabelsDataLabelsValueAndPercentBarItem() { Caption = "Pie Labels Data Labels Value And Percent"; } }
+    public partial class PieLabelsDataLabelsValueBarItem : BarButtonItem { public PieLabelsDataLabelsValueBarItem() { Caption = "Pie Labels Data Labels Value"; } }
+    public partial class PieLabelsRibbonPageGroup : RibbonPageGroup { public PieLabelsRibbonPageGroup() { Text = "Pie Labels"; } }
+    public partial class PieLabelsTooltipsArgumentAndPercentBarItem : BarButtonItem { public PieLabelsTooltipsArgumentAndPercentBarItem() { Caption = "Pie Labels Tooltips Argument And Percent"; } }
+    public partial class PieLabelsTooltipsArgumentAndValueBarItem : BarButtonItem { public PieLabelsTooltipsArgumentAndValueBarItem() { Caption = "Pie Labels Tooltips Argument And Value"; } }
+    public partial class PieLabelsTooltipsArgumentBarItem : BarButtonItem { public PieLabelsTooltipsArgumentBarItem() { Caption = "Pie Labels Tooltips Argument"; } }
+    public partial class PieLabelsTooltipsArgumentValueAndPercentBarItem : BarButtonItem { public PieLabelsTooltipsArgumentValueAndPercentBarItem() { Caption = "Pie Labels Tooltips Argument Value And Percent"; } }
+    public partial class PieLabelsTooltipsNoneBarItem : BarButtonItem { public PieLabelsTooltipsNoneBarItem() { Caption = "Pie Labels Tooltips None"; } }
+    public partial class PieLabelsTooltipsPercentBarItem : BarButtonItem { public PieLabelsTooltipsPercentBarItem() { Caption = "Pie Labels Tooltips Percent"; } }
+    public partial class PieLabelsTooltipsValueAndPercentBarItem : BarButtonItem { public PieLabelsTooltipsValueAndPercentBarItem() { Caption = "Pie Labels Tooltips Value And Percent"; } }
+    public partial class PieLabelsTooltipsValueBarItem : BarButtonItem { public PieLabelsTooltipsValueBarItem() { Caption = "Pie Labels Tooltips Value"; } }
+    public partial class PieMapIsWeightedBarItem : BarButtonItem { public PieMapIsWeightedBarItem() { Caption = "Pie Map Is Weighted"; } }
+    public partial class PieMapOptionsPageGroup : RibbonPageGroup { public PieMapOptionsPageGroup() { Text = "Pie Map Options"; } }
+    public partial class PieMapToolsRibbonPageCategory : DashboardCategory { public PieMapToolsRibbonPageCategory() { Text = "Pie Map Tools"; } }
+    public partial class PieShowCaptionsBarItem : BarButtonItem { public PieShowCaptionsBarItem() { Caption = "Pie Show Captions"; } }
+    public partial class PieStyleDonutBarItem : BarButtonItem { public PieStyleDonutBarItem() { Caption = "Pie Style Donut"; } }
+    public partial class PieStylePieBarItem : BarButtonItem { public PieStylePieBarItem() { Caption = "Pie Style Pie"; } }
+    public partial class PieStyleRibbonPageGroup : RibbonPageGroup { public PieStyleRibbonPageGroup() { Text = "Pie Style"; } }
+    public partial class PieTargetDimensionsArgumentsBarItem : BarButtonItem { public PieTargetDimensionsArgumentsBarItem() { Caption = "Pie Target Dimensions Arguments"; } }
+    public partial class PieTargetDimensionsPointsBarItem : BarButtonItem { public PieTargetDimensionsPointsBarItem() { Caption = "Pie Target Dimensions Points"; } }
+    public partial class PieTargetDimensionsSeriesBarItem : BarButtonItem { public PieTargetDimensionsSeriesBarItem() { Caption = "Pie Target Dimensions Series"; } }
+    public partial class PieTooltipsBarItem : BarSubItem { public PieTooltipsBarItem() { Caption = "Pie Tooltips"; } }
+    public partial class PiesToolsRibbonPageCategory : DashboardCategory { public PiesToolsRibbonPageCategory() { Text = "Pies Tools"; } }
+    public partial class PivotAutoExpandColumnBarItem : BarButtonItem { public PivotAutoExpandColumnBarItem() { Caption = "Pivot Auto Expand Column"; } }
+    public partial class PivotAutoExpandRowBarItem : BarButtonItem { public PivotAutoExpandRowBarItem() { Caption = "Pivot Auto Expand Row"; } }
+    public partial class PivotColumnTotalsPositionBarItem : BarSubItem { public PivotColumnTotalsPositionBarItem() { Caption = "Pivot Column Totals Position"; } }
+    public partial class PivotColumnTotalsPositionFarBarItem : BarButtonItem { public PivotColumnTotalsPositionFarBarItem() { Caption = "Pivot Column Totals Position Far"; } }
+    public partial class PivotColumnTotalsPositionNearBarItem : BarButtonItem { public PivotColumnTotalsPositionNearBarItem() { Caption = "Pivot Column Totals Position Near"; } }
+    public partial class PivotInitialStateBarItem : BarSubItem { public PivotInitialStateBarItem() { Caption = "Pivot Initial State"; } }
+    public partial class PivotInitialStateRibbonPageGroup : RibbonPageGroup { public PivotInitialStateRibbonPageGroup() { Text = "Pivot Initial State"; } }
+    public partial class PivotLayoutRibbonPageGroup : RibbonPageGroup { public PivotLayoutRibbonPageGroup() { Text = "Pivot Layout"; } }
+    public partial class PivotLayoutTypeBarItem : BarSubItem { public PivotLayoutTypeBarItem() { Caption = "Pivot Layout Type"; } }
+    public partial class PivotLayoutTypeCompactBarItem : BarButtonItem { public PivotLayoutTypeCompactBarItem() { Caption = "Pivot Layout Type Compact"; } }
+    public partial class PivotLayoutTypeTabularBarItem : BarButtonItem { public PivotLayoutTypeTabularBarItem() { Caption = "Pivot Layout Type Tabular"; } }
+    public partial class PivotResetLayoutOptionsBarItem : BarButtonItem { public PivotResetLayoutOptionsBarItem() { Caption = "Pivot Reset Layout Options"; } }
+    public partial class PivotRowTotalsPositionBarItem : BarSubItem { public PivotRowTotalsPositionBarItem() { Caption = "Pivot Row Totals Position"; } }
+    public partial class PivotRowTotalsPositionBottomBarItem : BarButtonItem { public PivotRowTotalsPositionBottomBarItem() { Caption = "Pivot Row Totals Position Bottom"; } }
+    public partial class PivotRowTotalsPositionTopBarItem : BarButtonItem { public PivotRowTotalsPositionTopBarItem() { Caption = "Pivot Row Totals Position Top"; } }
+    public partial class PivotShowColumnGrandTotalsBarItem : BarButtonItem { public PivotShowColumnGrandTotalsBarItem() { Caption = "Pivot Show Column Grand Totals"; } }
+    public partial class PivotShowColumnTotalsBarItem : BarButtonItem { public PivotShowColumnTotalsBarItem() { Caption = "Pivot Show Column Totals"; } }
+    public partial class PivotShowGrandTotalsBarItem : BarSubItem { public PivotShowGrandTotalsBarItem() { Caption = "Pivot Show Grand Totals"; } }
+    public partial class PivotShowRowGrandTotalsBarItem : BarButtonItem { public PivotShowRowGrandTotalsBarItem() { Caption = "Pivot Show Row Grand Totals"; } }
+    public partial class PivotShowRowTotalsBarItem : BarButtonItem { public PivotShowRowTotalsBarItem() { Caption = "Pivot Show Row Totals"; } }
+    public partial class PivotShowTotalsBarItem : BarSubItem { public PivotShowTotalsBarItem() { Caption = "Pivot Show Totals"; } }
+    public partial class PivotToolsRibbonPageCategory : DashboardCategory { public PivotToolsRibbonPageCategory() { Text = "Pivot Tools"; } }
+    public partial class PivotValuesPositionBarItem : BarSubItem { public PivotValuesPositionBarItem() { Caption = "Pivot Values Position"; } }
+    public partial class PivotValuesPositionColumnsBarItem : BarButtonItem { public PivotValuesPositionColumnsBarItem() { Caption = "Pivot Values Position Columns"; } }
+    public partial class PivotValuesPositionRowsBarItem : BarButtonItem { public PivotValuesPositionRowsBarItem() { Caption = "Pivot Values Position Rows"; } }
+    public partial class QuickAccessHistoryRibbonPageGroup : RibbonPageGroup { public QuickAccessHistoryRibbonPageGroup() { Text = "Quick Access History"; } }
+    public partial class QuickAccessRedoBarItem : BarButtonItem { public QuickAccessRedoBarItem() { Caption = "Quick Access Redo"; } }
+    public partial class QuickAccessUndoBarItem : BarButtonItem { public QuickAccessUndoBarItem() { Caption = "Quick Access Undo"; } }
+    public partial class RangeFilterEditDateTimePeriodsBarItem : BarButtonItem { public RangeFilterEditDateTimePeriodsBarItem() { Caption = "Range Filter Edit Date Time Periods"; } }
+    public partial class RangeFilterInteractivityRibbonPageGroup : RibbonPageGroup { public RangeFilterInteractivityRibbonPageGroup() { Text = "Range Filter Interactivity"; } }
+    public partial class RangeFilterSeriesTypeRibbonPageGroup : RibbonPageGroup { public RangeFilterSeriesTypeRibbonPageGroup() { Text = "Range Filter Series Type"; } }
+    public partial class RangeFilterToolsRibbonPageCategory : DashboardCategory { public RangeFilterToolsRibbonPageCategory() { Text = "Range Filter Tools"; } }
+    public partial class RedoBarItem : BarButtonItem { public RedoBarItem() { Caption = "Redo"; } }
+    public partial class RemoveDataItemsBarItem : BarButtonItem { public RemoveDataItemsBarItem() { Caption = "Remove Data Items"; } }
+    public partial class RenameDataSourceBarItem : BarButtonItem { public RenameDataSourceBarItem() { Caption = "Rename Data Source"; } }
+    public partial class RenameFederationQueryBarItem : BarButtonItem { public RenameFederationQueryBarItem() { Caption = "Rename Federation Query"; } }
+    public partial class RenameQueryBarItem : BarButtonItem { public RenameQueryBarItem() { Caption = "Rename Query"; } }
+    public partial class ReorderTabsBarItem : BarButtonItem { public ReorderTabsBarItem() { Caption = "Reorder Tabs"; } }
+    public partial class ScatterChartLayoutPageGroup : RibbonPageGroup { public ScatterChartLayoutPageGroup() { Text = "Scatter Chart Layout"; } }
+    public partial class ScatterChartLegendPositionPageGroup : RibbonPageGroup { public ScatterChartLegendPositionPageGroup() { Text = "Scatter Chart Legend Position"; } }
+    public partial class ScatterChartPointLabelOptionsBarItem : BarButtonItem { public ScatterChartPointLabelOptionsBarItem() { Caption = "Scatter Chart Point Label Options"; } }
+    public partial class ScatterChartPointLabelPageGroup : RibbonPageGroup { public ScatterChartPointLabelPageGroup() { Text = "Scatter Chart Point Label"; } }
+    public partial class ScatterChartRotateBarItem : BarButtonItem { public ScatterChartRotateBarItem() { Caption = "Scatter Chart Rotate"; } }
+    public partial class ScatterChartShowLegendBarItem : BarButtonItem { public ScatterChartShowLegendBarItem() { Caption = "Scatter Chart Show Legend"; } }
+    public partial class ScatterChartToolsRibbonPageCategory : DashboardCategory { public ScatterChartToolsRibbonPageCategory() { Text = "Scatter Chart Tools"; } }
+    public partial class ScatterChartXAxisSettingsBarItem : BarButtonItem { public ScatterChartXAxisSettingsBarItem() { Caption = "Scatter Chart X Axis Settings"; } }
+    public partial class ScatterChartYAxisSettingsBarItem : BarButtonItem { public ScatterChartYAxisSettingsBarItem() { Caption = "Scatter Chart Y Axis Settings"; } }
+    public partial class ServerModeBarItem : BarButtonItem { public ServerModeBarItem() { Caption = "Server Mode"; } }
+    public partial class SetCurrencyCultureBarItem : BarButtonItem { public SetCurrencyCultureBarItem() { Caption = "Set Currency Culture"; } }
+    public partial class ShowGroupCaptionBarItem : BarButtonItem { public ShowGroupCaptionBarItem() { Caption = "Show Group Caption"; } }
+    public partial class ShowItemCaptionBarItem : BarButtonItem { public ShowItemCaptionBarItem() { Caption = "Show Item Caption"; } }
+    public partial class ShowTabPageCaptionBarItem : BarButtonItem { public ShowTabPageCaptionBarItem() { Caption = "Show Tab Page Caption"; } }
+    public partial class SkinPaletteGalleryRibbonPageGroup : RibbonPageGroup { public SkinPaletteGalleryRibbonPageGroup() { Text = "Skin Palette Gallery"; } }
+    public partial class SkinsRibbonPageGroup : RibbonPageGroup { public SkinsRibbonPageGroup() { Text = "Skins"; } }
+    public partial class SqlDataSourceQueryRibbonPageGroup : RibbonPageGroup { public SqlDataSourceQueryRibbonPageGroup() { Text = "Sql Data Source Query"; } }
+    public partial class TabContainerOperationRibbonPageGroup : RibbonPageGroup { public TabContainerOperationRibbonPageGroup() { Text = "Tab Container Operation"; } }
+    public partial class TabContainerReorderTabsRibbonPageGroup : RibbonPageGroup { public TabContainerReorderTabsRibbonPageGroup() { Text = "Tab Container Reorder Tabs"; } }
+    public partial class TabContainerToolsRibbonPageCategory : DashboardCategory { public TabContainerToolsRibbonPageCategory() { Text = "Tab Container Tools"; } }
+    public partial class TabPageIgnoreMasterFilterBarItem : BarButtonItem { public TabPageIgnoreMasterFilterBarItem() { Caption = "Tab Page Ignore Master Filter"; } }
+    public partial class TabPageLayoutRibbonPageGroup : RibbonPageGroup { public TabPageLayoutRibbonPageGroup() { Text = "Tab Page Layout"; } }
+    public partial class TabPageMasterFilterBarItem : BarButtonItem { public TabPageMasterFilterBarItem() { Caption = "Tab Page Master Filter"; } }
+    public partial class TabPageOperationRibbonPageGroup : RibbonPageGroup { public TabPageOperationRibbonPageGroup() { Text = "Tab Page Operation"; } }
+    public partial class TabPageToolsRibbonPageCategory : DashboardCategory { public TabPageToolsRibbonPageCategory() { Text = "Tab Page Tools"; } }
+    public partial class TargetDimensionsRibbonPageGroup : RibbonPageGroup { public TargetDimensionsRibbonPageGroup() { Text = "Target Dimensions"; } }
+    public partial class TextBoxEditTextBarItem : BarButtonItem { public TextBoxEditTextBarItem() { Caption = "Text Box Edit Text"; } }
+    public partial class TextBoxEditingRibbonPageGroup : RibbonPageGroup { public TextBoxEditingRibbonPageGroup() { Text = "Text Box Editing"; } }
+    public partial class TextBoxEditorRibbonPageCategory : DashboardCategory { public TextBoxEditorRibbonPageCategory() { Text = "Text Box Editor"; } }
+    public partial class TextBoxInsertFieldBarItem : BarButtonItem { public TextBoxInsertFieldBarItem() { Caption = "Text Box Insert Field"; } }
+    public partial class TextBoxToolsRibbonPageCategory : DashboardCategory { public TextBoxToolsRibbonPageCategory() { Text = "Text Box Tools"; } }
+    public partial class TransposeItemBarItem : BarButtonItem { public TransposeItemBarItem() { Caption = "Transpose Item"; } }
+    public partial class TreeViewAutoExpandBarItem : BarButtonItem { public TreeViewAutoExpandBarItem() { Caption = "Tree View Auto Expand"; } }
+    public partial class TreeViewLayoutRibbonPageGroup : RibbonPageGroup { public TreeViewLayoutRibbonPageGroup() { Text = "Tree View Layout"; } }
+    public partial class TreeViewOptionsRibbonPageGroup : RibbonPageGroup { public TreeViewOptionsRibbonPageGroup() { Text = "Tree View Options"; } }
+    public partial class TreemapBottomLeftToTopRightLayoutDirectionBarItem : BarButtonItem { public TreemapBottomLeftToTopRightLayoutDirectionBarItem() { Caption = "Treemap Bottom Left To Top Right Layout Direction"; } }
+    public partial class TreemapBottomRightToTopLeftLayoutDirectionBarItem : BarButtonItem { public TreemapBottomRightToTopLeftLayoutDirectionBarItem() { Caption = "Treemap Bottom Right To Top Left Layout Direction"; } }
+    public partial class TreemapGroupLabelsArgumentAndValueBarItem : BarButtonItem { public TreemapGroupLabelsArgumentAndValueBarItem() { Caption = "Treemap Group Labels Argument And Value"; } }
+    public partial class TreemapGroupLabelsArgumentBarItem : BarButtonItem { public TreemapGroupLabelsArgumentBarItem() { Caption = "Treemap Group Labels Argument"; } }
+    public partial class TreemapGroupLabelsBarItem : BarSubItem { public TreemapGroupLabelsBarItem() { Caption = "Treemap Group Labels"; } }
+    public partial class TreemapGroupLabelsNoneBarItem : BarButtonItem { public TreemapGroupLabelsNoneBarItem() { Caption = "Treemap Group Labels None"; } }
+    public partial class TreemapGroupLabelsRibbonPageGroup : RibbonPageGroup { public TreemapGroupLabelsRibbonPageGroup() { Text = "Treemap Group Labels"; } }
+    public partial class TreemapGroupLabelsValueBarItem : BarButtonItem { public TreemapGroupLabelsValueBarItem() { Caption = "Treemap Group Labels Value"; } }
+    public partial class TreemapGroupTooltipsArgumentAndValueBarItem : BarButtonItem { public TreemapGroupTooltipsArgumentAndValueBarItem() { Caption = "Treemap Group Tooltips Argument And Value"; } }
+    public partial class TreemapGroupTooltipsArgumentBarItem : BarButtonItem { public TreemapGroupTooltipsArgumentBarItem() { Caption = "Treemap Group Tooltips Argument"; } }
+    public partial class TreemapGroupTooltipsBarItem : BarSubItem { public TreemapGroupTooltipsBarItem() { Caption = "Treemap Group Tooltips"; } }
+    public partial class TreemapGroupTooltipsNoneBarItem : BarButtonItem { public TreemapGroupTooltipsNoneBarItem() { Caption = "Treemap Group Tooltips None"; } }
+    public partial class TreemapGroupTooltipsValueBarItem : BarButtonItem { public TreemapGroupTooltipsValueBarItem() { Caption = "Treemap Group Tooltips Value"; } }
+    public partial class TreemapLayoutDirectionBarItem : BarSubItem { public TreemapLayoutDirectionBarItem() { Caption = "Treemap Layout Direction"; } }
+    public partial class TreemapLayoutRibbonPageGroup : RibbonPageGroup { public TreemapLayoutRibbonPageGroup() { Text = "Treemap Layout"; } }
+    public partial class TreemapSliceAndDiceLayoutAlgorithmBarItem : BarButtonItem { public TreemapSliceAndDiceLayoutAlgorithmBarItem() { Caption = "Treemap Slice And Dice Layout Algorithm"; } }
+    public partial class TreemapSquarifiedLayoutAlgorithmBarItem : BarButtonItem { public TreemapSquarifiedLayoutAlgorithmBarItem() { Caption = "Treemap Squarified Layout Algorithm"; } }
+    public partial class TreemapStripedLayoutAlgorithmBarItem : BarButtonItem { public TreemapStripedLayoutAlgorithmBarItem() { Caption = "Treemap Striped Layout Algorithm"; } }
+    public partial class TreemapTileLabelsArgumentAndValueBarItem : BarButtonItem { public TreemapTileLabelsArgumentAndValueBarItem() { Caption = "Treemap Tile Labels Argument And Value"; } }
+    public partial class TreemapTileLabelsArgumentBarItem : BarButtonItem { public TreemapTileLabelsArgumentBarItem() { Caption = "Treemap Tile Labels Argument"; } }
+    public partial class TreemapTileLabelsBarItem : BarSubItem { public TreemapTileLabelsBarItem() { Caption = "Treemap Tile Labels"; } }
+    public partial class TreemapTileLabelsNoneBarItem : BarButtonItem { public TreemapTileLabelsNoneBarItem() { Caption = "Treemap Tile Labels None"; } }
+    public partial class TreemapTileLabelsRibbonPageGroup : RibbonPageGroup { public TreemapTileLabelsRibbonPageGroup() { Text = "Treemap Tile Labels"; } }
+    public partial class TreemapTileLabelsValueBarItem : BarButtonItem { public TreemapTileLabelsValueBarItem() { Caption = "Treemap Tile Labels Value"; } }
+    public partial class TreemapTileTooltipsArgumentAndValueBarItem : BarButtonItem { public TreemapTileTooltipsArgumentAndValueBarItem() { Caption = "Treemap Tile Tooltips Argument And Value"; } }
+    public partial class TreemapTileTooltipsArgumentBarItem : BarButtonItem { public TreemapTileTooltipsArgumentBarItem() { Caption = "Treemap Tile Tooltips Argument"; } }
+    public partial class TreemapTileTooltipsBarItem : BarSubItem { public TreemapTileTooltipsBarItem() { Caption = "Treemap Tile Tooltips"; } }
+    public partial class TreemapTileTooltipsNoneBarItem : BarButtonItem { public TreemapTileTooltipsNoneBarItem() { Caption = "Treemap Tile Tooltips None"; } }
+    public partial class TreemapTileTooltipsValueBarItem : BarButtonItem { public TreemapTileTooltipsValueBarItem() { Caption = "Treemap Tile Tooltips Value"; } }
+    public partial class TreemapToolsRibbonPageCategory : DashboardCategory { public TreemapToolsRibbonPageCategory() { Text = "Treemap Tools"; } }
+    public partial class TreemapTopLeftToBottomRightLayoutDirectionBarItem : BarButtonItem { public TreemapTopLeftToBottomRightLayoutDirectionBarItem() { Caption = "Treemap Top Left To Bottom Right Layout Direction"; } }
+    public partial class TreemapTopRightToBottomLeftLayoutDirectionBarItem : BarButtonItem { public TreemapTopRightToBottomLeftLayoutDirectionBarItem() { Caption = "Treemap Top Right To Bottom Left Layout Direction"; } }
+    public partial class UndoBarItem : BarButtonItem { public UndoBarItem() { Caption = "Undo"; } }
+    public partial class UpateDataExtractBarItem : BarButtonItem { public UpateDataExtractBarItem() { Caption = "Upate Data Extract"; } }
+    public partial class UpdateDataBarItem : BarButtonItem { public UpdateDataBarItem() { Caption = "Update Data"; } }
+    public partial class UseGlobalColorsBarItem : BarButtonItem { public UseGlobalColorsBarItem() { Caption = "Use Global Colors"; } }
+    public partial class UseLocalColorsBarItem : BarButtonItem { public UseLocalColorsBarItem() { Caption = "Use Local Colors"; } }
+    public partial class ViewRibbonPage : RibbonPage { public ViewRibbonPage() { Text = "View"; } }
+    public partial class WeightedLegendLinearBarItem : BarButtonItem { public WeightedLegendLinearBarItem() { Caption = "Weighted Legend Linear"; } }
+    public partial class WeightedLegendNestedBarItem : BarButtonItem { public WeightedLegendNestedBarItem() { Caption = "Weighted Legend Nested"; } }
+    public partial class WeightedLegendNoneBarItem : BarButtonItem { public WeightedLegendNoneBarItem() { Caption = "Weighted Legend None"; } }
+    public partial class WeightedLegendPageGroup : RibbonPageGroup { public WeightedLegendPageGroup() { Text = "Weighted Legend"; } }
 }

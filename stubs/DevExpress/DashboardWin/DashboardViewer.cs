@@ -31,6 +31,7 @@ namespace DevExpress.DashboardWin
         readonly List<ItemView> views = new List<ItemView>();
         readonly Dictionary<IDashboardDataSource, string> loadErrors = new Dictionary<IDashboardDataSource, string>();
         string shownKey;
+        bool loading;
 
         public DashboardViewer()
         {
@@ -61,22 +62,38 @@ namespace DevExpress.DashboardWin
         public Dashboard Dashboard
         {
             get { return dashboard; }
-            set { dashboard = value; LoadData(false); BuildViews(); }
+            set { dashboard = value; ShowDashboard(false); }
         }
 
         /// <summary>Loads every data source anew and shows the result.</summary>
         public void ReloadData()
         {
-            LoadData(true);
-            BuildViews();
+            ShowDashboard(true);
         }
 
-        /// <summary>Shows the dashboard again as it now is (after its layout was loaded or changed).</summary>
+        /// <summary>Repaints; shows the dashboard anew when it changed in place (a layout loaded into it, a new title).</summary>
         public override void Refresh()
         {
-            LoadData(false);
-            BuildViews();
+            if (StateKey() != shownKey) ShowDashboard(false);
             base.Refresh();
+        }
+
+        // Loads the data and builds the item panels; a data event's dialog that repaints the viewer meanwhile
+        // does not start another load.
+        void ShowDashboard(bool reload)
+        {
+            if (loading) return;
+            loading = true;
+            try
+            {
+                shownKey = StateKey();
+                LoadData(reload);
+                BuildViews();
+            }
+            finally
+            {
+                loading = false;
+            }
         }
 
         public void BeginInit() { }
@@ -138,6 +155,7 @@ namespace DevExpress.DashboardWin
         internal sealed class ItemView
         {
             public string Caption;
+            public double Weight;
             public DataTable Table;
             public string Text;
             public Control Panel;
@@ -148,7 +166,7 @@ namespace DevExpress.DashboardWin
             if (dashboard == null) yield break;
             foreach (var item in dashboard.Items)
             {
-                var view = new ItemView { Caption = string.IsNullOrEmpty(item.Name) ? item.ComponentName : item.Name };
+                var view = new ItemView { Caption = string.IsNullOrEmpty(item.Name) ? item.ComponentName : item.Name, Weight = Math.Max(item.LayoutWeight, 0.0001) };
                 if (item is DataDashboardItem dataItem)
                 {
                     string error;
@@ -194,7 +212,6 @@ namespace DevExpress.DashboardWin
 
         void BuildViews()
         {
-            shownKey = StateKey();
             SuspendLayout();
             foreach (var v in views) v.Panel.Dispose();
             views.Clear();
@@ -224,21 +241,20 @@ namespace DevExpress.DashboardWin
 
         void LayoutItemPanels()
         {
-            var rects = ItemRectangles(new Rectangle(Point.Empty, itemsPanel.ClientSize));
+            var rects = ItemRectangles(new Rectangle(Point.Empty, itemsPanel.ClientSize), views);
             for (int i = 0; i < views.Count; i++) views[i].Panel.Bounds = rects[i];
         }
 
         // One rectangle per item, one after another along the dashboard's orientation, each by its weight.
-        List<Rectangle> ItemRectangles(Rectangle area)
+        List<Rectangle> ItemRectangles(Rectangle area, List<ItemView> items)
         {
             var result = new List<Rectangle>();
-            var items = dashboard == null ? new List<DashboardItem>() : dashboard.Items.ToList();
-            double total = items.Sum(i => Math.Max(i.LayoutWeight, 0.0001));
+            double total = items.Sum(i => i.Weight);
             bool horizontal = dashboard != null && dashboard.LayoutOrientation == DashboardLayoutOrientation.Horizontal;
             double pos = 0;
             foreach (var item in items)
             {
-                double share = Math.Max(item.LayoutWeight, 0.0001) / total;
+                double share = item.Weight / total;
                 Rectangle r = horizontal
                     ? Rectangle.FromLTRB(area.Left + (int)(pos * area.Width), area.Top, area.Left + (int)((pos + share) * area.Width), area.Bottom)
                     : Rectangle.FromLTRB(area.Left, area.Top + (int)(pos * area.Height), area.Right, area.Top + (int)((pos + share) * area.Height));
@@ -273,7 +289,7 @@ namespace DevExpress.DashboardWin
                     bounds = Rectangle.FromLTRB(bounds.Left, bounds.Top + 36, bounds.Right, bounds.Bottom);
                 }
                 var itemViews = CreateViews().ToList();
-                var rects = ItemRectangles(bounds);
+                var rects = ItemRectangles(bounds, itemViews);
                 for (int i = 0; i < itemViews.Count; i++)
                     RenderItem(g, itemViews[i], rects[i], boldFont, cell);
             }

@@ -123,17 +123,32 @@ namespace DevExpress.DashboardWin
             return sb.Append('>').ToString();
         }
 
+        // The picture's pixels as RGB bytes, row by row from the top.
         static byte[] Rgb(Bitmap bmp)
         {
-            var data = new byte[bmp.Width * bmp.Height * 3];
-            int i = 0;
-            for (int y = 0; y < bmp.Height; y++)
-                for (int x = 0; x < bmp.Width; x++)
+            int w = bmp.Width, h = bmp.Height;
+            var result = new byte[w * h * 3];
+            var data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            try
+            {
+                var row = new byte[w * 3];
+                for (int y = 0; y < h; y++)
                 {
-                    var c = bmp.GetPixel(x, y);
-                    data[i++] = c.R; data[i++] = c.G; data[i++] = c.B;
+                    System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, row.Length);
+                    for (int x = 0; x < w; x++)
+                    {
+                        int i = (y * w + x) * 3;
+                        result[i] = row[x * 3 + 2];
+                        result[i + 1] = row[x * 3 + 1];
+                        result[i + 2] = row[x * 3];
+                    }
                 }
-            return data;
+            }
+            finally
+            {
+                bmp.UnlockBits(data);
+            }
+            return result;
         }
 
         // The zlib format (RFC 1950) that FlateDecode reads: a header, the deflated data and an Adler-32 sum.

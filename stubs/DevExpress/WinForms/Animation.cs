@@ -54,7 +54,15 @@ namespace DevExpress.Utils.Animation
             var i = indicator;
             indicator = null;
             if (i == null || i.IsDisposed) return;
-            if (i.InvokeRequired) i.BeginInvoke(new Action(i.Dispose)); else i.Dispose();
+            try
+            {
+                if (!i.InvokeRequired) i.Dispose();
+                else if (i.IsHandleCreated) i.BeginInvoke(new Action(i.Dispose));
+            }
+            catch (InvalidOperationException)
+            {
+                // The indicator's thread or window is gone already.
+            }
         }
     }
 }

@@ -71,7 +71,7 @@ namespace DevExpress.XtraCharts.Designer.Native {
 			Size imageSize = ImageSize;
 			if (!imageSize.IsEmpty && rowInfo.Node.SelectImageIndex == DefaultImageIndex) {
 				rowInfo.StateImageLocation.X -= ImageSize.Width;
-				rowInfo.StateImageBounds.Width = 0;
+				{ } // TEMP rowInfo.StateImageBounds.Width = 0;
 			}
 		}
 	}

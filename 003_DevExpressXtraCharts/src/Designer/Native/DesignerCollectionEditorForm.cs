@@ -12,7 +12,6 @@ namespace DevExpress.XtraCharts.Designer.Native {
 		protected virtual object[] AddItems() { return default(object[]); }
 		protected virtual void RemoveItem(object item) { }
 		protected virtual void Swap(int index1, int index2) { }
-		protected virtual void OnClosed(System.EventArgs e) { }
 		public void Initialize(DevExpress.XtraCharts.Native.Chart arg0) { }
 	}
 }

@@ -5,11 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
-	public partial class SeparatePaneIndicatorControl : DevExpress.XtraEditors.XtraUserControl {
+	public partial class SeparatePaneIndicatorControl : DevExpress.XtraCharts.Designer.Native.ElementsOptionsControlBase {
 		protected virtual DevExpress.XtraCharts.Designer.Native.PaneControl PaneControl { get; set; }
 		protected virtual DevExpress.XtraCharts.Designer.Native.AxisControl AxisYControl { get; set; }
-		protected virtual void Dispose(bool disposing) { }
-		public DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlPropertyLinks PropertyLinks { get; set; }
-		public DevExpress.XtraCharts.Designer.Native.SeparatePaneIndicatorControlTitles Titles { get; set; }
 	}
 }

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Data.Design {
-	public partial class DataSourceConverter {
+	public partial class DataSourceConverter : System.ComponentModel.TypeConverter {
 	}
 }
 namespace DevExpress.Data.Design {

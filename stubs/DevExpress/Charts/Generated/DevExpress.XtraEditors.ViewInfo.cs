@@ -9,10 +9,10 @@ namespace DevExpress.XtraEditors.ViewInfo {
 	public partial class TextEditViewInfo {
 		public bool AllowDrawText { get; set; }
 		public System.Drawing.Rectangle MaskBoxRect { get; set; }
-		public object DisplayText { get; set; }
 		DevExpress.XtraEditors.ViewInfo.TextEditViewInfoPaintAppearance _paintAppearance;
 		public DevExpress.XtraEditors.ViewInfo.TextEditViewInfoPaintAppearance PaintAppearance { get { return _paintAppearance ?? (_paintAppearance = new DevExpress.XtraEditors.ViewInfo.TextEditViewInfoPaintAppearance()); } set { _paintAppearance = value; } }
 		public object OwnerEdit { get; set; }
+		public string DisplayText { get; set; }
 	}
 }
 namespace DevExpress.XtraEditors.ViewInfo {

@@ -23,7 +23,6 @@ namespace DevExpress.XtraEditors {
 }
 namespace DevExpress.XtraEditors {
 	public partial class ComboBoxEdit : DevExpress.XtraEditors.PopupBaseEdit {
-		public virtual object EditValue { get; set; }
 		public int SelectedIndex { get; set; }
 		public object SelectedItem { get; set; }
 		public event System.EventHandler SelectedIndexChanged;
@@ -33,8 +32,6 @@ namespace DevExpress.XtraEditors {
 }
 namespace DevExpress.XtraEditors {
 	public partial class SpinEdit : DevExpress.XtraEditors.ButtonEdit {
-		public byte Value { get; set; }
-		public event System.EventHandler ValueChanged;
 		DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit _properties;
 		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit()); } set { _properties = value; } }
 	}
@@ -84,5 +81,17 @@ namespace DevExpress.XtraEditors {
 namespace DevExpress.XtraEditors {
 	public partial class XtraUserControl {
 		public void InitializeComponent() { }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class SplitterControl {
+		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
+		DevExpress.Utils.Drawing.ObjectPainter _painter;
+		public DevExpress.Utils.Drawing.ObjectPainter Painter { get { return _painter ?? (_painter = new DevExpress.Utils.Drawing.ObjectPainter()); } set { _painter = value; } }
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class ListBoxControl {
 	}
 }

@@ -13,5 +13,12 @@ namespace DevExpress.XtraTreeList.Handler {
 }
 namespace DevExpress.XtraTreeList.Handler {
 	public partial class TreeListHandlerStateData {
+		DevExpress.XtraTreeList.Handler.TreeListHandlerStateDataDownHitTest _downHitTest;
+		public DevExpress.XtraTreeList.Handler.TreeListHandlerStateDataDownHitTest DownHitTest { get { return _downHitTest ?? (_downHitTest = new DevExpress.XtraTreeList.Handler.TreeListHandlerStateDataDownHitTest()); } set { _downHitTest = value; } }
+	}
+}
+namespace DevExpress.XtraTreeList.Handler {
+	public partial class TreeListHandlerStateDataDownHitTest {
+		public System.Drawing.Point MousePoint { get; set; }
 	}
 }

@@ -15,17 +15,11 @@ namespace DevExpress.XtraTreeList.ViewInfo {
 }
 namespace DevExpress.XtraTreeList.ViewInfo {
 	public partial class RowInfo {
-		DevExpress.XtraTreeList.ViewInfo.RowInfoStateImageLocation _stateImageLocation;
-		public DevExpress.XtraTreeList.ViewInfo.RowInfoStateImageLocation StateImageLocation { get { return _stateImageLocation ?? (_stateImageLocation = new DevExpress.XtraTreeList.ViewInfo.RowInfoStateImageLocation()); } set { _stateImageLocation = value; } }
+		public System.Drawing.Point StateImageLocation;
 	}
 }
 namespace DevExpress.XtraTreeList.ViewInfo {
 	public partial class TreeListViewInfoRC {
 		public System.Drawing.Size StateImageSize { get; set; }
-	}
-}
-namespace DevExpress.XtraTreeList.ViewInfo {
-	public partial class RowInfoStateImageLocation {
-		public int X { get; set; }
 	}
 }

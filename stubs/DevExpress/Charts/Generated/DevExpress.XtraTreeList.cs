@@ -12,37 +12,17 @@ namespace DevExpress.XtraTreeList {
 	}
 }
 namespace DevExpress.XtraTreeList {
-	public partial class TreeListContainerHelper {
+	public partial class TreeListContainerHelper : DevExpress.XtraEditors.Container.EditorContainerHelper {
 		public TreeListContainerHelper() { }
 		public virtual void ActivateEditor(DevExpress.XtraEditors.Repository.RepositoryItem repositoryItem, DevExpress.XtraEditors.Container.UpdateEditorInfoArgs args) { }
 		public TreeListContainerHelper(DevExpress.XtraTreeList.TreeList arg0) { }
-		DevExpress.XtraTreeList.TreeListContainerHelperActiveEditor _activeEditor;
-		public DevExpress.XtraTreeList.TreeListContainerHelperActiveEditor ActiveEditor { get { return _activeEditor ?? (_activeEditor = new DevExpress.XtraTreeList.TreeListContainerHelperActiveEditor()); } set { _activeEditor = value; } }
-		DevExpress.XtraTreeList.TreeListContainerHelperOwner _owner;
-		public DevExpress.XtraTreeList.TreeListContainerHelperOwner Owner { get { return _owner ?? (_owner = new DevExpress.XtraTreeList.TreeListContainerHelperOwner()); } set { _owner = value; } }
+		DevExpress.XtraTreeList.TreeList _owner;
+		public DevExpress.XtraTreeList.TreeList Owner { get { return _owner ?? (_owner = new DevExpress.XtraTreeList.TreeList()); } set { _owner = value; } }
+		public System.Windows.Forms.Control ActiveEditor { get; set; }
 	}
 }
 namespace DevExpress.XtraTreeList {
-	public partial class TreeListContainerHelperOwner {
-		DevExpress.XtraTreeList.TreeListContainerHelperOwnerOptionsBehavior _optionsBehavior;
-		public DevExpress.XtraTreeList.TreeListContainerHelperOwnerOptionsBehavior OptionsBehavior { get { return _optionsBehavior ?? (_optionsBehavior = new DevExpress.XtraTreeList.TreeListContainerHelperOwnerOptionsBehavior()); } set { _optionsBehavior = value; } }
-	}
-}
-namespace DevExpress.XtraTreeList {
-	public partial class TreeListContainerHelperActiveEditor {
-		DevExpress.XtraTreeList.TreeListContainerHelperActiveEditorBounds _bounds;
-		public DevExpress.XtraTreeList.TreeListContainerHelperActiveEditorBounds Bounds { get { return _bounds ?? (_bounds = new DevExpress.XtraTreeList.TreeListContainerHelperActiveEditorBounds()); } set { _bounds = value; } }
-		public object Handle { get; set; }
-	}
-}
-namespace DevExpress.XtraTreeList {
-	public partial class TreeListContainerHelperOwnerOptionsBehavior {
+	public partial class TreeListOptionsBehavior {
 		public bool ShowEditorOnMouseUp { get; set; }
-	}
-}
-namespace DevExpress.XtraTreeList {
-	public partial class TreeListContainerHelperActiveEditorBounds {
-		public System.Drawing.Point X { get; set; }
-		public int Y { get; set; }
 	}
 }

@@ -1,0 +1,18 @@
+using System.Windows;
+
+namespace DevExpress.Diagram.Core {
+	/// <summary>
+	/// A tool that creates a diagram item, sized to DefaultItemSize when it has one.
+	/// </summary>
+	public abstract class ItemTool : DiagramTool {
+		public virtual Size? DefaultItemSize { get { return null; } }
+		public virtual bool IsQuick { get { return false; } }
+		protected abstract IDiagramItem CreateItemCore(IDiagramControl diagram, ItemUsage itemUsageKind);
+		public IDiagramItem CreateItem(IDiagramControl diagram, ItemUsage itemUsageKind = ItemUsage.Diagram) {
+			IDiagramItem item = CreateItemCore(diagram, itemUsageKind);
+			if(DefaultItemSize.HasValue)
+				item.Size = DefaultItemSize.Value;
+			return item;
+		}
+	}
+}
