@@ -21,13 +21,13 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>The settings of a CheckEdit.</summary>
-    public partial class RepositoryItemCheckEdit
+    public partial class RepositoryItemCheckEdit : RepositoryItem
     {
-        internal CheckEdit OwnerEdit;
+        internal CheckEdit CheckOwner;
         public DefaultBoolean AllowHtmlDraw { get; set; }
-        public bool AllowGrayed { get { return OwnerEdit != null && OwnerEdit.Box.ThreeState; } set { if (OwnerEdit != null) OwnerEdit.Box.ThreeState = value; } }
+        public bool AllowGrayed { get { return CheckOwner != null && CheckOwner.Box.ThreeState; } set { if (CheckOwner != null) CheckOwner.Box.ThreeState = value; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string Caption { get { return OwnerEdit?.Text; } set { if (OwnerEdit != null) OwnerEdit.Text = value; } }
+        public string Caption { get { return CheckOwner?.Text; } set { if (CheckOwner != null) CheckOwner.Text = value; } }
         public CheckStyles CheckStyle { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
     }
@@ -102,7 +102,7 @@ namespace DevExpress.XtraEditors
         readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill, AutoSize = false };
         public CheckEdit()
         {
-            Properties = new RepositoryItemCheckEdit { OwnerEdit = this };
+            Properties = new RepositoryItemCheckEdit { CheckOwner = this, OwnerEdit = this };
             Multiline = true; ReadOnly = true; BorderStyle = System.Windows.Forms.BorderStyle.None; TabStop = false;
             Size = new Size(100, 19);
             box.CheckedChanged += (s, e) => OnCheckedChanged(e);

@@ -7,17 +7,14 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraVerticalGrid {
 	public partial class PropertyGridControl : System.Windows.Forms.PropertyGrid {
-		public System.IServiceProvider ServiceProvider { get; set; }
 		DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors _defaultEditors;
 		public DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors DefaultEditors { get { return _defaultEditors ?? (_defaultEditors = new DevExpress.XtraVerticalGrid.PropertyGridControlDefaultEditors()); } set { _defaultEditors = value; } }
 		DevExpress.XtraVerticalGrid.PropertyGridControlOptionsBehavior _optionsBehavior;
 		public DevExpress.XtraVerticalGrid.PropertyGridControlOptionsBehavior OptionsBehavior { get { return _optionsBehavior ?? (_optionsBehavior = new DevExpress.XtraVerticalGrid.PropertyGridControlOptionsBehavior()); } set { _optionsBehavior = value; } }
-		public void UpdateRows() { }
 		public bool AutoGenerateRows { get; set; }
 		public bool FindPanelVisible { get; set; }
 		DevExpress.XtraVerticalGrid.PropertyGridControlOptionsFind _optionsFind;
 		public DevExpress.XtraVerticalGrid.PropertyGridControlOptionsFind OptionsFind { get { return _optionsFind ?? (_optionsFind = new DevExpress.XtraVerticalGrid.PropertyGridControlOptionsFind()); } set { _optionsFind = value; } }
-		public event DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventHandler CustomPropertyDescriptors;
 	}
 }
 namespace DevExpress.XtraVerticalGrid {
