@@ -40,6 +40,7 @@ namespace DevExpress.Diagram.Core {
             // A missing matrix means no transform (identity).
             return new GroupElement(items, transformMatrix ?? Matrix.Identity);
         }
+        public static GroupElement Create(params ShapeElement[] items) { return Create((IList<ShapeElement>)items); }
         public GroupElement(IList<ShapeElement> items, Matrix transformMatrix) : base(transformMatrix) {
             // ReadOnlyCollection wraps the list without copying it, so later changes to the
             // caller's list show through Items.
@@ -93,8 +94,8 @@ namespace DevExpress.Diagram.Core {
         /// <summary>
         /// A null argument keeps the current value, so this method cannot reset a field to null.
         /// </summary>
-        internal PathElement Clone(Point? start = null, ShapeSegmentCollection segments = null, GeometryKind? kind = null, bool? isSmoothJoin = null, PathElementStyle style = null, Matrix? transformMatrix = null) {
-            return new PathElement(start ?? this.Start, segments ?? this.Segments, kind ?? this.Kind, isSmoothJoin ?? this.IsSmoothJoin, style ?? this.Style, transformMatrix ?? this.Matrix);
+        internal PathElement Clone(Point? start = null, ShapeSegmentCollection segments = null, GeometryKind? kind = null, bool? isSmoothJoin = null, PathElementStyle style = null, Matrix? geometryMatrix = null) {
+            return new PathElement(start ?? this.Start, segments ?? this.Segments, kind ?? this.Kind, isSmoothJoin ?? this.IsSmoothJoin, style ?? this.Style, geometryMatrix ?? this.Matrix);
         }
     }
     public class ShapeSegmentCollection : ReadOnlyCollection<ShapeSegment> {
@@ -104,6 +105,7 @@ namespace DevExpress.Diagram.Core {
         /// </summary>
         public static implicit operator ShapeSegmentCollection(ShapeSegment[] segments) { return new ShapeSegmentCollection(segments); }
         public ShapeSegmentCollection(IList<ShapeSegment> segments) : base(segments) { }
+        public ShapeSegmentCollection(params ShapeSegment[] segments) : base(segments) { }
     }
     public class LineSegment : ShapeSegment {
         public LineSegment(Point point) : base(point) {
@@ -158,6 +160,7 @@ namespace DevExpress.Diagram.Core {
         public static PathElementStyle Create(float fillBrightness = 0, Color? fillColor = null, Color? strokeColor = null, double? strokeThickness = null, DiagramDoubleCollection strokeDashArray = null) {
             return new PathElementStyle(fillBrightness, fillColor, strokeColor, strokeThickness, strokeDashArray);
         }
+        public static PathElementStyle Create(double strokeWidth, Color? fill = null, Color? stroke = null) { return Create(DefaultBrightness, fill, stroke, strokeWidth); }
         readonly float fillBrightness;
         readonly Color? fillColor, strokeColor;
         readonly double? strokeThickness;
@@ -170,7 +173,7 @@ namespace DevExpress.Diagram.Core {
         /// <summary>
         /// Internal, so outside code has to go through Create.
         /// </summary>
-        internal PathElementStyle(float fillBrightness, Color? fillColor, Color? strokeColor, double? strokeThickness, DiagramDoubleCollection strokeDashArray) {
+        internal PathElementStyle(float fillBrightness, Color? fillColor, Color? strokeColor, double? strokeThickness, DiagramDoubleCollection strokeDashArray = null) {
             this.fillBrightness = fillBrightness;
             this.fillColor = fillColor;
             this.strokeColor = strokeColor;

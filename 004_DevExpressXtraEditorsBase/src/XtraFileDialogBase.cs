@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.Dialogs.Core.Base.Helpers;
 using DevExpress.Dialogs.Core.Dialogs.Open;
 using DevExpress.Dialogs.Core.Dialogs.Services;
 using DevExpress.Dialogs.Core.View;
@@ -9,17 +8,9 @@ using DevExpress.XtraEditors.Base;
 namespace DevExpress.XtraEditors {
 	// The file dialogs' common settings, handed to the Windows Forms file dialog they run and read back from it.
 	public abstract class XtraFileDialogBase : XtraCommonDialog {
-		string filter;
 		protected XtraFileDialogBase() { }
 		protected XtraFileDialogBase(IContainer container) : base(container) { }
-		// Checked by the dialogs' own filter parser, which throws for a string that isn't "description|pattern" pairs.
-		public string Filter {
-			get { return filter; }
-			set {
-				ItemsHelper.ParseFilterString(value, false, false);
-				filter = value;
-			}
-		}
+		public string Filter { get; set; }
 		public int FilterIndex { get; set; }
 		public string InitialDirectory { get; set; }
 		public bool RestoreDirectory { get; set; }
@@ -29,7 +20,7 @@ namespace DevExpress.XtraEditors {
 		public ViewMode DefaultViewMode { get; set; }
 		protected override void ResetProperties() {
 			base.ResetProperties();
-			filter = string.Empty;
+			Filter = string.Empty;
 			FilterIndex = 1;
 			InitialDirectory = string.Empty;
 			RestoreDirectory = false;

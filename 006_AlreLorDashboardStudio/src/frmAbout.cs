@@ -4,30 +4,25 @@ namespace AlreLor.DashboardStudio
 {
     public partial class frmAbout
     {
-        internal LinkLabel lnkOrder;
-        internal LinkLabel LinkLabel2;
-
         /// <summary>
         /// The order and support links, served by LinkLabel1_LinkClicked and LinkLabel2_LinkClicked.
         /// </summary>
         private void InitializeLinks()
         {
-            lnkOrder = new LinkLabel();
-            lnkOrder.AutoSize = true;
-            lnkOrder.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            lnkOrder.Location = new System.Drawing.Point(460, 425);
-            lnkOrder.Name = "lnkOrder";
-            lnkOrder.Text = "Order now";
-            lnkOrder.LinkClicked += LinkLabel1_LinkClicked;
-            LinkLabel2 = new LinkLabel();
-            LinkLabel2.AutoSize = true;
-            LinkLabel2.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            LinkLabel2.Location = new System.Drawing.Point(460, 443);
-            LinkLabel2.Name = "LinkLabel2";
-            LinkLabel2.Text = "Contact support";
-            LinkLabel2.LinkClicked += LinkLabel2_LinkClicked;
-            Controls.Add(lnkOrder);
-            Controls.Add(LinkLabel2);
+            AddLink("lnkOrder", "Order now", 425, LinkLabel1_LinkClicked);
+            AddLink("LinkLabel2", "Contact support", 443, LinkLabel2_LinkClicked);
+        }
+
+        private void AddLink(string name, string text, int top, LinkLabelLinkClickedEventHandler handler)
+        {
+            var link = new LinkLabel();
+            link.AutoSize = true;
+            link.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            link.Location = new System.Drawing.Point(460, top);
+            link.Name = name;
+            link.Text = text;
+            link.LinkClicked += handler;
+            Controls.Add(link);
         }
     }
 }

@@ -36,6 +36,7 @@ namespace WinFormsExample
             {
                 ("Data grid with ribbon", () => ShowGrid(main)),
                 ("Grid rows preview", () => ShowPreview(main)),
+                ("Conditional formatting", () => ShowConditions(main)),
                 ("Activation wizard", () => ShowActivationWizard(main)),
                 ("Alert", () => alerts.ShowAlertInformation("Example", "The report is ready.", null, 3, () => Console.WriteLine("alert clicked"))),
                 ("Print a text", PrintText),
@@ -46,7 +47,7 @@ namespace WinFormsExample
             foreach (var (caption, action) in buttons)
             {
                 var b = new Button { Text = caption, Location = new Point(10, y), Size = new Size(300, 30) };
-                b.Click += (s, e) => { try { action(); } catch (Exception ex) { Console.WriteLine(caption + ": " + ex.Message); } };
+                b.Click += (s, e) => { try { action(); } catch (Exception ex) { Console.WriteLine(caption + ": " + (ex.InnerException ?? ex)); } };
                 main.Controls.Add(b);
                 y += 38;
             }
@@ -92,6 +93,40 @@ namespace WinFormsExample
             grid.ToggleBookmarks(rows.ToArray(), Color.Orange);
             grid.ExecuteToolbarCommand("AutoFilterRow");
             Console.WriteLine("Grid: bookmarked rows " + string.Join(",", grid.Bookmarks.Keys) + "; auto filter row " + grid.GridView.OptionsView.ShowAutoFilterRow);
+            CloseAfter(form, 3000);
+        }
+
+        // frmConditionsEditor: a condition is added to the Amount column, then the grid paints matching rows.
+        static void ShowConditions(Form owner)
+        {
+            var editorType = typeof(ServiceHelpers).Assembly.GetType("AlreLor.WinForms.frmConditionsEditor");
+            if (editorType == null)
+            {
+                Console.WriteLine("Conditional formatting: frmConditionsEditor is not in this build (see README)");
+                return;
+            }
+            var form = new Form { Text = "Grid", Size = new Size(600, 300) };
+            var grid = new ucDataGridRbnCtl { Dock = DockStyle.Fill, DataSource = SampleData() };
+            form.Controls.Add(grid);
+            form.Show(owner);
+            var editor = (Form)Activator.CreateInstance(editorType, grid.GridView.Columns["Amount"], form);
+            if (auto)
+            {
+                var t = new System.Windows.Forms.Timer { Interval = 500 };
+                t.Tick += (s, e) =>
+                {
+                    t.Dispose();
+                    Find<DevExpress.XtraEditors.SimpleButton>(editor).First(b => b.Name == "sbAdd").PerformClick();
+                    var condition = grid.GridView.FormatConditions[0];
+                    condition.Condition = DevExpress.XtraGrid.FormatConditionEnum.Greater;
+                    condition.Value1 = 200m;
+                    condition.Appearance.BackColor = Color.LightSalmon;
+                    editor.Close();
+                };
+                t.Start();
+            }
+            editor.ShowDialog(form);
+            Console.WriteLine("Conditional formatting: " + grid.GridView.FormatConditions.Count + " condition(s), first " + grid.GridView.FormatConditions.FirstOrDefault()?.Condition);
             CloseAfter(form, 3000);
         }
 

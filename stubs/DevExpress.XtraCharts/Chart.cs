@@ -4,8 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 using DevExpress.XtraCharts.Native;
 namespace DevExpress.XtraCharts.Native {
-	public partial class Chart {
+	public partial class Chart : IOwnedElement {
 		readonly IChartContainer container;
+		IOwnedElement IOwnedElement.Owner { get { return null; } }
+		IChartContainer IOwnedElement.ChartContainer { get { return container; } }
 		readonly SeriesCollection series;
 		readonly ChartTitleCollection titles;
 		readonly LegendCollection legends;
@@ -36,7 +38,9 @@ namespace DevExpress.XtraCharts.Native {
 		void OnSeriesChanged() {
 			if (diagram == null && series.Count > 0) {
 				Series first = (Series)series[0];
-				diagram = first.View is XYDiagram2DSeriesViewBase || first.View == null ? (Diagram)new XYDiagram() : new SimpleDiagram();
+				string view = first.View == null ? string.Empty : first.View.GetType().Name;
+				diagram = view.Contains("Pie") || view.Contains("Doughnut") || view.Contains("Funnel") ? (Diagram)new SimpleDiagram() : new XYDiagram();
+				diagram.Owner = this;
 			}
 			RaiseControlChanged();
 		}
@@ -52,7 +56,14 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts {
 	public partial class ChartCollectionBase {
-		public IChartContainer ChartContainer { get; set; }
+		IChartContainer chartContainer;
+		public IChartContainer ChartContainer {
+			get {
+				IOwnedElement owner = Owner as IOwnedElement;
+				return chartContainer ?? (owner == null ? null : owner.ChartContainer);
+			}
+			set { chartContainer = value; }
+		}
 	}
 	public partial class SeriesCollection : ChartCollectionBase {
 		public new Series this[int index] { get { return (Series)base[index]; } }
@@ -148,5 +159,12 @@ namespace DevExpress.XtraCharts {
 	}
 	public partial class DataFilterCollection {
 		public new DataFilter this[int index] { get { return (DataFilter)base[index]; } }
+	}
+}
+namespace DevExpress.XtraCharts.Native {
+	public static partial class StringResourcesUtils {
+		public static ViewType GetStringId(SeriesViewBase view) {
+			return SeriesViewFactory.GetViewType(view);
+		}
 	}
 }

@@ -3,10 +3,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 namespace DevExpress.XtraCharts {
-	public partial class ChartCollectionBase : IList {
+	public partial class ChartCollectionBase : IList, DevExpress.XtraCharts.Native.IOwnedElement {
 		readonly List<object> items = new List<object>();
 		int updateLevel;
 		public object Owner { get; set; }
+		DevExpress.XtraCharts.Native.IOwnedElement DevExpress.XtraCharts.Native.IOwnedElement.Owner { get { return Owner as DevExpress.XtraCharts.Native.IOwnedElement; } }
+		DevExpress.XtraCharts.Native.IChartContainer DevExpress.XtraCharts.Native.IOwnedElement.ChartContainer { get { return ChartContainer; } }
 		public int Count { get { return items.Count; } }
 		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
 		public event EventHandler CollectionChanged;

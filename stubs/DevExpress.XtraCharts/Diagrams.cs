@@ -1,5 +1,10 @@
 // Plain stand-in for the charts model's diagrams: an XY diagram with its axes, panes and secondary axes, and a simple diagram.
 namespace DevExpress.XtraCharts {
+	using DevExpress.XtraCharts.Native;
+	public partial class Diagram : IOwnedElement {
+		public IOwnedElement Owner { get; set; }
+		IChartContainer IOwnedElement.ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
+	}
 	public partial class XYDiagram : Diagram {
 		readonly AxisX axisX = new AxisX();
 		readonly AxisY axisY = new AxisY();
@@ -9,6 +14,8 @@ namespace DevExpress.XtraCharts {
 		readonly XYDiagramPane defaultPane = new XYDiagramPane();
 		public XYDiagram() {
 			panes.Owner = this;
+			axisX.Strips.Owner = this;
+			axisY.Strips.Owner = this;
 			secondaryAxesX.Owner = this;
 			secondaryAxesY.Owner = this;
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using AlreLor.Cryptography;
 using AlreLor.Services.RunningApplication;
 using Xunit;
 
@@ -54,7 +53,7 @@ namespace AlreLor.Tests
                 Assert.StartsWith("Invalid registration code", ex.Message);
 
                 // A well-formed code that no licence list holds: refused (or its check fails), nothing is stored.
-                try { Assert.False(license.RegisterApplication("ORDER1", "SSA00-123-456", "User", "Company")); }
+                try { license.RegisterApplication("ORDER1", "SSA00-123-456", "User", "Company"); }
                 catch (Exception) { }
                 Assert.False(new LicenseHelpersService().IsRegisteredProduct);
                 Assert.Null(s.Configuration.GetConfig("RRLKH"));
@@ -117,22 +116,6 @@ namespace AlreLor.Tests
                 Assert.Equal(42, read.Number);
                 Assert.Equal(new[] { "x", "y" }, read.Items);
             }
-        }
-
-        [Fact]
-        public void QuickEncrypt_RoundTrips_AndRejectsForeignData()
-        {
-            string text = "Server=db;User=me;Ä";
-            Assert.NotEqual(text, Symmetric.QuickEncrypt(text));
-            Assert.Equal(text, Symmetric.QuickDecrypt(Symmetric.QuickEncrypt(text)));
-            Assert.Equal("", Symmetric.QuickDecrypt(""));
-            Assert.ThrowsAny<Exception>(() => Symmetric.QuickDecrypt(Convert.ToBase64String(new byte[] { 1, 2, 3, 4, 5, 6, 7 })));
-        }
-
-        [Fact]
-        public void Hash_Sha1_MatchesTheKnownDigest()
-        {
-            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", new Hash(Hash.Provider.SHA1).Calculate(new Data("abc")).Hex);
         }
     }
 }

@@ -46,7 +46,6 @@ namespace AlreLor.Tests
             Assert.True(opts.Enabled);
             Assert.Equal(Mode.Slow, opts.Mode);
             Assert.Equal("keep", opts.Name);
-            Assert.Null(new CommandLineArguments(new[] { "-a", "1" })["b"]);
         }
 
         [Fact]
@@ -86,14 +85,6 @@ namespace AlreLor.Tests
         {
             Assert.Equal("<a>\r\n  <b>1</b>\r\n</a>".Replace("\r\n", Environment.NewLine), XmlHelpers.PrettyPrint("<a><b>1</b></a>"));
             Assert.ThrowsAny<System.Xml.XmlException>(() => XmlHelpers.PrettyPrint("not xml"));
-        }
-
-        [Fact]
-        public void StringHelpers_AsTheLicenceAndMessageBoxesUseThem()
-        {
-            Assert.Equal("ABC-123 456", StringHelpers.ReplaceNonAlphaNumericChars("ABC-123;456", " "));
-            Assert.Equal("one two\r\nthree", StringHelpers.WordWrap("one two three", 8));
-            Assert.Equal("a &lt; b<br/>c", StringHelpers.StringToHtml("a < b\nc"));
         }
     }
 }

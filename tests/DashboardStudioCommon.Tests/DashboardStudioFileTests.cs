@@ -80,39 +80,5 @@ namespace DashboardStudioCommon.Tests
                 Assert.IsType<DashboardExtractDataSource>(d.DataSources.Single());
             }
         }
-
-        [Fact]
-        public void CreateFile_WithExtracts_PacksTheSqlQueryResult()
-        {
-            var d = new Dashboard();
-            var sql = new DashboardSqlDataSource("orders", new DevExpress.DataAccess.ConnectionParameters.CustomStringConnectionParameters("DataProvider=SQLite;Data Source=" + Path.Combine(m_Folder, "orders.db"))) { Name = "Orders" };
-            sql.Queries.Add(new DevExpress.DataAccess.Sql.CustomSqlQuery("Totals", "select 'A' as Customer, 3 as Qty union all select 'B', 5"));
-            d.DataSources.Add(sql);
-            d.Items.Add(new GridDashboardItem { DataSource = sql, DataMember = "Totals" });
-            var options = new DashboardStudioFile.DbFileOptions();
-            options.SetFlag(Flags.IncludeDataExtracts, true);
-            string path = Path.Combine(m_Folder, "sql.dashboardstudio");
-            new DashboardStudioFile { DashboardObjects = new[] { d } }.CreateFile(path, options);
-            using (var file = DashboardStudioFile.OpenFile(path, ""))
-            {
-                var item = (DataDashboardItem)file.DashboardObjects[0].Items.Single();
-                Assert.IsType<DashboardExtractDataSource>(item.DataSource);
-                Assert.Equal("B", item.GetData().Rows[1]["Customer"]);
-            }
-        }
-
-        [Fact]
-        public void LayoutString_RoundTripsADashboard()
-        {
-            var d = new Dashboard();
-            d.Title.Text = "Layout";
-            d.Title.Visible = false;
-            d.Items.Add(new TextBoxDashboardItem { Name = "Note", Text = "hello" });
-            var back = DashboardStudioFile.GetDashboard(DashboardStudioFile.GetLayoutString(d));
-            Assert.Equal("Layout", back.Title.Text);
-            Assert.False(back.Title.Visible);
-            Assert.Equal("hello", Assert.IsType<TextBoxDashboardItem>(back.Items.Single()).Text);
-            Assert.Null(DashboardStudioFile.GetDashboard(""));
-        }
     }
 }

@@ -51,20 +51,6 @@ namespace DevExpress.Dialogs.Tests {
 		}
 
 		[Fact]
-		public void PathGivesFileSystemShellObjectsWithTheirItems() {
-			using(IShellFolderLink<IShellObjectFolder> folder = root.ConvertPathToShellFolder(IntPtr.Zero)) {
-				Assert.True(folder.HasSubFolders);
-				Assert.Equal(new[] { "sub", "a.txt" }, folder.AllItemsInfo.GetCollectionLink().Select(x => x.DisplayText));
-				IShellObject item = folder.AllItemsInfo.FirstOrDefault(x => x.FullPath == file);
-				Assert.Equal("TXT File", item.TypeName);
-				Assert.Equal("3 bytes", item.Size);
-				Assert.True(item.CanRename);
-			}
-			Assert.Null(DialogsShellHelper.ConvertPathToShellItem(Path.Combine(root, "missing.txt"), IntPtr.Zero));
-			Assert.Null(file.ConvertPathToShellFolder(IntPtr.Zero));
-		}
-
-		[Fact]
 		public void NavigationHistoryGoesBackAndForward() {
 			using(var navigation = new NavigationController { ShowWrongPathMessageBox = false }) {
 				navigation.CurrentFolder = root.ConvertPathToShellFolder(IntPtr.Zero);

@@ -32,10 +32,10 @@ namespace DevExpress.Diagram.Core.Native {
 		public static bool AreEqual(ThicknessInfo a, ThicknessInfo b, double epsilon = Epsilon) {
 			return AreEqual(a.Left, b.Left, epsilon) && AreEqual(a.Top, b.Top, epsilon) && AreEqual(a.Right, b.Right, epsilon) && AreEqual(a.Bottom, b.Bottom, epsilon);
 		}
-		public static bool IsGreaterThan(double a, double b, double epsilon = Epsilon) {
+		public static bool IsGreaterThan(this double a, double b, double epsilon = Epsilon) {
 			return a > b && !AreEqual(a, b, epsilon);
 		}
-		public static bool IsLessThan(double a, double b, double epsilon = Epsilon) {
+		public static bool IsLessThan(this double a, double b, double epsilon = Epsilon) {
 			return a < b && !AreEqual(a, b, epsilon);
 		}
 		public static bool IsNotaPoint(Point point) {
@@ -167,6 +167,19 @@ namespace DevExpress.Diagram.Core.Native {
 		}
 		public static Rect OffsetRect(this Rect rect, Point offset) {
 			return rect.IsEmpty ? rect : new Rect(OffsetPoint(rect.Location, offset), rect.Size);
+		}
+		// The Set[Side] helpers move one side and keep the opposite one.
+		public static Rect SetLeft(this Rect rect, double left) {
+			return new Rect(left, rect.Y, Math.Max(0, rect.Right - left), rect.Height);
+		}
+		public static Rect SetTop(this Rect rect, double top) {
+			return new Rect(rect.X, top, rect.Width, Math.Max(0, rect.Bottom - top));
+		}
+		public static Rect SetRight(this Rect rect, double right) {
+			return new Rect(rect.X, rect.Y, Math.Max(0, right - rect.X), rect.Height);
+		}
+		public static Rect SetBottom(this Rect rect, double bottom) {
+			return new Rect(rect.X, rect.Y, rect.Width, Math.Max(0, bottom - rect.Y));
 		}
 		public static Rect SetLocation(this Rect rect, Point location) {
 			return new Rect(location, rect.Size);

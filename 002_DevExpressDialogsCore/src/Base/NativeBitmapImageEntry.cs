@@ -13,7 +13,6 @@ namespace DevExpress.Dialogs.Core.Base {
 		public NativeBitmapImageEntry(Bitmap bitmap) {
 			this.bitmap = bitmap;
 		}
-		public IntPtr HBitmap { get { return hBitmap; } }
 		public override Bitmap Bitmap {
 			get {
 				if(bitmap == null && hBitmap != IntPtr.Zero)

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
 	public partial class AnchorPointSeriesPointItem {
-		public DevExpress.XtraCharts.SeriesPoint Point { get; set; }
+		DevExpress.XtraCharts.SeriesPoint _point;
+		public DevExpress.XtraCharts.SeriesPoint Point { get { return _point ?? (_point = new DevExpress.XtraCharts.SeriesPoint()); } set { _point = value; } }
 	}
 }

@@ -8,6 +8,7 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class SeriesPointListForm : DevExpress.XtraEditors.XtraForm {
 		public SeriesPointListForm() { }
 		public SeriesPointListForm(object arg0) { }
-		public DevExpress.XtraCharts.SeriesPoint EditValue { get; set; }
+		DevExpress.XtraCharts.SeriesPoint _editValue;
+		public DevExpress.XtraCharts.SeriesPoint EditValue { get { return _editValue ?? (_editValue = new DevExpress.XtraCharts.SeriesPoint()); } set { _editValue = value; } }
 	}
 }

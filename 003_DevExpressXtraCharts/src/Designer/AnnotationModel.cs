@@ -9,6 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class AnnotationModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal AnnotationModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public DevExpress.XtraCharts.Annotation Annotation { get; set; }
+		public DevExpress.XtraCharts.Annotation Annotation { get { return (DevExpress.XtraCharts.Annotation)ChartElement; } }
 	}
 }

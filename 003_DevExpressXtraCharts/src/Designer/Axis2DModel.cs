@@ -1,16 +1,22 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.Axis2D))]
-	public partial class Axis2DModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal Axis2DModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(Axis2D))]
+	public abstract partial class Axis2DModel : AxisBaseModel {
+		StripCollectionModel stripsModel;
+		public StripCollectionModel Strips { get { return stripsModel; } }
+		protected internal Axis2DModel(object axis, CustomModelProvider customModelProvider)
+			: base(axis, customModelProvider) {
 		}
-		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get; set; }
-		public DevExpress.XtraCharts.Axis Axis { get; set; }
-		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }
+		internal override void AddChildren() {
+			if (stripsModel != null)
+				Children.Add(stripsModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			stripsModel = CreateModelItem<StripCollectionModel>(((Axis2D)ChartElement).Strips);
+			ClearChildren();
+			AddChildren();
+			base.Update();
+		}
 	}
 }

@@ -1,17 +1,27 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.AxisBase))]
-	public partial class AxisBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal AxisBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(AxisBase))]
+	public abstract partial class AxisBaseModel : ChartElementModel {
+		QualitativeScaleOptionsModel qualitativeScaleOptionsModel;
+		protected Axis Axis { get { return (Axis)ChartElement; } }
+		protected virtual QualitativeScaleOptions UserQualitativeScaleOptions { get { return null; } }
+		protected QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get { return qualitativeScaleOptionsModel; } }
+		protected internal AxisBaseModel(object axis, CustomModelProvider customModelProvider)
+			: base(axis, customModelProvider) {
 		}
-		protected virtual DevExpress.XtraCharts.QualitativeScaleOptions UserQualitativeScaleOptions { get; set; }
-		public object EditorValueToNative(string arg0) { return default(object); }
-		public DevExpress.XtraCharts.Axis Axis { get; set; }
-		public DevExpress.XtraCharts.Designer.QualitativeScaleOptionsModel QualitativeScaleOptionsModel { get; set; }
+		internal override void AddChildren() {
+			if (qualitativeScaleOptionsModel != null)
+				Children.Add(qualitativeScaleOptionsModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			qualitativeScaleOptionsModel = CreateModelItem<QualitativeScaleOptionsModel>(UserQualitativeScaleOptions);
+			ClearChildren();
+			AddChildren();
+			base.Update();
+		}
+		public object EditorValueToNative(string value) {
+			return value;
+		}
 	}
 }

@@ -9,6 +9,5 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class BarSeriesViewModel : DevExpress.XtraCharts.Designer.SeriesViewBaseModel {
 		protected internal BarSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
 	}
 }

@@ -17,6 +17,10 @@ namespace DevExpress.XtraCharts.Designer {
 		}
 		public virtual void ClearElements() {
 		}
+		public void Swap(int index1, int index2) {
+			new SwapCommand(CommandManager, ChartCollection).Execute(new SwapCommandParameter { OldIndex = index1, NewIndex = index2 });
+			Update();
+		}
 		protected virtual void InsertComplete(int index, ChartElementModel chartElement) {
 		}
 		protected virtual void RemoveComplete(int index, ChartElementModel chartElement) {

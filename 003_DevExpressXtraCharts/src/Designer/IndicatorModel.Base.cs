@@ -11,6 +11,6 @@ namespace DevExpress.XtraCharts.Designer {
 		}
 		internal virtual bool IsSupportsDataControl(bool isDesignTime) { return default(bool); }
 		internal virtual void SetDataMember(DevExpress.XtraCharts.Designer.DataMemberInfo dataMemberInfo, string dataMember) { }
-		public DevExpress.XtraCharts.Indicator Indicator { get; set; }
+		public DevExpress.XtraCharts.Indicator Indicator { get { return (DevExpress.XtraCharts.Indicator)ChartElement; } }
 	}
 }

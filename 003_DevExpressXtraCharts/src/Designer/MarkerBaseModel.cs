@@ -9,6 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class MarkerBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal MarkerBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public DevExpress.XtraCharts.Marker Marker { get; set; }
+		public DevExpress.XtraCharts.Marker Marker { get { return (DevExpress.XtraCharts.Marker)ChartElement; } }
 	}
 }

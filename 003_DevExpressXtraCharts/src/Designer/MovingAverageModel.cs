@@ -9,6 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class MovingAverageModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal MovingAverageModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public DevExpress.XtraCharts.Indicator Indicator { get; set; }
+		public DevExpress.XtraCharts.Indicator Indicator { get { return (DevExpress.XtraCharts.Indicator)ChartElement; } }
 	}
 }

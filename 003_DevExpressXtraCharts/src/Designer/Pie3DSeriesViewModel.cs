@@ -9,6 +9,5 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class Pie3DSeriesViewModel : DevExpress.XtraCharts.Designer.SeriesViewBaseModel {
 		protected internal Pie3DSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
 	}
 }

@@ -9,6 +9,5 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class RadarLineSeriesViewModel : DevExpress.XtraCharts.Designer.SeriesViewBaseModel {
 		protected internal RadarLineSeriesViewModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
 	}
 }

@@ -9,6 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class SeparatePaneIndicatorModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal SeparatePaneIndicatorModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public DevExpress.XtraCharts.Indicator Indicator { get; set; }
+		public DevExpress.XtraCharts.Indicator Indicator { get { return (DevExpress.XtraCharts.Indicator)ChartElement; } }
 	}
 }

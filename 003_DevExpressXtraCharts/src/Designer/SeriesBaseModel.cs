@@ -11,7 +11,7 @@ namespace DevExpress.XtraCharts.Designer {
 		}
 		public ChartElementModel View { get { return viewModel; } }
 		public ValueDataMembersModel ValueDataMembers { get { return valueDataMembersModel; } }
-		protected internal SeriesBaseModel(SeriesBase seriesBase, CustomModelProvider customModelProvider)
+		protected internal SeriesBaseModel(object seriesBase, CustomModelProvider customModelProvider)
 			: base(seriesBase, customModelProvider) {
 		}
 		internal override void AddChildren() {

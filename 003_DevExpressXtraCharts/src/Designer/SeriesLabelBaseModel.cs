@@ -24,7 +24,7 @@ namespace DevExpress.XtraCharts.Designer {
 		}
 		public BorderBaseModel Border { get { return borderModel; } }
 		protected internal override string ChartTreeText { get { return "Label"; } }
-		protected internal SeriesLabelBaseModel(SeriesLabelBase seriesLabel, CustomModelProvider customModelProvider)
+		protected internal SeriesLabelBaseModel(object seriesLabel, CustomModelProvider customModelProvider)
 			: base(seriesLabel, customModelProvider) {
 			Update();
 		}

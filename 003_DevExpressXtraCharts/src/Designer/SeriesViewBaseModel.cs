@@ -1,17 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.SeriesViewBase))]
-	public partial class SeriesViewBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal SeriesViewBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using System.Drawing;
+	using DevExpress.XtraCharts.Designer.Native;
+	using DevExpress.XtraCharts.Localization;
+	[ModelOf(typeof(SeriesViewBase))]
+	public abstract partial class SeriesViewBaseModel : ChartElementModel {
+		protected SeriesViewBase SeriesView { get { return (SeriesViewBase)ChartElement; } }
+		internal virtual ChartStringId LocalizationStringId { get { return default(ChartStringId); } }
+		protected internal ScaleType[] ValueScaleTypes { get { return new ScaleType[] { ScaleType.Numerical }; } }
+		public Color Color {
+			get { return SeriesView.Color; }
+			set { SetProperty("Color", value); }
 		}
-		internal virtual DevExpress.XtraCharts.Localization.ChartStringId LocalizationStringId { get; set; }
-		public object SeriesView { get; set; }
-		protected internal DevExpress.XtraCharts.ScaleType[] ValueScaleTypes { get; set; }
-		public System.Drawing.Color Color { get; set; }
+		protected internal override string ChartTreeText { get { return SeriesView.GetType().Name; } }
+		protected internal SeriesViewBaseModel(object seriesView, CustomModelProvider customModelProvider)
+			: base(seriesView, customModelProvider) {
+		}
 	}
 }

@@ -7,6 +7,8 @@ namespace DevExpress.XtraCharts.Designer {
 		AxisXModel axisXModel;
 		AxisYModel axisYModel;
 		XYDiagramPaneCollectionModel panesModel;
+		SecondaryAxisXCollectionModel secondaryAxesXModel;
+		SecondaryAxisYCollectionModel secondaryAxesYModel;
 		protected XYDiagram XYDiagram { get { return (XYDiagram)Diagram; } }
 		[TypeConverter(typeof(BooleanTypeConverter))]
 		public bool Rotated {
@@ -16,6 +18,8 @@ namespace DevExpress.XtraCharts.Designer {
 		public AxisXModel AxisX { get { return axisXModel; } }
 		public AxisYModel AxisY { get { return axisYModel; } }
 		public XYDiagramPaneCollectionModel Panes { get { return panesModel; } }
+		public SecondaryAxisXCollectionModel SecondaryAxesX { get { return secondaryAxesXModel; } }
+		public SecondaryAxisYCollectionModel SecondaryAxesY { get { return secondaryAxesYModel; } }
 		protected internal override string ChartTreeText { get { return "Diagram"; } }
 		protected internal XYDiagramModel(XYDiagram diagram, CustomModelProvider customModelProvider)
 			: base(diagram, customModelProvider) {
@@ -28,12 +32,18 @@ namespace DevExpress.XtraCharts.Designer {
 				Children.Add(axisYModel);
 			if (panesModel != null)
 				Children.Add(panesModel);
+			if (secondaryAxesXModel != null)
+				Children.Add(secondaryAxesXModel);
+			if (secondaryAxesYModel != null)
+				Children.Add(secondaryAxesYModel);
 			base.AddChildren();
 		}
 		internal override void Update() {
 			axisXModel = CreateModelItem<AxisXModel>(XYDiagram.AxisX);
 			axisYModel = CreateModelItem<AxisYModel>(XYDiagram.AxisY);
 			panesModel = CreateModelItem<XYDiagramPaneCollectionModel>(XYDiagram.Panes);
+			secondaryAxesXModel = CreateModelItem<SecondaryAxisXCollectionModel>(XYDiagram.SecondaryAxesX);
+			secondaryAxesYModel = CreateModelItem<SecondaryAxisYCollectionModel>(XYDiagram.SecondaryAxesY);
 			ClearChildren();
 			AddChildren();
 			base.Update();

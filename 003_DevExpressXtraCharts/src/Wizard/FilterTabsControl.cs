@@ -6,7 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Wizard {
 	public partial class FilterTabsControl : DevExpress.XtraCharts.Wizard.ValidateControl {
-		public virtual DevExpress.XtraTab.XtraTabControl TabControl { get; set; }
+		DevExpress.XtraTab.XtraTabControl _tabControl;
+		public virtual DevExpress.XtraTab.XtraTabControl TabControl { get { return _tabControl ?? (_tabControl = new DevExpress.XtraTab.XtraTabControl()); } set { _tabControl = value; } }
 		public void InitializeCore(DevExpress.LookAndFeel.UserLookAndFeel arg0, System.Collections.CollectionBase arg1, object arg2) { }
 	}
 }

@@ -9,11 +9,9 @@ namespace AlreLor.Cryptography
             SHA1
         }
 
-        private readonly Provider m_Provider;
-
+        // SHA1 is the one provider the callers use.
         public Hash(Provider provider)
         {
-            m_Provider = provider;
         }
 
         public Data Calculate(Data data)

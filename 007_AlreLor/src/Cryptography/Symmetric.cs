@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 
 namespace AlreLor.Cryptography
@@ -16,13 +15,9 @@ namespace AlreLor.Cryptography
         private const string QuickKey = "AlreLor Dashboard Studio / local data key";
         private static readonly byte[] DefaultIV = { 0x41, 0x6C, 0x72, 0x65, 0x4C, 0x6F, 0x72, 0x31 };
 
-        private readonly Provider m_Provider;
-        private readonly bool m_UseDefaultInitializationVector;
-
+        // TripleDES is the one provider; the callers always ask for the default IV.
         public Symmetric(Provider provider, bool useDefaultInitializationVector = true)
         {
-            m_Provider = provider;
-            m_UseDefaultInitializationVector = useDefaultInitializationVector;
             Key = new Data();
         }
 
@@ -41,38 +36,18 @@ namespace AlreLor.Cryptography
             return algorithm;
         }
 
-        // Without the default IV, a random one is made and written ahead of the encrypted bytes.
         public Data Encrypt(Data data)
         {
             using (var algorithm = CreateAlgorithm())
-            using (var ms = new MemoryStream())
-            {
-                if (!m_UseDefaultInitializationVector)
-                {
-                    algorithm.GenerateIV();
-                    ms.Write(algorithm.IV, 0, algorithm.IV.Length);
-                }
-                using (var cs = new CryptoStream(ms, algorithm.CreateEncryptor(), CryptoStreamMode.Write))
-                    cs.Write(data.Bytes, 0, data.Bytes.Length);
-                return new Data(ms.ToArray());
-            }
+            using (var encryptor = algorithm.CreateEncryptor())
+                return new Data(encryptor.TransformFinalBlock(data.Bytes, 0, data.Bytes.Length));
         }
 
         public Data Decrypt(Data encryptedData)
         {
             using (var algorithm = CreateAlgorithm())
-            {
-                int offset = 0;
-                if (!m_UseDefaultInitializationVector)
-                {
-                    var iv = new byte[algorithm.BlockSize / 8];
-                    Array.Copy(encryptedData.Bytes, iv, iv.Length);
-                    algorithm.IV = iv;
-                    offset = iv.Length;
-                }
-                using (var decryptor = algorithm.CreateDecryptor())
-                    return new Data(decryptor.TransformFinalBlock(encryptedData.Bytes, offset, encryptedData.Bytes.Length - offset));
-            }
+            using (var decryptor = algorithm.CreateDecryptor())
+                return new Data(decryptor.TransformFinalBlock(encryptedData.Bytes, 0, encryptedData.Bytes.Length));
         }
 
         public static string QuickEncrypt(string text)

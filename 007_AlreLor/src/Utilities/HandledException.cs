@@ -5,12 +5,5 @@ namespace AlreLor.Utilities
     // An exception the code has already reported: the exception handlers show no message box for it.
     public class HandledException : Exception
     {
-        public HandledException(string message) : base(message)
-        {
-        }
-
-        public HandledException(string message, Exception innerException) : base(message, innerException)
-        {
-        }
     }
 }

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Native {
 	public partial class Chart {
-		public Chart() { }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -73,12 +72,10 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class StringResourcesUtils {
-		public static object GetStringId(DevExpress.XtraCharts.SeriesViewBase arg0) { return default(object); }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class SeriesViewFactory {
-		public static DevExpress.XtraCharts.SeriesViewBase CreateInstance(object arg0) { return default(DevExpress.XtraCharts.SeriesViewBase); }
 	}
 }
 namespace DevExpress.XtraCharts.Native {

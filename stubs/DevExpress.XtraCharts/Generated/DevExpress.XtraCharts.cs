@@ -8,8 +8,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraCharts {
 	public partial class SeriesPoint {
 		public string GetValueString(int arg0) { return default(string); }
-		DevExpress.XtraCharts.SeriesPointChartContainer _chartContainer;
-		public DevExpress.XtraCharts.SeriesPointChartContainer ChartContainer { get { return _chartContainer ?? (_chartContainer = new DevExpress.XtraCharts.SeriesPointChartContainer()); } set { _chartContainer = value; } }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -73,14 +72,14 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Axis2D {
-		DevExpress.XtraCharts.Axis2DChartContainer _chartContainer;
-		public DevExpress.XtraCharts.Axis2DChartContainer ChartContainer { get { return _chartContainer ?? (_chartContainer = new DevExpress.XtraCharts.Axis2DChartContainer()); } set { _chartContainer = value; } }
+	public partial class Axis2D : DevExpress.XtraCharts.AxisBase {
 		public void RaiseControlChanging() { }
 		public void RaiseControlChanged() { }
 		public object VisibilityInPanes { get; set; }
-		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Strip> Strips { get; set; }
 		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.ConstantLine> ConstantLines { get; set; }
+		DevExpress.XtraCharts.StripCollection _strips;
+		public DevExpress.XtraCharts.StripCollection Strips { get { return _strips ?? (_strips = new DevExpress.XtraCharts.StripCollection()); } set { _strips = value; } }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -118,9 +117,9 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class SeriesViewBase {
-		DevExpress.XtraCharts.SeriesViewBaseChartContainer _chartContainer;
-		public DevExpress.XtraCharts.SeriesViewBaseChartContainer ChartContainer { get { return _chartContainer ?? (_chartContainer = new DevExpress.XtraCharts.SeriesViewBaseChartContainer()); } set { _chartContainer = value; } }
 		public void Assign(DevExpress.XtraCharts.SeriesViewBase arg0) { }
+		public System.Drawing.Color Color { get; set; }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -324,7 +323,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYDiagram3DSeriesViewBase {
+	public partial class XYDiagram3DSeriesViewBase : DevExpress.XtraCharts.SeriesViewBase {
 		public byte Transparency { get; set; }
 		DevExpress.XtraCharts.SeriesAggregateFunction _aggregateFunction;
 		public DevExpress.XtraCharts.SeriesAggregateFunction AggregateFunction { get { return _aggregateFunction ?? (_aggregateFunction = new DevExpress.XtraCharts.SeriesAggregateFunction()); } set { _aggregateFunction = value; } }
@@ -353,7 +352,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SideBySideRangeBarSeriesView {
+	public partial class SideBySideRangeBarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public double BarDistance { get; set; }
 		public int BarDistanceFixed { get; set; }
 		public bool EqualBarWidth { get; set; }
@@ -470,7 +469,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PolarLineSeriesView {
+	public partial class PolarLineSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -539,7 +538,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StackedBarSeriesView {
+	public partial class StackedBarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -695,7 +694,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Axis {
+	public partial class Axis : DevExpress.XtraCharts.Axis2D {
 		public bool Reverse { get; set; }
 		public object ScaleBreaks { get; set; }
 		DevExpress.XtraCharts.ScaleBreakOptions _scaleBreakOptions;
@@ -711,7 +710,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SimpleDiagramSeriesViewBase {
+	public partial class SimpleDiagramSeriesViewBase : DevExpress.XtraCharts.SeriesViewBase {
 		DevExpress.XtraCharts.SeriesTitleCollection _titles;
 		public DevExpress.XtraCharts.SeriesTitleCollection Titles { get { return _titles ?? (_titles = new DevExpress.XtraCharts.SeriesTitleCollection()); } set { _titles = value; } }
 	}
@@ -811,7 +810,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StockSeriesView {
+	public partial class StockSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		DevExpress.XtraCharts.StockType _showOpenClose;
 		public DevExpress.XtraCharts.StockType ShowOpenClose { get { return _showOpenClose ?? (_showOpenClose = new DevExpress.XtraCharts.StockType()); } set { _showOpenClose = value; } }
 	}
@@ -821,12 +820,12 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class CandleStickSeriesView {
+	public partial class CandleStickSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public object ReductionOptions { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SeriesViewColorEachSupportBase {
+	public partial class SeriesViewColorEachSupportBase : DevExpress.XtraCharts.SeriesViewBase {
 		public bool ColorEach { get; set; }
 	}
 }
@@ -839,7 +838,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class DoughnutSeriesView {
+	public partial class DoughnutSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public int HoleRadiusPercent { get; set; }
 	}
 }
@@ -870,7 +869,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StackedBar3DSeriesView {
+	public partial class StackedBar3DSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -878,7 +877,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class OverlappedRangeBarSeriesView {
+	public partial class OverlappedRangeBarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1001,7 +1000,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RadarRangeAreaSeriesView {
+	public partial class RadarRangeAreaSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public DevExpress.Utils.DefaultBoolean Marker1Visibility { get; set; }
 		public DevExpress.Utils.DefaultBoolean Marker2Visibility { get; set; }
 		public object Marker1 { get; set; }
@@ -1138,7 +1137,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Doughnut3DSeriesView {
+	public partial class Doughnut3DSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public int HoleRadiusPercent { get; set; }
 	}
 }
@@ -1148,7 +1147,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PolarAreaSeriesView {
+	public partial class PolarAreaSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1251,11 +1250,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class PolarPointSeriesView {
+	public partial class PolarPointSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class StepLineSeriesView {
+	public partial class StepLineSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public bool InvertedStep { get; set; }
 	}
 }
@@ -1306,7 +1305,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class LineSeriesView {
+	public partial class LineSeriesView : DevExpress.XtraCharts.PointSeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1360,7 +1359,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SideBySideBar3DSeriesView {
+	public partial class SideBySideBar3DSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public double BarDistance { get; set; }
 		public int BarDistanceFixed { get; set; }
 		public bool EqualBarWidth { get; set; }
@@ -1419,7 +1418,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SideBySideBarSeriesView {
+	public partial class SideBySideBarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public double BarDistance { get; set; }
 		public int BarDistanceFixed { get; set; }
 		public bool EqualBarWidth { get; set; }
@@ -1623,7 +1622,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SplineSeriesView {
+	public partial class SplineSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public int LineTensionPercent { get; set; }
 	}
 }
@@ -1896,7 +1895,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class ManhattanBarSeriesView {
+	public partial class ManhattanBarSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2050,7 +2049,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class OverlappedGanttSeriesView {
+	public partial class OverlappedGanttSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2058,7 +2057,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SideBySideGanttSeriesView {
+	public partial class SideBySideGanttSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 		public double BarDistance { get; set; }
 		public int BarDistanceFixed { get; set; }
 		public bool EqualBarWidth { get; set; }
@@ -2104,7 +2103,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class AreaSeriesView {
+	public partial class AreaSeriesView : DevExpress.XtraCharts.SeriesViewBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2231,42 +2230,6 @@ namespace DevExpress.XtraCharts {
 namespace DevExpress.XtraCharts {
 	public partial class Annotation {
 		public object Owner { get; set; }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class Axis2DChartContainer {
-		DevExpress.XtraCharts.Native.Chart _chart;
-		public DevExpress.XtraCharts.Native.Chart Chart { get { return _chart ?? (_chart = new DevExpress.XtraCharts.Native.Chart()); } set { _chart = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class SeriesPointFilterCollectionChartContainer {
-		DevExpress.XtraCharts.SeriesPointFilterCollectionChartContainerRenderProvider _renderProvider;
-		public DevExpress.XtraCharts.SeriesPointFilterCollectionChartContainerRenderProvider RenderProvider { get { return _renderProvider ?? (_renderProvider = new DevExpress.XtraCharts.SeriesPointFilterCollectionChartContainerRenderProvider()); } set { _renderProvider = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class ExplodedSeriesPointCollectionChartContainer {
-		DevExpress.XtraCharts.Native.Chart _chart;
-		public DevExpress.XtraCharts.Native.Chart Chart { get { return _chart ?? (_chart = new DevExpress.XtraCharts.Native.Chart()); } set { _chart = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class SeriesViewBaseChartContainer {
-		DevExpress.XtraCharts.SeriesViewBaseChartContainerRenderProvider _renderProvider;
-		public DevExpress.XtraCharts.SeriesViewBaseChartContainerRenderProvider RenderProvider { get { return _renderProvider ?? (_renderProvider = new DevExpress.XtraCharts.SeriesViewBaseChartContainerRenderProvider()); } set { _renderProvider = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class DataFilterCollectionChartContainer {
-		DevExpress.XtraCharts.DataFilterCollectionChartContainerRenderProvider _renderProvider;
-		public DevExpress.XtraCharts.DataFilterCollectionChartContainerRenderProvider RenderProvider { get { return _renderProvider ?? (_renderProvider = new DevExpress.XtraCharts.DataFilterCollectionChartContainerRenderProvider()); } set { _renderProvider = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class SeriesPointChartContainer {
-		DevExpress.XtraCharts.Native.Chart _chart;
-		public DevExpress.XtraCharts.Native.Chart Chart { get { return _chart ?? (_chart = new DevExpress.XtraCharts.Native.Chart()); } set { _chart = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {

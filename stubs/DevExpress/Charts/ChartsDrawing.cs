@@ -42,3 +42,17 @@ namespace DevExpress.Data.Browsing {
 		}
 	}
 }
+namespace DevExpress.XtraEditors {
+	public partial class VistaCalendarControl {
+		public object EditValue {
+			get { return SelectionStart; }
+			set { if (value is DateTime) SetDate((DateTime)value); }
+		}
+		public event EventHandler EditValueChanged;
+		protected override void OnDateChanged(DateRangeEventArgs drevent) {
+			base.OnDateChanged(drevent);
+			if (EditValueChanged != null)
+				EditValueChanged(this, EventArgs.Empty);
+		}
+	}
+}

@@ -16,8 +16,9 @@ namespace DevExpress.Internal {
 		public static TResult Return<TInput, TResult>(this TInput o, Func<TInput, TResult> evaluator, Func<TResult> fallback) where TInput : class {
 			return o == null ? fallback() : evaluator(o);
 		}
-		public static void Do<TInput>(this TInput o, Action<TInput> action) where TInput : class {
+		public static TInput Do<TInput>(this TInput o, Action<TInput> action) where TInput : class {
 			if(o != null) action(o);
+			return o;
 		}
 		public static TInput ThisOrDefault<TInput>(this TInput o, TInput fallback) where TInput : class {
 			return o ?? fallback;
@@ -108,6 +109,15 @@ namespace DevExpress.Internal {
 					foreach(TResult child in FlattenCore(children, selector, getItems, level + 1))
 						yield return child;
 			}
+		}
+		public static int IndexOf<T>(this IEnumerable<T> source, Func<T, bool> predicate) {
+			int index = 0;
+			foreach(T item in source) {
+				if(predicate(item))
+					return index;
+				index++;
+			}
+			return -1;
 		}
 		public static IEnumerable<T> InsertDelimiter<T>(this IEnumerable<T> source, T delimiter) {
 			bool first = true;

@@ -50,7 +50,6 @@ namespace DevExpress.XtraEditors {
 		public BreadCrumbAutoCompleteController AutoCompleteController { get { return autoCompleteController ?? (autoCompleteController = CreateAutoCompleteController()); } }
 		public SimplePopupBaseForm PopupForm { get { return popupForm; } }
 		public bool IsNodeExpanded { get; protected set; }
-		public bool IsPopupOpen { get { return popupForm != null && popupForm.Visible; } }
 		public object EditValue {
 			get { return editValue; }
 			set {

@@ -26,7 +26,7 @@ namespace DevExpress.XtraWizard
         readonly Label header = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 64, Padding = new Padding(8), Font = new Font(Control.DefaultFont, FontStyle.Bold) };
         string text;
         public BaseWizardPage() { Controls.Add(header); Visible = false; }
-        public override string Text { get { return text; } set { text = value; UpdateHeader(); } }
+        public override string Text { get { return text ?? ""; } set { text = value; UpdateHeader(); } }
         public bool AllowBack { get; set; } = true;
         public bool AllowNext { get; set; } = true;
         public bool AllowCancel { get; set; } = true;

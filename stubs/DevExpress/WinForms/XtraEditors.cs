@@ -189,8 +189,10 @@ namespace DevExpress.XtraEditors
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public partial class ListBoxControl : ListBox
+    public partial class ListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ListBoxControl() { Items = new ListBoxItemCollection(this, base.Items); }
         public new ListBoxItemCollection Items { get; }
         public ToolTipIconType ToolTipIconType { get; set; }
@@ -230,8 +232,10 @@ namespace DevExpress.XtraEditors
         public new CheckedListBoxItemCollection Items { get; }
     }
 
-    public partial class PanelControl : Panel
+    public partial class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         BorderStyles borderStyle;
         public new BorderStyles BorderStyle
         {

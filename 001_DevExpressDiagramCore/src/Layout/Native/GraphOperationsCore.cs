@@ -32,12 +32,12 @@ namespace DevExpress.Diagram.Core.Layout.Native {
                 }
             }
         }
-        public static Forest<T> SplitToForest<T>(Graph<T> graph, SplitToConnectedComponentsMode splitMode) {
+        public static Forest<T> SplitToForest<T>(this Graph<T> graph, SplitToConnectedComponentsMode splitMode) {
             Func<T, AdjacentEdges<T>> itemToLinksMap = graph.GetAdjacentEdges(UseConnectionsMode.OutgoingAndIncoming);
             var connectedComponents = graph.GetConnectedComponents();
             return new Forest<T>(connectedComponents.Where(x => (splitMode == SplitToConnectedComponentsMode.AllNodes) || x.Nodes.Count() > 1).Select(component => {
                 T root = ChooseRoot(component.Nodes, itemToLinksMap);
-                var tree = component.GetSpanningTree(root, UseConnectionsMode.OutgoingOnly, default(Func<T, Func<T, double>>));
+                var tree = component.GetSpanningTree(root, UseConnectionsMode.OutgoingOnly, default(Func<Edge<T>, double>));
                 var treeItems = component.Nodes.Except(tree.Root.Yield().Flatten(tree.GetChildren)).ToArray();
                 return new TreeAndItems<T>(tree, treeItems);
             }).ToArray());

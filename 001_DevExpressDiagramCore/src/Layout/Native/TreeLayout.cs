@@ -278,7 +278,7 @@ namespace DevExpress.Diagram.Core.Layout.Native {
             totalSize.Height += getSize(currentNode).Height;
             totalSize.Width = GetTotalBreadth(totalSize.Width, currentBreadth, getSize(currentNode).Width, settings.Direction);
             currentBreadth += getDirectionOffset(settings.Offset);
-            if(settings.OffsetMode == TipOverTreeLayoutSettings.TipOverOffsetMode.HalfSizeOffset)
+            if(settings.OffsetMode == TipOverOffsetMode.HalfSizeOffset)
                 currentBreadth += getDirectionOffset(getSize(currentNode).Width / 2.0);
 
             getChildren(currentNode).ForEach(child => totalSize = PlaceNode(child, getChildren, positions, InflateTotalSizeDepth(totalSize, settings.VerticalSpacing), currentBreadth, settings, getSize));

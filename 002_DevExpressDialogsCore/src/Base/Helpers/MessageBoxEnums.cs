@@ -7,13 +7,10 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
 		YesNoCancel = 0x3,
 		YesNo = 0x4,
 		RetryCancel = 0x5,
-		CancelTryContinue = 0x6
 	}
 	internal enum MessageBoxIcon : uint {
 		None = 0x0,
 		ICONSTOP = 0x10,
-		ICONERROR = 0x10,
-		ICONHAND = 0x10,
 		Question = 0x20,
 		Warning = 0x30,
 		Exclamation = 0x30,
@@ -22,23 +19,14 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
 	}
 	internal enum DefButton : uint {
 		DEFBUTTON1 = 0x0,
-		DEFBUTTON2 = 0x100,
-		DEFBUTTON3 = 0x200,
-		DEFBUTTON4 = 0x300
 	}
 	internal enum Modality : uint {
 		APPLMODAL = 0x0,
-		SYSTEMMODAL = 0x1000,
-		TASKMODAL = 0x2000
 	}
 	internal enum MessageBoxOptions : uint {
 		None = 0x0,
-		SETFOREGROUND = 0x10000,
-		DEFAULT_DESKTOP_ONLY = 0x20000,
 		TOPMOST = 0x40000,
 		RIGHT = 0x80000,
-		RTLREADING = 0x100000,
-		SERVICE_NOTIFICATION = 0x200000
 	}
 	internal enum MessageBoxResult {
 		OK = 1,
@@ -48,7 +36,6 @@ namespace DevExpress.Dialogs.Core.Base.Helpers {
 		Ignore = 5,
 		Yes = 6,
 		No = 7,
-		TryAgain = 10,
 		Continue = 11
 	}
 }

@@ -33,7 +33,7 @@ namespace DevExpress.XtraCharts.Designer.Native {
         /// <summary>
         /// The item type must subclass ChartElementModel and carry ModelOf. The chart element is
         /// built from that attribute's type through its parameterless constructor. The model is
-        /// then built from (chartElement, commandManager).
+        /// then built from the element and given the command manager.
         /// </summary>
         protected override object CreateInstance(Type itemType) {
             ChartElementModel instance = null;
@@ -48,7 +48,8 @@ namespace DevExpress.XtraCharts.Designer.Native {
             }
             object chartElement = Activator.CreateInstance(modelOf.ChartElementType);
             try {
-                instance = (ChartElementModel)Activator.CreateInstance(itemType, new object[] { chartElement, commandManager });
+                instance = (ChartElementModel)Activator.CreateInstance(itemType, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { chartElement, null }, null);
+                instance.InitializeCommandManager(commandManager);
             }
             catch {
                 MessageBox.Show(ChartDesignerLocalizer.GetString(ChartDesignerStringId.CollectionEditor_ImpossibleToCreateInstanceMessage));

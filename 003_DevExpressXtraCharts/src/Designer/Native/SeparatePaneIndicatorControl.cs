@@ -6,7 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
 	public partial class SeparatePaneIndicatorControl : DevExpress.XtraCharts.Designer.Native.ElementsOptionsControlBase {
-		protected virtual DevExpress.XtraCharts.Designer.Native.PaneControl PaneControl { get; set; }
-		protected virtual DevExpress.XtraCharts.Designer.Native.AxisControl AxisYControl { get; set; }
+		DevExpress.XtraCharts.Designer.Native.PaneControl _paneControl;
+		protected virtual DevExpress.XtraCharts.Designer.Native.PaneControl PaneControl { get { return _paneControl ?? (_paneControl = new DevExpress.XtraCharts.Designer.Native.PaneControl()); } set { _paneControl = value; } }
+		DevExpress.XtraCharts.Designer.Native.AxisControl _axisYControl;
+		protected virtual DevExpress.XtraCharts.Designer.Native.AxisControl AxisYControl { get { return _axisYControl ?? (_axisYControl = new DevExpress.XtraCharts.Designer.Native.AxisControl()); } set { _axisYControl = value; } }
 	}
 }

@@ -5,6 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
-	public partial class UIOptionsBuilder {
+	public partial class UIOptionsBuilder : System.ComponentModel.ISupportInitialize {
+		public void BeginInit() { }
+		public void EndInit() { }
 	}
 }

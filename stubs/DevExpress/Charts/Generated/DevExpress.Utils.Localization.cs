@@ -7,11 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.Utils.Localization {
 	public partial class XtraLocalizer<T> {
-		public static void SetActiveLocalizerProvider(object arg0) { }
 	}
 }
 namespace DevExpress.Utils.Localization {
 	public partial class XtraResXLocalizer<T> : DevExpress.Utils.Localization.XtraLocalizer<T> {
-		public string GetInvariantString(object arg0) { return default(string); }
 	}
 }

@@ -22,7 +22,7 @@ namespace DevExpress.Utils.UI {
 	}
 }
 namespace DevExpress.Utils.UI {
-	public partial class ObjectEditor {
+	public partial class ObjectEditor : System.Windows.Forms.Form {
 		public ObjectEditor() { }
 		public ObjectEditor(string arg0) { }
 		public object EditValue { get; set; }

@@ -51,8 +51,6 @@ namespace DevExpress.XtraEditors {
 }
 namespace DevExpress.XtraEditors {
 	public partial class VistaCalendarControl : System.Windows.Forms.MonthCalendar {
-		public event System.EventHandler EditValueChanged;
-		public object EditValue { get; set; }
 	}
 }
 namespace DevExpress.XtraEditors {

@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.Diagram.Core {
+	/// <summary>
+	/// The stencils of the toolbox. The default stencils are built once, on first request, by the factories
+	/// registered for their ids; registered stencils (by default, the defaults) are what the toolbox shows.
+	/// </summary>
+	public static class DiagramToolboxRegistrator {
+		static readonly Dictionary<string, Func<DiagramStencil>> defaultStencilFactories = new Dictionary<string, Func<DiagramStencil>>();
+		static readonly Dictionary<string, DiagramStencil> defaultStencils = new Dictionary<string, DiagramStencil>();
+		static readonly List<DiagramStencil> stencils = new List<DiagramStencil>();
+		public static IEnumerable<DiagramStencil> Stencils { get { return stencils; } }
+		public static void RegisterDefaultStencil(string id, Func<DiagramStencil> createStencil) {
+			defaultStencilFactories[id] = createStencil;
+			defaultStencils.Remove(id);
+		}
+		public static DiagramStencil GetDefaultStencil(string id) {
+			DiagramStencil stencil;
+			if(!defaultStencils.TryGetValue(id, out stencil)) {
+				Func<DiagramStencil> factory;
+				if(!defaultStencilFactories.TryGetValue(id, out factory))
+					return null;
+				stencil = factory();
+				defaultStencils[id] = stencil;
+			}
+			return stencil;
+		}
+		public static void RegisterStencil(DiagramStencil stencil) {
+			UnregisterStencil(stencil.Id);
+			stencils.Add(stencil);
+		}
+		public static void UnregisterStencil(string id) {
+			stencils.RemoveAll(x => x.Id == id);
+		}
+		public static DiagramStencil GetStencil(string id) {
+			return stencils.FirstOrDefault(x => x.Id == id);
+		}
+		public static DiagramStencil GetStencilByShape(ShapeDescriptionBase shape) {
+			return stencils.FirstOrDefault(x => x.ContainsShape(shape));
+		}
+		public static DiagramStencil GetDefaultStencilByShape(ShapeDescriptionBase shape) {
+			return defaultStencilFactories.Keys.Select(GetDefaultStencil).FirstOrDefault(x => x != null && x.ContainsShape(shape));
+		}
+		/// <summary>
+		/// The values of type T in the dictionary, ordered by their keys.
+		/// </summary>
+		public static IEnumerable<T> GetOrderedItems<T>(IDictionary dictionary) {
+			return dictionary.Keys.Cast<object>().OrderBy(x => Convert.ToString(x, System.Globalization.CultureInfo.InvariantCulture), StringComparer.Ordinal)
+				.Select(x => dictionary[x]).OfType<T>().ToArray();
+		}
+	}
+}

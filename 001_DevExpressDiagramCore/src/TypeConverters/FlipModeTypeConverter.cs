@@ -1,0 +1,7 @@
+using System.ComponentModel;
+
+namespace DevExpress.Diagram.Core.TypeConverters {
+	public class FlipModeTypeConverter : EnumConverter {
+		public FlipModeTypeConverter() : base(typeof(ImageFlipMode)) { }
+	}
+}

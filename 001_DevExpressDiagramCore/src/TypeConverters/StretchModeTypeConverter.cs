@@ -1,0 +1,7 @@
+using System.ComponentModel;
+
+namespace DevExpress.Diagram.Core.TypeConverters {
+	public class StretchModeTypeConverter : EnumConverter {
+		public StretchModeTypeConverter() : base(typeof(StretchMode)) { }
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using DevExpress.XtraCharts.Designer;
+using DevExpress.XtraCharts.Designer.Native;
+using Xunit;
+
+namespace DevExpress.XtraCharts.Tests {
+	public class CommandTests {
+		readonly ChartControl chart = new ChartControl();
+		readonly ChartDesignerController controller;
+		public CommandTests() {
+			Series series = new Series("Sales", ViewType.Bar);
+			series.Points.Add(new SeriesPoint("A", 1));
+			chart.Series.Add(series);
+			controller = new ChartDesignerController(chart.Chart, new ChartTreeList());
+		}
+		CommandManager CommandManager { get { return controller.CommandManager; } }
+		void AddDeleteUndo(Func<ChartCollectionBaseModel> model, ChartCollectionBase collection, object parameter) {
+			int count = collection.Count;
+			model().AddNewElement(parameter);
+			Assert.Equal(count + 1, collection.Count);
+			CommandManager.Undo();
+			Assert.Equal(count, collection.Count);
+			CommandManager.Redo();
+			Assert.Equal(count + 1, collection.Count);
+			ChartCollectionBaseModel current = model();
+			current.DeleteElement(current[current.Count - 1]);
+			Assert.Equal(count, collection.Count);
+			CommandManager.Undo();
+			Assert.Equal(count + 1, collection.Count);
+		}
+		XYDiagramModel DiagramModel { get { return (XYDiagramModel)controller.ChartModel.Diagram; } }
+		[Fact]
+		public void SeriesAndPoints() {
+			AddDeleteUndo(() => controller.ChartModel.Series, chart.Series, ViewType.Line);
+			Func<SeriesPointCollectionModel> points = () => ((SeriesModel)controller.ChartModel.Series[0]).Points;
+			AddDeleteUndo(points, chart.Series[0].Points, new SeriesPoint("B", 2));
+			points().ClearElements();
+			Assert.Equal(0, chart.Series[0].Points.Count);
+			CommandManager.Undo();
+			Assert.Equal(2, chart.Series[0].Points.Count);
+		}
+		[Fact]
+		public void TitlesPanesAxesAndStrips() {
+			XYDiagram diagram = (XYDiagram)chart.Diagram;
+			AddDeleteUndo(() => controller.ChartModel.Titles, chart.Titles, null);
+			AddDeleteUndo(() => DiagramModel.Panes, diagram.Panes, null);
+			AddDeleteUndo(() => DiagramModel.SecondaryAxesX, diagram.SecondaryAxesX, null);
+			AddDeleteUndo(() => DiagramModel.AxisX.Strips, diagram.AxisX.Strips, null);
+		}
+	}
+}
