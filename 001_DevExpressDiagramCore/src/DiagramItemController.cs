@@ -50,6 +50,39 @@ namespace DevExpress.Diagram.Core {
 		internal virtual bool GetItemsCanDeleteWithoutParent() { return true; }
 		internal virtual bool IsAllowedMoveArea(Point diagramPoint, bool allowMoveUnselectedItem) { return true; }
 		#endregion
+		#region bounds and colors the property grid edits
+		public Rect Bounds {
+			get { return item.ActualBounds(); }
+			set { item.SetBounds(value); }
+		}
+		public double X {
+			get { return item.Position.X; }
+			set { item.Position = new Point(value, item.Position.Y); }
+		}
+		public double Y {
+			get { return item.Position.Y; }
+			set { item.Position = new Point(item.Position.X, value); }
+		}
+		public double Width {
+			get { return item.Size.Width; }
+			set { item.Size = new Size(value, item.Size.Height); }
+		}
+		public double Height {
+			get { return item.Size.Height; }
+			set { item.Size = new Size(item.Size.Width, value); }
+		}
+		public bool IsVisible {
+			get { return item.IsVisible; }
+			set { item.IsVisible = value; }
+		}
+		/// <summary>
+		/// Colors set on the item itself; null takes the theme's.
+		/// </summary>
+		public System.Drawing.Color? BackgroundColor { get; set; }
+		public System.Drawing.Color? ForegroundColor { get; set; }
+		public System.Drawing.Color? StrokeColor { get; set; }
+		internal StyleInfo StyleInfo { get; set; }
+		#endregion
 		#region layout
 		public LayoutTraits Layout { get { return layout ?? (layout = GetLayoutTraits()); } }
 		internal virtual LayoutTraits GetLayoutTraits() {
@@ -82,6 +115,16 @@ namespace DevExpress.Diagram.Core {
 					DiagramPropertyActions.SetItemProperty(transaction, item, padding, DiagramItemProperties.ActualPaddingProperty);
 			}
 		}
+		/// <summary>
+		/// What moving the item to the given diagram bounds (and giving it the padding) changes.
+		/// </summary>
+		internal virtual IAdjustment CreateLayoutAdjustment(Rect_Angle diagramBounds, IActualPaddingInfo actualPadding, IMeasuredDiagram measuredDiagram) {
+			IDiagramItem owner = item.ParentItem();
+			Func<Rect> getBounds = () => owner == null ? diagramBounds.Rect : owner.GetItemRelativeRect(diagramBounds.Rect);
+			return new CombinedAdjustment(new IAdjustment[] { new RectAdjustment(item, DiagramItemProperties.BoundsProperty, getBounds), actualPadding.ToAdjustment() });
+		}
+		internal virtual void OnDeleting(IDesiredDiagram desiredDiagram) {
+		}
 		internal virtual void OnPaddingChanged() {
 			item.NotifyLayoutChanged();
 		}
@@ -91,6 +134,20 @@ namespace DevExpress.Diagram.Core {
 		internal virtual void OnSizeChangedCore(Size oldValue) {
 		}
 		#endregion
+		/// <summary>
+		/// Takes the item out of its owner's nested items and puts it into the new owner's at the index (the end when
+		/// the index is out of range).
+		/// </summary>
+		internal virtual void MoveToOwner(IDiagramItem newOwner, int index) {
+			IDiagramItem oldOwner = item.Owner;
+			if(oldOwner != null)
+				oldOwner.NestedItems.Remove(item);
+			if(newOwner != null) {
+				if(index < 0 || index > newOwner.NestedItems.Count)
+					index = newOwner.NestedItems.Count;
+				newOwner.NestedItems.Insert(index, item);
+			}
+		}
 		#region shape and editor
 		internal virtual DiagramDoubleCollection GetParameters() {
 			return new DiagramDoubleCollection(Enumerable.Empty<double>());
@@ -213,6 +270,22 @@ namespace DevExpress.Diagram.Core {
 	public class DiagramConnectorController : DiagramItemController {
 		public DiagramConnectorController(IDiagramConnector item) : base(item) { }
 		new IDiagramConnector Item { get { return (IDiagramConnector)base.Item; } }
+		public double BeginX {
+			get { return Item.BeginPoint.X; }
+			set { Item.BeginPoint = new Point(value, Item.BeginPoint.Y); }
+		}
+		public double BeginY {
+			get { return Item.BeginPoint.Y; }
+			set { Item.BeginPoint = new Point(Item.BeginPoint.X, value); }
+		}
+		public double EndX {
+			get { return Item.EndPoint.X; }
+			set { Item.EndPoint = new Point(value, Item.EndPoint.Y); }
+		}
+		public double EndY {
+			get { return Item.EndPoint.Y; }
+			set { Item.EndPoint = new Point(Item.EndPoint.X, value); }
+		}
 		internal override LayoutTraits GetLayoutTraits() {
 			return LayoutTraits.Create<IDiagramConnector>(Item, new ConnectorLayoutBehavior());
 		}

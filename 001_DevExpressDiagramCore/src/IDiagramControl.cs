@@ -26,6 +26,7 @@ namespace DevExpress.Diagram.Core {
 		Type GetContainerType();
 		Type GetImageType();
 		IDiagramControl CreateDiagram();
+		IAdorner CreateSnapLineAdorner();
 		DiagramStencilCollection Stencils { get; set; }
 		#endregion
 		#region page
@@ -39,6 +40,9 @@ namespace DevExpress.Diagram.Core {
 		CanvasSizeMode CanvasSizeMode { get; set; }
 		double ZoomFactor { get; set; }
 		DiagramTheme Theme { get; set; }
+		LineJumpDescription LineJumpStyle { get; set; }
+		LineJumpPlacement LineJumpPlacement { get; set; }
+		Size LineJumpSize { get; set; }
 		#endregion
 		#region layout settings
 		double TreeLayoutHorizontalSpacing { get; set; }
@@ -63,6 +67,7 @@ namespace DevExpress.Diagram.Core {
 		LayoutDirection SugiyamaLayoutDirection { get; set; }
 		Alignment SugiyamaLayoutColumnsAlignment { get; set; }
 		Alignment SugiyamaLayoutLayersAlignment { get; set; }
+		SugiyamaLayoutConnectorsRouting SugiyamaLayoutConnectorsRouting { get; set; }
 		double CircularLayoutNodesSpacing { get; set; }
 		double CircularLayoutStartAngle { get; set; }
 		CircularLayoutOrder CircularLayoutOrder { get; set; }
@@ -70,6 +75,7 @@ namespace DevExpress.Diagram.Core {
 		#region events
 		void RaiseItemCreating(Type itemType, ItemUsage itemUsage, ref IDiagramItem item);
 		void RaiseItemInitializing(IDiagramItem item, ItemUsage itemUsage);
+		CancelEventResult RaiseAddingNewItem(IDiagramItem item, IDiagramItem owner);
 		void RaiseRelayoutItemsCompleted(IEnumerable<IDiagramItem> items, DiagramLayoutKind? layoutKind);
 		void RaiseContainerShowHeaderChanged(IDiagramContainer container);
 		#endregion

@@ -30,13 +30,13 @@ namespace DevExpress.Diagram.Core {
 		double Weight { get; set; }
 		[XtraSerializableProperty, DiagramCategory(DiagramCategory.Behavior), DefaultValue(true)]
 		bool AffectedByLayoutAlgorithms { get; set; }
-		Rect ClientBounds { get; }
 		#endregion
 		#region tree
 		IDiagramItem Owner { get; }
 		IList<IDiagramItem> NestedItems { get; }
 		bool IsSelected { get; }
 		bool IsVisible { get; set; }
+		bool IsTabStop { get; set; }
 		void NotifyLayoutChanged();
 		#endregion
 		#region permissions

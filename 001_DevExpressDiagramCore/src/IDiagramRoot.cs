@@ -7,5 +7,6 @@ namespace DevExpress.Diagram.Core {
 	public interface IDiagramRoot : IDiagramContainerBase {
 		[XtraSerializableProperty]
 		DiagramPointCollection ConnectionPoints { get; set; }
+		IDiagramControl Diagram { get; }
 	}
 }

@@ -94,8 +94,8 @@ namespace DevExpress.Diagram.Core {
         /// <summary>
         /// A null argument keeps the current value, so this method cannot reset a field to null.
         /// </summary>
-        internal PathElement Clone(Point? start = null, ShapeSegmentCollection segments = null, GeometryKind? kind = null, bool? isSmoothJoin = null, PathElementStyle style = null, Matrix? geometryMatrix = null) {
-            return new PathElement(start ?? this.Start, segments ?? this.Segments, kind ?? this.Kind, isSmoothJoin ?? this.IsSmoothJoin, style ?? this.Style, geometryMatrix ?? this.Matrix);
+        internal PathElement Clone(Point? start = null, ShapeSegmentCollection segments = null, GeometryKind? kind = null, bool? isSmoothJoin = null, PathElementStyle style = null, Matrix? transformMatrix = null) {
+            return new PathElement(start ?? this.Start, segments ?? this.Segments, kind ?? this.Kind, isSmoothJoin ?? this.IsSmoothJoin, style ?? this.Style, transformMatrix ?? this.Matrix);
         }
     }
     public class ShapeSegmentCollection : ReadOnlyCollection<ShapeSegment> {

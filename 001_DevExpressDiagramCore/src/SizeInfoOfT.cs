@@ -5,7 +5,7 @@ namespace DevExpress.Diagram.Core {
 	/// <summary>
 	/// An item (or adorner) at the start of a resize: its rotated bounds and the smallest size it may get.
 	/// </summary>
-	internal sealed class SizeInfo<T> {
+	public sealed class SizeInfo<T> {
 		public readonly T Item;
 		public readonly Rect_Angle Bounds;
 		public readonly Size? MinSize;

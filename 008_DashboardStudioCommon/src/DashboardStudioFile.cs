@@ -105,7 +105,7 @@ namespace DashboardStudioCommon
                     if(ds is DashboardExcelDataSource)
                     {
                         DashboardExcelDataSource exds = (DashboardExcelDataSource)ds;
-                        string temp = System.IO.Path.Combine(TempDirName, "Data/" + System.IO.Path.GetFileName(((ExcelDataSource)exds).FileName));
+                        string temp = System.IO.Path.Combine(TempDirName, "Data\\" + System.IO.Path.GetFileName(((ExcelDataSource)exds).FileName));
                         if (File.Exists(temp))
                         {
                             ((ExcelDataSource)exds).FileName = temp;
@@ -114,7 +114,7 @@ namespace DashboardStudioCommon
                     }
                     if (log)
                     {
-                        string xds = System.IO.Path.Combine(TempDirName, "Data/" + ds.Name + ".dataextract");
+                        string xds = System.IO.Path.Combine(TempDirName, "Data\\" + ds.Name + ".dataextract");
                         if (File.Exists(xds))
                         {
                             DevExpress.DashboardCommon.DashboardExtractDataSource lds = new DashboardExtractDataSource(ds.Name, xds);

@@ -54,7 +54,7 @@ namespace WinFormsExample
             if (auto)
                 main.Shown += (s, e) => main.BeginInvoke(new Action(() =>
                 {
-                    foreach (var b in main.Controls.OfType<Button>()) b.PerformClick();
+                    foreach (var b in main.Controls.OfType<Button>().ToList()) b.PerformClick();
                     CloseAfter(main, 4000);
                 }));
             Application.Run(main);

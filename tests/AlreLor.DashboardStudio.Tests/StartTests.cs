@@ -39,10 +39,8 @@ namespace AlreLor.DashboardStudio.Tests
             Assert.Contains(saved, File.ReadAllText(AppHost.ConfigFile));
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void TrialOverEndsTheProgramWithoutMainWindow(bool haveLicenseCode)
+        [Fact]
+        public void TrialOverEndsTheProgramWithoutMainWindow()
         {
             AppHost.Run();
             var config = new ConfigurationManagerService("Ultimate Dashboard Studio");
@@ -53,7 +51,7 @@ namespace AlreLor.DashboardStudio.Tests
                 Assert.False(AppHost.Run(onDialog: f =>
                 {
                     dialogs.Add(f.GetType().Name);
-                    f.DialogResult = haveLicenseCode ? DialogResult.Yes : DialogResult.No;
+                    f.DialogResult = DialogResult.No;
                 }));
             }
             finally

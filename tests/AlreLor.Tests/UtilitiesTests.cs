@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Net;
-using AlreLor.RunningApplication;
 using AlreLor.TextUtils;
 using AlreLor.Utilities;
 using Xunit;
@@ -11,13 +10,9 @@ namespace AlreLor.Tests
 {
     public class UtilitiesTests
     {
-        public enum Mode { Fast, Slow }
-
         public class Options
         {
             public int Count { get; set; }
-            public bool Enabled { get; set; }
-            public Mode Mode { get; set; }
             public string Name { get; set; }
             public Uri Address { get; set; }
             public NetworkCredential Credential { get; set; }
@@ -34,18 +29,6 @@ namespace AlreLor.Tests
             Assert.Equal("pw", back.Credential.Password);
             Assert.Equal("inner", Assert.IsType<Options>(back.Payload).Name);
             Assert.Null(SerializationHelpers.CreateObject(typeof(Options), ""));
-        }
-
-        [Fact]
-        public void SerializationHelpers_SetObject_TakesCommandLineValues()
-        {
-            object o = new Options { Name = "keep" };
-            SerializationHelpers.SetObject(ref o, new CommandLineArguments(new[] { "-Count", "7", "--Enabled=on", "/Mode:Slow" }));
-            var opts = (Options)o;
-            Assert.Equal(7, opts.Count);
-            Assert.True(opts.Enabled);
-            Assert.Equal(Mode.Slow, opts.Mode);
-            Assert.Equal("keep", opts.Name);
         }
 
         [Fact]

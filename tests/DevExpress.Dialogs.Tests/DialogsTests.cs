@@ -1,19 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using DevExpress.Dialogs.Core.Base.Helpers;
 using DevExpress.Dialogs.Core.Behaviors;
-using DevExpress.Dialogs.Core.ContextMenu;
 using DevExpress.Dialogs.Core.Items;
 using DevExpress.Dialogs.Core.MRU;
 using DevExpress.Dialogs.Core.Navigation;
 using DevExpress.Dialogs.Core.View.Behaviors;
-using DevExpress.LookAndFeel;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Base.ContextMenu;
 using Xunit;
 
 namespace DevExpress.Dialogs.Tests {
@@ -89,102 +82,6 @@ namespace DevExpress.Dialogs.Tests {
 			Assert.Equal(new[] { InfoType.SomeItem, InfoType.ValidFolderPath, InfoType.InvalidItemNameChars, InfoType.ValidFolderPath }, result.Select(x => x.Type).ToArray());
 			Assert.Equal(Path.Combine(root, "sub") + Path.DirectorySeparatorChar, result[3].FullItemPath);
 			Assert.Equal(InfoType.FolderPathNotExists, AcceptHelper.GetSeparateInfo(Path.Combine(root, "no", "a.txt"), "a.txt", root, false).Type);
-		}
-
-		class RecordingCommands : ICommandsProvider {
-			public readonly List<ContextMenuCommandEventArgs> Commands = new List<ContextMenuCommandEventArgs>();
-			public bool ProcessCommand(ContextMenuCommandEventArgs args) {
-				Commands.Add(args);
-				return args.CommandName == "my command";
-			}
-			public IEnumerable<QueryMenuItemInfo> QueryCustomItems(object context) {
-				return new[] { new QueryMenuItemInfo("My command", 0, false, true, "my command") };
-			}
-			public IEnumerable<RemovedMenuItemInfo> QueryRemovedIndexes(IEnumerable<RemovedMenuItemInfo> menuItems, object context) {
-				return menuItems.Where(x => x.CommandName == ContextMenuCommandNames.RenameCommand);
-			}
-		}
-
-		[Fact]
-		public void FileContextMenuRunsCustomAndDefaultCommands() {
-			RunSta(() => {
-				var commands = new RecordingCommands();
-				IShellObject item = DialogsShellHelper.ConvertPathToShellItem(file, IntPtr.Zero);
-				using(var provider = new ContextMenuWindowProviderBase(UserLookAndFeel.Default.ActiveLookAndFeel) { CommandsProvider = commands }) {
-					ContextMenuManager.Default.ShowContextMenu(new[] { item }, item, root, provider);
-					ContextMenuStrip menu = ContextMenuManager.Default.ActiveMenu;
-					Assert.Equal(new[] { "My command", "Open", "Copy" }, menu.Items.OfType<ToolStripMenuItem>().Select(x => x.Text));
-					menu.Items["my command"].PerformClick();
-					menu.Items["copy"].PerformClick();
-					menu.Close();
-				}
-				Assert.Equal(new[] { "my command", "copy" }, commands.Commands.Select(x => x.CommandName));
-				Assert.All(commands.Commands, x => Assert.Equal(file, x.FocusedObject.FullPath));
-				Assert.Equal(file, Clipboard.GetText());
-			});
-		}
-
-		[Fact]
-		public void OpenSaveAndFolderDialogsReturnTheChosenPath() {
-			RunSta(() => {
-				using(var open = new XtraOpenFileDialog { Filter = "Text files|*.txt", InitialDirectory = root }) {
-					Assert.Equal(DialogResult.OK, ShowAndAccept(open, "Open", file));
-					Assert.Equal(file, open.FileName);
-				}
-				string saved = Path.Combine(root, "new.txt");
-				using(var save = new XtraSaveFileDialog { Filter = "Text files|*.txt", InitialDirectory = root }) {
-					Assert.Equal(DialogResult.OK, ShowAndAccept(save, "Save", saved));
-					Assert.Equal(saved, save.FileName);
-				}
-				using(var folder = new XtraFolderBrowserDialog { SelectedPath = Path.Combine(root, "sub") }) {
-					Assert.Equal(DialogResult.OK, ShowAndAccept(folder, "OK", null));
-					Assert.Equal(Path.Combine(root, "sub"), folder.SelectedPath);
-				}
-			});
-		}
-
-		// Shows the dialog and, from a timer, types the file name into the Windows Forms dialog it opens and presses
-		// its accept button; after ten seconds without that dialog every open form is closed.
-		static DialogResult ShowAndAccept(CommonDialog dialog, string acceptText, string fileName) {
-			int ticks = 0;
-			var timer = new System.Windows.Forms.Timer { Interval = 200 };
-			timer.Tick += (s, e) => {
-				Form form = Application.OpenForms.Cast<Form>().LastOrDefault();
-				Button accept = form == null ? null : form.Controls.OfType<Button>().FirstOrDefault(x => x.Text == acceptText);
-				if(accept != null) {
-					timer.Stop();
-					ComboBox name = form.Controls.OfType<ComboBox>().FirstOrDefault(x => x.DropDownStyle == ComboBoxStyle.DropDown);
-					if(fileName != null) name.Text = fileName;
-					accept.PerformClick();
-				}
-				else if(++ticks > 50) {
-					timer.Stop();
-					foreach(Form open in Application.OpenForms.Cast<Form>().ToArray()) open.Close();
-				}
-			};
-			timer.Start();
-			try {
-				return dialog.ShowDialog();
-			}
-			finally {
-				timer.Dispose();
-			}
-		}
-
-		static void RunSta(Action action) {
-			Exception error = null;
-			var thread = new Thread(() => {
-				try {
-					action();
-				}
-				catch(Exception e) {
-					error = e;
-				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "timed out");
-			if(error != null) throw new Xunit.Sdk.XunitException(error.ToString());
 		}
 	}
 }

@@ -29,12 +29,14 @@ namespace DevExpress.XtraCharts.Tests {
 			Assert.Equal(45, view.HoleRadiusPercent);
 		}
 		[Fact]
-		public void LabelOptionsTakeTheirLabelModel() {
-			PieSeriesLabel label = new PieSeriesLabel();
+		public void LabelOptionsShowAndChangeLabel() {
+			PieSeriesLabel label = new PieSeriesLabel { ColumnIndent = 5 };
 			PieSeriesLabelOptionsControl control = new PieSeriesLabelOptionsControl();
-			ChartElementModel model = ModelHelper.GetModel<ChartElementModel>(label, null);
-			control.Model = model;
-			Assert.Same(model, control.Model);
+			control.Model = ModelHelper.GetModel<ChartElementModel>(label, null);
+			Control editor = Editor(control, "ColumnIndent");
+			Assert.Equal("5", editor.Text);
+			editor.Text = "7";
+			Assert.Equal(7, label.ColumnIndent);
 		}
 	}
 }

@@ -38,9 +38,9 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
 			if(!hasChangingTree && desiredBoundsInfo == null)
 				return false;
 			DebugAssertHelper.MustBeTrue(desiredBoundsInfo != null);
-			var adjustment = new CombinedAdjustment(
+			IAdjustment adjustment = new CombinedAdjustment(new[] {
 				diagram.RootItem().Controller.CreateLayoutAdjustment(desiredBoundsInfo.DiagramBounds, null, desiredDiagram),
-				diagram.RootItem().Controller.Layout.ArrangeChildren(new ItemAdjustmentInfo(desiredBoundsInfo, null, false), desiredDiagram));
+				diagram.RootItem().Controller.Layout.ArrangeChildren(new ItemAdjustmentInfo(desiredBoundsInfo, null, false), desiredDiagram) });
 			// Tree edits are made in this order: removals, owner changes, additions, then the
 			// adjustment.
 			if(!hasChangingTree && !adjustment.HasChanges) return false;

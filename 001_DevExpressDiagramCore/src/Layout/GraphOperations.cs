@@ -32,7 +32,7 @@ namespace DevExpress.Diagram.Core.Layout {
                 .Distinct()
                 .ToList();
         }
-        internal static Edge<IDiagramItem> ToLayoutEdge(IDiagramConnector connector) {
+        internal static Edge<IDiagramItem> ToLayoutEdge(this IDiagramConnector connector) {
             return ToEdgeCore(connector, item => { return GetLayoutItem(item); });
         }
         internal static Edge<IDiagramItem> ToEdge(IDiagramConnector connector) {

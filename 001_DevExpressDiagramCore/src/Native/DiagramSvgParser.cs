@@ -44,7 +44,7 @@ namespace DevExpress.Diagram.Core.Native {
                 // from the element.
                 var style = new PathElementStyle(path.Style.FillBrightness, item.ElementStyle.Fill, item.ElementStyle.Stroke, item.ElementStyle.StrokeWidth);
                 var geometryMatrix = item.TransformCollection.GetMatrix().ToMatrix();
-                path = path.Clone(style: style, geometryMatrix: geometryMatrix);
+                path = path.Clone(style: style, transformMatrix: geometryMatrix);
                 paths.Add(path);
             }
             return paths.CreateGeometry();

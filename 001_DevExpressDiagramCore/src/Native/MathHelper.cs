@@ -41,7 +41,7 @@ namespace DevExpress.Diagram.Core.Native {
 		public static bool IsNotaPoint(Point point) {
 			return double.IsNaN(point.X) || double.IsNaN(point.Y);
 		}
-		public static bool IsNotaSize(Size size) {
+		public static bool IsNotaSize(this Size size) {
 			return !size.IsEmpty && (double.IsNaN(size.Width) || double.IsNaN(size.Height));
 		}
 		public static bool IsNotaRect(this Rect rect) {
@@ -83,6 +83,12 @@ namespace DevExpress.Diagram.Core.Native {
 			if(top != oldBounds.Top) sides |= Sides.Top;
 			if(right != oldBounds.Right) sides |= Sides.Right;
 			if(bottom != oldBounds.Bottom) sides |= Sides.Bottom;
+			return sides;
+		}
+		public static Sides RemoveBiasAndGetChangedSides(ref Rect_Angle newBounds, Rect_Angle oldBounds, double epsilon = Epsilon) {
+			Rect rect = newBounds.Rect;
+			Sides sides = RemoveBiasAndGetChangedSides(ref rect, oldBounds.Rect, epsilon);
+			newBounds = new Rect_Angle(rect, newBounds.Angle);
 			return sides;
 		}
 		public static double ValidateValue(double value, double min, double max) {
@@ -196,11 +202,24 @@ namespace DevExpress.Diagram.Core.Native {
 			return new Rect(rect.X - thickness.Left, rect.Y - thickness.Top,
 				Math.Max(0, rect.Width + thickness.Left + thickness.Right), Math.Max(0, rect.Height + thickness.Top + thickness.Bottom));
 		}
+		public static Rect_Angle InflateRect(Rect_Angle rect, ThicknessInfo thickness) {
+			return new Rect_Angle(InflateRect(rect.Rect, thickness), rect.Angle);
+		}
 		public static Rect InflateRect(this Rect rect, double value) {
 			return InflateRect(rect, new ThicknessInfo(value));
 		}
 		public static Rect Intersection(Rect a, Rect b) {
 			return Rect.Intersect(a, b);
+		}
+		/// <summary>
+		/// The part of the rect inside the area (whose sides may be infinite); empty when they do not meet.
+		/// </summary>
+		public static Rect Intersection(this RectArea area, Rect rect) {
+			if(rect.IsEmpty)
+				return rect;
+			double left = Math.Max(area.Left, rect.Left), top = Math.Max(area.Top, rect.Top);
+			double right = Math.Min(area.Right, rect.Right), bottom = Math.Min(area.Bottom, rect.Bottom);
+			return right < left || bottom < top ? Rect.Empty : new Rect(left, top, right - left, bottom - top);
 		}
 		public static Rect GetContainingRect(this IEnumerable<Rect> rects) {
 			Rect result = Rect.Empty;
@@ -278,6 +297,9 @@ namespace DevExpress.Diagram.Core.Native {
 				return rect.Rect;
 			Point center = GetCenter(rect.Rect);
 			return GetContainingRect(new[] { rect.Rect.TopLeft, rect.Rect.TopRight, rect.Rect.BottomRight, rect.Rect.BottomLeft }.Select(p => Rotate(p, rect.Angle, center)));
+		}
+		public static Rect BoundedRect(this Rect rect) {
+			return rect;
 		}
 		public static Point Rotate(this Point point, double angle, Point center) {
 			double rad = angle * Math.PI / 180;

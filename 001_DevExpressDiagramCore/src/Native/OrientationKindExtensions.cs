@@ -14,6 +14,15 @@ namespace DevExpress.Diagram.Core.Native {
 		public static double GetSize(this OrientationKind orientation, Size size) {
 			return orientation.IsHorizontal() ? size.Width : size.Height;
 		}
+		public static double GetSize(this OrientationKind orientation, Rect rect) {
+			return orientation.IsHorizontal() ? rect.Width : rect.Height;
+		}
+		/// <summary>
+		/// Both paddings along the orientation together (left and right, or top and bottom).
+		/// </summary>
+		public static double GetSize(this OrientationKind orientation, ThicknessInfo thickness) {
+			return orientation.IsHorizontal() ? thickness.Left + thickness.Right : thickness.Top + thickness.Bottom;
+		}
 		public static double GetPoint(this OrientationKind orientation, Point point) {
 			return orientation.IsHorizontal() ? point.X : point.Y;
 		}

@@ -8,7 +8,6 @@ namespace DevExpress.XtraCharts.Design {
 	public partial class AnnotationAnchoringTypesForm : DevExpress.XtraEditors.XtraForm {
 		public AnnotationAnchoringTypesForm() { }
 		public AnnotationAnchoringTypesForm(DevExpress.XtraCharts.Annotation arg0) { }
-		DevExpress.XtraCharts.AnnotationAnchorPoint _editValue;
-		public DevExpress.XtraCharts.AnnotationAnchorPoint EditValue { get { return _editValue ?? (_editValue = new DevExpress.XtraCharts.AnnotationAnchorPoint()); } set { _editValue = value; } }
+		public DevExpress.XtraCharts.AnnotationAnchorPoint EditValue { get; set; }
 	}
 }

@@ -1,16 +1,31 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
-	public partial class PaletteEditControl : System.Windows.Forms.Control {
-		public PaletteEditControl() { }
-		public PaletteEditControl(System.Windows.Forms.Design.IWindowsFormsEditorService arg0) { }
-		DevExpress.XtraCharts.Native.PaletteRepository _paletteRepository;
-		public DevExpress.XtraCharts.Native.PaletteRepository PaletteRepository { get { return _paletteRepository ?? (_paletteRepository = new DevExpress.XtraCharts.Native.PaletteRepository()); } set { _paletteRepository = value; } }
-		DevExpress.XtraCharts.Palette _selectedPalette;
-		public DevExpress.XtraCharts.Palette SelectedPalette { get { return _selectedPalette ?? (_selectedPalette = new DevExpress.XtraCharts.Palette()); } set { _selectedPalette = value; } }
+	using System.Windows.Forms;
+	using System.Windows.Forms.Design;
+	using DevExpress.XtraCharts.Native;
+	public partial class PaletteEditControl : ListBox {
+		readonly IWindowsFormsEditorService editorService;
+		PaletteRepository paletteRepository;
+		public PaletteRepository PaletteRepository {
+			get { return paletteRepository; }
+			set {
+				paletteRepository = value;
+				Items.Clear();
+				if (value != null)
+					foreach (string name in value.PaletteNames)
+						Items.Add(name);
+			}
+		}
+		public Palette SelectedPalette {
+			get { return paletteRepository == null || SelectedItem == null ? null : paletteRepository[(string)SelectedItem]; }
+			set { SelectedItem = value == null ? null : value.Name; }
+		}
+		public PaletteEditControl(IWindowsFormsEditorService editorService) {
+			this.editorService = editorService;
+		}
+		protected override void OnClick(System.EventArgs e) {
+			base.OnClick(e);
+			if (editorService != null)
+				editorService.CloseDropDown();
+		}
 	}
 }

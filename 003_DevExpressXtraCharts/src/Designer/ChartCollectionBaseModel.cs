@@ -1,11 +1,16 @@
 namespace DevExpress.XtraCharts.Designer {
+	using System.Collections;
 	using System.Collections.Generic;
 	using DevExpress.XtraCharts.Designer.Native;
-	public abstract partial class ChartCollectionBaseModel : ChartElementModel {
+	public abstract partial class ChartCollectionBaseModel : ChartElementModel, ICollection {
 		readonly List<ChartElementModel> items = new List<ChartElementModel>();
 		public ChartCollectionBase ChartCollection { get { return (ChartCollectionBase)Element; } }
 		public int Count { get { return items.Count; } }
 		public ChartElementModel this[int index] { get { return items[index]; } }
+		object ICollection.SyncRoot { get { return this; } }
+		bool ICollection.IsSynchronized { get { return false; } }
+		void ICollection.CopyTo(System.Array array, int index) { ((ICollection)items).CopyTo(array, index); }
+		IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
 		internal virtual bool ShouldRecreateCollectionOnUpdate { get { return false; } }
 		protected internal ChartCollectionBaseModel(object collection, CustomModelProvider customModelProvider)
 			: base(collection, customModelProvider) {

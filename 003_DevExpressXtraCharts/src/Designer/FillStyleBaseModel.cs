@@ -1,16 +1,30 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
-	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.FillStyleBase))]
-	public partial class FillStyleBaseModel : DevExpress.XtraCharts.Designer.ChartElementModel {
-		protected internal FillStyleBaseModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
+	using DevExpress.XtraCharts.Designer.Native;
+	[ModelOf(typeof(FillStyleBase))]
+	public abstract partial class FillStyleBaseModel : ChartElementModel {
+		FillOptionsBaseModel optionsModel;
+		protected FillStyleBase FillStyle { get { return (FillStyleBase)ChartElement; } }
+		public FillOptionsBaseModel Options {
+			get { return optionsModel; }
+			set { optionsModel = value; }
 		}
-		internal virtual bool NeedUpdate() { return default(bool); }
-		public DevExpress.XtraCharts.Designer.FillOptionsBaseModel Options { get; set; }
-		public object FillStyle { get; set; }
+		protected internal FillStyleBaseModel(object fillStyle, CustomModelProvider customModelProvider)
+			: base(fillStyle, customModelProvider) {
+			Update();
+		}
+		internal virtual bool NeedUpdate() {
+			return false;
+		}
+		internal override void AddChildren() {
+			if (optionsModel != null)
+				Children.Add(optionsModel);
+			base.AddChildren();
+		}
+		internal override void Update() {
+			optionsModel = CreateModelItem<FillOptionsBaseModel>(FillStyle.Options);
+			ClearChildren();
+			AddChildren();
+			base.Update();
+		}
 	}
 }

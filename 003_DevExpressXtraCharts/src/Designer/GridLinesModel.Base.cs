@@ -9,6 +9,6 @@ namespace DevExpress.XtraCharts.Designer {
 	public partial class GridLinesModel : DevExpress.XtraCharts.Designer.ChartElementModel {
 		protected internal GridLinesModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public object GridLines { get; set; }
+		public DevExpress.XtraCharts.GridLines GridLines { get { return (DevExpress.XtraCharts.GridLines)ChartElement; } }
 	}
 }

@@ -6,9 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.MovingAverage))]
-	public partial class MovingAverageModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+	public partial class MovingAverageModel : DevExpress.XtraCharts.Designer.IndicatorModel {
 		protected internal MovingAverageModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public DevExpress.XtraCharts.Indicator Indicator { get { return (DevExpress.XtraCharts.Indicator)ChartElement; } }
 	}
 }

@@ -6,9 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer {
 	[DevExpress.XtraCharts.Designer.Native.ModelOf(typeof(DevExpress.XtraCharts.SeparatePaneIndicator))]
-	public partial class SeparatePaneIndicatorModel : DevExpress.XtraCharts.Designer.ChartElementModel {
+	public partial class SeparatePaneIndicatorModel : DevExpress.XtraCharts.Designer.IndicatorModel {
 		protected internal SeparatePaneIndicatorModel(object element, DevExpress.XtraCharts.Designer.CustomModelProvider customModelProvider) : base(element, customModelProvider) {
 		}
-		public DevExpress.XtraCharts.Indicator Indicator { get { return (DevExpress.XtraCharts.Indicator)ChartElement; } }
 	}
 }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors.Base.Controls {
 			this.editor = editor;
 			editor.DropDown += EditorDropDown;
 		}
-		public ComboBox Editor { get { return editor; } }
 		public event CancelEventHandler HistoryButtonClick;
 		public event EventHandler FilterChanged;
 		public IFilter<string> Filter {

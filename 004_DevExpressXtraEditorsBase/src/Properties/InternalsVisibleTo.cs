@@ -1,4 +1,3 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("AlreLor.WinForms")]
-[assembly: InternalsVisibleTo("DevExpress.Dialogs.Tests")]

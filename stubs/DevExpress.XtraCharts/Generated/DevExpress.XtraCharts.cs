@@ -75,11 +75,12 @@ namespace DevExpress.XtraCharts {
 	public partial class Axis2D : DevExpress.XtraCharts.AxisBase {
 		public void RaiseControlChanging() { }
 		public void RaiseControlChanged() { }
-		public object VisibilityInPanes { get; set; }
 		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.ConstantLine> ConstantLines { get; set; }
 		DevExpress.XtraCharts.StripCollection _strips;
 		public DevExpress.XtraCharts.StripCollection Strips { get { return _strips ?? (_strips = new DevExpress.XtraCharts.StripCollection()); } set { _strips = value; } }
 		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
+		System.Collections.Hashtable _visibilityInPanes;
+		public System.Collections.Hashtable VisibilityInPanes { get { return _visibilityInPanes ?? (_visibilityInPanes = new System.Collections.Hashtable()); } set { _visibilityInPanes = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -362,7 +363,8 @@ namespace DevExpress.XtraCharts {
 	public partial class PieSeriesViewBase {
 		public void RaiseControlChanging() { }
 		public void RaiseControlChanged() { }
-		public object ExplodedPoints { get; set; }
+		DevExpress.XtraCharts.ExplodedSeriesPointCollection _explodedPoints;
+		public DevExpress.XtraCharts.ExplodedSeriesPointCollection ExplodedPoints { get { return _explodedPoints ?? (_explodedPoints = new DevExpress.XtraCharts.ExplodedSeriesPointCollection()); } set { _explodedPoints = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1677,7 +1679,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FillStyle3D {
+	public partial class FillStyle3D : DevExpress.XtraCharts.FillStyleBase {
 		public DevExpress.XtraCharts.FillMode3D FillMode { get; set; }
 	}
 }
@@ -1796,7 +1798,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class FillStyle2D {
+	public partial class FillStyle2D : DevExpress.XtraCharts.FillStyleBase {
 		public DevExpress.XtraCharts.FillMode FillMode { get; set; }
 	}
 }
@@ -2021,15 +2023,15 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SecondaryGridLinesY {
+	public partial class SecondaryGridLinesY : DevExpress.XtraCharts.GridLines {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RadarGridLinesX {
+	public partial class RadarGridLinesX : DevExpress.XtraCharts.GridLines {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class RadarGridLinesY {
+	public partial class RadarGridLinesY : DevExpress.XtraCharts.GridLines {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2041,11 +2043,11 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class GridLinesX {
+	public partial class GridLinesX : DevExpress.XtraCharts.GridLines {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class GridLinesY {
+	public partial class GridLinesY : DevExpress.XtraCharts.GridLines {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2093,7 +2095,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SecondaryGridLinesX {
+	public partial class SecondaryGridLinesX : DevExpress.XtraCharts.GridLines {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2334,6 +2336,8 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class FillStyleBase {
+		DevExpress.XtraCharts.FillOptionsBase _options;
+		public DevExpress.XtraCharts.FillOptionsBase Options { get { return _options ?? (_options = new DevExpress.XtraCharts.FillOptionsBase()); } set { _options = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {

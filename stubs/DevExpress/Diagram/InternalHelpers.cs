@@ -26,6 +26,23 @@ namespace DevExpress.Internal {
 		public static TInput ThisOrDefault<TInput>(this TInput o, Func<TInput> fallback) where TInput : class {
 			return o ?? fallback();
 		}
+		// A missing callback becomes one that ignores its arguments and runs the fallback.
+		public static Action<T> ThisOrDefault<T>(this Action<T> action, Action fallback) {
+			return action ?? (x => fallback());
+		}
+		public static Action<T1, T2> ThisOrDefault<T1, T2>(this Action<T1, T2> action, Action fallback) {
+			return action ?? ((x, y) => fallback());
+		}
+		// A missing function becomes one that returns the fallback value.
+		public static Func<TResult> ThisOrDefault<TResult>(this Func<TResult> func, TResult fallback) {
+			return func ?? (() => fallback);
+		}
+		public static Func<T, TResult> ThisOrDefault<T, TResult>(this Func<T, TResult> func, TResult fallback) {
+			return func ?? (x => fallback);
+		}
+		public static Func<T1, T2, TResult> ThisOrDefault<T1, T2, TResult>(this Func<T1, T2, TResult> func, TResult fallback) {
+			return func ?? ((x, y) => fallback);
+		}
 		public static string WithString(this string s, Func<string, string> evaluator) {
 			return string.IsNullOrEmpty(s) ? string.Empty : evaluator(s);
 		}
@@ -88,6 +105,11 @@ namespace DevExpress.Internal {
 					return false;
 			}
 			return true;
+		}
+		// The item, then what getNext gives for it, and so on, until stop is true.
+		public static IEnumerable<T> Unfold<T>(this T item, Func<T, T> getNext, Func<T, bool> stop) {
+			for(T current = item; !stop(current); current = getNext(current))
+				yield return current;
 		}
 		public static IEnumerable<T> Flatten<T>(this IEnumerable<T> source, Func<T, IEnumerable<T>> getItems) {
 			foreach(T item in source) {

@@ -2,7 +2,6 @@
 // (they only need to exist).
 namespace DevExpress.Data.Utils.ServiceModel { }
 namespace DevExpress.Xpf.Serialization { }
-namespace DevExpress.Mvvm.Native { }
 namespace DevExpress.Utils.Extensions { }
 namespace DevExpress.Utils.Design.DataAccess { }
 namespace DevExpress.XtraPrinting { }

@@ -1,6 +1,6 @@
 // Plain stand-in for the vendor editors the dialogs build on (DevExpress.XtraEditors): the editor hierarchy over
-// TextBox, repository items created through a registry of editor names, and a breadcrumb path editor that switches
-// between a read-only select mode and an edit mode, validates and commits typed paths and offers a history popup.
+// TextBox, repository items created through a registry of editor names, and a breadcrumb path editor that is
+// read-only in select mode and editable in edit mode.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -31,8 +31,6 @@ namespace DevExpress.XtraEditors {
 		RepositoryItemBreadCrumbEdit properties;
 		BreadCrumbEditHandler handler;
 		BreadCrumbAutoCompleteController autoCompleteController;
-		SimplePopupBaseForm popupForm;
-		string editValue = string.Empty;
 		public BreadCrumbEdit() {
 			ReadOnly = true;
 		}
@@ -48,32 +46,9 @@ namespace DevExpress.XtraEditors {
 		}
 		public BreadCrumbEditHandler Handler { get { return handler ?? (handler = CreateHandler()); } }
 		public BreadCrumbAutoCompleteController AutoCompleteController { get { return autoCompleteController ?? (autoCompleteController = CreateAutoCompleteController()); } }
-		public SimplePopupBaseForm PopupForm { get { return popupForm; } }
+		public SimplePopupBaseForm PopupForm { get; protected set; }
 		public bool IsNodeExpanded { get; protected set; }
-		public object EditValue {
-			get { return editValue; }
-			set {
-				string newValue = Convert.ToString(value) ?? string.Empty;
-				if(newValue == editValue) return;
-				var e = new ChangingEventArgs(editValue, newValue);
-				OnEditValueChanging(e);
-				if(e.Cancel) {
-					Text = editValue;
-					return;
-				}
-				editValue = newValue;
-				Text = newValue;
-				OnEditValueChanged(EventArgs.Empty);
-			}
-		}
-		public event ChangingEventHandler EditValueChanging;
-		public event EventHandler EditValueChanged;
-		protected virtual void OnEditValueChanging(ChangingEventArgs e) {
-			if(EditValueChanging != null) EditValueChanging(this, e);
-		}
-		protected virtual void OnEditValueChanged(EventArgs e) {
-			if(EditValueChanged != null) EditValueChanged(this, e);
-		}
+		protected virtual void OnEditValueChanging(ChangingEventArgs e) { }
 		protected virtual bool IsPathValid(string newPath) {
 			return !string.IsNullOrEmpty(newPath);
 		}
@@ -89,63 +64,8 @@ namespace DevExpress.XtraEditors {
 		}
 		protected virtual void EnsureSelectMode() {
 			ReadOnly = true;
-			Text = editValue;
 		}
-		internal void SetMode(BreadCrumbMode mode) {
-			Properties.BreadCrumbMode = mode;
-			if(mode == BreadCrumbMode.Edit) EnsureEditMode();
-			else EnsureSelectMode();
-		}
-		protected override void OnEnter(EventArgs e) {
-			base.OnEnter(e);
-			SetMode(BreadCrumbMode.Edit);
-		}
-		protected override void OnLeave(EventArgs e) {
-			base.OnLeave(e);
-			SetMode(BreadCrumbMode.Select);
-		}
-		protected override void OnKeyDown(KeyEventArgs e) {
-			base.OnKeyDown(e);
-			if(e.KeyCode == Keys.Enter && IsPathValid(Text)) {
-				EditValue = Text;
-				e.Handled = true;
-			}
-			else if(e.KeyCode == Keys.Escape) {
-				Text = editValue;
-				e.Handled = true;
-			}
-			else if(e.KeyCode == Keys.Down && e.Alt) {
-				ShowPopup();
-				e.Handled = true;
-			}
-		}
-		// Lists the history items under the editor; choosing one closes the popup with that result.
-		public void ShowPopup() {
-			ClosePopup(PopupCloseMode.Cancel);
-			popupForm = new SimplePopupBaseForm();
-			foreach(object item in Properties.History) popupForm.Items.Add(item);
-			popupForm.ItemChosen += (s, e) => ClosePopup(PopupCloseMode.Normal);
-			popupForm.Deactivate += (s, e) => ClosePopup(PopupCloseMode.Cancel);
-			popupForm.Location = PointToScreen(new Point(0, Height));
-			popupForm.Width = Width;
-			popupForm.Show(this);
-		}
-		public void ClosePopup(PopupCloseMode mode) {
-			if(popupForm == null || !popupForm.Visible) return;
-			popupForm.Hide();
-			OnPopupClosed(mode);
-		}
-		protected virtual void OnPopupClosed(PopupCloseMode closeMode) {
-			if(closeMode == PopupCloseMode.Normal && popupForm.ResultValue != null)
-				EditValue = popupForm.ResultValue;
-		}
-		protected override void Dispose(bool disposing) {
-			if(disposing && popupForm != null) {
-				popupForm.Dispose();
-				popupForm = null;
-			}
-			base.Dispose(disposing);
-		}
+		protected virtual void OnPopupClosed(PopupCloseMode closeMode) { }
 	}
 	public partial class BreadCrumbEditHandler {
 		BreadCrumbSelectorDropDownController dropDownController;
@@ -189,26 +109,7 @@ namespace DevExpress.XtraEditors.Controls {
 }
 namespace DevExpress.XtraEditors.Popup {
 	public partial class SimplePopupBaseForm : Form {
-		readonly ListBox list = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
-		public SimplePopupBaseForm() {
-			FormBorderStyle = FormBorderStyle.None;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.Manual;
-			Height = 120;
-			Controls.Add(list);
-			list.Click += (s, e) => Choose();
-			list.KeyDown += (s, e) => {
-				if(e.KeyCode == Keys.Enter) Choose();
-			};
-		}
-		public ListBox.ObjectCollection Items { get { return list.Items; } }
 		public object ResultValue { get; set; }
-		public event EventHandler ItemChosen;
-		void Choose() {
-			if(list.SelectedItem == null) return;
-			ResultValue = list.SelectedItem;
-			if(ItemChosen != null) ItemChosen(this, EventArgs.Empty);
-		}
 	}
 }
 namespace DevExpress.XtraEditors.Repository {
@@ -231,7 +132,6 @@ namespace DevExpress.XtraEditors.Repository {
 				if(edit != null) edit.OnPropertiesChanged();
 			}
 		}
-		public List<object> History { get; } = new List<object>();
 	}
 }
 namespace DevExpress.XtraEditors.Registrator {

@@ -197,7 +197,13 @@ namespace DevExpress.XtraEditors
         public new ListBoxItemCollection Items { get; }
         public ToolTipIconType ToolTipIconType { get; set; }
         /// <summary>Shows the items' current texts again.</summary>
-        public override void Refresh() { RefreshItems(); base.Refresh(); }
+        bool refreshing;
+        public override void Refresh()
+        {
+            // Mono's RefreshItems calls Refresh again.
+            if (!refreshing) { refreshing = true; try { RefreshItems(); } finally { refreshing = false; } }
+            base.Refresh();
+        }
     }
 
     /// <summary>An item of a CheckedListBoxControl as its caller sees it: the value and its check state.</summary>

@@ -1,12 +1,35 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
-	public partial class CustomAxisLabelModelCollectionEditorForm : DevExpress.XtraCharts.Designer.Native.DesignerCollectionEditorForm {
-		public CustomAxisLabelModelCollectionEditorForm() { }
-		public CustomAxisLabelModelCollectionEditorForm(DevExpress.XtraCharts.Designer.CustomAxisLabelCollectionModel arg0) { }
+	using System;
+	using System.Collections;
+	public partial class CustomAxisLabelModelCollectionEditorForm : DesignerCollectionEditorForm {
+		readonly CustomAxisLabelCollectionModel collection;
+		protected override object[] CollectionToArray {
+			get {
+				object[] items = new object[collection.Count];
+				((ICollection)collection).CopyTo(items, 0);
+				return items;
+			}
+		}
+		public CustomAxisLabelModelCollectionEditorForm(CustomAxisLabelCollectionModel collection) {
+			this.collection = collection;
+			collection.CommandManager.BeginTransaction();
+		}
+		protected override string GetItemDisplayText(int index) {
+			return collection[index].ToString();
+		}
+		protected override object[] AddItems() {
+			collection.AddNewElement(null);
+			return new object[] { collection[collection.Count - 1] };
+		}
+		protected override void RemoveItem(object item) {
+			collection.DeleteElement(((ChartElementModel)item).ChartElement);
+		}
+		protected override void Swap(int index1, int index2) {
+			collection.Swap(index1, index2);
+		}
+		protected override void OnClosed(EventArgs e) {
+			base.OnClosed(e);
+			collection.CommandManager.CommitTransaction();
+		}
 	}
 }

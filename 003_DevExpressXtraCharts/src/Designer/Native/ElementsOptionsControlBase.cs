@@ -21,12 +21,29 @@ namespace DevExpress.XtraCharts.Designer.Native {
 			get { return model; }
 			set {
 				model = value;
+				if (propertyLinks.Count == 0 && model != null)
+					CreateEditors();
 				foreach (PropertyLink link in propertyLinks)
 					link.Bind(model, UpdateDependences);
 				UpdateDependences();
 			}
 		}
 		public void LocalizeEditorLabels() {
+		}
+		void CreateEditors() {
+			TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+			foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties()) {
+				Type type = property.PropertyType;
+				bool simple = type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal);
+				if (!simple || !property.CanWrite || property.GetCustomAttributes(typeof(PropertyForOptionsAttribute), true).Length == 0)
+					continue;
+				LabelControl title = new LabelControl { Text = property.Name, AutoSize = true };
+				Control editor = type == typeof(bool) ? (Control)new CheckEdit() : new TextEdit();
+				table.Controls.Add(title);
+				table.Controls.Add(editor);
+				propertyLinks.Add(new PropertyLink { Editor = editor, PropertyName = property.Name, PropertyType = type, TitleControl = title });
+			}
+			Controls.Add(table);
 		}
 		protected void AddDependence<T>(string source, string target, Func<T, bool> condition) {
 			AddDependence<T>(source, target, EditorActivity.Enable, condition);

@@ -1,12 +1,12 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Designer.Native {
 	public partial class SetVisibilityInPanesParameter {
-		public SetVisibilityInPanesParameter() { }
-		public SetVisibilityInPanesParameter(DevExpress.XtraCharts.XYDiagramPaneBase arg0, bool arg1) { }
+		readonly XYDiagramPaneBase pane;
+		readonly bool visible;
+		public XYDiagramPaneBase Pane { get { return pane; } }
+		public bool Visible { get { return visible; } }
+		public SetVisibilityInPanesParameter(XYDiagramPaneBase pane, bool visible) {
+			this.pane = pane;
+			this.visible = visible;
+		}
 	}
 }

@@ -32,12 +32,12 @@ namespace DevExpress.XtraEditors.Repository {
 		DevExpress.XtraEditors.Repository.RepositoryItemTextEditMask _mask;
 		public DevExpress.XtraEditors.Repository.RepositoryItemTextEditMask Mask { get { return _mask ?? (_mask = new DevExpress.XtraEditors.Repository.RepositoryItemTextEditMask()); } set { _mask = value; } }
 		public DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
-		DevExpress.XtraEditors.Repository.RepositoryItemTextEditAppearance _appearance;
-		public DevExpress.XtraEditors.Repository.RepositoryItemTextEditAppearance Appearance { get { return _appearance ?? (_appearance = new DevExpress.XtraEditors.Repository.RepositoryItemTextEditAppearance()); } set { _appearance = value; } }
 		public decimal Increment { get; set; }
 		public System.Drawing.Color AutomaticColor { get; set; }
 		System.Collections.ArrayList _items;
 		public System.Collections.ArrayList Items { get { return _items ?? (_items = new System.Collections.ArrayList()); } set { _items = value; } }
+		DevExpress.Utils.AppearanceObject _appearance;
+		public DevExpress.Utils.AppearanceObject Appearance { get { return _appearance ?? (_appearance = new DevExpress.Utils.AppearanceObject()); } set { _appearance = value; } }
 	}
 }
 namespace DevExpress.XtraEditors.Repository {
@@ -51,19 +51,6 @@ namespace DevExpress.XtraEditors.Repository {
 	}
 }
 namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemTextEditAppearance {
-		DevExpress.XtraEditors.Repository.RepositoryItemTextEditAppearanceOptions _options;
-		public DevExpress.XtraEditors.Repository.RepositoryItemTextEditAppearanceOptions Options { get { return _options ?? (_options = new DevExpress.XtraEditors.Repository.RepositoryItemTextEditAppearanceOptions()); } set { _options = value; } }
-		DevExpress.Utils.TextOptions _textOptions;
-		public DevExpress.Utils.TextOptions TextOptions { get { return _textOptions ?? (_textOptions = new DevExpress.Utils.TextOptions()); } set { _textOptions = value; } }
-	}
-}
-namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemTextEditAppearanceOptions {
-		public bool UseTextOptions { get; set; }
-	}
-}
-namespace DevExpress.XtraEditors.Repository {
 	public partial class RepositoryItemSpinEditButtons {
 		public void AddRange(DevExpress.XtraEditors.Controls.EditorButton[] arg0) { }
 	}
@@ -71,18 +58,5 @@ namespace DevExpress.XtraEditors.Repository {
 namespace DevExpress.XtraEditors.Repository {
 	public partial class RepositoryItemSpinEditMask {
 		public string EditMask { get; set; }
-	}
-}
-namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemSpinEditAppearance {
-		DevExpress.XtraEditors.Repository.RepositoryItemSpinEditAppearanceOptions _options;
-		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEditAppearanceOptions Options { get { return _options ?? (_options = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEditAppearanceOptions()); } set { _options = value; } }
-		DevExpress.Utils.TextOptions _textOptions;
-		public DevExpress.Utils.TextOptions TextOptions { get { return _textOptions ?? (_textOptions = new DevExpress.Utils.TextOptions()); } set { _textOptions = value; } }
-	}
-}
-namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemSpinEditAppearanceOptions {
-		public bool UseTextOptions { get; set; }
 	}
 }

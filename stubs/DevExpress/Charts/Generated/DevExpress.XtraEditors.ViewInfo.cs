@@ -9,14 +9,9 @@ namespace DevExpress.XtraEditors.ViewInfo {
 	public partial class TextEditViewInfo {
 		public bool AllowDrawText { get; set; }
 		public System.Drawing.Rectangle MaskBoxRect { get; set; }
-		DevExpress.XtraEditors.ViewInfo.TextEditViewInfoPaintAppearance _paintAppearance;
-		public DevExpress.XtraEditors.ViewInfo.TextEditViewInfoPaintAppearance PaintAppearance { get { return _paintAppearance ?? (_paintAppearance = new DevExpress.XtraEditors.ViewInfo.TextEditViewInfoPaintAppearance()); } set { _paintAppearance = value; } }
 		public object OwnerEdit { get; set; }
 		public string DisplayText { get; set; }
-	}
-}
-namespace DevExpress.XtraEditors.ViewInfo {
-	public partial class TextEditViewInfoPaintAppearance {
-		public object Font { get; set; }
+		DevExpress.Utils.AppearanceObject _paintAppearance;
+		public DevExpress.Utils.AppearanceObject PaintAppearance { get { return _paintAppearance ?? (_paintAppearance = new DevExpress.Utils.AppearanceObject()); } set { _paintAppearance = value; } }
 	}
 }

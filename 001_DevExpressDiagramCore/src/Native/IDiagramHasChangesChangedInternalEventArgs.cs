@@ -1,0 +1,5 @@
+namespace DevExpress.Diagram.Core.Native {
+	public interface IDiagramHasChangesChangedInternalEventArgs {
+		bool HasChanges { get; }
+	}
+}

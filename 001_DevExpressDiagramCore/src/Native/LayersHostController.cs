@@ -1,0 +1,25 @@
+using System;
+using System.Windows;
+
+namespace DevExpress.Diagram.Core.Native {
+	/// <summary>
+	/// The scroll position of the diagram's surface; offsets never go below zero.
+	/// </summary>
+	public class LayersHostController {
+		public Point Offset { get; private set; }
+		public event EventHandler OffsetChanged;
+		public void ChangeHorizontalOffset(double delta) {
+			SetOffset(new Point(Math.Max(0, Offset.X + delta), Offset.Y));
+		}
+		public void ChangeVerticalOffset(double delta) {
+			SetOffset(new Point(Offset.X, Math.Max(0, Offset.Y + delta)));
+		}
+		void SetOffset(Point offset) {
+			if(offset == Offset)
+				return;
+			Offset = offset;
+			if(OffsetChanged != null)
+				OffsetChanged(this, EventArgs.Empty);
+		}
+	}
+}
