@@ -17,3 +17,7 @@ namespace DevExpress.Diagram.Core.Model { }
 namespace DevExpress.Diagram.Core.Localization.Internal { }
 namespace DevExpress.Diagram.Core.Native.Customization { }
 namespace DevExpress.Diagram.Core.Native.ConnectorRouters { }
+// Namespaces of the vendor suite that its files import without using a type of them.
+namespace DevExpress.Data.Utils.ServiceModel { }
+namespace DevExpress.Xpf.Serialization { }
+namespace DevExpress.Utils.Extensions { }
