@@ -3,13 +3,13 @@
 using System;
 
 namespace DevExpress.Utils.Serializing {
-	public partial class XtraSerializablePropertyAttribute {
+	public partial class XtraSerializableProperty {
 		// order: properties with a lower order are read back first (an image's kind before its data).
-		public XtraSerializablePropertyAttribute(int order) : this(XtraSerializationVisibility.Visible) {
+		public XtraSerializableProperty(int order) : this(XtraSerializationVisibility.Visible) {
 			Order = order;
 		}
 		// mergeOrder and flatten: how a collection's items are matched on load; the items are created by the owner.
-		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem, bool mergeOrder, bool flatten) : this(visibility, useCreateItem) {
+		public XtraSerializableProperty(XtraSerializationVisibility visibility, bool useCreateItem, bool mergeOrder, bool flatten) : this(visibility, useCreateItem) {
 			MergeOrder = mergeOrder;
 			Flatten = flatten;
 		}

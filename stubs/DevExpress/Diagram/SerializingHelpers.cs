@@ -68,12 +68,12 @@ namespace DevExpress.Utils.Serializing.Helpers {
 	}
 	// A property to serialize together with the attribute that says how.
 	public partial class SerializablePropertyDescriptorPair {
-		public SerializablePropertyDescriptorPair(PropertyDescriptor property, XtraSerializablePropertyAttribute attribute) {
+		public SerializablePropertyDescriptorPair(PropertyDescriptor property, XtraSerializableProperty attribute) {
 			Property = property;
 			Attribute = attribute;
 		}
 		public PropertyDescriptor Property { get; private set; }
-		public XtraSerializablePropertyAttribute Attribute { get; private set; }
+		public XtraSerializableProperty Attribute { get; private set; }
 	}
 	public partial class SerializeHelper {
 		// The layout version entries written before the objects; none by default.

@@ -469,6 +469,6 @@ namespace DevExpress.XtraTreeList.ViewInfo {
 		}
 		public TreeListNode Node { get; private set; }
 		public Rectangle Bounds { get; private set; }
-		public Rectangle StateImageBounds { get; private set; }
+		public Rectangle StateImageBounds;
 	}
 }

@@ -17,11 +17,11 @@ using DevExpress.Utils.Serializing.Helpers;
 namespace DevExpress.Utils.Serializing {
 	public enum XtraSerializationVisibility { Hidden, Visible, Content, Collection, Reference, SimpleCollection, NameCollection }
 	[AttributeUsage(AttributeTargets.Property)]
-	public partial class XtraSerializablePropertyAttribute : Attribute {
-		public XtraSerializablePropertyAttribute() : this(XtraSerializationVisibility.Visible) { }
-		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility) : this(visibility, false) { }
+	public partial class XtraSerializableProperty : Attribute {
+		public XtraSerializableProperty() : this(XtraSerializationVisibility.Visible) { }
+		public XtraSerializableProperty(XtraSerializationVisibility visibility) : this(visibility, false) { }
 		// useCreateItem: the owner creates the content value or the collection items on load.
-		public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem) {
+		public XtraSerializableProperty(XtraSerializationVisibility visibility, bool useCreateItem) {
 			Visibility = visibility;
 			UseCreateItem = useCreateItem;
 		}
@@ -319,8 +319,8 @@ namespace DevExpress.Utils.Serializing.Helpers {
 	}
 	// The rules of the walk over an object's serializable properties, both ways; subclasses change single steps.
 	public partial class SerializationContext {
-		protected static XtraSerializablePropertyAttribute GetAttribute(PropertyDescriptor property) {
-			return property.Attributes[typeof(XtraSerializablePropertyAttribute)] as XtraSerializablePropertyAttribute;
+		protected static XtraSerializableProperty GetAttribute(PropertyDescriptor property) {
+			return property.Attributes[typeof(XtraSerializableProperty)] as XtraSerializableProperty;
 		}
 		protected virtual PropertyDescriptorCollection GetProperties(object obj, IXtraPropertyCollection store) {
 			return TypeDescriptor.GetProperties(obj);
@@ -341,7 +341,7 @@ namespace DevExpress.Utils.Serializing.Helpers {
 		protected internal virtual IXtraPropertyCollection SerializeObject(SerializeHelper helper, object obj, OptionsLayoutBase options) {
 			XtraPropertyCollection result = new XtraPropertyCollection();
 			foreach(PropertyDescriptor property in GetProperties(obj, null)) {
-				XtraSerializablePropertyAttribute attribute = GetAttribute(property);
+				XtraSerializableProperty attribute = GetAttribute(property);
 				if(attribute == null || attribute.Visibility == XtraSerializationVisibility.Hidden) continue;
 				if(!InvokeShouldSerialize(helper, obj, property)) continue;
 				object value = property.GetValue(obj);
@@ -404,13 +404,13 @@ namespace DevExpress.Utils.Serializing.Helpers {
 				owner.AfterDeserialize(new XtraItemEventArgs(helper.RootObject, obj, null, bp));
 			}
 		}
-		protected virtual void ResetProperty(DeserializeHelper helper, object obj, PropertyDescriptor property, XtraSerializablePropertyAttribute attr) { }
+		protected virtual void ResetProperty(DeserializeHelper helper, object obj, PropertyDescriptor property, XtraSerializableProperty attr) { }
 		protected virtual bool CustomDeserializeProperty(DeserializeHelper helper, object obj, PropertyDescriptor property, XtraPropertyInfo propertyInfo) {
 			return false;
 		}
 		protected internal virtual void DeserializeObject(DeserializeHelper helper, object obj, IXtraPropertyCollection store, OptionsLayoutBase options) {
 			foreach(PropertyDescriptor property in GetProperties(obj, store)) {
-				XtraSerializablePropertyAttribute attribute = GetAttribute(property);
+				XtraSerializableProperty attribute = GetAttribute(property);
 				if(attribute == null || attribute.Visibility == XtraSerializationVisibility.Hidden) continue;
 				XtraPropertyInfo info = store[property.Name];
 				if(info == null) {
@@ -442,7 +442,7 @@ namespace DevExpress.Utils.Serializing.Helpers {
 				}
 			}
 		}
-		void DeserializeCollection(DeserializeHelper helper, object obj, PropertyDescriptor property, XtraSerializablePropertyAttribute attribute, XtraPropertyInfo info, OptionsLayoutBase options) {
+		void DeserializeCollection(DeserializeHelper helper, object obj, PropertyDescriptor property, XtraSerializableProperty attribute, XtraPropertyInfo info, OptionsLayoutBase options) {
 			IList list = property.GetValue(obj) as IList;
 			if(list == null) return;
 			int count = Math.Min(GetCollectionItemsCount(info), info.ChildProperties.Count);

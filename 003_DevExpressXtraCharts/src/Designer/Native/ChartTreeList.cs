@@ -71,7 +71,7 @@ namespace DevExpress.XtraCharts.Designer.Native {
 			Size imageSize = ImageSize;
 			if (!imageSize.IsEmpty && rowInfo.Node.SelectImageIndex == DefaultImageIndex) {
 				rowInfo.StateImageLocation.X -= ImageSize.Width;
-				// rowInfo.StateImageBounds.Width = 0; (left out: the tree-list stand-in's RowInfo.StateImageBounds is a property, not a field)
+				rowInfo.StateImageBounds.Width = 0;
 			}
 		}
 	}
