@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Threading.Tasks;
 using System.Drawing.Printing;
 using System.Windows;
 using DevExpress.Diagram.Core.Native;
@@ -78,6 +81,71 @@ namespace DevExpress.Diagram.Core {
 		CancelEventResult RaiseAddingNewItem(IDiagramItem item, IDiagramItem owner);
 		void RaiseRelayoutItemsCompleted(IEnumerable<IDiagramItem> items, DiagramLayoutKind? layoutKind);
 		void RaiseContainerShowHeaderChanged(IDiagramContainer container);
+		void RaiseSelectionChanged();
+		void RaiseExceptionMessage(ExceptionMessageOrigin origin, Exception exception, ref string message, ref ExceptionMessageAction action, ref MessageBoxImageKind image);
+		CancelEventResult RaiseShowingOpenDialog(ref string filter, ref string title, ref string initialDirectory, ref object source);
+		CancelEventResult RaiseShowingOpenImageDialog(ref string filter, ref string title, ref string initialDirectory, ref object source);
+		CancelEventResult RaiseShowingSaveDialog(ref string filter, ref string title, ref string initialDirectory, ref string initialFileName, ref object source, ref int filterIndex);
+		HandledEventResult RaiseCustomSaveDocument(object documentSource);
+		HandledEventResult RaiseCustomLoadDocument(object documentSource);
+		CancelEventResult RaiseCustomLoadImage(IDiagramImage image, object imageSource, ref object stream, Utils.ITransactionBase rootTransaction);
+		void RaiseDocumentLoaded(object documentSource);
+		CancelEventResult RaiseShowingEditor(IDiagramItem item);
+		void RaiseClosedEditor(IDiagramItem item, bool valueChanged, string oldValue, ref string newValue);
+		void RaiseItemContentChanged(IDiagramItem item, string oldValue, string newValue, ActionType actionType);
+		void RaiseItemsChanged(IDiagramItem item, ItemsChangedAction action);
+		void RaiseDeletingItems(IEnumerable<IDiagramItem> items);
+		void RaiseCanvasBoundsChanged(Rect oldBounds, Rect newBounds);
+		void RaiseCustomCursor(Point diagramPoint, Action<HitInfoCallbacks> hitInfo, ref DiagramPlatformCursor cursor);
+		void RaiseCustomItemDrag(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, object data, ref DragDropEffectsKind result);
+		void RaiseCustomItemDragAsync(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, DragDropEffectsKind allowedEffects, Func<object> data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback, ref Task<DragDropEffectsKind> result);
+		void RaiseCustomItemDragResult(IDiagramItem[] items, bool canceled, DragDropEffectsKind effects);
+		void RaiseCustomItemQueryContinueDrag(IDiagramItem[] items, DragDropKeyState keyStates, bool escapePressed, ref DragActionKind action);
+		void RaiseCustomItemGiveFeedback(IDiagramItem[] items, DragDropEffectsKind effects, ref DragDropCursor cursor);
+		void RaiseCustomItemAdorners(IDiagramItem item, ref IEnumerable<IAdorner> adorners);
+		void RaiseCustomMouseMoveFeedback(Point? position);
+		void RaiseHasChangesChangedInternal();
+		void RaiseCustomGetCollapseButtonState(IDiagramItem item, ref CollapseButtonState? state);
+		void RaiseSubordinatesHiding(IDiagramItem item, IEnumerable<IDiagramItem> subordinates, ref bool cancel);
+		void RaiseSubordinatesHidden(IDiagramItem item, IEnumerable<IDiagramItem> subordinates);
+		void RaiseSubordinatesShowing(IDiagramItem item, IEnumerable<IDiagramItem> subordinates, ref bool cancel);
+		void RaiseSubordinatesShown(IDiagramItem item, IEnumerable<IDiagramItem> subordinates);
+		void RaiseCustomGetSerializableItemProperties(Type itemType, PropertyDescriptorCollection properties, SerializationKind kind);
+		void RaiseCustomGetEditableItemPropertiesCacheKey(IDiagramItem item, ref object key);
+		void RaiseCustomGetEditableItemProperties(object item, PropertyDescriptorCollection properties);
+		IDiagramEvents Events { get; }
+		#endregion
+		#region platform services
+		IDiagramCursors Cursors { get; }
+		SelectionModel<IDiagramItem> SelectionModel { get; }
+		bool IsTextEditMode { get; set; }
+		bool HasChanges { get; }
+		object DocumentSource { get; }
+		string FileDialogFilter { get; }
+		string Title { get; }
+		double ExportDPI { get; }
+		double ExportScale { get; }
+		string GetFileName();
+		object ShowOpenFileDialog(string filter, string title, string initialDirectory);
+		object ShowSaveFileDialog(string initialFileName, string filter, string title, string initialDirectory, int filterIndex);
+		MessageBoxResultKind ShowMessage(string message, MessageBoxImageKind image, MessageBoxButtonKind buttons);
+		MessageBoxResultKind ShowPageSetupDialog(PageSetupViewModel model);
+		void ShowPopupMenu(DiagramMenuPlacement placement);
+		void ShowEditor();
+		T InstantiateViewModel<T>() where T : class;
+		void LoadDocument(string path);
+		void LoadDocument(Stream stream);
+		void LoadDocumentCore(Stream stream);
+		void LoadDocumentCore(Action loadAction, bool clearExistingItems, Action afterLoadAction, bool isFitToPage);
+		void SaveDocument(string path);
+		void SaveDocument(Stream stream);
+		void CopyTo(IDiagramControl target, Native.Serialization.RootDeserializationContext context);
+		void UpdateLayout();
+		IAdorner CreateShadow();
+		IAdornerFactory AdornerFactory();
+		DiagramCommandsBase Commands();
+		object CreateDataObject(IDiagramDragDropData data);
+		DragDropEffectsKind DoDragDrop(DragDropEffectsKind allowedEffects, object data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback);
 		#endregion
 	}
 }

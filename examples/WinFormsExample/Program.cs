@@ -99,17 +99,11 @@ namespace WinFormsExample
         // frmConditionsEditor: a condition is added to the Amount column, then the grid paints matching rows.
         static void ShowConditions(Form owner)
         {
-            var editorType = typeof(ServiceHelpers).Assembly.GetType("AlreLor.WinForms.frmConditionsEditor");
-            if (editorType == null)
-            {
-                Console.WriteLine("Conditional formatting: frmConditionsEditor is not in this build (see README)");
-                return;
-            }
             var form = new Form { Text = "Grid", Size = new Size(600, 300) };
             var grid = new ucDataGridRbnCtl { Dock = DockStyle.Fill, DataSource = SampleData() };
             form.Controls.Add(grid);
             form.Show(owner);
-            var editor = (Form)Activator.CreateInstance(editorType, grid.GridView.Columns["Amount"], form);
+            var editor = new frmConditionsEditor(grid.GridView.Columns["Amount"], form);
             if (auto)
             {
                 var t = new System.Windows.Forms.Timer { Interval = 500 };
@@ -148,7 +142,7 @@ namespace WinFormsExample
             CloseAfter(form, 3000);
         }
 
-        // frmActivationWizard: the free trial with a trial key; a wrong key keeps the wizard on its page.
+        // frmActivationWizard: the free-trial path; a made-up key keeps the wizard on its page (the activation check stays in force).
         static void ShowActivationWizard(Form owner)
         {
             var wizard = new frmActivationWizard();
@@ -162,7 +156,7 @@ namespace WinFormsExample
                     var page = control.SelectedPage;
                     Console.WriteLine("Wizard page: " + page.Text);
                     if (step == 1) Find<DevExpress.XtraEditors.CheckEdit>(page).Last().Checked = true;
-                    if (step == 2) Find<DevExpress.XtraEditors.TextEdit>(page).First().Text = GlobalProperties.AppContext.ApplicationCodeName.ToUpper() + "TRIAL-0001";
+                    if (step == 2) Find<DevExpress.XtraEditors.TextEdit>(page).First().Text = "MADE-UP-0001";
                     if (step < 3) control.NextButton.PerformClick(); else { t.Dispose(); wizard.Close(); }
                     step++;
                 };

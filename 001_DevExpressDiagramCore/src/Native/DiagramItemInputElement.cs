@@ -70,7 +70,7 @@ namespace DevExpress.Diagram.Core.Native {
 			this.kind = kind;
 		}
 		protected override Action<HitInfoCallbacks> GetHitInfo(System.Windows.Point rootItemPoint) {
-			if(kind == ItemInputElementKind.Default)
+			if(kind == ItemInputElementKind.Item)
 				return x => x.Item(Item);
 			return x => x.SelectionAdorner(Item);
 		}

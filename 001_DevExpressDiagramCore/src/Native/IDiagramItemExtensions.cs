@@ -64,10 +64,10 @@ namespace DevExpress.Diagram.Core.Native {
 			return item.IsInDiagram() ? (IItemFinder<IDiagramItem>)new DiagramItemFinder(item) : new FakeFinder<IDiagramItem>(item);
 		}
 		/// <summary>
-		/// Every item of the diagram (nested ones included), the root item left out.
+		/// The diagram's top-level items: the root item's own list (items nested in containers are reached through it).
 		/// </summary>
-		public static IEnumerable<IDiagramItem> Items(this IDiagramControl diagram) {
-			return diagram.RootItem().NestedItems.Flatten(x => x.NestedItems).ToArray();
+		public static IList<IDiagramItem> Items(this IDiagramControl diagram) {
+			return diagram.RootItem().NestedItems;
 		}
 		public static IDiagramItem Item(this IDiagramConnector connector, ConnectorPointType pointType) {
 			return pointType == ConnectorPointType.Begin ? connector.BeginItem : connector.EndItem;

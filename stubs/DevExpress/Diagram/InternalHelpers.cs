@@ -43,6 +43,9 @@ namespace DevExpress.Internal {
 		public static Func<T1, T2, TResult> ThisOrDefault<T1, T2, TResult>(this Func<T1, T2, TResult> func, TResult fallback) {
 			return func ?? ((x, y) => fallback);
 		}
+		public static Func<T1, T2, T3, TResult> ThisOrDefault<T1, T2, T3, TResult>(this Func<T1, T2, T3, TResult> func, TResult fallback) {
+			return func ?? ((x, y, z) => fallback);
+		}
 		public static string WithString(this string s, Func<string, string> evaluator) {
 			return string.IsNullOrEmpty(s) ? string.Empty : evaluator(s);
 		}
@@ -156,8 +159,27 @@ namespace DevExpress.Internal {
 		public static Action<T> ToAction<T, TResult>(this Func<T, TResult> func) {
 			return x => func(x);
 		}
+		// A missing function stays missing; otherwise its result is handed to onResult.
+		public static Action ToAction<TResult>(this Func<TResult> func, Action<TResult> onResult) {
+			return func == null ? (Action)null : () => onResult(func());
+		}
+		public static Action<T> ToAction<T, TResult>(this Func<T, TResult> func, Action<TResult> onResult) {
+			return func == null ? (Action<T>)null : x => onResult(func(x));
+		}
+		public static Action<T1, T2> ToAction<T1, T2, TResult>(this Func<T1, T2, TResult> func, Action<TResult> onResult) {
+			return func == null ? (Action<T1, T2>)null : (x, y) => onResult(func(x, y));
+		}
 		public static Action<TNew> ChangeArgType<TNew, TOld>(this Action<TOld> action, Func<TNew, TOld> convert) {
-			return x => action(convert(x));
+			return action == null ? (Action<TNew>)null : x => action(convert(x));
+		}
+		public static Action<TNew1, T2> ChangeArgType0<TNew1, TOld1, T2>(this Action<TOld1, T2> action, Func<TNew1, TOld1> convert) {
+			return action == null ? (Action<TNew1, T2>)null : (x, y) => action(convert(x), y);
+		}
+		public static Action<T> CombineActions<T>(this Action<T>[] actions) {
+			return x => {
+				foreach(Action<T> action in actions)
+					action(x);
+			};
 		}
 		public static Action CombineActions(this Action[] actions) {
 			return () => {

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors {
-	public partial class TextEdit : TextBox { }
+	public partial class TextEdit : BaseEdit { }
 	public partial class ButtonEdit : TextEdit { }
 	public partial class PopupBaseEdit : ButtonEdit { }
 	public partial class ComboBoxEdit : PopupBaseEdit { }

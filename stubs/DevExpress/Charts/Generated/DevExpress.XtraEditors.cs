@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DevExpress.XtraEditors {
-	public partial class TextEdit : System.Windows.Forms.TextBox {
+	public partial class TextEdit : BaseEdit {
 		DevExpress.XtraLayout.LayoutControl _styleController;
 		public DevExpress.XtraLayout.LayoutControl StyleController { get { return _styleController ?? (_styleController = new DevExpress.XtraLayout.LayoutControl()); } set { _styleController = value; } }
 		DevExpress.XtraEditors.Repository.RepositoryItemTextEdit _properties;
