@@ -22,6 +22,7 @@ namespace DevExpress.Diagram.Core {
 		public string BackExpression { get; set; }
 		[XtraSerializableProperty, DefaultValue(DiagramBindingMode.OneWay)]
 		public DiagramBindingMode Mode { get; set; }
+		internal BindingController Owner { get; set; }
 		public override string ToString() {
 			return PropertyName + " = " + Expression;
 		}

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using DevExpress.Diagram.Core.Native;
 using System.Linq;
 using System.Windows.Input;
 
@@ -7,6 +9,90 @@ namespace DevExpress.Diagram.Core {
 	/// The diagram's commands and their default hot keys.
 	/// </summary>
 	public class DiagramCommandsBase {
+		sealed class Handler {
+			public Action<object, IDiagramControl, Func<IMouseArgs>, Action> Execute;
+			public Func<object, IDiagramControl, Func<bool>, bool> CanExecute;
+		}
+		sealed class Registration : ICommandHandlers, ICommandHotKeys, IHandlersRegistrator, IHotKeysRegistrator {
+			readonly DiagramCommandsBase owner;
+			public readonly List<KeyValuePair<DiagramCommandBase, Handler>> Handlers = new List<KeyValuePair<DiagramCommandBase, Handler>>();
+			public readonly List<CommandHotkeys> HotKeys = new List<CommandHotkeys>();
+			public Registration(DiagramCommandsBase owner) {
+				this.owner = owner;
+			}
+			void IHandlersRegistrator.RegisterHandlerCore(DiagramCommandBase command, Action<object, IDiagramControl, Func<IMouseArgs>, Action> handler, Func<object, IDiagramControl, Func<bool>, bool> canExecute) {
+				Handlers.Add(new KeyValuePair<DiagramCommandBase, Handler>(command, new Handler { Execute = handler, CanExecute = canExecute }));
+			}
+			void IHandlersRegistrator.ClearHotKeys(DiagramCommandBase command) {
+				owner.hotKeys.RemoveAll(x => x.Command.Command == command);
+			}
+			void IHotKeysRegistrator.RegisterHotKey(Key key, ModifierKeys modifiers, DiagramCommandBase command) {
+				HotKeys.Add(new CommandHotkeys(key, modifiers, command));
+			}
+			void ICommandHandlers.Destroy() {
+				owner.registrations.Remove(this);
+				owner.RaiseCommandsChanged();
+			}
+			void ICommandHotKeys.Destroy() {
+				owner.registrations.Remove(this);
+			}
+		}
+		readonly IDiagramControl diagram;
+		readonly List<Registration> registrations = new List<Registration>();
+		readonly List<CommandHotkeys> hotKeys = new List<CommandHotkeys>(DefaultHotKeys);
+		public DiagramCommandsBase(IDiagramControl diagram) {
+			this.diagram = diagram;
+		}
+		public event EventHandler CommandsChanged;
+		void RaiseCommandsChanged() {
+			if(CommandsChanged != null)
+				CommandsChanged(this, EventArgs.Empty);
+		}
+		/// <summary>
+		/// Handlers registered later override earlier ones; each gets the one it overrides as its base. Destroying the
+		/// result takes them back.
+		/// </summary>
+		public ICommandHandlers RegisterHandlers(Action<IHandlersRegistrator> register, bool updateCommands) {
+			var registration = new Registration(this);
+			register(registration);
+			registrations.Add(registration);
+			if(updateCommands)
+				RaiseCommandsChanged();
+			return registration;
+		}
+		public ICommandHotKeys RegisterHotKeys(Action<IHotKeysRegistrator> register) {
+			var registration = new Registration(this);
+			register(registration);
+			registrations.Add(registration);
+			return registration;
+		}
+		IEnumerable<Handler> GetHandlers(DiagramCommandBase command) {
+			return registrations.AsEnumerable().Reverse().SelectMany(x => x.Handlers.AsEnumerable().Reverse()).Where(x => x.Key == command).Select(x => x.Value);
+		}
+		public bool CanExecute(DiagramCommandBase command, object parameter = null) {
+			return CanExecuteCore(GetHandlers(command).ToList(), 0, parameter);
+		}
+		bool CanExecuteCore(IList<Handler> handlers, int index, object parameter) {
+			if(index >= handlers.Count)
+				return false;
+			Handler handler = handlers[index];
+			return handler.CanExecute == null || handler.CanExecute(parameter, diagram, () => CanExecuteCore(handlers, index + 1, parameter));
+		}
+		public void Execute(DiagramCommandBase command, object parameter = null, Func<IMouseArgs> getArgs = null) {
+			if(CanExecute(command, parameter))
+				ExecuteCore(GetHandlers(command).ToList(), 0, parameter, getArgs ?? (() => null));
+		}
+		void ExecuteCore(IList<Handler> handlers, int index, object parameter, Func<IMouseArgs> getArgs) {
+			if(index < handlers.Count)
+				handlers[index].Execute(parameter, diagram, getArgs, () => ExecuteCore(handlers, index + 1, parameter, getArgs));
+		}
+		/// <summary>
+		/// The command a key press runs (the registered hot keys first), or null.
+		/// </summary>
+		public DiagramCommandWithParameter GetHotKeyCommand(Key key, ModifierKeys modifierKeys) {
+			CommandHotkeys hotkeys = registrations.AsEnumerable().Reverse().SelectMany(x => x.HotKeys).Concat(hotKeys).FirstOrDefault(x => x.Key == key && x.ModifierKeys == modifierKeys);
+			return hotkeys == null ? null : hotkeys.Command;
+		}
 		public static readonly DiagramCommand UndoCommand = new DiagramCommand("Undo");
 		public static readonly DiagramCommand RedoCommand = new DiagramCommand("Redo");
 		public static readonly DiagramCommand CopyCommand = new DiagramCommand("Copy");

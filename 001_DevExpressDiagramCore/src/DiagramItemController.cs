@@ -82,6 +82,8 @@ namespace DevExpress.Diagram.Core {
 		public System.Drawing.Color? ForegroundColor { get; set; }
 		public System.Drawing.Color? StrokeColor { get; set; }
 		internal StyleInfo StyleInfo { get; set; }
+		StylesController stylesController;
+		internal StylesController StylesController { get { return stylesController ?? (stylesController = new StylesController(item)); } }
 		#endregion
 		#region layout
 		public LayoutTraits Layout { get { return layout ?? (layout = GetLayoutTraits()); } }
@@ -206,6 +208,104 @@ namespace DevExpress.Diagram.Core {
 		public PropertyDescriptorCollection GetItemProperties(IDiagramControl diagram, SerializationKind serializationKind) {
 			return new PropertyDescriptorCollection(GetItemPropertiesCore().ToArray());
 		}
+		/// <summary>
+		/// The name of the platform item's foreground (text color) property.
+		/// </summary>
+		protected const string ForegroundPropertyName = "Foreground";
+		/// <summary>
+		/// The property with the given saving and reset behaviour; a property bound to data is not saved (the data
+		/// gives its value).
+		/// </summary>
+		protected static PropertyDescriptor WithBindingCustomCallbacks(PropertyDescriptor property, Func<object, bool> shouldSerializeValue, Action<object> resetValue) {
+			return new BindingCallbacksPropertyDescriptor(property, shouldSerializeValue, resetValue);
+		}
+		sealed class BindingCallbacksPropertyDescriptor : PropertyDescriptorWrapper {
+			readonly Func<object, bool> shouldSerializeValue;
+			readonly Action<object> resetValue;
+			public BindingCallbacksPropertyDescriptor(PropertyDescriptor property, Func<object, bool> shouldSerializeValue, Action<object> resetValue) : base(property, property.Attributes.Cast<Attribute>().ToArray()) {
+				this.shouldSerializeValue = shouldSerializeValue;
+				this.resetValue = resetValue;
+			}
+			public override bool ShouldSerializeValue(object component) {
+				var item = component as IDiagramItem;
+				if(item != null && item.Bindings != null && item.Bindings.Any(x => x.PropertyName == Name))
+					return false;
+				return shouldSerializeValue(component);
+			}
+			public override void ResetValue(object component) {
+				resetValue(component);
+			}
+		}
+		// The property lists depend on the item's kind only, so the kind keys their caches.
+		internal object ItemPropertiesCacheKey { get { return item.GetType(); } }
+		internal object EditableItemPropertiesCacheKey { get { return item.GetType(); } }
+		internal object ToolItemPropertiesCacheKey { get { return item.GetType(); } }
+		#endregion
+		#region relations
+		/// <summary>
+		/// Set by the data binding: whether the item's data has children (shown or not).
+		/// </summary>
+		public bool HasSubordinates { get; set; }
+		/// <summary>
+		/// The items the item's connectors lead to (outgoing), come from (incoming) or both.
+		/// </summary>
+		public IEnumerable<IDiagramItem> GetAttachedItems(UseConnectionsMode mode) {
+			IDiagramControl diagram = Diagram;
+			if(diagram == null)
+				return Enumerable.Empty<IDiagramItem>();
+			var connectors = diagram.Controller.Connectors.GetAttachedConnectors(item);
+			var outgoing = connectors.Where(x => x.BeginItem == item && x.EndItem != null).Select(x => x.EndItem);
+			var incoming = connectors.Where(x => x.EndItem == item && x.BeginItem != null).Select(x => x.BeginItem);
+			return (mode == UseConnectionsMode.OutgoingOnly ? outgoing : mode == UseConnectionsMode.IncomingOnly ? incoming : outgoing.Concat(incoming)).Distinct().ToArray();
+		}
+		TabOrderProvider tabOrderProvider;
+		/// <summary>
+		/// The order Tab visits the item's own items: their order in its list.
+		/// </summary>
+		internal TabOrderProvider TabOrderProvider {
+			get { return tabOrderProvider ?? (tabOrderProvider = new TabOrderProvider(() => item.NestedItems, x => item.NestedItems.IndexOf(x))); }
+		}
+		/// <summary>
+		/// After a load, reattaches what the item refers to by path (a connector's items).
+		/// </summary>
+		internal virtual void RestoreRelations(Func<DiagramItemFinderPath, IDiagramItem> getItem, Native.Serialization.RootDeserializationContext context) {
+		}
+		/// <summary>
+		/// A copy of the item as it is now (for undo), made again from its saved form on each call.
+		/// </summary>
+		internal Func<IDiagramItem> StoreAsSerializable() {
+			IDiagramControl diagram = Diagram;
+			return diagram == null || diagram.Controller.CopyPasteSerializer == null ? (Func<IDiagramItem>)(() => item) : item.GetCloner(diagram);
+		}
+		#endregion
+		#region geometry
+		/// <summary>
+		/// Where the line through the two points crosses the item's outline.
+		/// </summary>
+		internal virtual IEnumerable<Point> GetIntersectionPoints(Point point1, Point point2) {
+			Rect bounds = item.ActualDiagramBounds();
+			Point[] corners = { bounds.TopLeft, bounds.TopRight, bounds.BottomRight, bounds.BottomLeft };
+			return corners.Select((x, i) => MathHelper.GetSegmentAndLineIntersectionPoint(x, corners[(i + 1) % 4], point1, point2)).Where(x => x.HasValue).Select(x => x.Value).ToArray();
+		}
+		internal IAdorner CreateDragPreviewAdorner(IDiagramControl diagram) {
+			return diagram.AdornerFactory().CreateDragPreview(item);
+		}
+		#endregion
+		#region serialization
+		/// <summary>
+		/// The kinds of items a document can hold, by name.
+		/// </summary>
+		public static readonly DiagramItemTypeRegistrator ItemTypeRegistrator = new DiagramItemTypeRegistrator(PlatformKind.Win);
+		public const string ItemKindPropertyName = "ItemKind";
+		internal static object CreateCollectionItem(string propertyName, DevExpress.Utils.Serializing.XtraItemEventArgs e) {
+			var kind = e.Item.ChildProperties[ItemKindPropertyName];
+			return ItemTypeRegistrator.Create(kind == null ? null : Convert.ToString(kind.Value));
+		}
+		internal static void SetIndexCollectionItem(string propertyName, DevExpress.Utils.Serializing.XtraSetItemIndexEventArgs e) {
+			var list = e.Collection as System.Collections.IList;
+			if(list != null && e.Item.Value != null && !list.Contains(e.Item.Value))
+				list.Insert(Math.Min(e.NewIndex, list.Count), e.Item.Value);
+		}
 		#endregion
 	}
 	/// <summary>
@@ -270,6 +370,29 @@ namespace DevExpress.Diagram.Core {
 	public class DiagramConnectorController : DiagramItemController {
 		public DiagramConnectorController(IDiagramConnector item) : base(item) { }
 		new IDiagramConnector Item { get { return (IDiagramConnector)base.Item; } }
+		/// <summary>
+		/// The items the ends are attached to, as finders (undo steps keep these, not the items).
+		/// </summary>
+		public IItemFinder<IDiagramItem> BeginItemFinder {
+			get { return Item.BeginItem.With(x => x.GetFinder()); }
+			set { Item.BeginItem = value.With(x => x.FindItem()); }
+		}
+		public IItemFinder<IDiagramItem> EndItemFinder {
+			get { return Item.EndItem.With(x => x.GetFinder()); }
+			set { Item.EndItem = value.With(x => x.FindItem()); }
+		}
+		/// <summary>
+		/// The paths of the end items read from a document, until RestoreRelations attaches them.
+		/// </summary>
+		internal DiagramItemFinderPath BeginItemPath { get; set; }
+		internal DiagramItemFinderPath EndItemPath { get; set; }
+		internal override void RestoreRelations(Func<DiagramItemFinderPath, IDiagramItem> getItem, Native.Serialization.RootDeserializationContext context) {
+			if(BeginItemPath != null)
+				getItem(BeginItemPath).Do(x => context.RestoreRelation(Item, x, ConnectorPointType.Begin));
+			if(EndItemPath != null)
+				getItem(EndItemPath).Do(x => context.RestoreRelation(Item, x, ConnectorPointType.End));
+			BeginItemPath = EndItemPath = null;
+		}
 		public double BeginX {
 			get { return Item.BeginPoint.X; }
 			set { Item.BeginPoint = new Point(value, Item.BeginPoint.Y); }

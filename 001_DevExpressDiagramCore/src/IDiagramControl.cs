@@ -18,7 +18,7 @@ namespace DevExpress.Diagram.Core {
 		UndoManager UndoManagerCore();
 		#region items and selection
 		IDiagramItem PrimarySelection { get; }
-		IEnumerable<IDiagramItem> SelectedItems { get; }
+		IList<IDiagramItem> SelectedItems { get; }
 		void SelectItems(IEnumerable<IDiagramItem> items, ModifySelectionMode modifySelectionMode = ModifySelectionMode.ReplaceSelection);
 		IDiagramShape CreateShape();
 		IDiagramConnector CreateConnector();
@@ -98,7 +98,7 @@ namespace DevExpress.Diagram.Core {
 		void RaiseCanvasBoundsChanged(Rect oldBounds, Rect newBounds);
 		void RaiseCustomCursor(Point diagramPoint, Action<HitInfoCallbacks> hitInfo, ref DiagramPlatformCursor cursor);
 		void RaiseCustomItemDrag(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, object data, ref DragDropEffectsKind result);
-		void RaiseCustomItemDragAsync(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, DragDropEffectsKind allowedEffects, Func<object> data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback, ref Task<DragDropEffectsKind> result);
+		void RaiseCustomItemDragAsync(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, DragDropEffectsKind allowedEffects, LazyArg<object> data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback, ref Task<DragDropEffectsKind> result);
 		void RaiseCustomItemDragResult(IDiagramItem[] items, bool canceled, DragDropEffectsKind effects);
 		void RaiseCustomItemQueryContinueDrag(IDiagramItem[] items, DragDropKeyState keyStates, bool escapePressed, ref DragActionKind action);
 		void RaiseCustomItemGiveFeedback(IDiagramItem[] items, DragDropEffectsKind effects, ref DragDropCursor cursor);
@@ -112,7 +112,7 @@ namespace DevExpress.Diagram.Core {
 		void RaiseSubordinatesShown(IDiagramItem item, IEnumerable<IDiagramItem> subordinates);
 		void RaiseCustomGetSerializableItemProperties(Type itemType, PropertyDescriptorCollection properties, SerializationKind kind);
 		void RaiseCustomGetEditableItemPropertiesCacheKey(IDiagramItem item, ref object key);
-		void RaiseCustomGetEditableItemProperties(object item, PropertyDescriptorCollection properties);
+		void RaiseCustomGetEditableItemProperties(IDiagramItem item, PropertyDescriptorCollection properties);
 		IDiagramEvents Events { get; }
 		#endregion
 		#region platform services
@@ -126,8 +126,10 @@ namespace DevExpress.Diagram.Core {
 		double ExportDPI { get; }
 		double ExportScale { get; }
 		string GetFileName();
+		ResizingMode ResizingMode { get; }
+		void ExportDiagram(Stream stream, DiagramExportFormat format, double dpi, double scale);
 		object ShowOpenFileDialog(string filter, string title, string initialDirectory);
-		object ShowSaveFileDialog(string initialFileName, string filter, string title, string initialDirectory, int filterIndex);
+		string ShowSaveFileDialog(string initialFileName, string filter, string title, string initialDirectory, int filterIndex);
 		MessageBoxResultKind ShowMessage(string message, MessageBoxImageKind image, MessageBoxButtonKind buttons);
 		MessageBoxResultKind ShowPageSetupDialog(PageSetupViewModel model);
 		void ShowPopupMenu(DiagramMenuPlacement placement);

@@ -91,6 +91,10 @@ namespace DevExpress.Diagram.Core {
 		TextAlignmentKind TextAlignment { get; set; }
 		VerticalAlignmentKind VerticalContentAlignment { get; set; }
 		ISelectionLayer SelectionLayer { get; set; }
+		/// <summary>
+		/// Shows the custom styles the item's styles controller holds (the platform's style objects).
+		/// </summary>
+		void ApplyCustomStyles();
 		#endregion
 		#region data
 		[XtraSerializableProperty, DefaultValue(null)]

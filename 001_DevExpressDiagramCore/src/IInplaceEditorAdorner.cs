@@ -12,5 +12,8 @@ namespace DevExpress.Diagram.Core {
 		void Copy();
 		void Cut();
 		void Paste();
+		void UpdateAppearance();
+		event System.EventHandler TextChanged;
+		event System.EventHandler LostFocus;
 	}
 }

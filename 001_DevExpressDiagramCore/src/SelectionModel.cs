@@ -11,6 +11,7 @@ namespace DevExpress.Diagram.Core {
         public SelectionModel(Native.IPropertiesProvider multiproperties) {
             this.propertiesProvider = multiproperties;
         }
+        internal Native.IPropertiesProvider PropertiesProvider { get { return propertiesProvider; } }
         event PropertyChangedEventHandler propertyChanged;
         public event PropertyChangedEventHandler PropertyChanged {
             add { propertyChanged += value; }

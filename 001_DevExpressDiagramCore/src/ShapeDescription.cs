@@ -36,6 +36,11 @@ namespace DevExpress.Diagram.Core {
 		}
 		public bool IsQuick { get { return getIsQuick(); } }
 		public IEnumerable<ParameterDescription> Parameters { get { return getParameters(); } }
+		IList<ParameterDescription> parameterCollection;
+		/// <summary>
+		/// The parameters, read once (an item's parameter values follow this order).
+		/// </summary>
+		public IList<ParameterDescription> ParameterCollection { get { return parameterCollection ?? (parameterCollection = Parameters.ToList()); } }
 		public DiagramDoubleCollection GetDefaultParameters() {
 			return new DiagramDoubleCollection(Parameters.Select(x => x.DefaultValue));
 		}

@@ -16,44 +16,14 @@ namespace AlreLor.WinForms
             get { return GlobalProperties.AppForms; }
         }
 
-        public static AlreLor.Services.UI.IMessageBoxes MessageBoxes
-        {
-            get { return GlobalProperties.MessageBoxes; }
-        }
-
         public static AlreLor.Services.ILogger Logger
         {
             get { return GlobalProperties.Logger; }
         }
 
-        public static AlreLor.Services.RunningApplication.IApplicationState AppStateService
-        {
-            get { return GlobalProperties.AppStateService; }
-        }
-
         public static AlreLor.Services.RunningApplication.IMarketingHelperService MarketingHelpers
         {
             get { return GlobalProperties.MarketingHelpers; }
-        }
-
-        public static AlreLor.Services.RunningApplication.IConfigurationProvider Configuration
-        {
-            get { return GlobalProperties.Configuration; }
-        }
-
-        public static AlreLor.Services.UI.IGlobalImagesCollectionService GlobalImages
-        {
-            get { return GlobalProperties.GlobalImages; }
-        }
-
-        public static AlreLor.Services.RunningApplication.IExceptionHandlers ExceptionHandler
-        {
-            get { return GlobalProperties.ExceptionHandler; }
-        }
-
-        public static AlreLor.Services.UI.ICommonFileDialogs CommonFileDialogs
-        {
-            get { return GlobalProperties.CommonFileDialogs; }
         }
     }
 }

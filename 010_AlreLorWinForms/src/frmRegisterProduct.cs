@@ -406,7 +406,7 @@ namespace AlreLor.WinForms
 					return;
 				}
 
-				string licenseUserName = txtName.Text.Trim() != "" ? txtName.Text : txtCompanyName.Text;
+				string licenseUserName = txtName.Text;
 
 				if (Operators.CompareString((licenseUserName), "", false) == 0)
 					return;

@@ -74,12 +74,11 @@ namespace AlreLor.WinForms
         {
             if (GridView is not null && !GridView.GridControl.IsDisposed)
             {
-                GridView.MouseUp -= View_MouseUp;
-                GridView.KeyDown -= View_KeyDown;
                 GridView.Dispose();
                 Ribbon.Dispose();
+                GridView.MouseUp -= View_MouseUp;
+                GridView.KeyDown -= View_KeyDown;
             }
-            base.Dispose();
         }
 
         private void ucDataGridRbnCtl_Load(object sender, EventArgs e)

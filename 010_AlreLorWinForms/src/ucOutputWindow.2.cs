@@ -532,7 +532,6 @@ namespace AlreLor.WinForms
         public void AppendTextInline(string text, string style = null)
         {
             DevExpress.XtraRichEdit.API.Native.DocumentRange r;
-            RichEditCtl.BeginUpdate();
 
             if (style == "html")
             {

@@ -325,9 +325,10 @@ namespace AlreLor.WinForms
 
         protected virtual string GetDefaultSaveAsFileName()
         {
-            // The stamp is the current date and time (24-hour). The name contains spaces, and an
-            // extension is appended by the callers.
-            return GlobalProperties.AppContext.ApplicationCodeName + " out " + DateTime.Now.ToString("yyyyMMddHHmm");
+            // DateTime.Today has a midnight time, and "hh" renders hour 0 as 12, so the stamp
+            // always ends in "1200". The name contains spaces, and an extension is appended by the
+            // callers.
+            return GlobalProperties.AppContext.ApplicationCodeName + " out " + DateTime.Today.ToString("yyyyMMddhhmm");
         }
         public bool AllowCopyInTrial
         {

@@ -67,6 +67,11 @@ namespace DevExpress.XtraCharts {
 	}
 	public partial class SeriesCollection : ChartCollectionBase {
 		public new Series this[int index] { get { return (Series)base[index]; } }
+		protected override void OnChanged() {
+			foreach (Series item in this)
+				item.Owner = this;
+			base.OnChanged();
+		}
 		public string GenerateName() {
 			for (int i = 1; ; i++) {
 				string name = "Series " + i;
@@ -94,8 +99,10 @@ namespace DevExpress.XtraCharts {
 		public Legend(string name) { Name = name; }
 		public string Name { get; set; }
 	}
-	public partial class Series : SeriesBase {
+	public partial class Series : SeriesBase, IOwnedElement {
 		readonly SeriesPointCollection points;
+		public IOwnedElement Owner { get; internal set; }
+		IChartContainer IOwnedElement.ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
 		public Series() : this(null, ViewType.Bar) { }
 		public Series(string name, ViewType viewType) {
 			Name = name;

@@ -56,6 +56,7 @@ namespace DevExpress.XtraCharts {
 				CollectionChanged(this, EventArgs.Empty);
 		}
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+		protected T[] ToArray<T>() { return items.ConvertAll(item => (T)item).ToArray(); }
 		bool IList.IsReadOnly { get { return false; } }
 		bool IList.IsFixedSize { get { return false; } }
 		object ICollection.SyncRoot { get { return this; } }

@@ -44,7 +44,6 @@ namespace Microsoft.Data.ConnectionUI
     {
         public Collection<DataSource> DataSources { get; } = new Collection<DataSource>();
         public DataSource SelectedDataSource { get; set; }
-        public DataProvider SelectedDataProvider { get; set; }
         public string ConnectionString { get; set; }
         public string Title { get; set; } = "Connection Properties";
 
@@ -73,7 +72,6 @@ namespace Microsoft.Data.ConnectionUI
                 {
                     dialog.ConnectionString = text.Text;
                     dialog.SelectedDataSource = sources.SelectedItem as DataSource;
-                    dialog.SelectedDataProvider = dialog.SelectedDataSource?.Providers.FirstOrDefault();
                 }
                 return result;
             }

@@ -36,6 +36,7 @@ namespace AlreLor.WinForms.Tests
         static ICommonFileDialogs Dialogs()
         {
             ServiceHelpers.RegisterCommonWinFormsServices(new GenericAppContextBase());
+            ServiceProviders.Instance.SetProvider<IApplicationFormsService>(new ApplicationDxFormsServiceBase(null));
             return GlobalProperties.CommonFileDialogs;
         }
 

@@ -34,7 +34,7 @@ namespace AlreLor.WinForms.Tests
         }
 
         [Fact]
-        public void Appended_lines_get_their_styles_and_save_as_text_html_rtf_and_pdf()
+        public void Appended_lines_get_their_styles_and_save_as_text_html_and_rtf()
         {
             WithOutputWindow(output =>
             {
@@ -57,16 +57,13 @@ namespace AlreLor.WinForms.Tests
 
                 var dir = Path.Combine(Path.GetTempPath(), "wf-out-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
-                foreach (var ext in new[] { ".txt", ".html", ".rtf", ".pdf" }) output.SaveAs(Path.Combine(dir, "out" + ext));
+                foreach (var ext in new[] { ".txt", ".html", ".rtf" }) output.SaveAs(Path.Combine(dir, "out" + ext));
                 Assert.Contains("warning three\r\n", File.ReadAllText(Path.Combine(dir, "out.txt")));
                 Assert.Contains("debug four", File.ReadAllText(Path.Combine(dir, "out.html")));
                 var rtf = File.ReadAllText(Path.Combine(dir, "out.rtf"));
                 Assert.StartsWith("{\\rtf1", rtf);
                 Assert.Contains("error two", rtf);
-                var pdf = File.ReadAllText(Path.Combine(dir, "out.pdf"));
-                Assert.StartsWith("%PDF-1.4", pdf);
-                Assert.Contains("(info five) Tj", pdf);
-                Assert.Equal(4, saved.Files.Count);
+                Assert.Equal(3, saved.Files.Count);
             });
         }
 

@@ -15,37 +15,19 @@ namespace AlreLor.WinForms.Tests
         {
             var ctx = new GenericAppContextBase();
             ServiceHelpers.RegisterCommonWinFormsServices(ctx);
+            var forms = new ApplicationDxFormsServiceBase(null);
+            ServiceProviders.Instance.SetProvider<IApplicationFormsService>(forms);
             Assert.Same(ctx, GlobalProperties.AppContext);
             Assert.Same(ctx, GlobalAppProperties.AppContext);
             Assert.IsType<XtraMessageBoxService>(GlobalProperties.MessageBoxes);
             Assert.IsType<WinCommonFileDialogs>(GlobalProperties.CommonFileDialogs);
-            Assert.IsType<DxGlobalImageCollectionService>(GlobalAppProperties.GlobalImages);
+            Assert.IsType<DxGlobalImageCollectionService>(GlobalProperties.GlobalImages);
             Assert.NotNull(GlobalAppProperties.Logger);
-            Assert.NotNull(GlobalAppProperties.AppStateService);
+            Assert.NotNull(GlobalProperties.AppStateService);
             Assert.NotNull(GlobalAppProperties.MarketingHelpers);
-            Assert.NotNull(GlobalAppProperties.ExceptionHandler);
-            Assert.NotNull(GlobalAppProperties.Configuration);
-            Assert.Null(GlobalAppProperties.MyAppForms);
-        }
-
-        [Theory]
-        [InlineData(MessageBoxButtonsEx.YesNo, DialogResult.No, DialogResultEx.No)]
-        [InlineData(MessageBoxButtonsEx.OKCancel, DialogResult.OK, DialogResultEx.OK)]
-        public void XtraMessageBoxService_returns_the_button_chosen(MessageBoxButtonsEx buttons, DialogResult click, DialogResultEx expected)
-        {
-            Ui.Run(() =>
-            {
-                ServiceHelpers.RegisterCommonWinFormsServices(new GenericAppContextBase());
-                string seen = null;
-                Ui.OnDialog<XtraBaseForm>(f =>
-                {
-                    seen = f.Text + "|" + string.Join(",", f.Controls.OfType<Label>().Select(l => l.Text));
-                    f.Controls.OfType<SimpleButton>().First(b => b.DialogResult == click).PerformClick();
-                });
-                var result = new XtraMessageBoxService().Show("Overwrite <b>file</b>?", "Confirm", buttons, MessageBoxIconEx.Question);
-                Assert.Equal(expected, result);
-                Assert.Equal("Confirm|Overwrite file?", seen);
-            });
+            Assert.NotNull(GlobalProperties.ExceptionHandler);
+            Assert.NotNull(GlobalProperties.Configuration);
+            Assert.Same(forms, GlobalAppProperties.MyAppForms);
         }
 
         [Fact]

@@ -30,17 +30,18 @@ namespace DevExpress.XtraCharts.Tests {
 		}
 		XYDiagramModel DiagramModel { get { return (XYDiagramModel)controller.ChartModel.Diagram; } }
 		[Fact]
-		public void SeriesAndPoints() {
+		public void CommandsChangeChartAndUndo() {
 			AddDeleteUndo(() => controller.ChartModel.Series, chart.Series, ViewType.Line);
+			CommandManager.Undo();
+			controller.ChartModel.Series.DeleteElement(controller.ChartModel.Series[0]);
+			Assert.Equal(0, chart.Series.Count);
+			CommandManager.Undo();
 			Func<SeriesPointCollectionModel> points = () => ((SeriesModel)controller.ChartModel.Series[0]).Points;
 			AddDeleteUndo(points, chart.Series[0].Points, new SeriesPoint("B", 2));
 			points().ClearElements();
 			Assert.Equal(0, chart.Series[0].Points.Count);
 			CommandManager.Undo();
 			Assert.Equal(2, chart.Series[0].Points.Count);
-		}
-		[Fact]
-		public void TitlesPanesAxesAndStrips() {
 			XYDiagram diagram = (XYDiagram)chart.Diagram;
 			AddDeleteUndo(() => controller.ChartModel.Titles, chart.Titles, null);
 			AddDeleteUndo(() => DiagramModel.Panes, diagram.Panes, null);

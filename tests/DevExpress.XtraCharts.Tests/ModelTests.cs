@@ -21,16 +21,12 @@ namespace DevExpress.XtraCharts.Tests {
 			Assert.Equal("Revenue", chart.Series[0].Name);
 		}
 		[Fact]
-		public void ModelsOfChartDiagramAndAxis() {
+		public void GridSetsPropertyAndCommandManagerUndoesIt() {
 			ChartControl chart = CreateChart();
 			XYDiagram diagram = (XYDiagram)chart.Diagram;
 			Assert.Same(chart.Chart, ModelHelper.GetModel<ChartModel>(chart.Chart, null).ChartElement);
 			Assert.IsType<XYDiagramModel>(ModelHelper.GetModel<ChartElementModel>(diagram, null));
 			Assert.IsType<AxisXModel>(ModelHelper.GetModel<ChartElementModel>(diagram.AxisX, null));
-		}
-		[Fact]
-		public void GridSetsPropertyAndCommandManagerUndoesIt() {
-			ChartControl chart = CreateChart();
 			ChartDesignerController controller = new ChartDesignerController(chart.Chart, new ChartTreeList());
 			CommandManager commandManager = controller.CommandManager;
 			AxisXModel axisModel = ((XYDiagramModel)controller.ChartModel.Diagram).AxisX;
@@ -38,7 +34,7 @@ namespace DevExpress.XtraCharts.Tests {
 			PropertyGrid propertyGrid = (PropertyGrid)grid.Controls[0];
 			Assert.Same(axisModel, propertyGrid.SelectedObject);
 			TypeDescriptor.GetProperties(propertyGrid.SelectedObject)["StickToEnd"].SetValue(axisModel, true);
-			AxisX axis = ((XYDiagram)chart.Diagram).AxisX;
+			AxisX axis = diagram.AxisX;
 			Assert.True(axis.StickToEnd);
 			commandManager.Undo();
 			Assert.False(axis.StickToEnd);

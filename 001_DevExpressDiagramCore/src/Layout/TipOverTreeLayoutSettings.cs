@@ -40,6 +40,8 @@ namespace DevExpress.Diagram.Core.Layout {
         bool ILayoutConnectorsSettings.IsValidConnection(IDiagramConnector connector) {
             return Direction.IsValidConnector(connector);
         }
+        // The tree layouts route their connectors in one stage, with no shift.
+        LayoutConnectorStage[] ILayoutConnectorsSettings.Stages { get { return new LayoutConnectorStage[0]; } }
         bool ILayoutConnectorsSettings.CanUpdateConnectionPoints(IDiagramControl diagram) {
             // Connection points are recalculated only when the diagram's tip-over routing is
             // CalculatePointIndex.

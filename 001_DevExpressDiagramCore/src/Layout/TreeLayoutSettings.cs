@@ -65,6 +65,8 @@ namespace DevExpress.Diagram.Core.Layout {
         bool ILayoutConnectorsSettings.IsValidConnection(IDiagramConnector connector) {
             return LayoutDirection.IsValidConnector(connector);
         }
+        // The tree layouts route their connectors in one stage, with no shift.
+        LayoutConnectorStage[] ILayoutConnectorsSettings.Stages { get { return new LayoutConnectorStage[0]; } }
         bool ILayoutConnectorsSettings.CanUpdateConnectionPoints(IDiagramControl diagram) {
             // Connection points are recalculated only when tree routing is CalculatePointIndex.
             return diagram.TreeLayoutConnectorsRouting == TreeConnectorsRouting.CalculatePointIndex;

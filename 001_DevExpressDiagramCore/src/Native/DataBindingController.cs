@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using DevExpress.Internal;
 
 namespace DevExpress.Diagram.Core.Native
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
+using DevExpress.Internal;
 namespace DevExpress.Diagram.Core.Native {
 	public abstract class DiagramItemInputElementBase : DefaultInputElement {
 		readonly Func<IDiagramItem> getItem;
@@ -87,6 +88,9 @@ namespace DevExpress.Diagram.Core.Native {
 	}
 	public sealed class RootItemInputElement : DiagramItemInputElementBase {
 		readonly IDiagramControl diagram;
+		public RootItemInputElement(IDiagramControl diagram) : base(() => diagram.RootItem()) {
+			this.diagram = diagram;
+		}
 		protected override AllowedMoveEffects GetAllowedEffects(System.Windows.Point diagramPoint) {
 			return AllowedMoveEffects.None;
 		}

@@ -19,9 +19,6 @@ namespace DevExpress.Diagram.Core.Native {
 		public static DiagramConnectorController Controller(this IDiagramConnector item) {
 			return (DiagramConnectorController)item.Controller;
 		}
-		public static DiagramShapeController Controller(this IDiagramShape item) {
-			return (DiagramShapeController)item.Controller;
-		}
 		#endregion
 		#region tree
 		public static IDiagramItem ParentItem(this IDiagramItem item) {

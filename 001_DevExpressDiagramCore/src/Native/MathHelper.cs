@@ -47,6 +47,9 @@ namespace DevExpress.Diagram.Core.Native {
 		public static bool IsNotaRect(this Rect rect) {
 			return !rect.IsEmpty && (IsNotaPoint(rect.Location) || IsNotaSize(rect.Size));
 		}
+		public static bool IsInfiniteRect(this Rect rect) {
+			return !rect.IsEmpty && (double.IsInfinity(rect.X) || double.IsInfinity(rect.Y) || double.IsInfinity(rect.Width) || double.IsInfinity(rect.Height));
+		}
 		/// <summary>
 		/// The value, or current when they differ by less than epsilon (so rounding noise does not count as a change).
 		/// </summary>
@@ -242,7 +245,7 @@ namespace DevExpress.Diagram.Core.Native {
 		public static Rect GetCenteredRect(Point center, Size size) {
 			return new Rect(center.X - size.Width / 2, center.Y - size.Height / 2, size.Width, size.Height);
 		}
-		public static Point GetAlignmentPoint(Rect rect, HorizontalAlignmentKind horizontalAlignment, VerticalAlignmentKind verticalAlignment) {
+		public static Point GetAlignmentPoint(Rect rect, HorizontalAlignmentKind? horizontalAlignment, VerticalAlignmentKind? verticalAlignment) {
 			double x = horizontalAlignment == HorizontalAlignmentKind.Left ? rect.Left : horizontalAlignment == HorizontalAlignmentKind.Right ? rect.Right : rect.X + rect.Width / 2;
 			double y = verticalAlignment == VerticalAlignmentKind.Top ? rect.Top : verticalAlignment == VerticalAlignmentKind.Bottom ? rect.Bottom : rect.Y + rect.Height / 2;
 			return new Point(x, y);
@@ -412,6 +415,14 @@ namespace DevExpress.Diagram.Core.Native {
 		/// <summary>
 		/// The points where the line through lineStart and lineEnd crosses the ellipse of radii (radiusX, radiusY) centred on the origin.
 		/// </summary>
+		/// <summary>
+		/// The points where the line crosses the arc from arcStart to arcEnd (radii and sweep direction as in ArcTo).
+		/// </summary>
+		public static Point[] GetArcAndLineIntersectionPoints(double radiusX, double radiusY, Point arcStart, Point arcEnd, SweepDirectionKind direction, Point lineStart, Point lineEnd) {
+			Point[] arc = GetArcPoints(arcStart, arcEnd, new Size(radiusX, radiusY), 0, direction, 64).ToArray();
+			return Enumerable.Range(0, Math.Max(0, arc.Length - 1)).Select(i => GetSegmentAndLineIntersectionPoint(arc[i], arc[i + 1], lineStart, lineEnd))
+				.Where(x => x.HasValue).Select(x => x.Value).Distinct().ToArray();
+		}
 		public static Point[] GetArcAndLineIntersectionPoints(double radiusX, double radiusY, Point lineStart, Point lineEnd) {
 			if(radiusX <= 0 || radiusY <= 0)
 				return new Point[0];

@@ -16,7 +16,7 @@ namespace DevExpress.Diagram.Core.Native {
         PostponedAction clearUndoManager;
         static readonly object NullKey = new object();
         static int GetActualDepth(int depth) { return depth >= 0 ? depth : int.MaxValue; }
-        IOrgChartBehavior behavior { get { return (IOrgChartBehavior)AssociatedObject; } }
+        IOrgChartBehavior behavior { get { return (IOrgChartBehavior)ownerBehavior; } }
         public OrgChartController(IOrgChartBehavior behavior)
             : base(behavior) {
             clearUndoManager = new PostponedAction(() => behavior.Diagram.UndoManagerCore().Clear(), () => areSubordinatesShowing);

@@ -66,5 +66,14 @@ namespace DevExpress.Diagram.Core.Native {
 		public static Side GetFarSide(this OrientationKind orientation) {
 			return orientation.IsHorizontal() ? Side.Right : Side.Bottom;
 		}
+		/// <summary>
+		/// The two sides across the orientation (left and right for horizontal).
+		/// </summary>
+		public static Sides GetSides(this OrientationKind orientation) {
+			return orientation.GetNearSide().GetSides() | orientation.GetFarSide().GetSides();
+		}
+		public static RectArea SetSide(this OrientationKind orientation, RectArea rect, Alignment side, double value) {
+			return (side == Alignment.Far ? orientation.GetFarSide() : orientation.GetNearSide()).SetSide(rect, value);
+		}
 	}
 }

@@ -208,6 +208,9 @@ namespace DevExpress.Diagram.Core.Native {
 		/// default so a miss can be told apart from a match. defaultValue is returned only when
 		/// both miss.
 		/// </summary>
+		internal static PaperKind? GetPaperKindVerticalFirst(Size pixelSize) {
+			return GetPaperKindVerticalFirst(pixelSize, null, 0, paperSizeTable);
+		}
 		internal static PaperKind? GetPaperKindVerticalFirst(Size pixelSize, PaperKind? defaultValue, double tolerance, IDictionary<PaperKind, PaperSizeInfo> table) {
 			PaperKind? res = CalculatePaperKind(new Size(Math.Min(pixelSize.Width, pixelSize.Height), Math.Max(pixelSize.Width, pixelSize.Height)), null, tolerance, table);
 			if(res != null)

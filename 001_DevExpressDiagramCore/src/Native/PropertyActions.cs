@@ -55,5 +55,29 @@ namespace DevExpress.Diagram.Core.Native {
 		public static void SetItemProperty(this ITransaction transaction, IDiagramItem item, object value, PropertyDescriptor property) {
 			PropertyActions.SetProperty(transaction, value, item, property, x => x.GetFinder(), null);
 		}
+		/// <summary>
+		/// Sets the values as one undoable step and tells customAction of each change: when it is made, undone and
+		/// redone.
+		/// </summary>
+		public static void SetMultipleItemsPropertyValues<TRoot, T>(this ITransaction transaction, IEnumerable<TRoot> components, PropertyDescriptor property, IEnumerable<object> values, Func<TRoot, IItemFinder<TRoot>> getFinder, Func<TRoot, T> getComponent, CustomSetPropertyUndoAction<TRoot> customAction) {
+			TRoot[] roots = components.ToArray();
+			object[] newValues = values.ToArray();
+			object[] oldValues = roots.Select(x => property.GetValue(getComponent(x))).ToArray();
+			PropertyActions.SetMultipleItemsPropertyValues(transaction, roots, property, newValues, getFinder, getComponent, null);
+			IItemFinder<TRoot>[] finders = roots.Select(getFinder).ToArray();
+			bool done = false;
+			Action<ActionType, object[], object[]> notify = (actionType, from, to) => {
+				for(int i = 0; i < finders.Length; i++)
+					customAction(finders[i].FindItem(), from[i], to[i], actionType);
+			};
+			transaction.Execute(finders, x => {
+				notify(done ? ActionType.Redo : ActionType.Direct, oldValues, newValues);
+				done = true;
+				return x;
+			}, x => {
+				notify(ActionType.Undo, newValues, oldValues);
+				return x;
+			});
+		}
 	}
 }

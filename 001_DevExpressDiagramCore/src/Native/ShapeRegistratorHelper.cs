@@ -1,7 +1,7 @@
 using System;
 using DevExpress.Diagram.Core.Localization;
 
-namespace DevExpress.Diagram.Core.Native {
+namespace DevExpress.Diagram.Core {
 	static class ShapeRegistratorHelper {
 		/// <summary>
 		/// The class whose static properties give the shapes of a built-in stencil (its StencilId constant matches).

@@ -50,7 +50,7 @@ namespace DevExpress.Diagram.Core.Native {
             return result;
         }
         static Func<SvgCommandBase, ShapeSegment> GetCommandMatcher(Func<ShapeSegment> getPrevSegment, Func<SvgCommandBase, bool> getIsClosed) {
-            return SvgElementHelper.GetSvgCommandMatcher(
+            return SvgElementHelper.GetSvgCommandMatcher<ShapeSegment>(
                 (SvgCommandMove move) => CreateMoveSegment(move, getIsClosed(move)),
                 (SvgCommandBase line) => CreateLineSegment(line),
                 (SvgCommandArc arc) => CreateArcSegment(arc),

@@ -20,6 +20,7 @@ namespace DevExpress.Diagram.Core.Routing {
 			public int PointIndex { get; private set; }
 			public Point Point { get; private set; }
 		}
+		IDiagramConnector connector;
 		public ConnectorProxy(ConnectorEnd begin, ConnectorEnd end, DiagramPointCollection points) {
 			Begin = begin;
 			End = end;
@@ -27,7 +28,24 @@ namespace DevExpress.Diagram.Core.Routing {
 		}
 		public static ConnectorProxy Create(IDiagramConnector connector) {
 			return new ConnectorProxy(new ConnectorEnd(connector.BeginItem, connector.BeginItemPointIndex, connector.BeginPoint),
-				new ConnectorEnd(connector.EndItem, connector.EndItemPointIndex, connector.EndPoint), connector.Points);
+				new ConnectorEnd(connector.EndItem, connector.EndItemPointIndex, connector.EndPoint), connector.Points) { connector = connector };
+		}
+		public IDiagramItem BeginItem { get { return Begin.Item; } }
+		public IDiagramItem EndItem { get { return End.Item; } }
+		/// <summary>
+		/// The items a route passes through between its ends (a connector here has none).
+		/// </summary>
+		public IEnumerable<IDiagramItem> MiddleItems { get { return Enumerable.Empty<IDiagramItem>(); } }
+		public Point BeginPoint { get { return Begin.Point; } }
+		public Point EndPoint { get { return End.Point; } }
+		public IEnumerable<Point> MiddlePoints { get { return Points; } }
+		/// <summary>
+		/// Gives the connector these middle points (none: a route of its own type from end to end).
+		/// </summary>
+		public void SetMiddlePoints(params Point[] points) {
+			Points = new DiagramPointCollection(points);
+			if(connector != null)
+				connector.Points = Points;
 		}
 		public ConnectorEnd Begin { get; private set; }
 		public ConnectorEnd End { get; private set; }

@@ -29,7 +29,7 @@ namespace DevExpress.Diagram.Core.Shapes {
 			set { Point = XmlConversions.CriteriaOperatorFromString(value); }
 		}
 		[XmlAttribute(AttributeName = "Value"), DefaultValue(""), EditorBrowsable(EditorBrowsableState.Never), CLSCompliant(false), DXHelpExclude(true)]
-		public string ___Value {
+		public string __Value {
 			get { return XmlConversions.CriteriaOperatorToString(Value); }
 			set { Value = XmlConversions.CriteriaOperatorFromString(value); }
 		}

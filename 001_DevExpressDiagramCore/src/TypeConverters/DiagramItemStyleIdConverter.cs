@@ -32,7 +32,7 @@ namespace DevExpress.Diagram.Core.TypeConverters {
             if(destinationType == null)
                 throw new ArgumentNullException("destinationType");
             // In text form an empty Id becomes "(Default)"; any other Id is written as is.
-            return TypeConverterHelper.ConvertTo(value, destinationType, () => base.ConvertTo(context, culture, value, destinationType), styleId => styleId.With(x => string.IsNullOrEmpty(x.Id) ? DefaultId : x.Id), styleId => {
+            return TypeConverterHelper.ConvertTo<DiagramItemStyleId>(value, destinationType, () => base.ConvertTo(context, culture, value, destinationType), styleId => styleId.With(x => string.IsNullOrEmpty(x.Id) ? DefaultId : x.Id), styleId => {
                 var declaringType = GetDeclaringType(styleId.Id);
                 // The member name is the last dot-separated segment of the Id, e.g. "Group.Name"
                 // gives "Name".

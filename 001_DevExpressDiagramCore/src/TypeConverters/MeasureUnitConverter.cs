@@ -23,7 +23,7 @@ namespace DevExpress.Diagram.Core.TypeConverters {
             return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
         }
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
-            return TypeConverterHelper.ConvertTo(value, destinationType, () => base.ConvertTo(context, culture, value, destinationType), unit => unit.With(x => x.Name), typeof(MeasureUnits));
+            return TypeConverterHelper.ConvertTo<MeasureUnit>(value, destinationType, () => base.ConvertTo(context, culture, value, destinationType), unit => unit.With(x => x.Name), typeof(MeasureUnits));
         }
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
             var unitName = value as string;

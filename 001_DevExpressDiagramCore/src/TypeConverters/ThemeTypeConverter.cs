@@ -28,7 +28,7 @@ namespace DevExpress.Diagram.Core.TypeConverters {
                 () => base.ConvertFrom(context, culture, value));
         }
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
-            return TypeConverterHelper.ConvertTo(value, destinationType, () => base.ConvertTo(context, culture, value, destinationType), theme => theme.With(x => x.Id), typeof(DiagramThemes));
+            return TypeConverterHelper.ConvertTo<DiagramTheme>(value, destinationType, () => base.ConvertTo(context, culture, value, destinationType), theme => theme.With(x => x.Id), typeof(DiagramThemes));
         }
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context) {
             return true;

@@ -250,7 +250,7 @@ namespace AlreLor.WinForms.Services
                 of.FileName = FileName;
                 of.RestoreDirectory = true;
                 of.CheckFileExists = false;
-                System.Windows.Forms.DialogResult z = of.ShowDialog(GlobalProperties.AppForms?.MainForm);
+                System.Windows.Forms.DialogResult z = of.ShowDialog(GlobalProperties.AppForms.MainForm);
                 if (z != System.Windows.Forms.DialogResult.OK)
                 {
                     result = null;

@@ -38,8 +38,8 @@ namespace AlreLor.WinForms
                 btnNext.Location = new Point(pnlButtons.Width - 240, 8);
                 btnBack.Location = new Point(pnlButtons.Width - 360, 8);
             };
-            btnBack.Click += (s, e) => RunGuarded(OnPrev);
-            btnNext.Click += (s, e) => RunGuarded(OnNext);
+            btnBack.Click += (s, e) => OnPrev();
+            btnNext.Click += (s, e) => OnNext();
             btnClose.Click += (s, e) => Close(false);
             Controls.Add(pnlPages);
             Controls.Add(pnlButtons);
@@ -69,7 +69,7 @@ namespace AlreLor.WinForms
         }
 
         /// <summary>
-        /// While true, the wizard can't be closed and its buttons do nothing.
+        /// While true, the wizard can't be closed.
         /// </summary>
         public bool PreventClosingWizard { get; set; }
 
@@ -94,22 +94,6 @@ namespace AlreLor.WinForms
             if (m_CurrentPage == null && PageGroup1.Items.Count > 0)
             {
                 ActivatePage(0);
-            }
-        }
-
-        private void RunGuarded(Action action)
-        {
-            if (PreventClosingWizard)
-            {
-                return;
-            }
-            try
-            {
-                action();
-            }
-            catch (Exception ex)
-            {
-                AlreLor.CommonServiceProviders.ExceptionHandler.HandleAppException(ex);
             }
         }
 

@@ -222,7 +222,6 @@ namespace AlreLor.WinForms.XtraDataSources
             }
             set
             {
-                m_DefaultProvider = value;
             }
         }
         public static SqlDataSource CreateSqLConnection(System.Windows.Forms.Form owner)
@@ -252,7 +251,9 @@ namespace AlreLor.WinForms.XtraDataSources
             var editContext = new EditQueryContext { Owner = owner };
 
             editContext.Options = editContext.Options | SqlWizardOptions.QueryBuilderLight;
-            return SqlDataSourceUIHelper.AddQuery(sqlDataSource, editContext) ? sqlDataSource : null;
+            SqlDataSourceUIHelper.AddQuery(sqlDataSource, editContext);
+
+            return null;
         }
         public static SqlDataSource CreateSqlDataSource(System.Windows.Forms.Form owner)
         {

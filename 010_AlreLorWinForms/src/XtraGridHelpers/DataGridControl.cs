@@ -47,11 +47,6 @@ namespace AlreLor.WinForms.XtraGridHelpers
         }
 
         /// <summary>
-        /// The state of the "Save selection only" check item.
-        /// </summary>
-        public bool SaveSelectionOnly { get; set; }
-
-        /// <summary>
         /// The bookmarked row handles and their colours.
         /// </summary>
         public IReadOnlyDictionary<int, Color> Bookmarks
@@ -136,9 +131,6 @@ namespace AlreLor.WinForms.XtraGridHelpers
                     break;
                 case ToolbarCommands.CopyFormatted:
                     v.OptionsClipboard.ClipboardMode = v.OptionsClipboard.ClipboardMode == ClipboardMode.Formatted ? ClipboardMode.PlainText : ClipboardMode.Formatted;
-                    break;
-                case ToolbarCommands.SaveSelectionOnly:
-                    SaveSelectionOnly = !SaveSelectionOnly;
                     break;
                 case ToolbarCommands.ToggleBookmarks:
                     ToggleBookmarks(v.GetSelectedRows(), Color.Transparent);

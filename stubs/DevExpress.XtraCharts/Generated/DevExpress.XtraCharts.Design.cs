@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraCharts.Design types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Design {
 	public partial class StripLimitTypeConverter {
 	}
@@ -50,8 +44,7 @@ namespace DevExpress.XtraCharts.Design {
 	}
 }
 namespace DevExpress.XtraCharts.Design {
-	public partial class PaletteTypeConverter {
-		public virtual object ConvertTo(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, System.Type destinationType) { return default(object); }
+	public partial class PaletteTypeConverter : System.ComponentModel.TypeConverter {
 	}
 }
 namespace DevExpress.XtraCharts.Design {

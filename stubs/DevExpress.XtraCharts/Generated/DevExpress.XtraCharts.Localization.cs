@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraCharts.Localization types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Localization {
 	public partial class XtraChartsResFinder {
 	}
@@ -129,7 +123,7 @@ namespace DevExpress.XtraCharts.Localization {
 }
 namespace DevExpress.XtraCharts.Localization {
 	public partial class ChartLocalizer {
-		public static string GetString(object arg0) { return default(string); }
-		public static string GetString(DevExpress.XtraCharts.Localization.ChartStringId arg0) { return default(string); }
+		public static string GetString(object arg0) { return System.Convert.ToString(arg0); }
+		public static string GetString(DevExpress.XtraCharts.Localization.ChartStringId arg0) { return arg0.ToString(); }
 	}
 }

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraCharts.Native types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts.Native {
 	public partial class Chart {
 	}
@@ -51,7 +45,7 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class MathUtils {
-		public static int Ceiling(float arg0) { return default(int); }
+		public static int Ceiling(float arg0) { return (int)System.Math.Ceiling(arg0); }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -67,7 +61,12 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class ChartDesignHelper {
-		public static void SelectObject(DevExpress.XtraCharts.Native.Chart arg0, object arg1) { }
+		public static void SelectObject(DevExpress.XtraCharts.Native.Chart arg0, object arg1) {
+			System.IServiceProvider provider = arg0 == null || arg0.Container == null ? null : arg0.Container.ServiceProvider;
+			System.ComponentModel.Design.ISelectionService selection = provider == null ? null : (System.ComponentModel.Design.ISelectionService)provider.GetService(typeof(System.ComponentModel.Design.ISelectionService));
+			if (selection != null && arg1 != null)
+				selection.SetSelectedComponents(new[] { arg1 });
+		}
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -82,7 +81,7 @@ namespace DevExpress.XtraCharts.Native {
 	public partial class CommonUtils {
 		public static void CopySettings(DevExpress.XtraCharts.SeriesViewBase arg0, DevExpress.XtraCharts.SeriesViewBase arg1) { }
 		public static void AddWithoutChanged(object arg0, DevExpress.XtraCharts.Legend arg1) { }
-		public static DevExpress.XtraCharts.Native.IChartContainer FindChartContainer(DevExpress.XtraCharts.Series arg0) { return default(DevExpress.XtraCharts.Native.IChartContainer); }
+		public static DevExpress.XtraCharts.Native.IChartContainer FindChartContainer(DevExpress.XtraCharts.Series arg0) { return ((IOwnedElement)arg0).ChartContainer; }
 	}
 }
 namespace DevExpress.XtraCharts.Native {
@@ -106,7 +105,7 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class TextMeasurer : System.IDisposable {
-		public System.Drawing.SizeF MeasureString(string arg0, System.Drawing.Font arg1) { return default(System.Drawing.SizeF); }
+		public System.Drawing.SizeF MeasureString(string arg0, System.Drawing.Font arg1) { return System.Windows.Forms.TextRenderer.MeasureText(arg0, arg1); }
 		public void Dispose() { }
 	}
 }

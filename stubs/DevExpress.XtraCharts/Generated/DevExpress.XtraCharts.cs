@@ -1,13 +1,7 @@
 // Plain stand-in for the vendor's DevExpress.XtraCharts types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraCharts {
 	public partial class SeriesPoint {
-		public string GetValueString(int arg0) { return default(string); }
+		public string GetValueString(int arg0) { return Values != null && arg0 < Values.Length ? Values[arg0].ToString() : string.Empty; }
 		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 	}
 }
@@ -59,7 +53,7 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class CustomLegendItemCollection : DevExpress.XtraCharts.ChartElementNamedCollection {
-		public object[] ToArray() { return default(object[]); }
+		public object[] ToArray() { return ToArray<object>(); }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -67,8 +61,6 @@ namespace DevExpress.XtraCharts {
 		public bool IsAutoCreated { get; set; }
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
-		public int ToArray() { return default(int); }
-		public object GenerateName() { return default(object); }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -394,10 +386,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class KeyCollection {
-		public int IndexOf(object arg0) { return default(int); }
-		public void Remove(object arg0) { }
-		public void Insert(int arg0, object arg1) { }
+	public partial class KeyCollection : DevExpress.XtraCharts.ChartCollectionBase {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -682,7 +671,7 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class SeriesCollection {
-		public int ToArray() { return default(int); }
+		public DevExpress.XtraCharts.Series[] ToArray() { return ToArray<DevExpress.XtraCharts.Series>(); }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -1902,7 +1891,7 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class AnnotationRepository : DevExpress.XtraCharts.ChartElementNamedCollection {
-		public object ToArray() { return default(object); }
+		public DevExpress.XtraCharts.Annotation[] ToArray() { return ToArray<DevExpress.XtraCharts.Annotation>(); }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -2232,24 +2221,6 @@ namespace DevExpress.XtraCharts {
 namespace DevExpress.XtraCharts {
 	public partial class Annotation {
 		public object Owner { get; set; }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class SeriesPointFilterCollectionChartContainerRenderProvider {
-		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
-		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class SeriesViewBaseChartContainerRenderProvider {
-		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
-		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
-	}
-}
-namespace DevExpress.XtraCharts {
-	public partial class DataFilterCollectionChartContainerRenderProvider {
-		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
-		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
 	}
 }
 namespace DevExpress.XtraCharts {

@@ -1,9 +1,3 @@
 // Plain stand-in for the vendor's global types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 public partial class XtraChartsResFinder {
 }

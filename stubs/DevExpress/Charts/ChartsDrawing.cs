@@ -1,4 +1,4 @@
-// Plain stand-in additions for the vendor's drawing cache, skins, spin editor and data context that the charts designer uses.
+// Plain stand-in additions for the vendor's drawing cache, skins, spin editor, check editor and data context that the charts designer uses.
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -53,6 +53,21 @@ namespace DevExpress.XtraEditors {
 			base.OnDateChanged(drevent);
 			if (EditValueChanged != null)
 				EditValueChanged(this, EventArgs.Empty);
+		}
+	}
+}
+namespace DevExpress.XtraEditors {
+	public partial class CheckEdit {
+		EventHandler checkStateChanged;
+		bool boxHooked;
+		public event EventHandler CheckStateChanged {
+			add {
+				if (!boxHooked)
+					Box.CheckStateChanged += (sender, e) => { if (checkStateChanged != null) checkStateChanged(this, e); };
+				boxHooked = true;
+				checkStateChanged += value;
+			}
+			remove { checkStateChanged -= value; }
 		}
 	}
 }

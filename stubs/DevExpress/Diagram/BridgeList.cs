@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace DevExpress.Mvvm.Native {
 	public abstract partial class BridgeList<T, TKey> : IList<T>, IList {
-		readonly IList<TKey> keys;
+		protected readonly IList<TKey> keys;
 		readonly Dictionary<int, Tuple<TKey, T>> cache = new Dictionary<int, Tuple<TKey, T>>();
 		protected BridgeList(IList<TKey> keys) {
 			this.keys = keys;

@@ -14,7 +14,7 @@ namespace DevExpress.Internal {
 			return GetMember(expression.Body).Name;
 		}
 		// The descriptor of the property the lambda reads, found on T (interfaces included).
-		public static PropertyDescriptor GetProperty<T, TProperty>(Expression<Func<T, TProperty>> expression) {
+		public static PropertyDescriptor GetProperty<T, TProperty>(this Expression<Func<T, TProperty>> expression) {
 			string name = GetPropertyName(expression);
 			PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(T))[name];
 			if(property == null)

@@ -25,6 +25,8 @@ namespace DevExpress.Utils {
 			this.baseProperty = baseProperty;
 		}
 		protected PropertyDescriptor BaseProperty { get { return baseProperty; } }
+		// Extra attributes of a type's members declared outside the type (none unless a caller registers a provider).
+		public static Func<Type, string, System.Collections.Generic.IEnumerable<Attribute>> ExternalAndFluentAPIAttributesProvider;
 		public override Type ComponentType { get { return baseProperty.ComponentType; } }
 		public override bool IsReadOnly { get { return baseProperty.IsReadOnly; } }
 		public override Type PropertyType { get { return baseProperty.PropertyType; } }

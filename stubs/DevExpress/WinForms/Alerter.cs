@@ -9,43 +9,28 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Alerter
 {
-    public enum AlertFormShowingEffect { FadeIn, SlideHorizontal, SlideVertical, MoveHorizontal, MoveVertical }
+    public enum AlertFormShowingEffect { SlideVertical }
 
-    public partial class AlertInfo
-    {
-        public AlertInfo(string caption, string text, Image image) { Caption = caption; Text = text; Image = image; }
-        public string Caption { get; }
-        public string Text { get; }
-        public Image Image { get; }
-    }
-
-    public partial class AlertClickEventArgs : EventArgs
-    {
-        public AlertClickEventArgs(AlertInfo info, AlertForm form) { Info = info; AlertForm = form; }
-        public AlertInfo Info { get; }
-        public AlertForm AlertForm { get; }
-    }
+    public partial class AlertClickEventArgs : EventArgs { }
     public delegate void AlertClickEventHandler(object sender, AlertClickEventArgs e);
 
     public partial class AlertForm : DevExpress.XtraEditors.XtraForm
     {
-        internal AlertForm(AlertControl control, AlertInfo info)
+        internal AlertForm(AlertControl control, string caption, string text, Image image)
         {
-            Info = info;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             ShowInTaskbar = false;
             TopMost = true;
             StartPosition = FormStartPosition.Manual;
-            Text = info.Caption;
+            Text = caption;
             Size = new Size(340, control.AutoHeight ? 200 : 110);
-            var label = new Label { Text = info.Text ?? "", Dock = DockStyle.Fill, Padding = new Padding(info.Image != null ? 48 : 8, 8, 8, 8) };
+            var label = new Label { Text = text ?? "", Dock = DockStyle.Fill, Padding = new Padding(image != null ? 48 : 8, 8, 8, 8) };
             Controls.Add(label);
-            if (info.Image != null) Controls.Add(new PictureBox { Image = info.Image, Location = new Point(8, 8), Size = new Size(32, 32), SizeMode = PictureBoxSizeMode.Zoom });
-            EventHandler click = (s, e) => control.RaiseClick(this);
+            if (image != null) Controls.Add(new PictureBox { Image = image, Location = new Point(8, 8), Size = new Size(32, 32), SizeMode = PictureBoxSizeMode.Zoom });
+            EventHandler click = (s, e) => control.RaiseClick();
             Click += click; label.Click += click;
-            if (control.ShowToolTips) new ToolTip().SetToolTip(label, info.Text);
+            if (control.ShowToolTips) new ToolTip().SetToolTip(label, text);
         }
-        public AlertInfo Info { get; }
     }
 
     public partial class AlertControl : Component
@@ -59,12 +44,12 @@ namespace DevExpress.XtraBars.Alerter
         public bool ShowToolTips { get; set; }
         public List<AlertForm> AlertFormList { get; } = new List<AlertForm>();
         public event AlertClickEventHandler AlertClick;
-        internal void RaiseClick(AlertForm form) { AlertClick?.Invoke(this, new AlertClickEventArgs(form.Info, form)); }
+        internal void RaiseClick() { AlertClick?.Invoke(this, new AlertClickEventArgs()); }
 
         /// <summary>Shows an alert window and closes it after AutoFormDelay milliseconds.</summary>
         public void Show(Form owner, string caption, string text, Image image)
         {
-            var form = new AlertForm(this, new AlertInfo(caption, text, image));
+            var form = new AlertForm(this, caption, text, image);
             var area = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;
             form.Location = new Point(area.Right - form.Width - 8, area.Bottom - (form.Height + 8) * (AlertFormList.Count + 1));
             AlertFormList.Add(form);
@@ -74,6 +59,5 @@ namespace DevExpress.XtraBars.Alerter
             form.Show(owner);
             timer.Start();
         }
-        public void Show(Form owner, string caption, string text) { Show(owner, caption, text, null); }
     }
 }

@@ -24,9 +24,6 @@ namespace DevExpress.Utils.Animation
         Label indicator;
         public TransitionManager() { }
         public TransitionManager(IContainer container) { container?.Add(this); }
-        /// <summary>The control the indicator covers, or null.</summary>
-        public Control WaitingIndicatorOwner { get { return indicator?.Parent; } }
-        public string WaitingIndicatorText { get { return indicator?.Text; } }
 
         public void StartWaitingIndicator(Control control, WaitingIndicatorProperties properties)
         {

@@ -13,7 +13,7 @@ using DevExpress.DataAccess.Wizard.Services;
 
 namespace DevExpress.DataAccess.Wizard
 {
-    [Flags] public enum SqlWizardOptions { None = 0, EnableCustomSql = 1, QueryBuilderLight = 2, QueryBuilderDiagramView = 4, DisableNewConnections = 8, AlwaysSaveCredentials = 16 }
+    [Flags] public enum SqlWizardOptions { None = 0, EnableCustomSql = 1, QueryBuilderLight = 2, QueryBuilderDiagramView = 4 }
     public enum SensitiveInfoSavingBehavior { Prompt, Always, Never }
 }
 

@@ -54,7 +54,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public DocumentManager Manager { get; internal set; }
         public DocumentCollection Documents { get; } = new DocumentCollection();
         public Collection<PageGroup> ContentContainers { get; } = new Collection<PageGroup>();
-        public Document ActiveDocument { get; private set; }
         public string Caption { get; set; }
 
         public Document AddDocument(Control control)
@@ -74,7 +73,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (host != null && doc.Control.Parent != host) { doc.Control.Dock = DockStyle.Fill; host.Controls.Add(doc.Control); }
             doc.Control.Visible = true;
             doc.Control.BringToFront();
-            ActiveDocument = doc;
         }
     }
 }

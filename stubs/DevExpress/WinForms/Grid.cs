@@ -32,12 +32,6 @@ namespace DevExpress.XtraGrid
     public partial class StyleFormatCondition
     {
         public StyleFormatCondition() { }
-        public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object value1)
-        {
-            Condition = condition; Column = column; Tag = tag; Value1 = value1;
-        }
-        public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object value1, object value2, bool applyToRow)
-            : this(condition, column, tag, value1) { Value2 = value2; ApplyToRow = applyToRow; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ApplyToRow { get; set; }
         public GridColumn Column { get; set; }
@@ -45,7 +39,6 @@ namespace DevExpress.XtraGrid
         public string Expression { get; set; } = "";
         public object Value1 { get; set; }
         public object Value2 { get; set; }
-        public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
 
         static int Compare(object a, object b)
@@ -99,15 +92,13 @@ namespace DevExpress.XtraGrid
             get { return mainView; }
             set { mainView = value; mainView?.Attach(this); }
         }
-        public GridView DefaultView { get { return mainView; } }
         public void ForceInitialize() { }
-        public void RefreshDataSource() { Refresh(); }
     }
 }
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith, DoesNotContain, DoesNotEqual, Greater, GreaterOrEqual, Less, LessOrEqual }
+    public enum AutoFilterCondition { Default, Like, Equals, Contains, EndsWith, Greater, GreaterOrEqual, Less, LessOrEqual }
 
     /// <summary>A grid column, over the DataGridView column.</summary>
     public partial class GridColumn
@@ -121,7 +112,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get { return Inner.HeaderText; } set { Inner.HeaderText = value; } }
         public bool Visible { get { return Inner.Visible; } set { Inner.Visible = value; } }
         public int VisibleIndex { get { return Inner.Visible ? Inner.DisplayIndex : -1; } set { if (value < 0) Inner.Visible = false; else { Inner.Visible = true; Inner.DisplayIndex = value; } } }
-        public int AbsoluteIndex { get { return Inner.Index; } }
         public int Width { get { return Inner.Width; } set { Inner.Width = value; } }
         public Type ColumnType { get { return Inner.ValueType ?? typeof(object); } }
         public string GetTextCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
@@ -136,13 +126,6 @@ namespace DevExpress.XtraGrid.Columns
         public int Count { get { return All().Count(); } }
         public GridColumn this[int index] { get { return All().ElementAt(index); } }
         public GridColumn this[string fieldName] { get { return All().FirstOrDefault(c => c.FieldName == fieldName); } }
-        public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
-        public GridColumn AddField(string fieldName)
-        {
-            var c = new DataGridViewTextBoxColumn { Name = fieldName, DataPropertyName = fieldName, HeaderText = fieldName };
-            view.GridControl.Columns.Add(c);
-            return view.Wrap(c);
-        }
         public IEnumerator<GridColumn> GetEnumerator() { return All().ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
@@ -165,7 +148,7 @@ namespace DevExpress.XtraGrid.Views.Base.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnButton, EmptyRow, GroupPanel, Footer }
+    public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, GroupPanel, Footer }
 
     public partial class GridHitInfo : BaseHitInfo
     {
@@ -310,7 +293,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count || column == null) return "";
             return Convert.ToString(GridControl.Rows[rowHandle].Cells[column.Inner.Index].FormattedValue);
         }
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { GridControl.Rows[rowHandle].Cells[column.Inner.Index].Value = value; }
 
         /// <summary>The handles of the rows that are selected or hold a selected cell, in order.</summary>
         public int[] GetSelectedRows()

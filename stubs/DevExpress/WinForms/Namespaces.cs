@@ -1,5 +1,6 @@
 // Plain stand-in markers: namespaces of the vendor suite that the WinForms helpers name only in using
-// directives (a namespace exists in a referenced assembly only through a type).
+// directives (a namespace exists in a referenced assembly only through a type); and a plain stand-in for
+// the vendor's image gallery (DevExpress.Images), whose art can't be had.
 namespace DevExpress.XtraRichEdit.Services { public static partial class RichEditServicesNamespace { } }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { public static partial class LayoutViewInfoNamespace { } }
 namespace DevExpress.XtraGrid.Views.Card.ViewInfo { public static partial class CardViewInfoNamespace { } }

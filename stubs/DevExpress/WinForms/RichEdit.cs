@@ -1,6 +1,6 @@
 // Plain stand-in for the vendor suite's rich-text editor (DevExpress.XtraRichEdit): a RichTextBox whose
 // Document keeps the text as runs with named character styles, colours and hyperlinks, reads simple HTML,
-// and saves as plain text, HTML, MHT, RTF or a plain-text PDF. Word and OpenDocument output are not rebuilt.
+// and saves as plain text, HTML, MHT or RTF. Word, OpenDocument and PDF output are not rebuilt.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,19 +18,18 @@ using DevExpress.XtraRichEdit.Export.Html;
 
 namespace DevExpress.XtraRichEdit.Export.Html
 {
-    public enum CssPropertiesExportType { Style, Link, Inline }
+    public enum CssPropertiesExportType { Style, Link }
 }
 
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public enum InsertOptions { KeepSourceFormatting, MatchDestinationFormatting, KeepTextOnly, UseDestinationStyles }
+    public enum InsertOptions { KeepSourceFormatting, KeepTextOnly }
 
     public partial class DocumentPosition
     {
         internal DocumentPosition(int pos) { ToInt = pos; }
         internal int ToInt { get; }
-        public int ToInt32() { return ToInt; }
         public override string ToString() { return ToInt.ToString(); }
     }
 
@@ -119,7 +118,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         {
             get { Sync(); return string.Concat(Runs.Select(r => r.Text)); }
         }
-        public DocumentRange Range { get { return new DocumentRange(0, Text.Length); } }
         public DocumentRange Selection
         {
             get { return Control == null ? new DocumentRange(Text.Length, 0) : new DocumentRange(Control.SelectionStart, Control.SelectionLength); }
@@ -182,9 +180,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             if (Control != null) Control.Select(range.StartPos + text.Length, 0);
         }
 
-        public DocumentRange InsertText(DocumentPosition pos, string text) { Replace(new DocumentRange(pos.ToInt, 0), text); return new DocumentRange(pos.ToInt, Normalize(text).Length); }
-        public void Delete(DocumentRange range) { Replace(range, ""); }
-        public string GetText(DocumentRange range) { var t = Text; int s = Math.Min(range.StartPos, t.Length); return t.Substring(s, Math.Min(range.Length, t.Length - s)); }
 
         public CharacterProperties BeginUpdateCharacters(DocumentRange range) { return new CharacterProperties { Range = range }; }
 
@@ -312,52 +307,10 @@ namespace DevExpress.XtraRichEdit.API.Native
             stream.Write(bytes, 0, bytes.Length);
         }
 
-        /// <summary>The text as a PDF: Helvetica 10 pt, lines wrapped at 95 characters, 58 lines a page.</summary>
+        /// <summary>PDF rendering is not rebuilt here (plain stand-in).</summary>
         public void ExportToPdf(Stream stream)
         {
-            var lines = new List<string>();
-            foreach (var line in Text.Split('\n'))
-            {
-                var rest = line;
-                do { lines.Add(rest.Length > 95 ? rest.Substring(0, 95) : rest); rest = rest.Length > 95 ? rest.Substring(95) : ""; } while (rest.Length > 0);
-            }
-            var pages = new List<List<string>>();
-            for (int i = 0; i < lines.Count || pages.Count == 0; i += 58) pages.Add(lines.Skip(i).Take(58).ToList());
-            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>",
-                "<< /Title (" + PdfText(DocumentProperties.Title ?? "") + ") /Author (" + PdfText(DocumentProperties.Creator ?? "") + ") >>" };
-            var kids = new List<string>();
-            foreach (var page in pages)
-            {
-                var content = new StringBuilder("BT /F1 10 Tf 12 TL 50 742 Td\n");
-                foreach (var l in page) content.Append('(').Append(PdfText(l)).Append(") Tj T*\n");
-                content.Append("ET");
-                objects.Add("<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream");
-                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
-                kids.Add(objects.Count + " 0 R");
-            }
-            objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
-            var pdf = new StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Count; i++) { offsets.Add(pdf.Length); pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n"); }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
-            foreach (var o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R /Info 4 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            var bytes = Encoding.GetEncoding(1252).GetBytes(pdf.ToString());
-            stream.Write(bytes, 0, bytes.Length);
-        }
-
-        static string PdfText(string text)
-        {
-            var sb = new StringBuilder();
-            foreach (char c in text)
-            {
-                if (c == '(' || c == ')' || c == '\\') sb.Append('\\').Append(c);
-                else if (c < 32) sb.Append(' ');
-                else if (c > 255) sb.Append('?');
-                else sb.Append(c);
-            }
-            return sb.ToString();
+            throw new NotSupportedException("PDF export is not available in this build.");
         }
 
         /// <summary>The document as RTF: a colour table and one group per run.</summary>
@@ -490,7 +443,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 
 namespace DevExpress.XtraRichEdit
 {
-    public enum DocumentFormat { Undefined, PlainText, Rtf, Html, OpenXml, Mht, WordML, OpenDocument, Doc, ePub, FlatOpc }
+    public enum DocumentFormat { Undefined, PlainText, Rtf, Html, OpenXml, Mht, OpenDocument, Doc }
     public enum DocumentCapability { Default, Disabled, Enabled, Hidden }
     public enum RichEditBaseValueSource { Auto, Control, Document }
 
@@ -599,7 +552,6 @@ namespace DevExpress.XtraRichEdit
             get { return Document.ToHtml(); }
             set { Document.Runs.Clear(); Render(); Document.AppendHtmlText(value); }
         }
-        public string RtfText { get { return Document.ToRtf(); } }
 
         public bool IsUpdateLocked { get { return updateLock > 0; } }
         public void BeginUpdate() { updateLock++; }

@@ -9,14 +9,13 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning }
 
     public partial class AppearanceOptions
     {
         public bool UseTextOptions { get; set; }
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
     }
 
     public partial class TextOptions
@@ -44,14 +43,13 @@ namespace DevExpress.Utils
     {
         public string Link { get; set; }
         public string Text { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 }
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+    public enum ObjectState { Normal = 0, Hot = 1, Disabled = 4, Selected = 8 }
 }
 
 namespace DevExpress.Utils.Design
@@ -186,17 +184,16 @@ namespace DevExpress.Utils.Menu
 
 namespace DevExpress.Utils.MVVM
 {
-    /// <summary>Registers which dialog services the MVVM layer uses; the registrations are recorded.</summary>
+    /// <summary>The MVVM layer is not rebuilt: registering a dialog service changes nothing.</summary>
     public partial class MVVMContext
     {
-        public static readonly HashSet<string> RegisteredServices = new HashSet<string>();
-        public static void RegisterXtraMessageBoxService() { RegisteredServices.Add("XtraMessageBox"); }
-        public static void RegisterFolderBrowserDialogService() { RegisteredServices.Add("FolderBrowserDialog"); }
-        public static void RegisterOpenFileDialogService() { RegisteredServices.Add("OpenFileDialog"); }
-        public static void RegisterSaveFileDialogService() { RegisteredServices.Add("SaveFileDialog"); }
-        public static void RegisterXtraDialogService() { RegisteredServices.Add("XtraDialog"); }
-        public static void RegisterSkinnableOpenFileDialogService() { RegisteredServices.Add("SkinnableOpenFileDialog"); }
-        public static void RegisterSkinnableSaveFileDialogService() { RegisteredServices.Add("SkinnableSaveFileDialog"); }
-        public static void RegisterCompactSkinnableFolderBrowserDialogService() { RegisteredServices.Add("CompactSkinnableFolderBrowserDialog"); }
+        public static void RegisterXtraMessageBoxService() { }
+        public static void RegisterFolderBrowserDialogService() { }
+        public static void RegisterOpenFileDialogService() { }
+        public static void RegisterSaveFileDialogService() { }
+        public static void RegisterXtraDialogService() { }
+        public static void RegisterSkinnableOpenFileDialogService() { }
+        public static void RegisterSkinnableSaveFileDialogService() { }
+        public static void RegisterCompactSkinnableFolderBrowserDialogService() { }
     }
 }

@@ -13,8 +13,7 @@ namespace DevExpress.XtraWizard
 
     public partial class WizardPageChangingEventArgs : CancelEventArgs
     {
-        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction) { PrevPage = prevPage; Page = page; Direction = direction; }
-        public BaseWizardPage PrevPage { get; }
+        public WizardPageChangingEventArgs(BaseWizardPage page, Direction direction) { Page = page; Direction = direction; }
         public BaseWizardPage Page { get; set; }
         public Direction Direction { get; }
     }
@@ -74,7 +73,7 @@ namespace DevExpress.XtraWizard
             CancelButton = new Button { Text = "Cancel", Size = new Size(80, 26) };
             BackButton.Click += (s, e) => Move(Direction.Backward);
             NextButton.Click += (s, e) => Move(Direction.Forward);
-            CancelButton.Click += (s, e) => { CancelClick?.Invoke(this, new CancelEventArgs()); var f = FindForm(); if (f != null) { f.DialogResult = DialogResult.Cancel; f.Close(); } };
+            CancelButton.Click += (s, e) => { var f = FindForm(); if (f != null) { f.DialogResult = DialogResult.Cancel; f.Close(); } };
             buttons.Controls.AddRange(new Control[] { BackButton, NextButton, CancelButton });
             buttons.Resize += (s, e) => LayoutButtons();
             Controls.Add(buttons);
@@ -84,9 +83,6 @@ namespace DevExpress.XtraWizard
         public Button CancelButton { get; }
         public WizardPageCollection Pages { get; } = new WizardPageCollection();
         public event WizardPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler SelectedPageChanged;
-        public event CancelEventHandler FinishClick;
-        public event CancelEventHandler CancelClick;
 
         public BaseWizardPage SelectedPage
         {
@@ -115,7 +111,6 @@ namespace DevExpress.XtraWizard
             NextButton.Text = last ? "Finish" : "Next >";
             NextButton.Enabled = page.AllowNext;
             CancelButton.Enabled = page.AllowCancel;
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Moves one page back or forward (Finish on the last page closes the form with OK), unless SelectedPageChanging cancels.</summary>
@@ -125,14 +120,12 @@ namespace DevExpress.XtraWizard
             int i = Pages.IndexOf(current) + (direction == Direction.Forward ? 1 : -1);
             if (direction == Direction.Forward && i >= Pages.Count)
             {
-                var fe = new CancelEventArgs();
-                FinishClick?.Invoke(this, fe);
                 var f = FindForm();
-                if (!fe.Cancel && f != null) { f.DialogResult = DialogResult.OK; f.Close(); }
+                if (f != null) { f.DialogResult = DialogResult.OK; f.Close(); }
                 return;
             }
             if (i < 0) return;
-            var args = new WizardPageChangingEventArgs(current, Pages[i], direction);
+            var args = new WizardPageChangingEventArgs(Pages[i], direction);
             SelectedPageChanging?.Invoke(this, args);
             if (args.Cancel) return;
             Show(args.Page);

@@ -14,8 +14,8 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public enum PopupShowMode { Default, Classic, Inplace }
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum PopupShowMode { Default, Classic }
+    public enum BarItemVisibility { Always, Never }
 
     public partial class BarShortcut
     {
@@ -58,7 +58,7 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public DefaultBoolean ShowItemShortcut { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
-        /// <summary>The ribbon or bar manager whose Items hold this item.</summary>
+        /// <summary>The ribbon whose Items hold this item.</summary>
         public object Manager { get; internal set; }
         public event ItemClickEventHandler ItemClick;
 
@@ -69,7 +69,6 @@ namespace DevExpress.XtraBars
             var e = new ItemClickEventArgs(this, link);
             ItemClick?.Invoke(this, e);
             (Manager as RibbonControl)?.RaiseItemClick(e);
-            (Manager as BarManager)?.RaiseItemClick(e);
         }
         public override string ToString() { return Caption ?? Name ?? base.ToString(); }
     }
@@ -85,7 +84,6 @@ namespace DevExpress.XtraBars
     {
         bool isChecked;
         public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check) { Checked = check; }
         public bool Checked
         {
             get { return isChecked; }
@@ -131,47 +129,13 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public partial class BarManager : Component
-    {
-        public BarManager() { Items = new BarItems(this); }
-        public BarManager(IContainer container) : this() { container?.Add(this); }
-        public BarItems Items { get; }
-        public Control Form { get; set; }
-        public event ItemClickEventHandler ItemClick;
-        internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
-    /// <summary>A pop-up menu of bar items, shown as a Windows Forms context menu.</summary>
+    /// <summary>A pop-up menu of bar items.</summary>
     public partial class PopupMenu : Component
     {
         public PopupMenu() { }
-        public PopupMenu(BarManager manager) { Manager = manager; }
         public PopupMenu(IContainer container) { container?.Add(this); }
-        public BarManager Manager { get; set; }
         public IRibbonPopupOwner Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item)
-        {
-            int index = beforeLink == null ? ItemLinks.Count : Math.Max(0, ItemLinks.IndexOf(beforeLink));
-            return ItemLinks.Insert(index, item);
-        }
-        public void ShowPopup(Point screenPosition)
-        {
-            var strip = new ContextMenuStrip();
-            foreach (var link in ItemLinks)
-            {
-                if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                var l = link;
-                var mi = new ToolStripMenuItem(link.Item.Caption, link.Item.Glyph) { Enabled = link.Item.Enabled };
-                if (link.Item is BarCheckItem check) mi.Checked = check.Checked;
-                mi.Click += (s, e) => l.Item.PerformClick(l);
-                strip.Items.Add(mi);
-            }
-            strip.Show(screenPosition);
-        }
     }
 
     public partial interface IRibbonPopupOwner { }
@@ -179,9 +143,9 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, OfficeUniversal, MacOffice, TabletOffice }
+    public enum RibbonControlStyle { Default, Office2013, Office2019 }
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
+    public enum RibbonMdiMergeStyle { Default, Always, Never }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
 
     public partial class RibbonPageGroupImageOptions

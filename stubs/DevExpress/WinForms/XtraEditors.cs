@@ -14,8 +14,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum CheckStyles { Standard, Radio, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16, UserDefined }
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, UltraFlat, Style3D, Office2003 }
+    public enum CheckStyles { Standard, Radio }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -35,9 +35,9 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomLeft, BottomRight }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum MessageBeepSound { None, Beep, Asterisk, Exclamation, Hand, Question }
+    public enum MessageBeepSound { None, Asterisk, Exclamation, Hand, Question }
 
     internal static class HtmlText
     {
@@ -106,7 +106,6 @@ namespace DevExpress.XtraEditors
             Multiline = true; ReadOnly = true; BorderStyle = System.Windows.Forms.BorderStyle.None; TabStop = false;
             Size = new Size(100, 19);
             box.CheckedChanged += (s, e) => OnCheckedChanged(e);
-            box.CheckStateChanged += (s, e) => CheckStateChanged?.Invoke(this, e);
             box.Click += (s, e) => OnClick(e);
             Controls.Add(box);
         }
@@ -115,7 +114,6 @@ namespace DevExpress.XtraEditors
         public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
         public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public override object EditValue
         {
             get { return box.ThreeState && box.CheckState == CheckState.Indeterminate ? null : (object)box.Checked; }
@@ -264,7 +262,7 @@ namespace DevExpress.XtraEditors
         public XtraMessageBoxArgs(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, object autoCloseOptions, int defaultButtonIndex, DefaultBoolean allowHtmlText, MessageBeepSound beepSound)
         {
             Owner = owner; Text = text; Caption = caption; Buttons = buttons; Icon = icon;
-            DefaultButtonIndex = defaultButtonIndex; AllowHtmlText = allowHtmlText; BeepSound = beepSound;
+            DefaultButtonIndex = defaultButtonIndex; AllowHtmlText = allowHtmlText;
         }
         public IWin32Window Owner { get; set; }
         public string Text { get; set; }
@@ -273,7 +271,6 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get; set; }
         public int DefaultButtonIndex { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public MessageBeepSound BeepSound { get; set; }
         public event EventHandler<XtraMessageShowingArgs> Showing;
         internal void RaiseShowing(XtraBaseForm form) { Showing?.Invoke(this, new XtraMessageShowingArgs(form)); }
     }
@@ -356,24 +353,16 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+    public enum ErrorType { None, Default, Information, Warning, Critical }
 
     /// <summary>Shows an error mark beside a control, as the Windows Forms error provider does.</summary>
     public partial class DXErrorProvider : ErrorProvider
     {
-        readonly Dictionary<Control, ErrorType> types = new Dictionary<Control, ErrorType>();
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) : base(container) { }
-        public void SetError(Control control, string text, ErrorType type) { SetError(control, text); types[control] = type; }
-        public void SetErrorType(Control control, ErrorType type) { types[control] = type; }
-        public ErrorType GetErrorType(Control control) { ErrorType t; return types.TryGetValue(control, out t) ? t : ErrorType.None; }
-        public bool HasErrors { get { return ContainerControl != null && HasErrorIn(ContainerControl); } }
-        bool HasErrorIn(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-                if (!string.IsNullOrEmpty(GetError(c)) || HasErrorIn(c)) return true;
-            return false;
-        }
-        public void ClearErrors() { Clear(); types.Clear(); }
+        public void SetError(Control control, string text, ErrorType type) { SetError(control, text); }
+        /// <summary>The mark is the same for every error type.</summary>
+        public void SetErrorType(Control control, ErrorType type) { }
+        public void ClearErrors() { Clear(); }
     }
 }

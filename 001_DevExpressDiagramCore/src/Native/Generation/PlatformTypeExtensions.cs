@@ -16,7 +16,7 @@ namespace DevExpress.Diagram.Core.Native.Generation {
 		internal static string ParameterTypeName(this Type parameterType, Platform? platform) {
 			return GetPlatformTypeInfo(parameterType, platform).With(x => x.Type) ?? parameterType.CoreParameterTypeName();
 		}
-		internal static string ToPlatformConversion(Type memberType, Platform platform) {
+		internal static string ToPlatformConversion(this Type memberType, Platform platform) {
 			return GetPlatformTypeInfo(memberType, platform).With(x => ".ToPlatform" + x.ConvertMethod + "()");
 		}
 		internal static string ToCoreConversion(this System.Reflection.ParameterInfo parameter, Platform platform) {

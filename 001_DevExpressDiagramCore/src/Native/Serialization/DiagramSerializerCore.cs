@@ -30,7 +30,7 @@ namespace DevExpress.Diagram.Core.Native.Serialization {
             // On load, DefaultSelectionLayer resolves to the shared Instance rather than to a new
             // object.
             CustomSerializableObjectRegistrator.Instance.Register(new CustomSerializableObject<DefaultSelectionLayer>(typeof(DefaultSelectionLayer), 
-                () => DefaultSelectionLayer.Instance));
+                () => (DefaultSelectionLayer)DefaultSelectionLayer.Instance));
             RegisterTextDecorationCollection();
         }
         static void RegisterTextDecorationCollection() {
@@ -57,7 +57,7 @@ namespace DevExpress.Diagram.Core.Native.Serialization {
         /// </summary>
         static Version GetDocumentVersion(string text) {
             Version result;
-            Version.TryParse(text, out result);
+            System.Version.TryParse(text, out result);
             return result;
         }
         /// <summary>

@@ -30,6 +30,9 @@ namespace DevExpress.XtraCharts.Designer.Native {
 		}
 		public void LocalizeEditorLabels() {
 		}
+		// The label option controls whose designer half is absent call this; their editors come from CreateEditors.
+		protected void InitializeComponent() {
+		}
 		void CreateEditors() {
 			TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
 			foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties()) {

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.Utils.Drawing.Helpers types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Utils.Drawing.Helpers {
 	public partial class NativeMethods {
 		public static void PostMessage(object arg0, int arg1, System.IntPtr arg2, System.IntPtr arg3) { }

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.Utils types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.Utils {
 	public partial class ResourceImageHelper {
 		public static System.Drawing.Image CreateBitmapFromResources(string arg0, System.Reflection.Assembly arg1) { return default(System.Drawing.Image); }

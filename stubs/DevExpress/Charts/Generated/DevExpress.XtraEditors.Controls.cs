@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraEditors.Controls types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraEditors.Controls {
 	public partial class EditorButton {
 		public EditorButton() { }

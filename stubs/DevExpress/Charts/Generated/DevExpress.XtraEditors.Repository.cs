@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraEditors.Repository types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraEditors.Repository {
 	public partial class RepositoryItem {
 	}
@@ -33,9 +27,6 @@ namespace DevExpress.XtraEditors.Repository {
 		public DevExpress.XtraEditors.Repository.RepositoryItemTextEditMask Mask { get { return _mask ?? (_mask = new DevExpress.XtraEditors.Repository.RepositoryItemTextEditMask()); } set { _mask = value; } }
 		public DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
 		public decimal Increment { get; set; }
-		public System.Drawing.Color AutomaticColor { get; set; }
-		System.Collections.ArrayList _items;
-		public System.Collections.ArrayList Items { get { return _items ?? (_items = new System.Collections.ArrayList()); } set { _items = value; } }
 		DevExpress.Utils.AppearanceObject _appearance;
 		public DevExpress.Utils.AppearanceObject Appearance { get { return _appearance ?? (_appearance = new DevExpress.Utils.AppearanceObject()); } set { _appearance = value; } }
 	}
@@ -47,16 +38,6 @@ namespace DevExpress.XtraEditors.Repository {
 }
 namespace DevExpress.XtraEditors.Repository {
 	public partial class RepositoryItemTextEditMask {
-		public string EditMask { get; set; }
-	}
-}
-namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemSpinEditButtons {
-		public void AddRange(DevExpress.XtraEditors.Controls.EditorButton[] arg0) { }
-	}
-}
-namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemSpinEditMask {
 		public string EditMask { get; set; }
 	}
 }

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraEditors types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraEditors {
 	public partial class TextEdit : BaseEdit {
 		DevExpress.XtraLayout.LayoutControl _styleController;
@@ -26,14 +20,12 @@ namespace DevExpress.XtraEditors {
 		public int SelectedIndex { get; set; }
 		public object SelectedItem { get; set; }
 		public event System.EventHandler SelectedIndexChanged;
-		DevExpress.XtraEditors.Repository.RepositoryItemComboBox _properties;
-		public DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox()); } set { _properties = value; } }
+		public new DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get { if (!(base.Properties is DevExpress.XtraEditors.Repository.RepositoryItemComboBox)) base.Properties = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox(); return (DevExpress.XtraEditors.Repository.RepositoryItemComboBox)base.Properties; } }
 	}
 }
 namespace DevExpress.XtraEditors {
 	public partial class SpinEdit : DevExpress.XtraEditors.ButtonEdit {
-		DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit _properties;
-		public DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit()); } set { _properties = value; } }
+		public new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get { if (!(base.Properties is DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit)) base.Properties = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit(); return (DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit)base.Properties; } }
 	}
 }
 namespace DevExpress.XtraEditors {
@@ -55,7 +47,7 @@ namespace DevExpress.XtraEditors {
 }
 namespace DevExpress.XtraEditors {
 	public partial class WindowsFormsSettings {
-		public static bool GetIsRightToLeft(object arg0) { return default(bool); }
+		public static bool GetIsRightToLeft(object arg0) { return arg0 is System.Windows.Forms.Control && ((System.Windows.Forms.Control)arg0).RightToLeft == System.Windows.Forms.RightToLeft.Yes; }
 	}
 }
 namespace DevExpress.XtraEditors {
@@ -74,11 +66,6 @@ namespace DevExpress.XtraEditors {
 	public partial class XtraForm {
 		DevExpress.LookAndFeel.UserLookAndFeel _lookAndFeel;
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return _lookAndFeel ?? (_lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel()); } set { _lookAndFeel = value; } }
-	}
-}
-namespace DevExpress.XtraEditors {
-	public partial class XtraUserControl {
-		public void InitializeComponent() { }
 	}
 }
 namespace DevExpress.XtraEditors {

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraPrinting.Native types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraPrinting.Native {
 	public partial class LocalizableObjectConverter : System.ComponentModel.ExpandableObjectConverter {
 		DevExpress.XtraPrinting.Native.LocalizableObjectConverterFilterPropertiesUtils _filterPropertiesUtils;
@@ -17,6 +11,12 @@ namespace DevExpress.XtraPrinting.Native {
 }
 namespace DevExpress.XtraPrinting.Native {
 	public partial class LocalizableObjectConverterFilterPropertiesUtils {
-		public System.ComponentModel.PropertyDescriptorCollection FilterProperties(System.ComponentModel.PropertyDescriptorCollection arg0, System.Collections.Generic.List<string> arg1) { return default(System.ComponentModel.PropertyDescriptorCollection); }
+		public System.ComponentModel.PropertyDescriptorCollection FilterProperties(System.ComponentModel.PropertyDescriptorCollection arg0, System.Collections.Generic.List<string> arg1) {
+			System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor> kept = new System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor>();
+			foreach (System.ComponentModel.PropertyDescriptor property in arg0)
+				if (!arg1.Contains(property.Name))
+					kept.Add(property);
+			return new System.ComponentModel.PropertyDescriptorCollection(kept.ToArray());
+		}
 	}
 }

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraTreeList types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraTreeList {
 	public partial class TreeList : System.Windows.Forms.Control {
 		protected virtual DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo CreateViewInfo() { return default(DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo); }

@@ -1,10 +1,4 @@
 // Plain stand-in for the vendor's DevExpress.XtraVerticalGrid.Data types that 003 uses: members written from their callers.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 namespace DevExpress.XtraVerticalGrid.Data {
 	public partial class DescriptorContext {
 	}
