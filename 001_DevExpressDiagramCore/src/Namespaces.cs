@@ -1,3 +1,5 @@
+// The platform control (stubs/DiagramControl) sets the items' internal state, as the vendor's control does.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DevExpress.XtraDiagram")]
 // Namespaces of this part that its files import, though none of the types they held is in this part's files.
 namespace DevExpress.Diagram.Core.Commands { }
 namespace DevExpress.Diagram.Core.Design { }

@@ -248,8 +248,6 @@ public class frmFileSharingWizard : BaseWizardForm
 		}
 		catch (Exception ex)
 		{
-			if (SharingWizardState == null)
-				SharingWizardState = new SharingWizardStateClass();
 			if (Debugger.IsAttached)
 				ExceptionHandler.HandleAppException(ex);
 

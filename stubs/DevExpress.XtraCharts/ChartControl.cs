@@ -23,7 +23,6 @@ namespace DevExpress.XtraCharts {
 		IChartContainerRenderProvider IChartContainer.RenderProvider { get { return this; } }
 		IChartContainerDataProvider IChartContainer.DataProvider { get { return this; } }
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this)); } }
-		public object DataSource { get; set; }
 		DevExpress.Data.Browsing.DataContext IChartContainerDataProvider.DataContext { get { return dataContext; } }
 		readonly DevExpress.Data.Browsing.DataContext dataContext = new DevExpress.Data.Browsing.DataContext();
 		void IChartContainer.LockChangeService() {

@@ -28,6 +28,5 @@ namespace DevExpress.XtraCharts {
 		public bool Rotated { get; set; }
 	}
 	public partial class SimpleDiagram : Diagram {
-		public int Dimension { get; set; }
 	}
 }

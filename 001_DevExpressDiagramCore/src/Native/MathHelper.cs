@@ -224,20 +224,22 @@ namespace DevExpress.Diagram.Core.Native {
 			double right = Math.Min(area.Right, rect.Right), bottom = Math.Min(area.Bottom, rect.Bottom);
 			return right < left || bottom < top ? Rect.Empty : new Rect(left, top, right - left, bottom - top);
 		}
+		// Computed by hand: Mono's Rect.Union of Rect.Empty gives NaN.
 		public static Rect GetContainingRect(this IEnumerable<Rect> rects) {
-			Rect result = Rect.Empty;
-			foreach(Rect rect in rects)
-				result.Union(rect);
-			return result;
+			return GetContainingRect(rects.Where(x => !x.IsEmpty).SelectMany(x => new[] { x.TopLeft, x.BottomRight }));
 		}
 		public static Rect GetContainingRect(this IEnumerable<Rect_Angle> rects) {
 			return GetContainingRect(rects.Select(x => BoundedRect(x)));
 		}
 		public static Rect GetContainingRect(this IEnumerable<Point> points) {
-			Rect result = Rect.Empty;
-			foreach(Point point in points)
-				result.Union(point);
-			return result;
+			double left = double.PositiveInfinity, top = double.PositiveInfinity, right = double.NegativeInfinity, bottom = double.NegativeInfinity;
+			foreach(Point point in points) {
+				left = Math.Min(left, point.X);
+				top = Math.Min(top, point.Y);
+				right = Math.Max(right, point.X);
+				bottom = Math.Max(bottom, point.Y);
+			}
+			return left > right ? Rect.Empty : new Rect(left, top, right - left, bottom - top);
 		}
 		public static Point GetCenter(this Rect rect) {
 			return new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);

@@ -145,7 +145,7 @@ namespace AlreLor.WinForms.XtraGridHelpers
         /// The rows as tab-separated text: display texts, or values when copying is not
         /// formatted; with column headers unless they are switched off.
         /// </summary>
-        public string GetRowsText(IEnumerable<int> rowHandles)
+        private string GetRowsText(IEnumerable<int> rowHandles)
         {
             var v = GridView;
             var columns = v.Columns.Where(c => c.Visible).ToList();

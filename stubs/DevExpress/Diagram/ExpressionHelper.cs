@@ -1,6 +1,7 @@
 // Plain stand-in for the vendor suite's expression helper (DevExpress.Internal), written from the diagram core's
 // callers: the property or method a lambda names, as a name, a property descriptor or a MethodInfo.
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -23,9 +24,31 @@ namespace DevExpress.Internal {
 					if(property != null)
 						break;
 				}
-			if(property == null)
-				throw new ArgumentException("No property " + name + " on " + typeof(T).Name);
+			if(property == null) {
+				PropertyInfo info = GetMember(expression.Body) as PropertyInfo;
+				if(info == null)
+					throw new ArgumentException("No property " + name + " on " + typeof(T).Name);
+				property = new ReflectedPropertyDescriptor(info);
+			}
 			return property;
+		}
+		// A property the type descriptor does not list (a non-public one), read and written by reflection.
+		sealed class ReflectedPropertyDescriptor : PropertyDescriptor {
+			readonly PropertyInfo info;
+			public ReflectedPropertyDescriptor(PropertyInfo info) : base(info.Name, info.GetCustomAttributes(true).OfType<Attribute>().ToArray()) {
+				this.info = info;
+			}
+			public override Type ComponentType { get { return info.DeclaringType; } }
+			public override bool IsReadOnly { get { return !info.CanWrite; } }
+			public override Type PropertyType { get { return info.PropertyType; } }
+			public override bool CanResetValue(object component) { return false; }
+			public override object GetValue(object component) { return info.GetValue(component, null); }
+			public override void ResetValue(object component) { }
+			public override void SetValue(object component, object value) {
+				info.SetValue(component, value, null);
+				OnValueChanged(component, EventArgs.Empty);
+			}
+			public override bool ShouldSerializeValue(object component) { return false; }
 		}
 		// The method the lambda calls; it must be a plain method call.
 		public static MethodInfo GetArgumentMethodStrict<T>(Expression<Action<T>> expression) {

@@ -72,7 +72,6 @@ namespace DevExpress.Utils.Menu
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
-        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { ImageOptions.Image = image; }
         public string Caption { get; set; }
         public bool BeginGroup { get; set; }
         public bool Enabled { get; set; } = true;
@@ -95,14 +94,10 @@ namespace DevExpress.Utils.Menu
     public partial class DXMenuCheckItem : DXMenuItem
     {
         public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption) : base(caption) { }
-        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
         public bool Checked { get; set; }
-        public event EventHandler CheckedChanged;
         public override void OnClick()
         {
             Checked = !Checked;
-            CheckedChanged?.Invoke(this, EventArgs.Empty);
             base.OnClick();
         }
     }
@@ -127,7 +122,6 @@ namespace DevExpress.Utils.Menu
     public partial class DXSubMenuItem : DXMenuItem
     {
         public DXSubMenuItem() { Items = new DXMenuItemCollection(this); }
-        public DXSubMenuItem(string caption) : base(caption) { Items = new DXMenuItemCollection(this); }
         public DXMenuItemCollection Items { get; }
     }
 

@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors.Repository {
 	}
 }
 namespace DevExpress.XtraEditors.Repository {
-	public partial class RepositoryItemColorPickEdit {
+	public partial class RepositoryItemColorPickEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase {
 		public System.Drawing.Color AutomaticColor { get; set; }
 	}
 }

@@ -32,8 +32,7 @@ namespace DevExpress.XtraEditors {
 	public partial class ColorPickEdit : DevExpress.XtraEditors.PopupBaseEdit {
 		public System.Drawing.Color Color { get; set; }
 		public event System.EventHandler ColorChanged;
-		DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit _properties;
-		public DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit Properties { get { return _properties ?? (_properties = new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit()); } set { _properties = value; } }
+		public new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit Properties { get { if (!(base.Properties is DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit)) base.Properties = new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit(); return (DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit)base.Properties; } }
 	}
 }
 namespace DevExpress.XtraEditors {

@@ -1,0 +1,306 @@
+// Plain stand-in for the vendor suite's WinForms diagram control: a Control that holds a root item, the selection
+// and the undo stack, implements the diagram core's IDiagramControl (layout settings, item factories, events,
+// dialogs through Windows Forms) and draws its items as outlines and lines.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Layout;
+using DevExpress.Diagram.Core.Native;
+using DevExpress.Diagram.Core.Native.Serialization;
+using DevExpress.Utils;
+using WinForms = System.Windows.Forms;
+
+namespace DevExpress.XtraDiagram {
+	public class DiagramControl : WinForms.Control, IDiagramControl {
+		readonly DiagramRoot root;
+		readonly UndoManager undoManager = new UndoManager();
+		readonly List<IDiagramItem> selectedItems = new List<IDiagramItem>();
+		readonly DiagramController controller;
+		readonly DiagramCommandsBase commands;
+		readonly DiagramEvents events = new DiagramEvents();
+		public DiagramControl() {
+			root = new DiagramRoot(this);
+			controller = new DiagramController(this);
+			commands = new DiagramCommandsBase(this);
+			undoManager.Changed += (s, e) => HasChanges = true;
+			PageSize = new Size(800, 600);
+			ZoomFactor = 1;
+			TreeLayoutHorizontalSpacing = TreeLayoutVerticalSpacing = 30;
+			TreeLayoutIsCompact = true;
+			TreeLayoutAlignment = Alignment.Center;
+			TreeLayoutSplitMode = SplitToConnectedComponentsMode.AllComponents;
+			TipOverTreeLayoutOffset = 30;
+			TipOverTreeLayoutVerticalSpacing = 20;
+			TipOverTreeLayoutSplitMode = SplitToConnectedComponentsMode.AllComponents;
+			SugiyamaLayoutColumnSpacing = SugiyamaLayoutLayerSpacing = 30;
+			CircularLayoutNodesSpacing = 30;
+			LineJumpSize = new Size(10, 8);
+			ExportDPI = 96;
+			ExportScale = 1;
+			SetStyle(WinForms.ControlStyles.OptimizedDoubleBuffer | WinForms.ControlStyles.ResizeRedraw, true);
+		}
+		#region items and selection
+		public DiagramController Controller { get { return controller; } }
+		public IDiagramRoot RootItem() { return root; }
+		public IList<IDiagramItem> Items { get { return root.NestedItems; } }
+		public UndoManager UndoManagerCore() { return undoManager; }
+		public IDiagramItem PrimarySelection { get { return selectedItems.FirstOrDefault(); } }
+		public IList<IDiagramItem> SelectedItems { get { return selectedItems.AsReadOnly(); } }
+		public void SelectItems(IEnumerable<IDiagramItem> items, ModifySelectionMode modifySelectionMode = ModifySelectionMode.ReplaceSelection) {
+			IDiagramItem[] list = items.ToArray();
+			if(modifySelectionMode == ModifySelectionMode.ReplaceSelection)
+				selectedItems.Clear();
+			if(modifySelectionMode == ModifySelectionMode.RemoveFromSelection)
+				selectedItems.RemoveAll(list.Contains);
+			else
+				selectedItems.AddRange(list.Where(x => !selectedItems.Contains(x)));
+			RaiseSelectionChanged();
+			Invalidate();
+		}
+		public IDiagramShape CreateShape() { return new DiagramShape(); }
+		public IDiagramConnector CreateConnector() { return new DiagramConnector(); }
+		public IDiagramContainer CreateContainer() { return new DiagramContainer(); }
+		public IDiagramImage CreateImage() { throw new NotSupportedException("The stand-in control has no picture items."); }
+		public Type GetShapeType() { return typeof(DiagramShape); }
+		public Type GetConnectorType() { return typeof(DiagramConnector); }
+		public Type GetContainerType() { return typeof(DiagramContainer); }
+		public Type GetImageType() { return null; }
+		public IDiagramControl CreateDiagram() { return new DiagramControl(); }
+		public IAdorner CreateSnapLineAdorner() { return new DiagramAdorner(this); }
+		public DiagramStencilCollection Stencils { get; set; }
+		#endregion
+		#region page and layout settings
+		public Size PageSize { get; set; }
+		public ThicknessInfo PageMargin { get; set; }
+		public ThicknessInfo ScrollMargin { get; set; }
+		public ThicknessInfo FitToDrawingMargin { get; set; }
+		public PaperKind PaperKind { get; set; }
+		public bool Landscape { get; set; }
+		public MeasureUnit MeasureUnit { get; set; }
+		public CanvasSizeMode CanvasSizeMode { get; set; }
+		public double ZoomFactor { get; set; }
+		public DiagramTheme Theme { get; set; }
+		public LineJumpDescription LineJumpStyle { get; set; }
+		public LineJumpPlacement LineJumpPlacement { get; set; }
+		public Size LineJumpSize { get; set; }
+		public double TreeLayoutHorizontalSpacing { get; set; }
+		public double TreeLayoutVerticalSpacing { get; set; }
+		public LayoutDirection TreeLayoutDirection { get; set; }
+		public bool TreeLayoutIsCompact { get; set; }
+		public Alignment TreeLayoutAlignment { get; set; }
+		public Alignment TreeLayoutBreadthAlignment { get; set; }
+		public Alignment TreeLayoutDepthAlignment { get; set; }
+		public SplitToConnectedComponentsMode TreeLayoutSplitMode { get; set; }
+		public TreeConnectorsRouting TreeLayoutConnectorsRouting { get; set; }
+		public TipOverDirection TipOverTreeLayoutDirection { get; set; }
+		public TipOverOffsetMode TipOverTreeLayoutOffsetMode { get; set; }
+		public double TipOverTreeLayoutOffset { get; set; }
+		public double TipOverTreeLayoutVerticalSpacing { get; set; }
+		public Alignment TipOverTreeLayoutHorizontalAlignment { get; set; }
+		public Alignment TipOverTreeLayoutVerticalAlignment { get; set; }
+		public SplitToConnectedComponentsMode TipOverTreeLayoutSplitMode { get; set; }
+		public TreeConnectorsRouting TipOverTreeLayoutConnectorsRouting { get; set; }
+		public double SugiyamaLayoutColumnSpacing { get; set; }
+		public double SugiyamaLayoutLayerSpacing { get; set; }
+		public LayoutDirection SugiyamaLayoutDirection { get; set; }
+		public Alignment SugiyamaLayoutColumnsAlignment { get; set; }
+		public Alignment SugiyamaLayoutLayersAlignment { get; set; }
+		public SugiyamaLayoutConnectorsRouting SugiyamaLayoutConnectorsRouting { get; set; }
+		public double CircularLayoutNodesSpacing { get; set; }
+		public double CircularLayoutStartAngle { get; set; }
+		public CircularLayoutOrder CircularLayoutOrder { get; set; }
+		#endregion
+		#region events
+		public event EventHandler SelectionChanged;
+		public event EventHandler<DiagramItemsEventArgs> RelayoutItemsCompleted;
+		public void RaiseItemCreating(Type itemType, ItemUsage itemUsage, ref IDiagramItem item) { }
+		public void RaiseItemInitializing(IDiagramItem item, ItemUsage itemUsage) { }
+		public CancelEventResult RaiseAddingNewItem(IDiagramItem item, IDiagramItem owner) { return CancelEventResult.Proceed; }
+		public void RaiseRelayoutItemsCompleted(IEnumerable<IDiagramItem> items, DiagramLayoutKind? layoutKind) {
+			RelayoutItemsCompleted?.Invoke(this, new DiagramItemsEventArgs(items.ToArray()));
+			Invalidate();
+		}
+		public void RaiseContainerShowHeaderChanged(IDiagramContainer container) { }
+		public void RaiseSelectionChanged() {
+			SelectionChanged?.Invoke(this, EventArgs.Empty);
+		}
+		public void RaiseExceptionMessage(ExceptionMessageOrigin origin, Exception exception, ref string message, ref ExceptionMessageAction action, ref MessageBoxImageKind image) { }
+		public CancelEventResult RaiseShowingOpenDialog(ref string filter, ref string title, ref string initialDirectory, ref object source) { return CancelEventResult.Proceed; }
+		public CancelEventResult RaiseShowingOpenImageDialog(ref string filter, ref string title, ref string initialDirectory, ref object source) { return CancelEventResult.Proceed; }
+		public CancelEventResult RaiseShowingSaveDialog(ref string filter, ref string title, ref string initialDirectory, ref string initialFileName, ref object source, ref int filterIndex) { return CancelEventResult.Proceed; }
+		public HandledEventResult RaiseCustomSaveDocument(object documentSource) { return HandledEventResult.Proceed; }
+		public HandledEventResult RaiseCustomLoadDocument(object documentSource) { return HandledEventResult.Proceed; }
+		public CancelEventResult RaiseCustomLoadImage(IDiagramImage image, object imageSource, ref object stream, ITransactionBase rootTransaction) { return CancelEventResult.Proceed; }
+		public void RaiseDocumentLoaded(object documentSource) { }
+		public CancelEventResult RaiseShowingEditor(IDiagramItem item) { return CancelEventResult.Proceed; }
+		public void RaiseClosedEditor(IDiagramItem item, bool valueChanged, string oldValue, ref string newValue) { }
+		public void RaiseItemContentChanged(IDiagramItem item, string oldValue, string newValue, ActionType actionType) { }
+		public void RaiseItemsChanged(IDiagramItem item, ItemsChangedAction action) { }
+		public void RaiseDeletingItems(IEnumerable<IDiagramItem> items) { }
+		public void RaiseCanvasBoundsChanged(Rect oldBounds, Rect newBounds) { }
+		public void RaiseCustomCursor(Point diagramPoint, Action<HitInfoCallbacks> hitInfo, ref DiagramPlatformCursor cursor) { }
+		public void RaiseCustomItemDrag(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, object data, ref DragDropEffectsKind result) { }
+		public void RaiseCustomItemDragAsync(IDiagramItem sourceItem, Point startPosition, IDiagramItem[] items, DragDropEffectsKind allowedEffects, LazyArg<object> data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback, ref Task<DragDropEffectsKind> result) { }
+		public void RaiseCustomItemDragResult(IDiagramItem[] items, bool canceled, DragDropEffectsKind effects) { }
+		public void RaiseCustomItemQueryContinueDrag(IDiagramItem[] items, DragDropKeyState keyStates, bool escapePressed, ref DragActionKind action) { }
+		public void RaiseCustomItemGiveFeedback(IDiagramItem[] items, DragDropEffectsKind effects, ref DragDropCursor cursor) { }
+		public void RaiseCustomItemAdorners(IDiagramItem item, ref IEnumerable<IAdorner> adorners) { }
+		public void RaiseCustomMouseMoveFeedback(Point? position) { }
+		public void RaiseHasChangesChangedInternal() { }
+		public void RaiseCustomGetCollapseButtonState(IDiagramItem item, ref CollapseButtonState? state) { }
+		public void RaiseSubordinatesHiding(IDiagramItem item, IEnumerable<IDiagramItem> subordinates, ref bool cancel) { }
+		public void RaiseSubordinatesHidden(IDiagramItem item, IEnumerable<IDiagramItem> subordinates) {
+			foreach(IDiagramItem subordinate in subordinates)
+				subordinate.IsVisible = false;
+			Invalidate();
+		}
+		public void RaiseSubordinatesShowing(IDiagramItem item, IEnumerable<IDiagramItem> subordinates, ref bool cancel) { }
+		public void RaiseSubordinatesShown(IDiagramItem item, IEnumerable<IDiagramItem> subordinates) {
+			foreach(IDiagramItem subordinate in subordinates)
+				subordinate.IsVisible = true;
+			Invalidate();
+		}
+		public void RaiseCustomGetSerializableItemProperties(Type itemType, PropertyDescriptorCollection properties, SerializationKind kind) { }
+		public void RaiseCustomGetEditableItemPropertiesCacheKey(IDiagramItem item, ref object key) { }
+		public void RaiseCustomGetEditableItemProperties(IDiagramItem item, PropertyDescriptorCollection properties) { }
+		public IDiagramEvents Events { get { return events; } }
+		#endregion
+		#region platform services
+		public IDiagramCursors Cursors { get { return DiagramCursors.Instance; } }
+		public SelectionModel<IDiagramItem> SelectionModel { get { return null; } }
+		public bool IsTextEditMode { get; set; }
+		public bool HasChanges { get; private set; }
+		public object DocumentSource { get { return controller.DocumentSource; } }
+		public string FileDialogFilter { get { return "Diagram files|*.xml|All files|*.*"; } }
+		public string Title { get { return Text; } }
+		public double ExportDPI { get; set; }
+		public double ExportScale { get; set; }
+		public ResizingMode ResizingMode { get; set; }
+		public string GetFileName() {
+			return DocumentSource as string ?? DiagramController.DefaultFileName;
+		}
+		public void ExportDiagram(Stream stream, DiagramExportFormat format, double dpi, double scale) {
+			Rect bounds = controller.ActualPageBounds;
+			using(var bitmap = new System.Drawing.Bitmap(Math.Max(1, (int)(bounds.Width * scale * dpi / 96)), Math.Max(1, (int)(bounds.Height * scale * dpi / 96)))) {
+				using(var graphics = System.Drawing.Graphics.FromImage(bitmap)) {
+					graphics.Clear(System.Drawing.Color.White);
+					graphics.ScaleTransform((float)(scale * dpi / 96), (float)(scale * dpi / 96));
+					DiagramPainter.Draw(graphics, this);
+				}
+				bitmap.Save(stream, DiagramExportFormatExtensions.GetImageFormat(format));
+			}
+		}
+		public object ShowOpenFileDialog(string filter, string title, string initialDirectory) {
+			using(var dialog = new WinForms.OpenFileDialog { Filter = filter, Title = title, InitialDirectory = initialDirectory })
+				return dialog.ShowDialog(this) == WinForms.DialogResult.OK ? dialog.FileName : null;
+		}
+		public string ShowSaveFileDialog(string initialFileName, string filter, string title, string initialDirectory, int filterIndex) {
+			using(var dialog = new WinForms.SaveFileDialog { FileName = initialFileName, Filter = filter, Title = title, InitialDirectory = initialDirectory, FilterIndex = Math.Max(1, filterIndex) })
+				return dialog.ShowDialog(this) == WinForms.DialogResult.OK ? dialog.FileName : null;
+		}
+		public MessageBoxResultKind ShowMessage(string message, MessageBoxImageKind image, MessageBoxButtonKind buttons) {
+			var result = WinForms.MessageBox.Show(this, message, Title, (WinForms.MessageBoxButtons)Enum.Parse(typeof(WinForms.MessageBoxButtons), buttons.ToString()));
+			MessageBoxResultKind kind;
+			return Enum.TryParse(result.ToString(), out kind) ? kind : MessageBoxResultKind.Cancel;
+		}
+		public MessageBoxResultKind ShowPageSetupDialog(PageSetupViewModel model) { return MessageBoxResultKind.Cancel; }
+		public void ShowPopupMenu(DiagramMenuPlacement placement) { }
+		public void ShowEditor() { }
+		public T InstantiateViewModel<T>() where T : class { return Activator.CreateInstance<T>(); }
+		public void LoadDocument(string path) {
+			throw new NotSupportedException("The stand-in control reads no document files.");
+		}
+		public void LoadDocument(Stream stream) { LoadDocumentCore(stream); }
+		public void LoadDocumentCore(Stream stream) {
+			throw new NotSupportedException("The stand-in control reads no documents.");
+		}
+		/// <summary>
+		/// Runs a load (the data binding's item generation) as a fresh document: no undo step, no changes.
+		/// </summary>
+		public void LoadDocumentCore(Action loadAction, bool clearExistingItems, Action afterLoadAction, bool isFitToPage) {
+			if(clearExistingItems)
+				root.NestedItems.Clear();
+			loadAction();
+			afterLoadAction?.Invoke();
+			undoManager.Clear();
+			HasChanges = false;
+			Invalidate();
+		}
+		public void SaveDocument(string path) {
+			throw new NotSupportedException("The stand-in control writes no document files.");
+		}
+		public void SaveDocument(Stream stream) {
+			throw new NotSupportedException("The stand-in control writes no documents.");
+		}
+		public void CopyTo(IDiagramControl target, RootDeserializationContext context) {
+			throw new NotSupportedException("The stand-in control copies no documents.");
+		}
+		public void UpdateLayout() {
+			Invalidate();
+		}
+		public IAdorner CreateShadow() { return new DiagramAdorner(this); }
+		public IAdornerFactory AdornerFactory() { return new DiagramAdornerFactory(this); }
+		public DiagramCommandsBase Commands() { return commands; }
+		public object CreateDataObject(IDiagramDragDropData data) { return new WinForms.DataObject(typeof(IDiagramDragDropData).FullName, data); }
+		public DragDropEffectsKind DoDragDrop(DragDropEffectsKind allowedEffects, object data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback) {
+			return (DragDropEffectsKind)(int)DoDragDrop(data, (WinForms.DragDropEffects)(int)allowedEffects);
+		}
+		#endregion
+		#region API (the core's diagram operations, as the control's own methods)
+		public void ApplyTreeLayout(IEnumerable<IDiagramItem> items = null) {
+			DiagramLayoutExtensionsCore.ApplyTreeLayout(this, items);
+		}
+		public void ApplyTipOverTreeLayout(IEnumerable<IDiagramItem> items = null) {
+			DiagramLayoutExtensionsCore.ApplyTipOverTreeLayout(this, items);
+		}
+		public void ApplySugiyamaLayout(IEnumerable<IDiagramItem> items = null) {
+			DiagramLayoutExtensionsCore.ApplySugiyamaLayout(this, items);
+		}
+		public void ApplyCircularLayout(IEnumerable<IDiagramItem> items = null) {
+			DiagramLayoutExtensionsCore.ApplyCircularLayout(this, items);
+		}
+		#endregion
+		protected override void OnPaint(WinForms.PaintEventArgs e) {
+			base.OnPaint(e);
+			e.Graphics.ScaleTransform((float)ZoomFactor, (float)ZoomFactor);
+			DiagramPainter.Draw(e.Graphics, this);
+		}
+	}
+	public class DiagramItemsEventArgs : EventArgs {
+		public DiagramItemsEventArgs(IDiagramItem[] items) {
+			Items = items;
+		}
+		public IDiagramItem[] Items { get; private set; }
+	}
+	/// <summary>
+	/// Draws the items: shapes and containers as their bounds (with their text), connectors as their routes.
+	/// </summary>
+	static class DiagramPainter {
+		public static void Draw(System.Drawing.Graphics graphics, DiagramControl diagram) {
+			using(var pen = new System.Drawing.Pen(System.Drawing.Color.Black))
+			using(var selectedPen = new System.Drawing.Pen(System.Drawing.Color.RoyalBlue, 2)) {
+				foreach(IDiagramItem item in diagram.Items.SelectMany(x => x.GetSelfAndChildren()).Where(x => x.IsVisible)) {
+					var itemPen = item.IsSelected ? selectedPen : pen;
+					var connector = item as IDiagramConnector;
+					if(connector != null) {
+						System.Drawing.PointF[] points = connector.RoutePoints().Select(p => new System.Drawing.PointF((float)p.X, (float)p.Y)).ToArray();
+						if(points.Length > 1)
+							graphics.DrawLines(itemPen, points);
+						continue;
+					}
+					Rect bounds = item.ActualDiagramBounds();
+					graphics.DrawRectangle(itemPen, (float)bounds.X, (float)bounds.Y, (float)bounds.Width, (float)bounds.Height);
+					string text = item.GetTextPropertyValue();
+					if(!string.IsNullOrEmpty(text))
+						graphics.DrawString(text, WinForms.Control.DefaultFont, System.Drawing.Brushes.Black, new System.Drawing.RectangleF((float)bounds.X, (float)bounds.Y, (float)bounds.Width, (float)bounds.Height), new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, LineAlignment = System.Drawing.StringAlignment.Center });
+				}
+			}
+		}
+	}
+}

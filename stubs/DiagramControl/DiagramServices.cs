@@ -1,0 +1,123 @@
+// Plain stand-in for the services of the vendor suite's WinForms diagram control: its cursors, its event
+// subscriptions and its adorners (kept as bounds, drawn by nothing), and a text editor model for in-place editing.
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+using WinForms = System.Windows.Forms;
+
+namespace DevExpress.XtraDiagram {
+	public sealed class DiagramCursors : IDiagramCursors {
+		public static readonly DiagramCursors Instance = new DiagramCursors();
+		static DiagramPlatformCursor Of(WinForms.Cursor cursor) {
+			return new DiagramPlatformCursor(cursor);
+		}
+		public DiagramPlatformCursor Default { get { return Of(WinForms.Cursors.Default); } }
+		public DiagramPlatformCursor No { get { return Of(WinForms.Cursors.No); } }
+		public DiagramPlatformCursor Copy { get { return Of(WinForms.Cursors.Arrow); } }
+		public DiagramPlatformCursor Move { get { return Of(WinForms.Cursors.SizeAll); } }
+		public DiagramPlatformCursor SizeWE { get { return Of(WinForms.Cursors.SizeWE); } }
+		public DiagramPlatformCursor SizeNS { get { return Of(WinForms.Cursors.SizeNS); } }
+		public DiagramPlatformCursor SizeNESW { get { return Of(WinForms.Cursors.SizeNESW); } }
+		public DiagramPlatformCursor SizeNWSE { get { return Of(WinForms.Cursors.SizeNWSE); } }
+		public DiagramPlatformCursor SizeAll { get { return Of(WinForms.Cursors.SizeAll); } }
+		public DiagramPlatformCursor Cross { get { return Of(WinForms.Cursors.Cross); } }
+		public DiagramPlatformCursor HoverRotation { get { return Of(WinForms.Cursors.Hand); } }
+		public DiagramPlatformCursor Rotation { get { return Of(WinForms.Cursors.Hand); } }
+		public DiagramPlatformCursor DrawFreeConnector { get { return Of(WinForms.Cursors.Cross); } }
+		public DiagramPlatformCursor DrawConnectedConnector { get { return Of(WinForms.Cursors.Cross); } }
+		public DiagramPlatformCursor Hand { get { return Of(WinForms.Cursors.Hand); } }
+		public DiagramPlatformCursor HandPreview { get { return Of(WinForms.Cursors.Hand); } }
+		public DiagramPlatformCursor HandDragPreview { get { return Of(WinForms.Cursors.Hand); } }
+	}
+	/// <summary>
+	/// Keeps the handlers the core subscribes; the stand-in raises none of these notifications.
+	/// </summary>
+	public sealed class DiagramEvents : IDiagramEvents {
+		readonly List<Delegate> handlers = new List<Delegate>();
+		Subscription Subscribe(Delegate handler) {
+			handlers.Add(handler);
+			return new Subscription(() => handlers.Remove(handler));
+		}
+		public Subscription SubscribeCustomGetSerializableItemProperties(Action<IDiagramCustomGetSerializableItemPropertiesEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeCustomGetEditableItemProperties(Action<IDiagramCustomGetEditableItemPropertiesEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeCustomGetEditableItemPropertiesCacheKey(Action<IDiagramCustomGetEditableItemPropertiesCacheKeyEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeCustomItemAdorners(Action<IDiagramCustomItemAdornersEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeCustomMouseMoveFeedback(Action<IDiagramCustomMouseMoveFeedbackEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeContainerShowHeaderChanged(Action<IDiagramContainerShowHeaderChangedEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeShowingEditor(Action<IDiagramShowingEditorEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeItemsChanged(Action<IDiagramItemsChangedEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeHasChangesChangedInternal(Action<IDiagramHasChangesChangedInternalEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeDocumentLoaded(Action<IDiagramDocumentLoadedEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeCustomLoadImage(Action<IDiagramCustomLoadImageEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeCustomGetCollapseButtonState(Action<IDiagramCustomGetCollapseButtonStateEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeSubordinatesHiding(Action<IDiagramSubordinatesHidingEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeSubordinatesHidden(Action<IDiagramSubordinatesHiddenEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeSubordinatesShowing(Action<IDiagramSubordinatesShowingEventArgs> handler) { return Subscribe(handler); }
+		public Subscription SubscribeSubordinatesShown(Action<IDiagramSubordinatesShownEventArgs> handler) { return Subscribe(handler); }
+	}
+	/// <summary>
+	/// An adorner of the stand-in: its bounds and angle, shown by a repaint of the control.
+	/// </summary>
+	public class DiagramAdorner : IAdorner {
+		readonly DiagramControl diagram;
+		public DiagramAdorner(DiagramControl diagram) {
+			this.diagram = diagram;
+		}
+		public Rect Bounds { get; set; }
+		public double Angle { get; set; }
+		public bool IsDestroyed { get; private set; }
+		public void Destroy() {
+			IsDestroyed = true;
+			diagram.Invalidate();
+		}
+		public void MakeTopmost() { }
+	}
+	public sealed class DiagramAdorner<T> : DiagramAdorner, IAdorner<T> where T : class {
+		public DiagramAdorner(DiagramControl diagram, T model) : base(diagram) {
+			Model = model;
+		}
+		public T Model { get; private set; }
+	}
+	public sealed class DiagramAdornerFactory : IAdornerFactory {
+		readonly DiagramControl diagram;
+		public DiagramAdornerFactory(DiagramControl diagram) {
+			this.diagram = diagram;
+		}
+		public IAdorner<IInplaceEditorAdorner> CreateInplaceEditor(IDiagramItem item) {
+			return new DiagramAdorner<IInplaceEditorAdorner>(diagram, new InplaceEditorModel { Text = item.GetTextPropertyValue() });
+		}
+		public IAdorner CreateDragPreview(IDiagramItem item) {
+			return new DiagramAdorner(diagram) { Bounds = item.ActualDiagramBounds(), Angle = item.Angle };
+		}
+	}
+	/// <summary>
+	/// The text being edited in place, with its own undo of one step.
+	/// </summary>
+	public sealed class InplaceEditorModel : IInplaceEditorAdorner {
+		string text, previousText;
+		public string Text {
+			get { return text; }
+			set {
+				previousText = text;
+				text = value;
+				TextChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+		public string SelectedText { get; set; }
+		public bool CanUndo { get { return previousText != null; } }
+		public bool CanRedo { get { return false; } }
+		public void Undo() {
+			if(CanUndo)
+				Text = previousText;
+		}
+		public void Redo() { }
+		public void Copy() { WinForms.Clipboard.SetText(SelectedText ?? string.Empty); }
+		public void Cut() { Copy(); SelectedText = string.Empty; }
+		public void Paste() { Text = (Text ?? string.Empty) + WinForms.Clipboard.GetText(); }
+		public void UpdateAppearance() { }
+		public event EventHandler TextChanged;
+		public event EventHandler LostFocus;
+	}
+}

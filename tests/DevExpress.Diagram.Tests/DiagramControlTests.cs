@@ -1,0 +1,84 @@
+using System.Linq;
+using System.Windows;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.InteractiveLayout.Native;
+using DevExpress.Diagram.Core.Native;
+using DevExpress.Utils;
+using DevExpress.XtraDiagram;
+using Xunit;
+
+namespace DevExpress.Diagram.Tests {
+	public class DiagramControlTests {
+		static DiagramShape AddShape(DiagramControl diagram, double x, double y) {
+			var shape = new DiagramShape { Position = new Point(x, y), Size = new Size(60, 40) };
+			diagram.Items.Add(shape);
+			return shape;
+		}
+		static DiagramConnector Connect(DiagramControl diagram, IDiagramItem from, IDiagramItem to, ConnectorType type) {
+			var connector = new DiagramConnector { BeginItem = from, EndItem = to, Type = type };
+			diagram.Items.Add(connector);
+			connector.UpdateRoute();
+			return connector;
+		}
+		static bool IsOnBorder(Rect bounds, Point point) {
+			return bounds.Contains(point) && (System.Math.Abs(point.X - bounds.Left) < 1e-6 || System.Math.Abs(point.X - bounds.Right) < 1e-6 || System.Math.Abs(point.Y - bounds.Top) < 1e-6 || System.Math.Abs(point.Y - bounds.Bottom) < 1e-6);
+		}
+		[Fact]
+		public void TreeLayoutMovesItemsAndReroutesConnectors() {
+			var diagram = new DiagramControl();
+			DiagramShape root = AddShape(diagram, 0, 0), left = AddShape(diagram, 0, 0), right = AddShape(diagram, 0, 0);
+			DiagramConnector toLeft = Connect(diagram, root, left, ConnectorType.Straight), toRight = Connect(diagram, root, right, ConnectorType.Straight);
+			diagram.ApplyTreeLayout();
+			Assert.Equal(left.Position.Y, right.Position.Y, 6);
+			Assert.True(left.Position.Y >= root.Position.Y + root.Size.Height + diagram.TreeLayoutVerticalSpacing - 1e-6);
+			Assert.True(left.Position.X + left.Size.Width + diagram.TreeLayoutHorizontalSpacing <= right.Position.X + 1e-6 || right.Position.X + right.Size.Width + diagram.TreeLayoutHorizontalSpacing <= left.Position.X + 1e-6);
+			Assert.True(IsOnBorder(root.ActualDiagramBounds(), toLeft.BeginPoint));
+			Assert.True(IsOnBorder(left.ActualDiagramBounds(), toLeft.EndPoint));
+			Assert.True(IsOnBorder(right.ActualDiagramBounds(), toRight.EndPoint));
+		}
+		[Fact]
+		public void RightAngleRouteIsOrthogonalAndAvoidsTheShapes() {
+			var diagram = new DiagramControl();
+			DiagramShape from = AddShape(diagram, 0, 0), obstacle = AddShape(diagram, 150, 0), to = AddShape(diagram, 300, 0);
+			DiagramConnector connector = Connect(diagram, from, to, ConnectorType.RightAngle);
+			Point[] route = connector.RoutePoints().ToArray();
+			Assert.True(route.Length >= 2);
+			for(int i = 1; i < route.Length; i++) {
+				Assert.True(route[i - 1].X == route[i].X || route[i - 1].Y == route[i].Y, "segment " + i + " is not orthogonal");
+				foreach(DiagramShape shape in new[] { from, obstacle, to }) {
+					Rect inner = shape.ActualDiagramBounds();
+					inner.Inflate(-1, -1);
+					Rect segment = new Rect(route[i - 1], route[i]);
+					Assert.False(segment.IntersectsWith(inner) && !Rect.Intersect(segment, inner).IsEmpty && (Rect.Intersect(segment, inner).Width > 0 || Rect.Intersect(segment, inner).Height > 0), "segment " + i + " crosses a shape");
+				}
+			}
+			Assert.True(IsOnBorder(from.ActualDiagramBounds(), route.First()));
+			Assert.True(IsOnBorder(to.ActualDiagramBounds(), route.Last()));
+		}
+		[Fact]
+		public void StraightRouteJoinsTheShapesBorders() {
+			var diagram = new DiagramControl();
+			DiagramShape from = AddShape(diagram, 0, 0), to = AddShape(diagram, 200, 100);
+			DiagramConnector connector = Connect(diagram, from, to, ConnectorType.Straight);
+			Assert.Empty(connector.Points);
+			Assert.True(IsOnBorder(from.ActualDiagramBounds(), connector.BeginPoint));
+			Assert.True(IsOnBorder(to.ActualDiagramBounds(), connector.EndPoint));
+		}
+		[Fact]
+		public void UndoAndRedoATransactionOfItemChanges() {
+			var diagram = new DiagramControl();
+			DiagramShape shape = AddShape(diagram, 10, 20);
+			diagram.UndoManagerCore().Execute(t => {
+				t.SetItemProperty(shape, new Point(100, 200), DiagramItemProperties.PositionProperty);
+				t.SetItemProperty(shape, 45d, DiagramItemProperties.AngleProperty);
+			});
+			Assert.Equal(new Point(100, 200), shape.Position);
+			diagram.UndoManagerCore().Undo();
+			Assert.Equal(new Point(10, 20), shape.Position);
+			Assert.Equal(0d, shape.Angle);
+			diagram.UndoManagerCore().Redo();
+			Assert.Equal(new Point(100, 200), shape.Position);
+			Assert.Equal(45d, shape.Angle);
+		}
+	}
+}
