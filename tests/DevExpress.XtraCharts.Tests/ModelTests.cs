@@ -19,6 +19,8 @@ namespace DevExpress.XtraCharts.Tests {
 			SeriesModel model = ModelHelper.GetModel<SeriesModel>(chart.Series[0], null);
 			model.Name = "Revenue";
 			Assert.Equal("Revenue", chart.Series[0].Name);
+			ChartPropertyGridControl grid = new ChartPropertyGridControl { SelectedObject = model };
+			Assert.Same(model, ((PropertyGrid)grid.Controls[0]).SelectedObject);
 		}
 		[Fact]
 		public void GridSetsPropertyAndCommandManagerUndoesIt() {

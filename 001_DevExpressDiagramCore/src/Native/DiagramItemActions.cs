@@ -97,6 +97,12 @@ namespace DevExpress.Diagram.Core.Native {
 	public class DiagramRootController : DiagramItemController {
 		public DiagramRootController(IDiagramRoot item) : base(item) { }
 		/// <summary>
+		/// The root lays its items out as a container does.
+		/// </summary>
+		internal override InteractiveLayout.LayoutTraits GetLayoutTraits() {
+			return InteractiveLayout.LayoutTraits.Create<IDiagramContainerBase>((IDiagramRoot)Item, new InteractiveLayout.Native.ContainerLayoutBehavior());
+		}
+		/// <summary>
 		/// The items (nested ones included) whose bounds meet the rect.
 		/// </summary>
 		public IEnumerable<IDiagramItem> GetItems(Rect bounds) {

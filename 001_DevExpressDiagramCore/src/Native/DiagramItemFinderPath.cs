@@ -27,7 +27,8 @@ namespace DevExpress.Diagram.Core.Native {
 		/// </summary>
 		public IDiagramItem FindItem(IDiagramControl diagram, IEnumerable<IDiagramItem> items) {
 			IList<IDiagramItem> level = items.Where(x => x.Owner == null || x.Owner is IDiagramRoot).ToList();
-			IDiagramItem result = null;
+			// The empty path is the root item's.
+			IDiagramItem result = diagram.RootItem();
 			foreach(int index in indices) {
 				if(index < 0 || index >= level.Count)
 					return null;

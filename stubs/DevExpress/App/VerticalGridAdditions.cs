@@ -206,8 +206,24 @@ namespace DevExpress.XtraVerticalGrid.Rows
             }
             if (value == null)
                 return;
-            foreach (PropertyDescriptor sub in descriptor.Converter.GetProperties(value) ?? new PropertyDescriptorCollection(null))
+            foreach (PropertyDescriptor sub in descriptor.Converter.GetProperties(new RowContext(owner, descriptor), value, null) ?? new PropertyDescriptorCollection(null))
                 row.Add(sub, value, depth + 1);
+        }
+
+        // The context a converter gets for a row: the row's owner and its property, as converters read them.
+        sealed class RowContext : ITypeDescriptorContext
+        {
+            public RowContext(object instance, PropertyDescriptor descriptor)
+            {
+                Instance = instance;
+                PropertyDescriptor = descriptor;
+            }
+            public object Instance { get; }
+            public PropertyDescriptor PropertyDescriptor { get; }
+            public IContainer Container => null;
+            public object GetService(Type serviceType) => null;
+            public bool OnComponentChanging() => true;
+            public void OnComponentChanged() { }
         }
     }
 
