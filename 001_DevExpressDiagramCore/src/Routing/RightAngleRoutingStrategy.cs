@@ -86,7 +86,7 @@ namespace DevExpress.Diagram.Core.Routing {
 					return Unwind(current);
 				var key = Tuple.Create(current.Point, current.Direction);
 				double known;
-				if(best.TryGetValue(key, out known) && known <= current.Cost && current.Previous != null)
+				if(best.TryGetValue(key, out known) && known < current.Cost)
 					continue;
 				best[key] = current.Cost;
 				foreach(Node next in GetNeighbours(current, xArray, yArray, obstacles)) {
