@@ -30,7 +30,11 @@ namespace DevExpress.Diagram.Core {
 		/// </summary>
 		public static void CopyItemsCore(IDiagramControl diagram, IEnumerable<IDiagramItem> items, Point from, Point to, bool itemsAreNew) {
 			IList<IDiagramItem> source = items.ToList();
-			IList<IDiagramItem> copies = itemsAreNew || diagram.Controller.CopyPasteSerializer == null ? source : diagram.Controller.CopyPasteSerializer.Deserialize(diagram.Controller.CopyPasteSerializer.Serialize(source));
+			IDiagramItemsSerializer serializer = diagram.Controller.CopyPasteSerializer;
+			// Copies are made through the platform's item serializer; without one only new items can be placed.
+			if(!itemsAreNew && serializer == null)
+				return;
+			IList<IDiagramItem> copies = itemsAreNew ? source : serializer.Deserialize(serializer.Serialize(source));
 			Vector offset = to - from;
 			foreach(IDiagramItem copy in copies)
 				copy.Position = copy.Position + offset;
@@ -79,10 +83,8 @@ namespace DevExpress.Diagram.Core {
 		public static void ExecuteWithDisabledLiveLayout(this IDiagramControl diagram, Action<ITransaction> action, ITransactionBase rootTransaction = null) {
 			diagram.Controller.DisableLiveLayout();
 			try {
-				if(rootTransaction != null)
-					rootTransaction.Execute(action);
-				else
-					diagram.UndoManagerCore().Execute(action);
+				// One undo step of its own: it is not merged into the step before it.
+				(rootTransaction ?? diagram.UndoManagerCore()).Execute(action, false);
 			} finally {
 				diagram.Controller.EnableLiveLayout();
 			}

@@ -139,7 +139,7 @@ namespace DevExpress.Diagram.Core {
 		public Matrix GetImageTransform() {
 			if(Item.FlipMode == ImageFlipMode.None || Item.Image == null)
 				return Matrix.Identity;
-			Matrix transform = new Matrix();
+			Matrix transform = Matrix.Identity;
 			if(Item.FlipMode.HasFlag(ImageFlipMode.Horizontal)) {
 				transform.Scale(-1, 1);
 				transform.Translate(Item.ActualSize.Width, 0);

@@ -121,8 +121,11 @@ namespace DevExpress.Diagram.Core {
 		/// What moving the item to the given diagram bounds (and giving it the padding) changes.
 		/// </summary>
 		internal virtual IAdjustment CreateLayoutAdjustment(Rect_Angle diagramBounds, IActualPaddingInfo actualPadding, IMeasuredDiagram measuredDiagram) {
-			IDiagramItem owner = item.ParentItem();
-			Func<Rect> getBounds = () => owner == null ? diagramBounds.Rect : owner.GetItemRelativeRect(diagramBounds.Rect);
+			// The owner is read when the adjustment applies: a move into a container changes the owner first.
+			Func<Rect> getBounds = () => {
+				IDiagramItem owner = item.ParentItem();
+				return owner == null ? diagramBounds.Rect : owner.GetItemRelativeRect(diagramBounds.Rect);
+			};
 			return new CombinedAdjustment(new IAdjustment[] { new RectAdjustment(item, DiagramItemProperties.BoundsProperty, getBounds), actualPadding.ToAdjustment() });
 		}
 		internal virtual void OnDeleting(IDesiredDiagram desiredDiagram) {

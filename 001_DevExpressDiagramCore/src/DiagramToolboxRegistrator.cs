@@ -12,37 +12,49 @@ namespace DevExpress.Diagram.Core {
 		static readonly Dictionary<string, Func<DiagramStencil>> defaultStencilFactories = new Dictionary<string, Func<DiagramStencil>>();
 		static readonly Dictionary<string, DiagramStencil> defaultStencils = new Dictionary<string, DiagramStencil>();
 		static readonly List<DiagramStencil> stencils = new List<DiagramStencil>();
-		public static IEnumerable<DiagramStencil> Stencils { get { return stencils; } }
+		// The registry is shared by every diagram, on any thread: each access is under this lock.
+		static readonly object locker = new object();
+		public static IEnumerable<DiagramStencil> Stencils { get { lock(locker) return stencils.ToArray(); } }
 		public static void RegisterDefaultStencil(string id, Func<DiagramStencil> createStencil) {
-			defaultStencilFactories[id] = createStencil;
-			defaultStencils.Remove(id);
+			lock(locker) {
+				defaultStencilFactories[id] = createStencil;
+				defaultStencils.Remove(id);
+			}
 		}
 		public static DiagramStencil GetDefaultStencil(string id) {
-			DiagramStencil stencil;
-			if(!defaultStencils.TryGetValue(id, out stencil)) {
-				Func<DiagramStencil> factory;
-				if(!defaultStencilFactories.TryGetValue(id, out factory))
-					return null;
-				stencil = factory();
-				defaultStencils[id] = stencil;
+			lock(locker) {
+				DiagramStencil stencil;
+				if(!defaultStencils.TryGetValue(id, out stencil)) {
+					Func<DiagramStencil> factory;
+					if(!defaultStencilFactories.TryGetValue(id, out factory))
+						return null;
+					stencil = factory();
+					defaultStencils[id] = stencil;
+				}
+				return stencil;
 			}
-			return stencil;
 		}
 		public static void RegisterStencil(DiagramStencil stencil) {
-			UnregisterStencil(stencil.Id);
-			stencils.Add(stencil);
+			lock(locker) {
+				UnregisterStencil(stencil.Id);
+				stencils.Add(stencil);
+			}
 		}
 		public static void UnregisterStencil(string id) {
-			stencils.RemoveAll(x => x.Id == id);
+			lock(locker)
+				stencils.RemoveAll(x => x.Id == id);
 		}
 		public static DiagramStencil GetStencil(string id) {
-			return stencils.FirstOrDefault(x => x.Id == id);
+			lock(locker)
+				return stencils.FirstOrDefault(x => x.Id == id);
 		}
 		public static DiagramStencil GetStencilByShape(ShapeDescriptionBase shape) {
-			return stencils.FirstOrDefault(x => x.ContainsShape(shape));
+			lock(locker)
+				return stencils.FirstOrDefault(x => x.ContainsShape(shape));
 		}
 		public static DiagramStencil GetDefaultStencilByShape(ShapeDescriptionBase shape) {
-			return defaultStencilFactories.Keys.Select(GetDefaultStencil).FirstOrDefault(x => x != null && x.ContainsShape(shape));
+			lock(locker)
+				return defaultStencilFactories.Keys.ToArray().Select(GetDefaultStencil).FirstOrDefault(x => x != null && x.ContainsShape(shape));
 		}
 		/// <summary>
 		/// The values of type T in the dictionary, ordered by their keys.

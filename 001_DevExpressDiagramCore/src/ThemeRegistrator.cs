@@ -17,17 +17,21 @@ namespace DevExpress.Diagram.Core {
 			public List<Theme> Themes { get; set; }
 		}
 		static Dictionary<string, DiagramTheme> themes;
+		static readonly object locker = new object();
+		// Read once, on first use, under the lock (diagrams on several threads share the themes).
 		static Dictionary<string, DiagramTheme> Registered {
 			get {
-				if(themes == null) {
-					themes = new Dictionary<string, DiagramTheme>();
-					using(Stream stream = typeof(ThemeRegistrator).Assembly.GetManifestResourceStream("DevExpress.Diagram.Core.Themes.Themes.xml")) {
-						if(stream != null)
-							foreach(Theme theme in ((ThemeList)new XmlSerializer(typeof(ThemeList)).Deserialize(stream)).Themes)
-								themes[theme.Id] = new DiagramTheme(theme, GetNameGetter(theme.Id));
+				lock(locker) {
+					if(themes == null) {
+						themes = new Dictionary<string, DiagramTheme>();
+						using(Stream stream = typeof(ThemeRegistrator).Assembly.GetManifestResourceStream("DevExpress.Diagram.Core.Themes.Themes.xml")) {
+							if(stream != null)
+								foreach(Theme theme in ((ThemeList)new XmlSerializer(typeof(ThemeList)).Deserialize(stream)).Themes)
+									themes[theme.Id] = new DiagramTheme(theme, GetNameGetter(theme.Id));
+						}
 					}
+					return themes;
 				}
-				return themes;
 			}
 		}
 		static Func<string> GetNameGetter(string id) {

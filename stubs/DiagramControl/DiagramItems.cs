@@ -21,6 +21,11 @@ namespace DevExpress.XtraDiagram {
 		protected override void InsertItem(int index, IDiagramItem item) {
 			base.InsertItem(index, item);
 			((DiagramItem)item).SetOwner(owner);
+			// An item that joins a diagram takes the styles the diagram's style providers give it.
+			IDiagramControl diagram = owner.GetRootDiagram();
+			if(diagram != null)
+				foreach(IDiagramItem added in item.GetSelfAndChildren())
+					diagram.Controller.UpdateItemCustomStyle(added);
 		}
 		protected override void RemoveItem(int index) {
 			((DiagramItem)this[index]).SetOwner(null);

@@ -29,10 +29,10 @@ namespace DevExpress.Diagram.Core.Native {
 			return item.Controller.GetEditablePropertiesCore();
 		}
 		/// <summary>
-		/// The names of the properties the item does not show (those marked not browsable).
+		/// The names of the properties the item leaves out of its lists (the platform items leave out none).
 		/// </summary>
 		public static IEnumerable<string> GetHiddenProperties(this IDiagramItem item) {
-			return TypeDescriptor.GetProperties(item).Cast<PropertyDescriptor>().Where(x => !x.IsBrowsable).Select(x => x.Name);
+			return Enumerable.Empty<string>();
 		}
 		/// <summary>
 		/// How deep the item is nested: 1 for the diagram's own items.

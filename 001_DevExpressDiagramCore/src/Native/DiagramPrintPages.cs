@@ -63,7 +63,7 @@ namespace DevExpress.Diagram.Core.Native {
 			return MathHelper.OffsetRect(drawingBounds, MathHelper.OffsetPoint(LogicBounds.Location, MathHelper.GetOffset(PageMargin, Corner.TopLeft)));
 		}
 		Matrix GetItemsTransform(Point drawingOffset) {
-			Matrix m = new Matrix();
+			Matrix m = Matrix.Identity;
 			m.Translate(-LogicBounds.X, -LogicBounds.Y);
 			m.Translate(-drawingOffset.X, -drawingOffset.Y);
 			m.Scale(Scale, Scale);

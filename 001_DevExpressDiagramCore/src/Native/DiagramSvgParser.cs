@@ -18,7 +18,7 @@ namespace DevExpress.Diagram.Core.Native {
             return new Tuple<ShapeGeometry, Size>(geometry, GetViewport(importer));
         }
         static Matrix GetRootTransformMatrix(SvgImporter importer) {
-            var transformMatrix = new Matrix();
+            var transformMatrix = Matrix.Identity;
             // Without a viewBox the identity matrix is returned.
             if(!importer.ViewBox.IsEmpty) {
                 var viewport = GetViewport(importer);

@@ -23,10 +23,12 @@ namespace DevExpress.Diagram.Core.Shapes {
 		public bool IsSmoothJoin { get; set; }
 		[XmlAttribute, DefaultValue(0f)]
 		public float FillBrightness { get; set; }
-		[XmlAttribute, DefaultValue(false)]
+		// A Start begins a new figure unless it says otherwise (the generated writer leaves out the default, true).
+		[XmlAttribute, DefaultValue(true)]
 		public bool IsNewShape { get; set; }
 		public Start() {
 			Kind = GeometryKind.ClosedFilled;
+			IsNewShape = true;
 		}
 		[XmlAttribute(AttributeName = "FillColor"), DefaultValue(""), EditorBrowsable(EditorBrowsableState.Never), CLSCompliant(false), DXHelpExclude(true)]
 		public string ___FillColor {

@@ -255,7 +255,7 @@ namespace DevExpress.Internal {
 	}
 }
 namespace DevExpress.Internal {
-	public static partial class EnumerableExtensions2 {
+	public static partial class PairwiseExtensions {
 		// Runs the action on the pairs of items at the same positions (as far as the shorter sequence goes).
 		public static void ForEach<T1, T2>(this IEnumerable<T1> source, IEnumerable<T2> other, Action<T1, T2> action) {
 			using(IEnumerator<T2> e = other.GetEnumerator())

@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Forms;
+using DevExpress.Diagram.Core;
+using DevExpress.XtraDiagram;
+
+namespace DiagramExample {
+	static class Program {
+		// A small org chart: shapes joined by connectors, laid out as a tree, connectors routed at right angles.
+		// With an argument, the diagram is saved to that PNG file instead of being shown.
+		[STAThread]
+		static void Main(string[] args) {
+			DiagramControl diagram = new DiagramControl { Dock = DockStyle.Fill, BackColor = System.Drawing.Color.White };
+			DiagramShape ceo = AddShape(diagram, "CEO");
+			DiagramShape sales = AddShape(diagram, "Sales"), development = AddShape(diagram, "Development");
+			Connect(diagram, ceo, sales);
+			Connect(diagram, ceo, development);
+			Connect(diagram, development, AddShape(diagram, "Design"));
+			Connect(diagram, development, AddShape(diagram, "Testing"));
+			diagram.ApplyTreeLayout();
+			Form form = new Form { Text = "Diagram example", Width = 640, Height = 420 };
+			form.Controls.Add(diagram);
+			if(args.Length > 0) {
+				using(FileStream stream = File.Create(args[0]))
+					diagram.ExportDiagram(stream, DiagramExportFormat.PNG, 96, 1);
+				return;
+			}
+			Application.Run(form);
+		}
+		static DiagramShape AddShape(DiagramControl diagram, string text) {
+			DiagramShape shape = new DiagramShape { Content = text, Size = new Size(100, 40) };
+			diagram.Items.Add(shape);
+			return shape;
+		}
+		static void Connect(DiagramControl diagram, IDiagramItem from, IDiagramItem to) {
+			DiagramConnector connector = new DiagramConnector { BeginItem = from, EndItem = to };
+			diagram.Items.Add(connector);
+			connector.UpdateRoute();
+		}
+	}
+}
