@@ -18,9 +18,11 @@ namespace DevExpress.Diagram.Core {
 			Guard.ArgumentNotNull(diagram, "diagram");
 			this.diagram = diagram;
 			Connectors = new DiagramConnectorsController(diagram);
+			ItemPropertiesCache = new ItemPropertiesCache(diagram);
 		}
 		public IDiagramControl Diagram { get { return diagram; } }
 		public DiagramConnectorsController Connectors { get; private set; }
+		internal ItemPropertiesCache ItemPropertiesCache { get; private set; }
 		public bool IsLiveLayoutEnabled { get { return liveLayoutLockCount == 0; } }
 		public bool CancelDragDrop { get; set; }
 		public const string DefaultFileName = "Diagram";

@@ -10,6 +10,7 @@ using DevExpress.Diagram.Core.Native;
 using DevExpress.Diagram.Core.Themes;
 using DevExpress.Internal;
 using DevExpress.Utils;
+using DevExpress.Utils.Serializing;
 
 namespace DevExpress.Diagram.Core {
 	/// <summary>
@@ -201,15 +202,17 @@ namespace DevExpress.Diagram.Core {
 		protected internal virtual IEnumerable<PropertyDescriptor> GetEditablePropertiesCore() {
 			return new[] { DiagramItemProperties.PositionProperty, DiagramItemProperties.WidthProperty, DiagramItemProperties.HeightProperty, DiagramItemProperties.AngleProperty };
 		}
+		/// <summary>
+		/// The item's properties that are saved: those marked serializable.
+		/// </summary>
 		protected internal virtual IEnumerable<PropertyDescriptor> GetItemPropertiesCore() {
-			return TypeDescriptor.GetProperties(item).Cast<PropertyDescriptor>();
+			return TypeDescriptor.GetProperties(item).Cast<PropertyDescriptor>().Where(x => x.IsXtraSerializable());
 		}
 		/// <summary>
-		/// The properties the diagram saves or edits for the item: its own, without those hidden from the kind of
-		/// serialization.
+		/// The properties the diagram saves for the item, for the kind of serialization (cached by the diagram).
 		/// </summary>
 		public PropertyDescriptorCollection GetItemProperties(IDiagramControl diagram, SerializationKind serializationKind) {
-			return new PropertyDescriptorCollection(GetItemPropertiesCore().ToArray());
+			return diagram.Controller.ItemPropertiesCache.GetItemSerializableProperties(item, serializationKind);
 		}
 		/// <summary>
 		/// The name of the platform item's foreground (text color) property.
@@ -371,7 +374,9 @@ namespace DevExpress.Diagram.Core {
 	/// The controller of a connector: its route follows its items.
 	/// </summary>
 	public class DiagramConnectorController : DiagramItemController {
-		public DiagramConnectorController(IDiagramConnector item) : base(item) { }
+		public DiagramConnectorController(IDiagramConnector item) : base(item) {
+			proxyProperties = new ConnectorProxyProperties(this);
+		}
 		new IDiagramConnector Item { get { return (IDiagramConnector)base.Item; } }
 		/// <summary>
 		/// The items the ends are attached to, as finders (undo steps keep these, not the items).
@@ -389,6 +394,29 @@ namespace DevExpress.Diagram.Core {
 		/// </summary>
 		internal DiagramItemFinderPath BeginItemPath { get; set; }
 		internal DiagramItemFinderPath EndItemPath { get; set; }
+		readonly ConnectorProxyProperties proxyProperties;
+		/// <summary>
+		/// The ends' items are saved as their paths and reattached by RestoreRelations after a load.
+		/// </summary>
+		protected internal override IEnumerable<PropertyDescriptor> GetItemPropertiesCore() {
+			return base.GetItemPropertiesCore().Concat(ProxyPropertyDescriptor.GetProxyDescriptors(Item, x => ((DiagramConnectorController)x.Controller).proxyProperties));
+		}
+		sealed class ConnectorProxyProperties {
+			readonly DiagramConnectorController controller;
+			public ConnectorProxyProperties(DiagramConnectorController controller) {
+				this.controller = controller;
+			}
+			[XtraSerializableProperty, DefaultValue(null)]
+			public string BeginItemPath {
+				get { return controller.Item.BeginItem.With(x => DiagramItemFinderPath.CreateSimple(x).ToString()); }
+				set { controller.BeginItemPath = value.With(DiagramItemFinderPath.Parse); }
+			}
+			[XtraSerializableProperty, DefaultValue(null)]
+			public string EndItemPath {
+				get { return controller.Item.EndItem.With(x => DiagramItemFinderPath.CreateSimple(x).ToString()); }
+				set { controller.EndItemPath = value.With(DiagramItemFinderPath.Parse); }
+			}
+		}
 		internal override void RestoreRelations(Func<DiagramItemFinderPath, IDiagramItem> getItem, Native.Serialization.RootDeserializationContext context) {
 			if(BeginItemPath != null)
 				getItem(BeginItemPath).Do(x => context.RestoreRelation(Item, x, ConnectorPointType.Begin));

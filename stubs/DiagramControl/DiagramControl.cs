@@ -1,6 +1,7 @@
 // Plain stand-in for the vendor suite's WinForms diagram control: a Control that holds a root item, the selection
 // and the undo stack, implements the diagram core's IDiagramControl (layout settings, item factories, events,
-// dialogs through Windows Forms) and draws its items as outlines and lines.
+// dialogs through Windows Forms), saves and loads documents through the core's serializer and draws its items as
+// outlines and lines.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,6 +15,7 @@ using DevExpress.Diagram.Core.Layout;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Diagram.Core.Native.Serialization;
 using DevExpress.Utils;
+using DevExpress.Utils.Serializing;
 using WinForms = System.Windows.Forms;
 
 namespace DevExpress.XtraDiagram {
@@ -24,6 +26,9 @@ namespace DevExpress.XtraDiagram {
 		readonly DiagramController controller;
 		readonly DiagramCommandsBase commands;
 		readonly DiagramEvents events = new DiagramEvents();
+		static DiagramControl() {
+			DiagramItemController.ItemTypeRegistrator.Register(typeof(DiagramShape), typeof(DiagramConnector), typeof(DiagramContainer), typeof(DiagramList));
+		}
 		public DiagramControl() {
 			root = new DiagramRoot(this);
 			controller = new DiagramController(this);
@@ -214,12 +219,27 @@ namespace DevExpress.XtraDiagram {
 		public void ShowEditor() { }
 		public T InstantiateViewModel<T>() where T : class { return Activator.CreateInstance<T>(); }
 		public void LoadDocument(string path) {
-			throw new NotSupportedException("The stand-in control reads no document files.");
+			using(Stream stream = File.OpenRead(path))
+				LoadDocumentCore(stream);
 		}
 		public void LoadDocument(Stream stream) { LoadDocumentCore(stream); }
+		/// <summary>
+		/// Reads the items with the core's serializer, puts them in place of the current ones and reattaches the
+		/// connectors to their items.
+		/// </summary>
 		public void LoadDocumentCore(Stream stream) {
-			throw new NotSupportedException("The stand-in control reads no documents.");
+			var container = new DiagramDeserializingItemsContainer(this, SerializationKind.SaveLoadDocument, null);
+			new DiagramSerializerCore(this).DeserializeObjects(container, new[] { new XtraObjectInfo(DocumentObjectName, container) }, stream, null, null);
+			LoadDocumentCore(() => {
+				foreach(IDiagramItem item in container.Items)
+					root.NestedItems.Add(item);
+				container.RestoreRelations();
+			}, true, () => {
+				foreach(IDiagramConnector connector in this.Connectors())
+					connector.UpdateRoute();
+			}, false);
 		}
+		const string DocumentObjectName = "Diagram";
 		/// <summary>
 		/// Runs a load (the data binding's item generation) as a fresh document: no undo step, no changes.
 		/// </summary>
@@ -233,10 +253,16 @@ namespace DevExpress.XtraDiagram {
 			Invalidate();
 		}
 		public void SaveDocument(string path) {
-			throw new NotSupportedException("The stand-in control writes no document files.");
+			using(Stream stream = File.Create(path))
+				SaveDocument(stream);
 		}
+		/// <summary>
+		/// Writes the diagram's items with the core's serializer.
+		/// </summary>
 		public void SaveDocument(Stream stream) {
-			throw new NotSupportedException("The stand-in control writes no documents.");
+			var container = new DiagramSerializingItemsContainer(this, SerializationKind.SaveLoadDocument, Items);
+			new DiagramSerializerCore(this).SerializeObjects(container, new[] { new XtraObjectInfo(DocumentObjectName, container) }, stream, null, null);
+			HasChanges = false;
 		}
 		public void CopyTo(IDiagramControl target, RootDeserializationContext context) {
 			throw new NotSupportedException("The stand-in control copies no documents.");

@@ -8,6 +8,7 @@ using System.Windows;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Diagram.Core.Routing;
+using DevExpress.Utils.Serializing;
 
 namespace DevExpress.XtraDiagram {
 	/// <summary>
@@ -68,7 +69,15 @@ namespace DevExpress.XtraDiagram {
 		}
 		public IDiagramItem Owner { get { return owner; } }
 		public IList<IDiagramItem> NestedItems { get; private set; }
+		/// <summary>
+		/// The kind a saved item is created from on load.
+		/// </summary>
+		[XtraSerializableProperty]
+		public string ItemKind { get { return DiagramItemTypeRegistrator.GetItemKind(this); } }
+		public bool ShouldSerializeItemKind() { return true; }
+		[XtraSerializableProperty]
 		public Point Position { get; set; }
+		[XtraSerializableProperty]
 		public Size Size {
 			get { return size; }
 			set {
@@ -167,6 +176,7 @@ namespace DevExpress.XtraDiagram {
 		public DiagramDoubleCollection Parameters { get; set; }
 		public ShapeGeometry ShapeGeometry { get { return ((DiagramShapeController)Controller).Shape; } }
 		public Rect EditorBounds { get { return ((DiagramShapeController)Controller).EditorBounds; } }
+		[XtraSerializableProperty]
 		public string Content { get; set; }
 		public BrushInfo ContentBackground { get; set; }
 		public bool CanChangeParameter { get; set; }
@@ -188,7 +198,9 @@ namespace DevExpress.XtraDiagram {
 		public Size EndArrowSize { get; set; }
 		public int BeginItemPointIndex { get; set; }
 		public int EndItemPointIndex { get; set; }
+		[XtraSerializableProperty]
 		public Point BeginPoint { get; set; }
+		[XtraSerializableProperty]
 		public Point EndPoint { get; set; }
 		public DiagramPointCollection Points { get; set; }
 		public bool CanDragBeginPoint { get; set; }
@@ -196,7 +208,9 @@ namespace DevExpress.XtraDiagram {
 		public bool CanChangeRoute { get; set; }
 		public ConnectorPointRestrictions BeginPointRestrictions { get; set; }
 		public ConnectorPointRestrictions EndPointRestrictions { get; set; }
+		[XtraSerializableProperty]
 		public ConnectorType Type { get; set; }
+		[XtraSerializableProperty]
 		public string Content { get; set; }
 		public BrushInfo ContentBackground { get; set; }
 		public IDiagramItem BeginItem { get; set; }

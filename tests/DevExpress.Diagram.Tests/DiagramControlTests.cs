@@ -80,5 +80,29 @@ namespace DevExpress.Diagram.Tests {
 			Assert.Equal(new Point(100, 200), shape.Position);
 			Assert.Equal(45d, shape.Angle);
 		}
+		[Fact]
+		public void SavedDiagramLoadsBackWithTheSameItems() {
+			var diagram = new DiagramControl();
+			DiagramShape first = AddShape(diagram, 10, 20), second = AddShape(diagram, 200, 30);
+			first.Content = "First";
+			second.Size = new Size(80, 50);
+			DiagramConnector connector = Connect(diagram, first, second, ConnectorType.Straight);
+			var stream = new System.IO.MemoryStream();
+			diagram.SaveDocument(stream);
+			var loaded = new DiagramControl();
+			loaded.LoadDocument(new System.IO.MemoryStream(stream.ToArray()));
+			Assert.Equal(new[] { typeof(DiagramShape), typeof(DiagramShape), typeof(DiagramConnector) }, loaded.Items.Select(x => x.GetType()));
+			for(int i = 0; i < 2; i++) {
+				Assert.Equal(diagram.Items[i].Position, loaded.Items[i].Position);
+				Assert.Equal(diagram.Items[i].Size, loaded.Items[i].Size);
+				Assert.Equal(((DiagramShape)diagram.Items[i]).Content, ((DiagramShape)loaded.Items[i]).Content);
+			}
+			var loadedConnector = (DiagramConnector)loaded.Items[2];
+			Assert.Same(loaded.Items[0], loadedConnector.BeginItem);
+			Assert.Same(loaded.Items[1], loadedConnector.EndItem);
+			Assert.Same(ConnectorType.Straight, loadedConnector.Type);
+			Assert.Equal(connector.BeginPoint, loadedConnector.BeginPoint);
+			Assert.Equal(connector.EndPoint, loadedConnector.EndPoint);
+		}
 	}
 }

@@ -18,6 +18,12 @@ namespace DevExpress.Diagram.Core.Native {
 				indices.Insert(0, current.GetIndexInOwnerCollection());
 			return new DiagramItemFinderPath(indices);
 		}
+		/// <summary>
+		/// The path written by ToString ("0/2"); the empty text is the root item's.
+		/// </summary>
+		public static DiagramItemFinderPath Parse(string text) {
+			return new DiagramItemFinderPath(text.Split(new[] { '/' }, System.StringSplitOptions.RemoveEmptyEntries).Select(int.Parse));
+		}
 		public int Count { get { return indices.Length; } }
 		public IList<int> ToList() {
 			return indices.ToList();

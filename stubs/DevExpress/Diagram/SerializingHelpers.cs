@@ -34,6 +34,13 @@ namespace DevExpress.Utils.Serializing {
 		}
 		// Reads the element the reader is on (and its children) into a property; null at the end of the level.
 		protected XtraPropertyInfo ReadInfoCore(XmlReader reader, ObjectConverterImplementation converter) {
+			// On the document's root element, the level read is the root's children.
+			if(reader.NodeType == XmlNodeType.Element && reader.Depth == 0) {
+				bool isEmpty = reader.IsEmptyElement;
+				reader.Read();
+				if(isEmpty)
+					return null;
+			}
 			while(reader.NodeType != XmlNodeType.Element) {
 				if(reader.NodeType == XmlNodeType.EndElement || !reader.Read())
 					return null;
