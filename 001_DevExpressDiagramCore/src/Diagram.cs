@@ -32,7 +32,7 @@ namespace DevExpress.Diagram.Core {
 			lock(ItemRepository) {
 				// An unregistered kind throws, with a help link that depends on the platform.
 				if(!ItemRepository.ContainsKey(itemKind)) {
-					string helpLink = (platform == PlatformKind.Win) ? "https://documentation.example/#WindowsForms/CustomDocument118077" : "https://documentation.example/#WPF/CustomDocument118073";
+					string helpLink = (platform == PlatformKind.WinForms) ? "https://documentation.example/#WindowsForms/CustomDocument118077" : "https://documentation.example/#WPF/CustomDocument118073";
 					string message = string.Format("The '{0}' ItemKind is not registered. To learn about creating and registering custom diagram items, refer to {1}", itemKind, helpLink);
 					throw new UnknownItemKindException(itemKind, message, helpLink);
 				}

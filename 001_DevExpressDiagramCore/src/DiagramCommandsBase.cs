@@ -86,13 +86,6 @@ namespace DevExpress.Diagram.Core {
 			if(index < handlers.Count)
 				handlers[index].Execute(parameter, diagram, getArgs, () => ExecuteCore(handlers, index + 1, parameter, getArgs));
 		}
-		/// <summary>
-		/// The command a key press runs (the registered hot keys first), or null.
-		/// </summary>
-		public DiagramCommandWithParameter GetHotKeyCommand(Key key, ModifierKeys modifierKeys) {
-			CommandHotkeys hotkeys = registrations.AsEnumerable().Reverse().SelectMany(x => x.HotKeys).Concat(hotKeys).FirstOrDefault(x => x.Key == key && x.ModifierKeys == modifierKeys);
-			return hotkeys == null ? null : hotkeys.Command;
-		}
 		public static readonly DiagramCommand UndoCommand = new DiagramCommand("Undo");
 		public static readonly DiagramCommand RedoCommand = new DiagramCommand("Redo");
 		public static readonly DiagramCommand CopyCommand = new DiagramCommand("Copy");

@@ -73,7 +73,6 @@ namespace DevExpress.Diagram.Core {
 		public InputState CreateDefaultInputState(IInputArgs args, DiagramCursor cursor) {
 			return new DefaultInputState(diagram, cursor);
 		}
-		public bool IsInitializing { get { return initCount > 0; } }
 		public void OnBeginInit() {
 			initCount++;
 		}

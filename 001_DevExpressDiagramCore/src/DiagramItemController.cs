@@ -301,7 +301,7 @@ namespace DevExpress.Diagram.Core {
 		/// <summary>
 		/// The kinds of items a document can hold, by name.
 		/// </summary>
-		public static readonly DiagramItemTypeRegistrator ItemTypeRegistrator = new DiagramItemTypeRegistrator(PlatformKind.Win);
+		public static readonly DiagramItemTypeRegistrator ItemTypeRegistrator = new DiagramItemTypeRegistrator(PlatformKind.WinForms);
 		public const string ItemKindPropertyName = "ItemKind";
 		internal static object CreateCollectionItem(string propertyName, DevExpress.Utils.Serializing.XtraItemEventArgs e) {
 			var kind = e.Item.ChildProperties[ItemKindPropertyName];

@@ -42,9 +42,6 @@ namespace DevExpress.Diagram.Core {
 		public ShapeDescription GetShape(string shapeId) {
 			return GetShapeBase(shapeId) as ShapeDescription;
 		}
-		public ContainerShapeDescription GetContainerShape(string shapeId) {
-			return GetShapeBase(shapeId) as ContainerShapeDescription;
-		}
 		public bool ContainsShape(ShapeDescriptionBase shape) {
 			return shapes.Contains(shape);
 		}

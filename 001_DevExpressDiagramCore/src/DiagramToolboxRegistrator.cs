@@ -6,15 +6,14 @@ using System.Linq;
 namespace DevExpress.Diagram.Core {
 	/// <summary>
 	/// The stencils of the toolbox. The default stencils are built once, on first request, by the factories
-	/// registered for their ids; registered stencils (by default, the defaults) are what the toolbox shows.
+	/// registered for their ids; they are the registered stencils that the toolbox shows.
 	/// </summary>
 	public static class DiagramToolboxRegistrator {
 		static readonly Dictionary<string, Func<DiagramStencil>> defaultStencilFactories = new Dictionary<string, Func<DiagramStencil>>();
 		static readonly Dictionary<string, DiagramStencil> defaultStencils = new Dictionary<string, DiagramStencil>();
-		static readonly List<DiagramStencil> stencils = new List<DiagramStencil>();
 		// The registry is shared by every diagram, on any thread: each access is under this lock.
 		static readonly object locker = new object();
-		public static IEnumerable<DiagramStencil> Stencils { get { lock(locker) return stencils.ToArray(); } }
+		public static IEnumerable<DiagramStencil> Stencils { get { lock(locker) return defaultStencilFactories.Keys.ToArray().Select(GetDefaultStencil).ToArray(); } }
 		public static void RegisterDefaultStencil(string id, Func<DiagramStencil> createStencil) {
 			lock(locker) {
 				defaultStencilFactories[id] = createStencil;
@@ -34,23 +33,11 @@ namespace DevExpress.Diagram.Core {
 				return stencil;
 			}
 		}
-		public static void RegisterStencil(DiagramStencil stencil) {
-			lock(locker) {
-				UnregisterStencil(stencil.Id);
-				stencils.Add(stencil);
-			}
-		}
-		public static void UnregisterStencil(string id) {
-			lock(locker)
-				stencils.RemoveAll(x => x.Id == id);
-		}
 		public static DiagramStencil GetStencil(string id) {
-			lock(locker)
-				return stencils.FirstOrDefault(x => x.Id == id);
+			return GetDefaultStencil(id);
 		}
 		public static DiagramStencil GetStencilByShape(ShapeDescriptionBase shape) {
-			lock(locker)
-				return stencils.FirstOrDefault(x => x.ContainsShape(shape));
+			return GetDefaultStencilByShape(shape);
 		}
 		public static DiagramStencil GetDefaultStencilByShape(ShapeDescriptionBase shape) {
 			lock(locker)

@@ -28,9 +28,6 @@ namespace DevExpress.Diagram.Core {
 			m.Scale(scaleX, scaleY);
 			return Transform(m);
 		}
-		internal ShapeSegment TransformSegment(Matrix m) {
-			return Transform(m);
-		}
 		internal static string FormatPoint(Point p, string format) {
 			return string.Format(CultureInfo.InvariantCulture, "{0:" + format + "},{1:" + format + "}", p.X, p.Y);
 		}

@@ -8,7 +8,7 @@ using DevExpress.Diagram.Core.Themes;
 
 namespace DevExpress.Diagram.Core {
 	/// <summary>
-	/// The themes of the diagram, read once from the embedded theme data (Themes/Themes.xml); more can be registered.
+	/// The themes of the diagram, read once from the embedded theme data (Themes/Themes.xml).
 	/// </summary>
 	public static class ThemeRegistrator {
 		[XmlRoot("Themes")]
@@ -44,9 +44,6 @@ namespace DevExpress.Diagram.Core {
 		public static DiagramTheme GetTheme(string id) {
 			DiagramTheme theme;
 			return id != null && Registered.TryGetValue(id, out theme) ? theme : null;
-		}
-		public static void RegisterTheme(Theme theme, Func<string> getName = null) {
-			Registered[theme.Id] = new DiagramTheme(theme, getName ?? GetNameGetter(theme.Id));
 		}
 	}
 }

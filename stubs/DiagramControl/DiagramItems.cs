@@ -285,6 +285,14 @@ namespace DevExpress.XtraDiagram {
 		}
 		public OrientationKind Orientation { get; set; }
 	}
+	/// <summary>
+	/// A container that stacks its items top to bottom at its own width.
+	/// </summary>
+	public class DiagramStack : DiagramItem, IDiagramStack {
+		protected override DiagramItemController CreateController() {
+			return new DiagramStackController(this);
+		}
+	}
 	public class DiagramRoot : DiagramItem, IDiagramRoot {
 		readonly IDiagramControl diagram;
 		public DiagramRoot(IDiagramControl diagram) {

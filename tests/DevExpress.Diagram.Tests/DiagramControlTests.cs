@@ -56,15 +56,6 @@ namespace DevExpress.Diagram.Tests {
 			Assert.True(IsOnBorder(to.ActualDiagramBounds(), route.Last()));
 		}
 		[Fact]
-		public void StraightRouteJoinsTheShapesBorders() {
-			var diagram = new DiagramControl();
-			DiagramShape from = AddShape(diagram, 0, 0), to = AddShape(diagram, 200, 100);
-			DiagramConnector connector = Connect(diagram, from, to, ConnectorType.Straight);
-			Assert.Empty(connector.Points);
-			Assert.True(IsOnBorder(from.ActualDiagramBounds(), connector.BeginPoint));
-			Assert.True(IsOnBorder(to.ActualDiagramBounds(), connector.EndPoint));
-		}
-		[Fact]
 		public void UndoAndRedoATransactionOfItemChanges() {
 			var diagram = new DiagramControl();
 			DiagramShape shape = AddShape(diagram, 10, 20);

@@ -38,5 +38,20 @@ namespace DevExpress.Diagram.Tests {
 			Assert.Equal(firstBounds.Bottom, secondBounds.Top, 6);
 			Assert.Equal(list.ActualDiagramBounds().Width, firstBounds.Width, 6);
 		}
+		[Fact]
+		public void StackStretchesItsItemsAndFitsTheirHeight() {
+			var diagram = new DiagramControl();
+			var stack = new DiagramStack { Position = new Point(100, 100), Size = new Size(120, 50) };
+			var first = new DiagramShape { Size = new Size(60, 40) };
+			var second = new DiagramShape { Size = new Size(60, 30) };
+			diagram.Items.Add(stack);
+			diagram.Items.Add(first);
+			diagram.Items.Add(second);
+			diagram.ExecuteDoMoveItems(null, false, new[] { ItemMoveInfo.Move(first, stack, new Rect_Angle(new Rect(110, 110, 60, 40), 0), 0), ItemMoveInfo.Move(second, stack, new Rect_Angle(new Rect(110, 160, 60, 30), 0), 1) });
+			Rect firstBounds = first.ActualDiagramBounds(), secondBounds = second.ActualDiagramBounds(), stackBounds = stack.ActualDiagramBounds();
+			Assert.Equal(firstBounds.Bottom, secondBounds.Top, 6);
+			Assert.Equal(stackBounds.Width, firstBounds.Width, 6);
+			Assert.Equal(stackBounds.Height, firstBounds.Height + secondBounds.Height, 6);
+		}
 	}
 }

@@ -71,7 +71,7 @@ namespace DevExpress.Diagram.Core.Native {
 			this.kind = kind;
 		}
 		protected override Action<HitInfoCallbacks> GetHitInfo(System.Windows.Point rootItemPoint) {
-			if(kind == ItemInputElementKind.Item)
+			if(kind == ItemInputElementKind.Default)
 				return x => x.Item(Item);
 			return x => x.SelectionAdorner(Item);
 		}

@@ -1,3 +1,3 @@
 namespace DevExpress.Diagram.Core.Native {
-	public enum ItemInputElementKind { Item, SelectionAdorner }
+	public enum ItemInputElementKind { Default, SelectionAdorner }
 }

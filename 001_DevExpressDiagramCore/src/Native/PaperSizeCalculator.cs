@@ -202,15 +202,15 @@ namespace DevExpress.Diagram.Core.Native {
 		internal static PaperKind? GetPaperKind(Size pixelSize, PaperKind? defaultValue, double tolerance, IDictionary<PaperKind, PaperSizeInfo> table) {
 			return CalculatePaperKind(pixelSize, defaultValue, tolerance, table);
 		}
+		internal static PaperKind? GetPaperKindVerticalFirst(Size pixelSize) {
+			return GetPaperKindVerticalFirst(pixelSize, null, 0, paperSizeTable);
+		}
 		/// <summary>
 		/// Tries portrait first, then landscape, whatever the input orientation. For example, 1100
 		/// x 850 is looked up as 850 x 1100, then as 1100 x 850. The inner calls pass a null
 		/// default so a miss can be told apart from a match. defaultValue is returned only when
 		/// both miss.
 		/// </summary>
-		internal static PaperKind? GetPaperKindVerticalFirst(Size pixelSize) {
-			return GetPaperKindVerticalFirst(pixelSize, null, 0, paperSizeTable);
-		}
 		internal static PaperKind? GetPaperKindVerticalFirst(Size pixelSize, PaperKind? defaultValue, double tolerance, IDictionary<PaperKind, PaperSizeInfo> table) {
 			PaperKind? res = CalculatePaperKind(new Size(Math.Min(pixelSize.Width, pixelSize.Height), Math.Max(pixelSize.Width, pixelSize.Height)), null, tolerance, table);
 			if(res != null)

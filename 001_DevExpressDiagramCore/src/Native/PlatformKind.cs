@@ -1,3 +1,3 @@
 namespace DevExpress.Diagram.Core.Native {
-	public enum PlatformKind { Win, WPF }
+	public enum PlatformKind { WinForms, WPF }
 }

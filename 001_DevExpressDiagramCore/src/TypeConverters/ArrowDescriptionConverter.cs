@@ -1,28 +1,8 @@
-using System;
-using System.ComponentModel;
-using System.Globalization;
-
 namespace DevExpress.Diagram.Core.TypeConverters {
 	/// <summary>
 	/// Reads and writes an arrow kind as its id.
 	/// </summary>
-	public class ArrowDescriptionConverter : TypeConverter {
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) {
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
-			string id = value as string;
-			if(id != null)
-				return string.IsNullOrEmpty(id) ? null : ArrowDescriptions.GetArrow(id);
-			return base.ConvertFrom(context, culture, value);
-		}
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
-			if(destinationType == typeof(string))
-				return value == null ? string.Empty : ((ArrowDescription)value).Id;
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
+	public class ArrowDescriptionConverter : TextTypeConverter<ArrowDescription> {
+		public ArrowDescriptionConverter() : base(id => string.IsNullOrEmpty(id) ? null : ArrowDescriptions.GetArrow(id), x => x.Id) { }
 	}
 }

@@ -14,4 +14,24 @@ namespace DevExpress.Diagram.Core.TypeConverters {
 			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
 		}
 	}
+	/// <summary>
+	/// Reads a value from its numbers in text form and writes them back (the culture's list separator, invariant by default).
+	/// </summary>
+	public abstract class ExpandableTypeConverterBase<T> : ExpandableTypeConverterBase where T : struct {
+		readonly Func<string, CultureInfo, T> parse;
+		readonly Func<T, double[]> getValues;
+		protected ExpandableTypeConverterBase(Func<string, CultureInfo, T> parse, Func<T, double[]> getValues) {
+			this.parse = parse;
+			this.getValues = getValues;
+		}
+		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
+			string text = value as string;
+			return text != null ? parse(text, culture ?? CultureInfo.InvariantCulture) : base.ConvertFrom(context, culture, value);
+		}
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
+			if(destinationType == typeof(string) && value is T)
+				return TypeConverterHelper.ValueToString(getValues((T)value), culture ?? CultureInfo.InvariantCulture);
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
 }

@@ -71,7 +71,6 @@ namespace DevExpress.Data.Filtering {
 		}
 	}
 	public partial class OperandValue : CriteriaOperator {
-		public OperandValue() { }
 		public OperandValue(object value) {
 			Value = value;
 		}
@@ -94,7 +93,6 @@ namespace DevExpress.Data.Filtering {
 		}
 	}
 	public partial class ConstantValue : OperandValue {
-		public ConstantValue() { }
 		public ConstantValue(object value) : base(value) { }
 	}
 	public partial class OperandProperty : CriteriaOperator {
@@ -119,14 +117,11 @@ namespace DevExpress.Data.Filtering {
 			{ BinaryOperatorType.Divide, "/" }, { BinaryOperatorType.Modulo, "%" }, { BinaryOperatorType.Multiply, "*" },
 			{ BinaryOperatorType.Plus, "+" }, { BinaryOperatorType.Minus, "-" },
 		};
-		public BinaryOperator() { }
 		public BinaryOperator(CriteriaOperator leftOperand, CriteriaOperator rightOperand, BinaryOperatorType type) {
 			LeftOperand = leftOperand;
 			RightOperand = rightOperand;
 			OperatorType = type;
 		}
-		public BinaryOperator(string propertyName, object value, BinaryOperatorType type = BinaryOperatorType.Equal)
-			: this(new OperandProperty(propertyName), new OperandValue(value), type) { }
 		public CriteriaOperator LeftOperand { get; set; }
 		public CriteriaOperator RightOperand { get; set; }
 		public BinaryOperatorType OperatorType { get; set; }
@@ -139,7 +134,6 @@ namespace DevExpress.Data.Filtering {
 	}
 	public enum UnaryOperatorType { BitwiseNot, Plus, Minus, Not, IsNull }
 	public partial class UnaryOperator : CriteriaOperator {
-		public UnaryOperator() { }
 		public UnaryOperator(UnaryOperatorType operatorType, CriteriaOperator operand) {
 			OperatorType = operatorType;
 			Operand = operand;
@@ -161,8 +155,6 @@ namespace DevExpress.Data.Filtering {
 	}
 	public enum GroupOperatorType { And, Or }
 	public partial class GroupOperator : CriteriaOperator {
-		public GroupOperator() : this(GroupOperatorType.And) { }
-		public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands) : this(type, (IEnumerable<CriteriaOperator>)operands) { }
 		public GroupOperator(GroupOperatorType type, IEnumerable<CriteriaOperator> operands) {
 			OperatorType = type;
 			Operands = new CriteriaOperatorCollection(operands);
@@ -177,8 +169,6 @@ namespace DevExpress.Data.Filtering {
 		}
 	}
 	public partial class InOperator : CriteriaOperator {
-		public InOperator() : this((CriteriaOperator)null) { }
-		public InOperator(CriteriaOperator leftOperand, params CriteriaOperator[] operands) : this(leftOperand, (IEnumerable<CriteriaOperator>)operands) { }
 		public InOperator(CriteriaOperator leftOperand, IEnumerable<CriteriaOperator> operands) {
 			LeftOperand = leftOperand;
 			Operands = new CriteriaOperatorCollection(operands);
@@ -193,7 +183,6 @@ namespace DevExpress.Data.Filtering {
 		}
 	}
 	public partial class BetweenOperator : CriteriaOperator {
-		public BetweenOperator() { }
 		public BetweenOperator(CriteriaOperator testExpression, CriteriaOperator beginExpression, CriteriaOperator endExpression) {
 			TestExpression = testExpression;
 			BeginExpression = beginExpression;
@@ -211,8 +200,6 @@ namespace DevExpress.Data.Filtering {
 	}
 	public enum FunctionOperatorType { Custom, Iif, IsNull, Abs, Sqrt, Sin, Cos, Tan, Atn, Atn2, Exp, Log, Power, Round, Floor, Ceiling, Sign, Min, Max, Concat, Len, Upper, Lower, Trim, ToStr, ToInt, ToLong, ToDouble, ToDecimal, ToFloat }
 	public partial class FunctionOperator : CriteriaOperator {
-		public FunctionOperator() : this(FunctionOperatorType.Custom) { }
-		public FunctionOperator(FunctionOperatorType type, params CriteriaOperator[] operands) : this(type, (IEnumerable<CriteriaOperator>)operands) { }
 		public FunctionOperator(FunctionOperatorType type, IEnumerable<CriteriaOperator> operands) {
 			OperatorType = type;
 			Operands = new CriteriaOperatorCollection(operands);
@@ -233,13 +220,6 @@ namespace DevExpress.Data.Filtering {
 	}
 	public enum Aggregate { Exists, Count, Max, Min, Avg, Sum, Single }
 	public partial class AggregateOperand : CriteriaOperator {
-		public AggregateOperand() { }
-		public AggregateOperand(OperandProperty collectionProperty, CriteriaOperator aggregatedExpression, Aggregate type, CriteriaOperator condition) {
-			CollectionProperty = collectionProperty;
-			AggregatedExpression = aggregatedExpression;
-			AggregateType = type;
-			Condition = condition;
-		}
 		public OperandProperty CollectionProperty { get; set; }
 		public CriteriaOperator AggregatedExpression { get; set; }
 		public Aggregate AggregateType { get; set; }
@@ -252,11 +232,6 @@ namespace DevExpress.Data.Filtering {
 		}
 	}
 	public partial class JoinOperand : CriteriaOperator {
-		public JoinOperand() { }
-		public JoinOperand(string joinTypeName, CriteriaOperator condition) {
-			JoinTypeName = joinTypeName;
-			Condition = condition;
-		}
 		public string JoinTypeName { get; set; }
 		public CriteriaOperator Condition { get; set; }
 		public override T Accept<T>(ICriteriaVisitor<T> visitor) {

@@ -62,20 +62,10 @@ namespace DevExpress.XtraPrinting {
 }
 namespace DevExpress.Utils.Serializing.Helpers {
 	public partial class DeserializeHelper {
-		// Raised for an error while a property is read; a handler may rethrow to stop the load.
+		// For errors while a property is read; the stand-in serializer raises none (it throws).
 		public event EventHandler<ExceptionEventArgs> ExceptionOccurred;
-		protected internal bool RaiseExceptionOccurred(Exception exception) {
-			var handler = ExceptionOccurred;
-			if(handler == null)
-				return false;
-			handler(this, new ExceptionEventArgs(exception));
-			return true;
-		}
 	}
 	public partial class ExceptionEventArgs : EventArgs {
-		public ExceptionEventArgs(Exception exception) {
-			Exception = exception;
-		}
 		public Exception Exception { get; private set; }
 	}
 }

@@ -24,7 +24,6 @@ namespace DevExpress.Utils {
 		public PropertyDescriptorWrapper(PropertyDescriptor baseProperty, Attribute[] attributes) : base(baseProperty, attributes) {
 			this.baseProperty = baseProperty;
 		}
-		protected PropertyDescriptor BaseProperty { get { return baseProperty; } }
 		// Extra attributes of a type's members declared outside the type (none unless a caller registers a provider).
 		public static Func<Type, string, System.Collections.Generic.IEnumerable<Attribute>> ExternalAndFluentAPIAttributesProvider;
 		public override Type ComponentType { get { return baseProperty.ComponentType; } }

@@ -62,8 +62,8 @@ namespace DevExpress.Diagram.Core.Native.Serialization {
 	public class CustomSerializableObject<T> : ICustomSerializableObject where T : class {
 		readonly Type objectType;
 		readonly string objectId;
-		readonly Func<T> factory;
-		public CustomSerializableObject(Type objectType, Func<T> factory) {
+		readonly Func<object> factory;
+		public CustomSerializableObject(Type objectType, Func<object> factory) {
 			this.objectType = objectType;
 			this.factory = factory;
 			this.objectId = CustomSerializableObjectAttribute.GetObjectId(ObjectType);
@@ -72,7 +72,7 @@ namespace DevExpress.Diagram.Core.Native.Serialization {
 				throw new ArgumentException("objectType");
 		}
 		public T Create() {
-			return factory();
+			return (T)factory();
 		}
 		public Type ObjectType { get { return objectType; } }
 		public string ObjectId { get { return objectId; } }

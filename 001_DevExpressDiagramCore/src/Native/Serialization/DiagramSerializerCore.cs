@@ -30,7 +30,7 @@ namespace DevExpress.Diagram.Core.Native.Serialization {
             // On load, DefaultSelectionLayer resolves to the shared Instance rather than to a new
             // object.
             CustomSerializableObjectRegistrator.Instance.Register(new CustomSerializableObject<DefaultSelectionLayer>(typeof(DefaultSelectionLayer), 
-                () => (DefaultSelectionLayer)DefaultSelectionLayer.Instance));
+                () => DefaultSelectionLayer.Instance));
             RegisterTextDecorationCollection();
         }
         static void RegisterTextDecorationCollection() {
