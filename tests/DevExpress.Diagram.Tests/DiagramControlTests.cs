@@ -37,6 +37,28 @@ namespace DevExpress.Diagram.Tests {
 			Assert.True(IsOnBorder(right.ActualDiagramBounds(), toRight.EndPoint));
 		}
 		[Fact]
+		public void TipOverTreeLayoutPutsChildrenInAColumnBesideTheParent() {
+			var diagram = new DiagramControl();
+			DiagramShape root = AddShape(diagram, 0, 0), first = AddShape(diagram, 0, 0), second = AddShape(diagram, 0, 0);
+			Connect(diagram, root, first, ConnectorType.Straight);
+			Connect(diagram, root, second, ConnectorType.Straight);
+			diagram.ApplyTipOverTreeLayout();
+			Assert.Equal(first.Position.X, second.Position.X, 6);
+			Assert.True(first.Position.X > root.Position.X);
+			DiagramShape upper = first.Position.Y < second.Position.Y ? first : second, lower = upper == first ? second : first;
+			Assert.True(upper.Position.Y >= root.Position.Y + root.Size.Height - 1e-6);
+			Assert.True(lower.Position.Y >= upper.Position.Y + upper.Size.Height - 1e-6);
+		}
+		[Fact]
+		public void CurvedRouteJoinsTheShapesBordersThroughABend() {
+			var diagram = new DiagramControl();
+			DiagramShape from = AddShape(diagram, 0, 0), to = AddShape(diagram, 200, 150);
+			Point[] route = Connect(diagram, from, to, ConnectorType.Curved).RoutePoints().ToArray();
+			Assert.True(IsOnBorder(from.ActualDiagramBounds(), route.First()));
+			Assert.True(IsOnBorder(to.ActualDiagramBounds(), route.Last()));
+			Assert.True(route.Length > 2);
+		}
+		[Fact]
 		public void RightAngleRouteIsOrthogonalAndAvoidsTheShapes() {
 			var diagram = new DiagramControl();
 			DiagramShape from = AddShape(diagram, 0, 0), obstacle = AddShape(diagram, 150, 0), to = AddShape(diagram, 300, 0);
