@@ -11,7 +11,6 @@ namespace DevExpress.TreeMap {
 		protected LayoutAlgorithmBase(TreeMapLayoutDirection direction) {
 			this.direction = direction;
 		}
-		public TreeMapLayoutDirection Direction { get { return direction; } }
 		// Items with no positive weight get an empty layout; the others share the area.
 		public void Calculate(List<ITreeMapItemLayout> sortedItems, double width, double height) {
 			List<ITreeMapItemLayout> items = new List<ITreeMapItemLayout>();

@@ -15,7 +15,6 @@ namespace DevExpress.TreeMap.Native {
 		public PatternDataProvider(PatternConstants patternConstant) {
 			this.patternConstant = patternConstant;
 		}
-		public PatternConstants PatternConstant { get { return patternConstant; } }
 		public virtual string GetText(ITreeMapItem item, string format) {
 			if(item == null) return string.Empty;
 			switch(patternConstant) {

@@ -27,12 +27,6 @@ namespace DevExpress.TreeMap {
 		public double Y { get { return y; } set { y = value; } }
 		public double Width { get { return width; } set { width = value; } }
 		public double Height { get { return height; } set { height = value; } }
-		public double Right { get { return x + width; } }
-		public double Bottom { get { return y + height; } }
-		public bool IsEmpty { get { return width <= 0 || height <= 0; } }
-		public override string ToString() {
-			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0};{1};{2};{3}", x, y, width, height);
-		}
 	}
 }
 namespace DevExpress.TreeMap.Native {

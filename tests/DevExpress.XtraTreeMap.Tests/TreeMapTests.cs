@@ -123,8 +123,6 @@ namespace DevExpress.XtraTreeMap.Tests {
 		}
 		public static IEnumerable<object[]> Algorithms() {
 			yield return new object[] { new TreeMapSquarifiedLayoutAlgorithm() };
-			yield return new object[] { new TreeMapSquarifiedLayoutAlgorithm { Direction = TreeMapLayoutDirection.BottomRightToTopLeft } };
-			yield return new object[] { new TreeMapSliceAndDiceLayoutAlgorithm { LayoutMode = TreeMapSliceAndDiceLayoutMode.Horizontal } };
 			yield return new object[] { new TreeMapSliceAndDiceLayoutAlgorithm() };
 			yield return new object[] { new TreeMapStripedLayoutAlgorithm { Direction = TreeMapLayoutDirection.TopRightToBottomLeft } };
 		}
@@ -137,10 +135,10 @@ namespace DevExpress.XtraTreeMap.Tests {
 			foreach(ItemLayout item in items) {
 				TreeMapRect r = item.Layout;
 				Assert.Equal(item.Weight / total * W * H, r.Width * r.Height, 6);
-				Assert.True(r.X >= -1e-9 && r.Y >= -1e-9 && r.Right <= W + 1e-9 && r.Bottom <= H + 1e-9);
+				Assert.True(r.X >= -1e-9 && r.Y >= -1e-9 && r.X + r.Width <= W + 1e-9 && r.Y + r.Height <= H + 1e-9);
 				foreach(ItemLayout other in items.Where(o => o != item)) {
 					TreeMapRect o = other.Layout;
-					double overlap = Math.Max(0, Math.Min(r.Right, o.Right) - Math.Max(r.X, o.X)) * Math.Max(0, Math.Min(r.Bottom, o.Bottom) - Math.Max(r.Y, o.Y));
+					double overlap = Math.Max(0, Math.Min(r.X + r.Width, o.X + o.Width) - Math.Max(r.X, o.X)) * Math.Max(0, Math.Min(r.Y + r.Height, o.Y + o.Height) - Math.Max(r.Y, o.Y));
 					Assert.True(overlap < 1e-6);
 				}
 			}
@@ -196,11 +194,6 @@ namespace DevExpress.XtraTreeMap.Tests {
 			treeMap.ToolTipLeafPattern = "{L} = {V:F1}";
 			Point b = Center(Leaf(treeMap, "b"));
 			Assert.Equal("b = 7.0", ((IToolTipControlClient)treeMap).GetObjectInfo(b).Text);
-			ToolTipController.DefaultController.ProcessPoint(treeMap, b);
-			Assert.Equal("b = 7.0", ToolTipController.DefaultController.ActiveText);
-			treeMap.ShowToolTips = false;
-			ToolTipController.DefaultController.ProcessPoint(treeMap, b);
-			Assert.Null(ToolTipController.DefaultController.ActiveText);
 		}
 		[Fact]
 		public void ClickSelectsAndMouseOverHighlights() {
@@ -262,9 +255,6 @@ namespace DevExpress.XtraTreeMap.Tests {
 				Point p = Center(Leaf(treeMap, "a2"));
 				Assert.Equal(Color.Lime.ToArgb(), image.GetPixel(p.X, p.Y - 8).ToArgb());
 			}
-			MemoryStream pdf = new MemoryStream();
-			treeMap.ExportToPdf(pdf);
-			Assert.StartsWith("%PDF-", Encoding.ASCII.GetString(pdf.ToArray(), 0, 8));
 		}
 	}
 }

@@ -15,21 +15,13 @@ namespace DevExpress.XtraTreeMap.Printing {
 	/// </summary>
 	public class TreeMapPrinter : IDisposable {
 		readonly InnerTreeMap treeMap;
-		IPrintingSystem printingSystem;
-		ILink link;
 		public TreeMapPrinter(InnerTreeMap treeMap) {
 			this.treeMap = treeMap;
 		}
 		public bool CreatesIntersectedBricks { get { return false; } }
 		public UserControl PropertyEditorControl { get { return null; } }
-		public void Initialize(IPrintingSystem ps, ILink link) {
-			this.printingSystem = ps;
-			this.link = link;
-		}
-		public void Finalize(IPrintingSystem ps, ILink link) {
-			this.printingSystem = null;
-			this.link = null;
-		}
+		public void Initialize(IPrintingSystem ps, ILink link) { }
+		public void Finalize(IPrintingSystem ps, ILink link) { }
 		public void CreateArea(string areaName, IBrickGraphics graph) {
 			if(areaName != "Detail") return;
 			Rectangle bounds = treeMap.ClientRectangle;
@@ -78,9 +70,6 @@ namespace DevExpress.XtraTreeMap.Printing {
 		public void ExportToXls(Stream stream) { Export(ps => ps.ExportToXls(stream)); }
 		public void ExportToXlsx(string filePath) { Export(filePath, (ps, s) => ps.ExportToXlsx(s)); }
 		public void ExportToXlsx(Stream stream) { Export(ps => ps.ExportToXlsx(stream)); }
-		public void Dispose() {
-			printingSystem = null;
-			link = null;
-		}
+		public void Dispose() { }
 	}
 }

@@ -21,7 +21,6 @@ namespace DevExpress.LookAndFeel {
 		LookAndFeelStyle style = LookAndFeelStyle.Skin;
 		string skinName = DefaultSkinName;
 		bool useDefaultLookAndFeel = true;
-		bool useWindowsXPTheme;
 		UserLookAndFeel parentLookAndFeel;
 		public static UserLookAndFeel Default {
 			get {
@@ -32,11 +31,8 @@ namespace DevExpress.LookAndFeel {
 		}
 		public UserLookAndFeel() : this(null) { }
 		public UserLookAndFeel(object owner) {
-			Owner = owner;
 			if(owner != null) SubscribeDefault();
 		}
-		[Browsable(false)]
-		public object Owner { get; private set; }
 		bool IsDefault { get { return ReferenceEquals(this, defaultLookAndFeel); } }
 		public event EventHandler StyleChanged;
 		[DefaultValue(LookAndFeelStyle.Skin)]
@@ -66,15 +62,6 @@ namespace DevExpress.LookAndFeel {
 				OnChanged();
 			}
 		}
-		[DefaultValue(false)]
-		public bool UseWindowsXPTheme {
-			get { return useWindowsXPTheme; }
-			set {
-				if(useWindowsXPTheme == value) return;
-				useWindowsXPTheme = value;
-				OnChanged();
-			}
-		}
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public UserLookAndFeel ParentLookAndFeel {
 			get { return parentLookAndFeel; }
@@ -96,44 +83,12 @@ namespace DevExpress.LookAndFeel {
 			}
 		}
 		[Browsable(false)]
-		public LookAndFeelStyle ActiveStyle { get { return ActiveLookAndFeel.Style; } }
-		[Browsable(false)]
 		public string ActiveSkinName { get { return ActiveLookAndFeel.SkinName; } }
 		string ISkinProvider.SkinName { get { return ActiveSkinName; } }
-		public void SetSkinStyle(string skinName) {
-			this.skinName = skinName;
-			this.style = LookAndFeelStyle.Skin;
-			this.useDefaultLookAndFeel = false;
-			OnChanged();
-		}
 		public void SetStyle(LookAndFeelStyle style, bool useWindowsXPTheme, bool useDefaultLookAndFeel) {
 			this.style = style;
-			this.useWindowsXPTheme = useWindowsXPTheme;
 			this.useDefaultLookAndFeel = useDefaultLookAndFeel;
 			OnChanged();
-		}
-		public void SetFlatStyle() { SetStyle(LookAndFeelStyle.Flat, false, false); }
-		public void SetUltraFlatStyle() { SetStyle(LookAndFeelStyle.UltraFlat, false, false); }
-		public void SetStyle3D() { SetStyle(LookAndFeelStyle.Style3D, false, false); }
-		public void SetOffice2003Style() { SetStyle(LookAndFeelStyle.Office2003, false, false); }
-		public void SetDefaultStyle() {
-			this.style = LookAndFeelStyle.Skin;
-			this.skinName = DefaultSkinName;
-			this.useWindowsXPTheme = false;
-			this.useDefaultLookAndFeel = true;
-			OnChanged();
-		}
-		public void Reset() { SetDefaultStyle(); }
-		public virtual void Assign(UserLookAndFeel source) {
-			if(source == null) return;
-			this.style = source.style;
-			this.skinName = source.skinName;
-			this.useWindowsXPTheme = source.useWindowsXPTheme;
-			this.useDefaultLookAndFeel = source.useDefaultLookAndFeel;
-			OnChanged();
-		}
-		bool ShouldSerialize() {
-			return style != LookAndFeelStyle.Skin || skinName != DefaultSkinName || !useDefaultLookAndFeel || useWindowsXPTheme;
 		}
 		void OnParentStyleChanged(object sender, EventArgs e) {
 			if(UseDefaultLookAndFeel) RaiseStyleChanged();
@@ -163,14 +118,10 @@ namespace DevExpress.LookAndFeel {
 			}
 			base.Dispose(disposing);
 		}
-		public override string ToString() {
-			return ActiveStyle == LookAndFeelStyle.Skin ? ActiveSkinName : ActiveStyle.ToString();
-		}
 	}
 	// Colours a skin gives to state fills and icons; taken from the system colours of this machine.
 	public static partial class DXSkinColors {
 		public static partial class FillColors {
-			public static Color Primary { get { return SystemColors.Highlight; } }
 			public static Color Danger { get { return Color.FromArgb(214, 57, 57); } }
 			public static Color Warning { get { return Color.FromArgb(238, 165, 0); } }
 			public static Color Success { get { return Color.FromArgb(57, 160, 70); } }

@@ -19,14 +19,7 @@ namespace DevExpress.Skins {
 		public int Top { get; set; }
 		public int Right { get; set; }
 		public int Bottom { get; set; }
-		public int All {
-			get { return Left == Top && Top == Right && Right == Bottom ? Left : -1; }
-			set { Left = Top = Right = Bottom = value; }
-		}
 		public bool IsEmpty { get { return Left == 0 && Top == 0 && Right == 0 && Bottom == 0; } }
-		public int Width { get { return Left + Right; } }
-		public int Height { get { return Top + Bottom; } }
-		public override string ToString() { return string.Format("{0}, {1}, {2}, {3}", Left, Top, Right, Bottom); }
 	}
 	// Named values of a skin or of one of its elements.
 	public partial class SkinProperties {
@@ -64,12 +57,10 @@ namespace DevExpress.Skins {
 		}
 		public Color ForeColor { get; set; }
 		public Color BackColor { get; set; }
-		public Color BackColor2 { get; set; }
 		public float FontSize { get; set; }
 		public bool FontBold { get; set; }
 		public Color GetForeColor() { return ForeColor; }
 		public Color GetBackColor() { return BackColor; }
-		public Color GetBackColor2() { return BackColor2; }
 	}
 	public partial class SkinBorder {
 		public SkinBorder() {
@@ -86,26 +77,18 @@ namespace DevExpress.Skins {
 		public Color Right { get; set; }
 		public Color Bottom { get; set; }
 		public Color GetLeft() { return Left; }
-		public Color GetTop() { return Top; }
-		public Color GetRight() { return Right; }
-		public Color GetBottom() { return Bottom; }
 	}
 	public partial class SkinElement {
-		public SkinElement(Skin owner, string name) {
-			Owner = owner;
-			ElementName = name;
+		public SkinElement() {
 			Color = new SkinColor();
 			Border = new SkinBorder();
 			Properties = new SkinProperties();
 			ContentMargins = new SkinPaddingEdges();
 		}
-		public Skin Owner { get; private set; }
-		public string ElementName { get; private set; }
 		public SkinColor Color { get; private set; }
 		public SkinBorder Border { get; private set; }
 		public SkinProperties Properties { get; private set; }
 		public SkinPaddingEdges ContentMargins { get; set; }
-		public override string ToString() { return ElementName; }
 	}
 	public partial class Skin {
 		readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
@@ -121,22 +104,18 @@ namespace DevExpress.Skins {
 		public SkinElement this[string elementName] {
 			get { SkinElement element; return elementName != null && elements.TryGetValue(elementName, out element) ? element : null; }
 		}
-		public IEnumerable<SkinElement> Elements { get { return elements.Values; } }
 		public SkinElement AddElement(string elementName) {
 			SkinElement element = this[elementName];
 			if(element == null) {
-				element = new SkinElement(this, elementName);
+				element = new SkinElement();
 				elements[elementName] = element;
 			}
 			return element;
 		}
-		public SkinElement GetElement(string elementName) { return this[elementName]; }
-		public override string ToString() { return Name; }
 	}
 	public partial class SkinContainer {
 		public SkinContainer(string skinName) { SkinName = skinName; }
 		public string SkinName { get; private set; }
-		public override string ToString() { return SkinName; }
 	}
 	// Products whose skins are kept apart (one Skin object per product and skin name).
 	public static partial class SkinProductId {
@@ -153,16 +132,12 @@ namespace DevExpress.Skins {
 		readonly Dictionary<string, Dictionary<string, Skin>> skins = new Dictionary<string, Dictionary<string, Skin>>();
 		readonly List<SkinContainer> containers = new List<SkinContainer>();
 		public static SkinManager Default { get { return defaultManager; } }
-		public static bool AllowFormSkins { get; private set; }
-		public static bool AllowMdiFormSkins { get; private set; }
-		public static void EnableFormSkins() { AllowFormSkins = true; }
-		public static void DisableFormSkins() { AllowFormSkins = false; }
-		public static void EnableMdiFormSkins() { AllowMdiFormSkins = true; }
-		public static void DisableMdiFormSkins() { AllowMdiFormSkins = false; }
+		// Forms paint with Windows Forms here: there is no skinned frame to turn on.
+		public static void EnableFormSkins() { }
+		public static void EnableMdiFormSkins() { }
 		public SkinManager() {
 			RegisterSkin(DevExpress.LookAndFeel.UserLookAndFeel.DefaultSkinName);
 		}
-		public IList<SkinContainer> Skins { get { return containers; } }
 		public void RegisterSkin(string skinName) {
 			if(GetValidSkinName(skinName) == null) containers.Add(new SkinContainer(skinName));
 		}
@@ -207,18 +182,8 @@ namespace DevExpress.Skins {
 		public const string DisabledText = "DisabledText";
 		public const string Highlight = "Highlight";
 		public const string HighlightText = "HighlightText";
-		public const string HotTrackedColor = "HotTrackedColor";
-		public const string Info = "Info";
-		public const string InfoText = "InfoText";
-		public const string Critical = "Critical";
-		public const string Warning = "Warning";
-		public const string Information = "Information";
-		public const string Question = "Question";
 	}
 	public static partial class CommonSkins {
-		public const string SkinButton = "Button";
-		public const string SkinTextBorder = "TextBorder";
-		public const string SkinGroupPanel = "GroupPanel";
 		public static Skin GetSkin(ISkinProvider provider) { return SkinManager.Default.GetSkin(SkinProductId.Common, provider); }
 		internal static void FillDefaults(Skin skin) {
 			skin.Colors[CommonColors.Window] = SystemColors.Window;
@@ -229,12 +194,6 @@ namespace DevExpress.Skins {
 			skin.Colors[CommonColors.DisabledText] = SystemColors.GrayText;
 			skin.Colors[CommonColors.Highlight] = SystemColors.Highlight;
 			skin.Colors[CommonColors.HighlightText] = SystemColors.HighlightText;
-			skin.Colors[CommonColors.HotTrackedColor] = SystemColors.HotTrack;
-			skin.Colors[CommonColors.Info] = SystemColors.Info;
-			skin.Colors[CommonColors.InfoText] = SystemColors.InfoText;
-			skin.AddElement(SkinButton);
-			skin.AddElement(SkinTextBorder);
-			skin.AddElement(SkinGroupPanel);
 		}
 	}
 	public static partial class GridSkins {

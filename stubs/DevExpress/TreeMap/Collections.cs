@@ -18,7 +18,6 @@ namespace DevExpress.Utils {
 	}
 	public partial class CollectionChangingEventArgs<T> : CollectionChangedEventArgs<T> {
 		public CollectionChangingEventArgs(CollectionChangedAction action, T element) : base(action, element) { }
-		public bool Cancel { get; set; }
 	}
 	public partial class NotificationCollection<T> : IList<T>, IList {
 		readonly ArrayList innerList = new ArrayList();
@@ -128,10 +127,8 @@ namespace DevExpress.Utils {
 		}
 		bool RaiseCollectionChanging(CollectionChangedAction action, T value) {
 			CollectionChangingEventHandler<T> handler = CollectionChanging;
-			if(handler == null) return true;
-			CollectionChangingEventArgs<T> e = new CollectionChangingEventArgs<T>(action, value);
-			handler(this, e);
-			return !e.Cancel;
+			if(handler != null) handler(this, new CollectionChangingEventArgs<T>(action, value));
+			return true;
 		}
 		void ICollection<T>.Add(T item) { Add(item); }
 		bool ICollection<T>.IsReadOnly { get { return false; } }

@@ -11,8 +11,6 @@ namespace DevExpress.Data {
 	public partial class DataColumnInfo {
 		public DataColumnInfo(PropertyDescriptor descriptor) { PropertyDescriptor = descriptor; }
 		public PropertyDescriptor PropertyDescriptor { get; private set; }
-		public string Name { get { return PropertyDescriptor.Name; } }
-		public Type Type { get { return PropertyDescriptor.PropertyType; } }
 	}
 	public partial class UnboundColumnInfoCollection : List<DataColumnInfo> { }
 	public partial interface IDataControllerData {
@@ -32,7 +30,6 @@ namespace DevExpress.Data {
 			}
 		}
 		public int ListSourceRowCount { get { return listSource == null ? 0 : listSource.Count; } }
-		public IEnumerable<DataColumnInfo> Columns { get { return columns.Values; } }
 		public object GetRow(int row) {
 			return row >= 0 && row < ListSourceRowCount ? listSource[row] : null;
 		}

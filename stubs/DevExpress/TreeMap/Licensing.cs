@@ -9,9 +9,7 @@ using System.Windows.Forms;
 namespace DevExpress.Utils {
 	public enum DXLicenseType { NotLicensed, Trial, Licensed }
 	public partial class DXLicense : License {
-		readonly Type type;
 		public DXLicense(Type type, DXLicenseType licType) {
-			this.type = type;
 			LicType = licType;
 		}
 		public DXLicenseType LicType { get; private set; }

@@ -60,7 +60,6 @@ namespace DevExpress.XtraPrinting.Native {
 	// The document a link builds: the pictures that the printable drew.
 	public partial class PicturePrintingSystem : IPrintingSystem, IBrickGraphics, IDisposable {
 		readonly List<PictureBrick> bricks = new List<PictureBrick>();
-		public IList<PictureBrick> Bricks { get { return bricks; } }
 		void IBrickGraphics.DrawImage(Image image, RectangleF rect) { bricks.Add(new PictureBrick(image, rect)); }
 		public void Clear() {
 			foreach(PictureBrick brick in bricks) brick.Image.Dispose();
@@ -81,7 +80,6 @@ namespace DevExpress.XtraPrinting.Native {
 		public void ExportToImage(Stream stream, ImageFormat format) {
 			using(Bitmap page = CreatePageImage()) page.Save(stream, format);
 		}
-		public void ExportToImage(string filePath, ImageFormat format) { WriteFile(filePath, s => ExportToImage(s, format)); }
 		// A one-page PDF holding the picture as a JPEG image.
 		public void ExportToPdf(Stream stream) {
 			byte[] jpeg;
@@ -123,7 +121,6 @@ namespace DevExpress.XtraPrinting.Native {
 			write(string.Format("trailer\n<< /Size {0} /Root 1 0 R >>\nstartxref\n{1}\n%%EOF\n", objects.Length + 1, xref));
 			pdf.WriteTo(stream);
 		}
-		public void ExportToPdf(string filePath) { WriteFile(filePath, ExportToPdf); }
 		// An RTF document holding the picture as PNG data.
 		public void ExportToRtf(Stream stream) {
 			byte[] png;
@@ -143,7 +140,6 @@ namespace DevExpress.XtraPrinting.Native {
 			byte[] bytes = Encoding.ASCII.GetBytes(rtf.ToString());
 			stream.Write(bytes, 0, bytes.Length);
 		}
-		public void ExportToRtf(string filePath) { WriteFile(filePath, ExportToRtf); }
 		// A MIME HTML archive: one page that shows the picture, and the picture itself.
 		public void ExportToMht(Stream stream) {
 			byte[] png;
@@ -158,7 +154,6 @@ namespace DevExpress.XtraPrinting.Native {
 			byte[] bytes = Encoding.UTF8.GetBytes(mht.ToString());
 			stream.Write(bytes, 0, bytes.Length);
 		}
-		public void ExportToMht(string filePath) { WriteFile(filePath, ExportToMht); }
 		public void ExportToXls(Stream stream) { throw new NotSupportedException("Spreadsheet export is not available in this stand-in."); }
 		public void ExportToXlsx(Stream stream) { throw new NotSupportedException("Spreadsheet export is not available in this stand-in."); }
 		public PrintDocument CreatePrintDocument() {
@@ -182,9 +177,6 @@ namespace DevExpress.XtraPrinting.Native {
 			PrintPreviewDialog preview = new PrintPreviewDialog { Document = CreatePrintDocument() };
 			preview.Show();
 			return preview;
-		}
-		static void WriteFile(string filePath, Action<Stream> write) {
-			using(FileStream stream = new FileStream(filePath, FileMode.Create, FileAccess.Write)) write(stream);
 		}
 		public void Dispose() { Clear(); }
 	}

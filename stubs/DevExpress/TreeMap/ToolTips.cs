@@ -13,14 +13,12 @@ namespace DevExpress.Utils {
 		ToolTipControlInfo GetObjectInfo(Point point);
 	}
 	public partial class ToolTipControlInfo {
-		public ToolTipControlInfo() { }
 		public ToolTipControlInfo(object obj, string text) {
 			Object = obj;
 			Text = text;
 		}
 		public object Object { get; set; }
 		public string Text { get; set; }
-		public string Title { get; set; }
 	}
 	public partial class ToolTipController : Component {
 		static ToolTipController defaultController;
@@ -35,14 +33,6 @@ namespace DevExpress.Utils {
 			}
 		}
 		public ToolTipController() { }
-		public ToolTipController(IContainer container) : this() {
-			if(container != null) container.Add(this);
-		}
-		[DefaultValue(true)]
-		public bool Active { get; set; } = true;
-		// The text shown now, or null when no tooltip is up.
-		[Browsable(false)]
-		public string ActiveText { get { return activeInfo == null ? null : activeInfo.Text; } }
 		public void AddClientControl(Control control) {
 			if(control == null || clients.Contains(control)) return;
 			clients.Add(control);
@@ -62,9 +52,9 @@ namespace DevExpress.Utils {
 			if(activeControl == sender) HideHint();
 		}
 		// Asks the client for the object under the point and shows, keeps or hides the tooltip.
-		public void ProcessPoint(Control control, Point point) {
+		void ProcessPoint(Control control, Point point) {
 			IToolTipControlClient client = control as IToolTipControlClient;
-			ToolTipControlInfo info = Active && client != null && client.ShowToolTips ? client.GetObjectInfo(point) : null;
+			ToolTipControlInfo info = client != null && client.ShowToolTips ? client.GetObjectInfo(point) : null;
 			if(info == null || string.IsNullOrEmpty(info.Text)) {
 				HideHint();
 				return;
@@ -73,11 +63,10 @@ namespace DevExpress.Utils {
 				return;
 			activeInfo = info;
 			activeControl = control;
-			toolTip.ToolTipTitle = info.Title ?? string.Empty;
 			if(control.IsHandleCreated && control.TopLevelControl is Form)
 				toolTip.Show(info.Text, control, point.X + 12, point.Y + 16);
 		}
-		public void HideHint() {
+		void HideHint() {
 			if(activeControl != null && !activeControl.IsDisposed) toolTip.Hide(activeControl);
 			activeInfo = null;
 			activeControl = null;
