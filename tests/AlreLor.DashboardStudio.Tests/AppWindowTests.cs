@@ -56,6 +56,48 @@ namespace AlreLor.DashboardStudio.Tests
         }
 
         [Fact]
+        public void AboutOrderAndSupportLinksOpenTheirUrls()
+        {
+            // Mono 6.8 shell-executes a URL by running it as a program found on PATH (it never reaches xdg-open),
+            // so a recording program stands where each URL is looked up.
+            var bin = System.IO.Path.Combine(AppHost.Home, "opener");
+            var record = System.IO.Path.Combine(AppHost.Home, "opened.txt");
+            var path = Environment.GetEnvironmentVariable("PATH");
+            var expected = new List<string>();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                AppHost.Run(main => main.ExecuteCommand("About"), f =>
+                {
+                    if (!(f is frmAbout about))
+                        return;
+                    var order = AlreLor.WinForms.GlobalAppProperties.MarketingHelpers.GetUrl(AlreLor.Services.RunningApplication.IMarketingHelperService.MarketingHelperType.OrderProduct);
+                    foreach (var url in new[] { order, "mailto:support@vendor.example" })
+                    {
+                        var file = bin + "/" + url;
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+                        System.IO.File.WriteAllText(file, "#!/bin/sh\necho \"$0\" >> '" + record + "'\n");
+                        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("chmod", "+x '" + file + "'") { UseShellExecute = false }).WaitForExit();
+                        expected.Add(file);
+                    }
+                    foreach (var name in new[] { "lnkOrder", "LinkLabel2" })
+                    {
+                        var link = AppHost.Find<LinkLabel>(about, name);
+                        typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                    }
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            for (int i = 0; i < 50 && (!System.IO.File.Exists(record) || System.IO.File.ReadAllLines(record).Length < 2); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(expected.OrderBy(l => l), System.IO.File.ReadAllLines(record).OrderBy(l => l));
+        }
+
+        [Fact]
         public void RegisterRefusesAnEmptyNameAndAMadeUpCode()
         {
             var stillOpen = new List<bool>();

@@ -60,6 +60,31 @@ namespace AlreLor.DashboardStudio.Tests
         }
 
         [Fact]
+        public void FolderEditorReturnsTheChosenFolder()
+        {
+            var picked = Path.Combine(AppHost.Home, "folders", "picked");
+            Directory.CreateDirectory(picked);
+            object value = null;
+            AppHost.Run(main =>
+                value = new PropertyHelper_SelectFolder().EditValue(null, new EditorService(), AppHost.Home), f =>
+            {
+                // Mono's folder dialog shows the desktop's tree: walk it from the file system's root, as a user does.
+                var tree = AllControls(f).OfType<TreeView>().Single();
+                var node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Computer");
+                node.Expand();
+                node = node.Nodes.Cast<TreeNode>().First(n => (string)n.GetType().GetProperty("RealPath").GetValue(n) == "/");
+                foreach (var part in picked.Split('/').Where(p => p.Length > 0))
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
+                }
+                tree.SelectedNode = node;
+                AllControls(f).OfType<Button>().First(c => c.Text == "OK").PerformClick();
+            });
+            Assert.Equal(picked, value);
+        }
+
+        [Fact]
         public void ConnectionStringEditorReturnsTheDialogsString()
         {
             object value = null;
