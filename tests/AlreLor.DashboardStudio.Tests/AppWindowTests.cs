@@ -150,7 +150,7 @@ namespace AlreLor.DashboardStudio.Tests
                 MyAppSettings.ApplicationStyle = "Office 2019 Colorful";
                 MyAppSettings.SetSettingsPassword("secret");
             });
-            bool outputShown = false;
+            bool outputShown = false, holidaySkins = true;
             string skin = null;
             var passwords = new Queue<string>(new[] { "wrong", "secret" });
             var opened = new List<string>();
@@ -159,6 +159,7 @@ namespace AlreLor.DashboardStudio.Tests
                 AppHost.Run(main =>
                 {
                     outputShown = main.Output.Visible;
+                    holidaySkins = MyAppSettings.HolidaySkins;
                     skin = DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName;
                     main.ExecuteCommand("Properties");
                     main.ExecuteCommand("Properties");
@@ -178,10 +179,12 @@ namespace AlreLor.DashboardStudio.Tests
                 {
                     MyAppSettings.SetSettingsPassword("");
                     MyAppSettings.Preferences = 0;
+                    MyAppSettings.HolidaySkins = true;
                     MyAppSettings.ApplicationStyle = "Seven Classic";
                 });
             }
             Assert.True(outputShown);
+            Assert.False(holidaySkins);
             Assert.Equal("Office 2019 Colorful", skin);
             Assert.Equal(1, opened.Count(n => n == nameof(frmProperties)));
         }
