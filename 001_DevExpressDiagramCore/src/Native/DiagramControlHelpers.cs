@@ -13,13 +13,7 @@ namespace DevExpress.Diagram.Core.Native {
 	/// </summary>
 	public static class DiagramControlHelpers {
 		public static int FindIndex<T>(this IEnumerable<T> source, Func<T, bool> predicate) {
-			int index = 0;
-			foreach(T item in source) {
-				if(predicate(item))
-					return index;
-				index++;
-			}
-			return -1;
+			return source.IndexOf(predicate);
 		}
 		public static void Destroy(this IEnumerable<IAdorner> adorners) {
 			foreach(IAdorner adorner in adorners)
