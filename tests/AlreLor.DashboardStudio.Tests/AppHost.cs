@@ -101,6 +101,14 @@ namespace AlreLor.DashboardStudio.Tests
         }
 
         /// <summary>
+        /// Every control on a window, nested ones included.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<Control> AllControls(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+        }
+
+        /// <summary>
         /// Drops what the settings class holds in memory, as a new start of the program does.
         /// </summary>
         public static void ForgetSettings()

@@ -166,7 +166,7 @@ namespace AlreLor.DashboardStudio.Tests
                 }, f =>
                 {
                     opened.Add(f.GetType().Name);
-                    var box = AllControls(f).OfType<TextBox>().FirstOrDefault(t => t.UseSystemPasswordChar);
+                    var box = AppHost.AllControls(f).OfType<TextBox>().FirstOrDefault(t => t.UseSystemPasswordChar);
                     if (box == null)
                         return;
                     box.Text = passwords.Dequeue();
@@ -187,16 +187,6 @@ namespace AlreLor.DashboardStudio.Tests
             Assert.False(holidaySkins);
             Assert.Equal("Office 2019 Colorful", skin);
             Assert.Equal(1, opened.Count(n => n == nameof(frmProperties)));
-        }
-
-        private static IEnumerable<Control> AllControls(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (var d in AllControls(c))
-                    yield return d;
-            }
         }
     }
 }

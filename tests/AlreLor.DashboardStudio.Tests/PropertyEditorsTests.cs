@@ -24,11 +24,6 @@ namespace AlreLor.DashboardStudio.Tests
             public DialogResult ShowDialog(Form dialog) => dialog.ShowDialog();
         }
 
-        private static IEnumerable<Control> AllControls(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-        }
-
         [Fact]
         public void FileEditorsReturnTheChosenPathsAndCancelKeepsTheValue()
         {
@@ -50,8 +45,8 @@ namespace AlreLor.DashboardStudio.Tests
                 var name = typed.Dequeue();
                 if (name == null)
                     return;
-                AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = name;
-                AllControls(f).OfType<Button>().First(c => c.Text == "Open" || c.Text == "Save").PerformClick();
+                AppHost.AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = name;
+                AppHost.AllControls(f).OfType<Button>().First(c => c.Text == "Open" || c.Text == "Save").PerformClick();
             });
             Assert.Equal(a, file);
             Assert.Equal(a + "|" + b, files);
@@ -69,7 +64,7 @@ namespace AlreLor.DashboardStudio.Tests
                 value = new PropertyHelper_SelectFolder().EditValue(null, new EditorService(), AppHost.Home), f =>
             {
                 // Mono's folder dialog shows the desktop's tree: walk it from the file system's root, as a user does.
-                var tree = AllControls(f).OfType<TreeView>().Single();
+                var tree = AppHost.AllControls(f).OfType<TreeView>().Single();
                 var node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Computer");
                 node.Expand();
                 node = node.Nodes.Cast<TreeNode>().First(n => (string)n.GetType().GetProperty("RealPath").GetValue(n) == "/");
@@ -79,7 +74,7 @@ namespace AlreLor.DashboardStudio.Tests
                     node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
                 }
                 tree.SelectedNode = node;
-                AllControls(f).OfType<Button>().First(c => c.Text == "OK").PerformClick();
+                AppHost.AllControls(f).OfType<Button>().First(c => c.Text == "OK").PerformClick();
             });
             Assert.Equal(picked, value);
         }
@@ -91,8 +86,8 @@ namespace AlreLor.DashboardStudio.Tests
             AppHost.Run(main =>
                 value = new PropertyHelper_SqlConnStringBuilder().EditValue(null, new EditorService(), ""), f =>
             {
-                AllControls(f).OfType<TextBox>().First(t => t.Multiline).Text = "Data Source=localhost;Initial Catalog=Sales";
-                AllControls(f).OfType<Button>().First(c => c.Text == "OK").PerformClick();
+                AppHost.AllControls(f).OfType<TextBox>().First(t => t.Multiline).Text = "Data Source=localhost;Initial Catalog=Sales";
+                AppHost.AllControls(f).OfType<Button>().First(c => c.Text == "OK").PerformClick();
             });
             Assert.Equal("Data Source=localhost;Initial Catalog=Sales", value);
         }
