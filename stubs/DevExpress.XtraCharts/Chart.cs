@@ -21,7 +21,7 @@ namespace DevExpress.XtraCharts.Native {
 			titles = new ChartTitleCollection { Owner = this, ChartContainer = container };
 			legends = new LegendCollection { Owner = this, ChartContainer = container };
 			annotationRepository = new AnnotationRepository { Owner = this, ChartContainer = container };
-			dataContainer = new DataContainer();
+			dataContainer = new DataContainer { Owner = this };
 			legend = new Legend("Default Legend");
 			series.CollectionChanged += (s, e) => OnSeriesChanged();
 			titles.CollectionChanged += (s, e) => RaiseControlChanged();
@@ -33,7 +33,14 @@ namespace DevExpress.XtraCharts.Native {
 		public AnnotationRepository AnnotationRepository { get { return annotationRepository; } }
 		public DataContainer DataContainer { get { return dataContainer; } }
 		public Legend Legend { get { return legend; } set { legend = value; } }
-		public Diagram Diagram { get { return diagram; } set { diagram = value; } }
+		public Diagram Diagram {
+			get { return diagram; }
+			set {
+				diagram = value;
+				if (diagram != null)
+					diagram.Owner = this;
+			}
+		}
 		public event EventHandler Changed;
 		void OnSeriesChanged() {
 			if (diagram == null && series.Count > 0) {
@@ -99,10 +106,8 @@ namespace DevExpress.XtraCharts {
 		public Legend(string name) { Name = name; }
 		public string Name { get; set; }
 	}
-	public partial class Series : SeriesBase, IOwnedElement {
+	public partial class Series : SeriesBase {
 		readonly SeriesPointCollection points;
-		public IOwnedElement Owner { get; internal set; }
-		IChartContainer IOwnedElement.ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
 		public Series() : this(null, ViewType.Bar) { }
 		public Series(string name, ViewType viewType) {
 			Name = name;
@@ -113,9 +118,19 @@ namespace DevExpress.XtraCharts {
 		public SeriesPointCollection Points { get { return points; } }
 		public override string ToString() { return Name; }
 	}
-	public partial class SeriesBase {
+	public partial class SeriesBase : IOwnedElement {
 		readonly ValueDataMemberCollection valueDataMembers = new ValueDataMemberCollection();
-		public SeriesViewBase View { get; set; }
+		SeriesViewBase view;
+		public IOwnedElement Owner { get; internal set; }
+		IChartContainer IOwnedElement.ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
+		public SeriesViewBase View {
+			get { return view; }
+			set {
+				view = value;
+				if (view != null)
+					view.Owner = this;
+			}
+		}
 		public ValueDataMemberCollection ValueDataMembers { get { return valueDataMembers; } }
 		public void ChangeView(ViewType viewType) {
 			View = SeriesViewFactory.CreateInstance(viewType);
@@ -128,8 +143,15 @@ namespace DevExpress.XtraCharts {
 	}
 	public partial class SeriesPointCollection : ChartCollectionBase {
 		public new SeriesPoint this[int index] { get { return (SeriesPoint)base[index]; } }
+		protected override void OnChanged() {
+			foreach (SeriesPoint item in this)
+				item.Owner = this;
+			base.OnChanged();
+		}
 	}
-	public partial class SeriesPoint {
+	public partial class SeriesPoint : IOwnedElement {
+		public IOwnedElement Owner { get; internal set; }
+		public IChartContainer ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
 		public SeriesPoint() { }
 		public SeriesPoint(object argument, params double[] values) {
 			Argument = Convert.ToString(argument);
@@ -138,6 +160,9 @@ namespace DevExpress.XtraCharts {
 		public string Argument { get; set; }
 		public double[] Values { get; set; }
 		public DateTime[] DateTimeValues { get; set; }
+		public override string ToString() {
+			return Values == null || Values.Length == 0 ? Argument : Argument + ": " + string.Join(", ", Values);
+		}
 	}
 }
 namespace DevExpress.XtraCharts.Native {

@@ -79,5 +79,6 @@ namespace DevExpress.XtraCharts {
 	}
 	public partial class ChartElementNamed {
 		public string Name { get; set; }
+		public override string ToString() { return Name; }
 	}
 }

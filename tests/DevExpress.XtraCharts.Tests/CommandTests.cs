@@ -30,6 +30,16 @@ namespace DevExpress.XtraCharts.Tests {
 		}
 		XYDiagramModel DiagramModel { get { return (XYDiagramModel)controller.ChartModel.Diagram; } }
 		[Fact]
+		public void ChangeChartTypeAndUndo() {
+			Series series = chart.Series[0];
+			series.View.Color = System.Drawing.Color.Red;
+			new ChangeChartTypeCommand(CommandManager, chart.Chart).Execute(ViewType.Line);
+			Assert.IsType<LineSeriesView>(series.View);
+			CommandManager.Undo();
+			Assert.IsType<BarSeriesView>(series.View);
+			Assert.Equal(System.Drawing.Color.Red, series.View.Color);
+		}
+		[Fact]
 		public void CommandsChangeChartAndUndo() {
 			AddDeleteUndo(() => controller.ChartModel.Series, chart.Series, ViewType.Line);
 			CommandManager.Undo();

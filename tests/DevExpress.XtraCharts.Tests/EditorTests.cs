@@ -51,6 +51,16 @@ namespace DevExpress.XtraCharts.Tests {
 			Assert.Equal(1, diagram.Panes.Count);
 		}
 		[Fact]
+		public void SeriesViewEditorChangesViewOfChartSeries() {
+			ChartControl chart = new ChartControl();
+			Series series = new Series("Sales", ViewType.Bar);
+			chart.Series.Add(series);
+			EditorService service = new EditorService { Instance = series };
+			service.OnDialog = form => { ((ViewTypesForm)form).EditValue = ViewType.Line; return DialogResult.OK; };
+			object value = new SeriesViewEditor().EditValue(service, service, series.View);
+			Assert.IsType<LineSeriesView>(value);
+		}
+		[Fact]
 		public void DropDownEditorReturnsPickedDate() {
 			EditorService service = new EditorService();
 			DateTime picked = new DateTime(2024, 5, 6);

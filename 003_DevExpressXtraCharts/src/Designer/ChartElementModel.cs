@@ -1,6 +1,7 @@
 namespace DevExpress.XtraCharts.Designer {
 	using System;
 	using System.Collections.Generic;
+	using System.ComponentModel;
 	using System.Reflection;
 	using DevExpress.XtraCharts.Designer.Native;
 	using DevExpress.XtraCharts.Native;
@@ -10,8 +11,11 @@ namespace DevExpress.XtraCharts.Designer {
 		readonly List<ChartElementModel> children = new List<ChartElementModel>();
 		ChartElementModel parent;
 		CommandManager commandManager;
+		[Browsable(false)]
 		public object Element { get { return element; } }
+		[Browsable(false)]
 		public object ChartElement { get { return element; } }
+		[Browsable(false)]
 		public ChartElementModel Parent { get { return parent; } internal set { parent = value; } }
 		protected internal Chart Chart {
 			get {
@@ -22,7 +26,9 @@ namespace DevExpress.XtraCharts.Designer {
 				return collection != null && collection.ChartContainer != null ? collection.ChartContainer.Chart : null;
 			}
 		}
+		[Browsable(false)]
 		public List<ChartElementModel> Children { get { return children; } }
+		[Browsable(false)]
 		public CommandManager CommandManager { get { return commandManager; } }
 		protected CustomModelProvider CustomModelProvider { get { return customModelProvider; } }
 		protected internal virtual string ChartTreeText { get { return ToString(); } }
@@ -31,6 +37,9 @@ namespace DevExpress.XtraCharts.Designer {
 		protected internal ChartElementModel(object element, CustomModelProvider customModelProvider) {
 			this.element = element;
 			this.customModelProvider = customModelProvider;
+		}
+		public override string ToString() {
+			return element == null ? base.ToString() : element.ToString();
 		}
 		internal virtual void AddChildren() {
 		}

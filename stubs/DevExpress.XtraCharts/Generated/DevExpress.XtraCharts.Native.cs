@@ -34,13 +34,24 @@ namespace DevExpress.XtraCharts.Native {
 	}
 }
 namespace DevExpress.XtraCharts.Native {
-	public partial class DataContainer {
+	public partial class DataContainer : DevExpress.XtraCharts.Native.IOwnedElement {
 		public string DataMember { get; set; }
 		public object ActualDataSource { get; set; }
 		public string SeriesDataMember { get; set; }
 		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.Series> Series { get; set; }
+		public DevExpress.XtraCharts.Native.IOwnedElement Owner { get; internal set; }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
 		DevExpress.XtraCharts.SeriesBase _seriesTemplate;
-		public DevExpress.XtraCharts.SeriesBase SeriesTemplate { get { return _seriesTemplate ?? (_seriesTemplate = new DevExpress.XtraCharts.SeriesBase()); } set { _seriesTemplate = value; } }
+		public DevExpress.XtraCharts.SeriesBase SeriesTemplate {
+			get {
+				if (_seriesTemplate == null) {
+					_seriesTemplate = new DevExpress.XtraCharts.SeriesBase { Owner = this };
+					_seriesTemplate.ChangeView(DevExpress.XtraCharts.ViewType.Bar);
+				}
+				return _seriesTemplate;
+			}
+			set { _seriesTemplate = value; }
+		}
 	}
 }
 namespace DevExpress.XtraCharts.Native {

@@ -2,7 +2,6 @@
 namespace DevExpress.XtraCharts {
 	public partial class SeriesPoint {
 		public string GetValueString(int arg0) { return Values != null && arg0 < Values.Length ? Values[arg0].ToString() : string.Empty; }
-		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -70,7 +69,6 @@ namespace DevExpress.XtraCharts {
 		public System.Collections.Generic.IEnumerable<DevExpress.XtraCharts.ConstantLine> ConstantLines { get; set; }
 		DevExpress.XtraCharts.StripCollection _strips;
 		public DevExpress.XtraCharts.StripCollection Strips { get { return _strips ?? (_strips = new DevExpress.XtraCharts.StripCollection()); } set { _strips = value; } }
-		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
 		System.Collections.Hashtable _visibilityInPanes;
 		public System.Collections.Hashtable VisibilityInPanes { get { return _visibilityInPanes ?? (_visibilityInPanes = new System.Collections.Hashtable()); } set { _visibilityInPanes = value; } }
 	}
@@ -109,10 +107,15 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class SeriesViewBase {
-		public void Assign(DevExpress.XtraCharts.SeriesViewBase arg0) { }
+	public partial class SeriesViewBase : DevExpress.XtraCharts.Native.IOwnedElement {
+		public void Assign(DevExpress.XtraCharts.SeriesViewBase arg0) {
+			foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
+				if (property.DeclaringType.IsInstanceOfType(arg0) && property.GetSetMethod() != null && property.GetIndexParameters().Length == 0)
+					property.SetValue(this, property.GetValue(arg0, null), null);
+		}
 		public System.Drawing.Color Color { get; set; }
-		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get; set; }
+		public DevExpress.XtraCharts.Native.IOwnedElement Owner { get; internal set; }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -456,7 +459,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class XYDiagramPaneBase {
+	public partial class XYDiagramPaneBase : DevExpress.XtraCharts.ChartElementNamed {
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -539,7 +542,10 @@ namespace DevExpress.XtraCharts {
 }
 namespace DevExpress.XtraCharts {
 	public partial class MultilineTitle : DevExpress.XtraCharts.Title {
-		public string[] Lines { get; set; }
+		public string[] Lines {
+			get { return string.IsNullOrEmpty(Text) ? new string[0] : Text.Replace("\r\n", "\n").Split('\n'); }
+			set { Text = value == null ? null : string.Join(System.Environment.NewLine, value); }
+		}
 	}
 }
 namespace DevExpress.XtraCharts {
@@ -551,7 +557,7 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class Strip : DevExpress.XtraCharts.Native.ILegendItem {
+	public partial class Strip : DevExpress.XtraCharts.ChartElementNamed, DevExpress.XtraCharts.Native.ILegendItem {
 		DevExpress.XtraCharts.Legend _legend;
 		public DevExpress.XtraCharts.Legend Legend { get { return _legend ?? (_legend = new DevExpress.XtraCharts.Legend()); } set { _legend = value; } }
 	}
@@ -2278,7 +2284,9 @@ namespace DevExpress.XtraCharts {
 	}
 }
 namespace DevExpress.XtraCharts {
-	public partial class AxisBase {
+	public partial class AxisBase : DevExpress.XtraCharts.Native.IOwnedElement {
+		public DevExpress.XtraCharts.Native.IOwnedElement Owner { get; internal set; }
+		public DevExpress.XtraCharts.Native.IChartContainer ChartContainer { get { return Owner == null ? null : Owner.ChartContainer; } }
 	}
 }
 namespace DevExpress.XtraCharts {
