@@ -90,7 +90,7 @@ namespace DevExpress.XtraCharts.Native {
 }
 namespace DevExpress.XtraCharts.Native {
 	public partial class CommonUtils {
-		public static void CopySettings(DevExpress.XtraCharts.SeriesViewBase arg0, DevExpress.XtraCharts.SeriesViewBase arg1) { }
+		public static void CopySettings(DevExpress.XtraCharts.SeriesViewBase arg0, DevExpress.XtraCharts.SeriesViewBase arg1) { arg0.Assign(arg1); }
 		public static void AddWithoutChanged(object arg0, DevExpress.XtraCharts.Legend arg1) { }
 		public static DevExpress.XtraCharts.Native.IChartContainer FindChartContainer(DevExpress.XtraCharts.Series arg0) { return ((IOwnedElement)arg0).ChartContainer; }
 	}
