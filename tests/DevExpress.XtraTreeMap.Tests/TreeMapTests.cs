@@ -244,6 +244,20 @@ namespace DevExpress.XtraTreeMap.Tests {
 		}
 
 		[Fact]
+		public void LabelsAfterALoadFollowTheLoadedPattern() {
+			TestTreeMap source = CreateTreeMap(CreateStorage());
+			source.LeafTextPattern = "{L}: {V}";
+			string file = Path.GetTempFileName();
+			source.SaveToFile(file);
+			TestTreeMap target = CreateTreeMap(CreateStorage());
+			Assert.Equal("a1", Leaf(target, "a1").ActualLabel);
+			target.LoadFromFile(file);
+			File.Delete(file);
+			Render(target);
+			Assert.Equal("a1: 10", Leaf(target, "a1").ActualLabel);
+		}
+
+		[Fact]
 		public void ExportHandsTheControlPictureToThePrintingSystem() {
 			TestTreeMap treeMap = CreateTreeMap(CreateStorage());
 			treeMap.Colorizer = new TreeMapPaletteColorizer { Palette = Palette.CreatePalette(Color.Red, Color.Lime) };

@@ -503,6 +503,7 @@ namespace DevExpress.XtraTreeMap.Native {
 				SelectionMode = treeMap.SelectionMode;
 				leafTextPattern = treeMap.LeafTextPattern;
 				groupHeaderTextPattern = treeMap.GroupHeaderTextPattern;
+				UpdateAppearance();
 				backColor = treeMap.backColor;
 			}
 		}
