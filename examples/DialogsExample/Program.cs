@@ -7,10 +7,12 @@ using DevExpress.Dialogs.Core.ContextMenu;
 using DevExpress.Dialogs.Core.Items;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Base.ContextMenu;
+using AlreLor.WinForms;
 
 namespace DialogsExample {
 	// Lists the items of a folder (the first argument, or the current directory) through the dialogs' shell
-	// objects; a right click shows the item's context menu with one custom command ("Show path").
+	// objects; a right click shows the item's context menu with one custom command ("Show path"); the other
+	// commands go to the WinForms helpers' shell menu provider (Rename asks for the new name and renames the file).
 	static class Program {
 		[STAThread]
 		static void Main(string[] args) {
@@ -37,11 +39,19 @@ namespace DialogsExample {
 			list.Columns.Add("Type", 120);
 			list.Columns.Add("Size", 90);
 			list.Columns.Add("Date modified", 150);
-			foreach(IShellObject item in folder.AllItemsInfo.GetCollectionLink())
-				list.Items.Add(new ListViewItem(new[] { item.DisplayText, item.TypeName, item.Size ?? string.Empty, item.DateModified.ToString() }) { Tag = item });
+			FillList();
 			list.MouseUp += ListMouseUp;
 			Controls.Add(list);
-			menuProvider = new ContextMenuWindowProviderBase(UserLookAndFeel.Default.ActiveLookAndFeel) { CommandsProvider = new ExampleCommands() };
+			menuProvider = new ContextMenuWindowProviderBase(UserLookAndFeel.Default.ActiveLookAndFeel) { CommandsProvider = new ExampleCommands(RefreshList) };
+		}
+		void FillList() {
+			list.Items.Clear();
+			foreach(IShellObject item in folder.AllItemsInfo.GetCollectionLink())
+				list.Items.Add(new ListViewItem(new[] { item.DisplayText, item.TypeName, item.Size ?? string.Empty, item.DateModified.ToString() }) { Tag = item });
+		}
+		void RefreshList() {
+			folder.AllItemsInfo.Refresh();
+			FillList();
 		}
 		void ListMouseUp(object sender, MouseEventArgs e) {
 			ListViewItem hit = list.GetItemAt(e.X, e.Y);
@@ -55,8 +65,17 @@ namespace DialogsExample {
 		}
 	}
 	class ExampleCommands : ICommandsProvider {
+		readonly ICommandsProvider shellCommands = new WinShellContextMenu.CustomShellMenuCommandProvider();
+		readonly Action commandDone;
+		public ExampleCommands(Action commandDone) {
+			this.commandDone = commandDone;
+		}
 		public bool ProcessCommand(ContextMenuCommandEventArgs args) {
-			if(args.CommandName != "show path") return false;
+			if(args.CommandName != "show path") {
+				bool handled = shellCommands.ProcessCommand(args);
+				commandDone();
+				return handled;
+			}
 			MessageBox.Show(args.FocusedObject.FullPath, "Show path");
 			return true;
 		}
