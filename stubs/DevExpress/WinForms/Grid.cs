@@ -1,6 +1,7 @@
 // Plain stand-in for the vendor suite's data grid (DevExpress.XtraGrid): GridControl is a DataGridView;
-// its GridView gives row handles (row indexes), columns, selection, hit tests, an equality auto-filter,
-// style format conditions (painted through cell formatting) and a layout file holding those conditions.
+// its GridView gives row handles (row indexes), columns, selection, hit tests, an equality auto-filter (with an
+// optional row of filter editors under the column headers), style format conditions (painted through cell
+// formatting) and a layout file holding those conditions.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -170,10 +171,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         readonly GridView v;
         internal GridOptionsView(GridView v) { this.v = v; }
         DataGridView G { get { return v.GridControl; } }
-        bool oddRow, autoWidth, autoHeight;
+        bool oddRow, autoWidth, autoHeight, autoFilterRow;
         DefaultBoolean hLines = DefaultBoolean.Default, vLines = DefaultBoolean.Default;
         public bool ShowGroupPanel { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowAutoFilterRow { get { return autoFilterRow; } set { autoFilterRow = value; v.UpdateAutoFilterRow(); } }
         public bool ShowFooter { get; set; }
         public bool ShowGroupedColumns { get; set; }
         public bool AllowCellMerge { get; set; }
@@ -246,6 +247,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         readonly Dictionary<DataGridViewColumn, GridColumn> columns = new Dictionary<DataGridViewColumn, GridColumn>();
         readonly Dictionary<GridColumn, object> filters = new Dictionary<GridColumn, object>();
+        readonly Dictionary<GridColumn, TextBox> filterEditors = new Dictionary<GridColumn, TextBox>();
+        Panel filterRow;
+        int headersHeight;
         public GridView()
         {
             Columns = new GridColumnCollection(this);
@@ -272,6 +276,63 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
             grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
             grid.CellFormatting += OnCellFormatting;
+            grid.Paint += (s, e) => LayoutFilterRow();
+            grid.CellPainting += OnHeaderPainting;
+        }
+
+        // With the filter row, a header's caption goes above it.
+        void OnHeaderPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (filterRow == null || e.RowIndex != -1 || e.ColumnIndex < 0) return;
+            e.PaintBackground(e.CellBounds, false);
+            var r = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, e.CellBounds.Width - 4, headersHeight);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, r, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
+        /// <summary>Shows the filter row (one editor a column, under the headers) or removes it, clearing its filters.</summary>
+        internal void UpdateAutoFilterRow()
+        {
+            var grid = GridControl;
+            if (grid == null || OptionsView.ShowAutoFilterRow == (filterRow != null)) return;
+            if (filterRow != null)
+            {
+                foreach (var box in filterEditors.Values) box.Text = "";
+                grid.Controls.Remove(filterRow);
+                filterRow.Dispose();
+                filterRow = null;
+                filterEditors.Clear();
+                grid.ColumnHeadersHeight = headersHeight;
+                return;
+            }
+            headersHeight = grid.ColumnHeadersHeight;
+            filterRow = new Panel { Height = 22 };
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            grid.ColumnHeadersHeight = headersHeight + filterRow.Height;
+            grid.Controls.Add(filterRow);
+            LayoutFilterRow();
+        }
+
+        void LayoutFilterRow()
+        {
+            var grid = GridControl;
+            if (filterRow == null || grid == null) return;
+            int right = grid.RowHeadersVisible ? grid.RowHeadersWidth : 0;
+            foreach (var pair in filterEditors) pair.Value.Visible = pair.Key.Inner.DataGridView == grid && pair.Key.Visible;
+            foreach (var col in Columns)
+            {
+                TextBox box;
+                if (!filterEditors.TryGetValue(col, out box))
+                {
+                    filterEditors[col] = box = new TextBox();
+                    box.TextChanged += (s, e) => SetAutoFilterValue(col, box.Text.Length == 0 ? null : box.Text, box.Text.Length == 0 ? DevExpress.XtraGrid.Columns.AutoFilterCondition.Default : DevExpress.XtraGrid.Columns.AutoFilterCondition.Equals);
+                    filterRow.Controls.Add(box);
+                }
+                var r = grid.GetColumnDisplayRectangle(col.Inner.Index, false);
+                box.SetBounds(r.X, 0, r.Width, filterRow.Height);
+                right = Math.Max(right, r.Right);
+            }
+            filterRow.SetBounds(0, headersHeight, right, filterRow.Height);
         }
 
         internal GridColumn Wrap(DataGridViewColumn c)
@@ -347,7 +408,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             var cm = GridControl.DataSource != null ? GridControl.BindingContext?[GridControl.DataSource, GridControl.DataMember] as CurrencyManager : null;
             cm?.SuspendBinding();
             foreach (DataGridViewRow row in GridControl.Rows)
-                row.Visible = filters.All(f => Equals(Convert.ToString(GetRowCellValue(row.Index, f.Key)), Convert.ToString(f.Value)));
+            {
+                bool visible = filters.All(f => Equals(Convert.ToString(GetRowCellValue(row.Index, f.Key)), Convert.ToString(f.Value)));
+                // Mono refuses to hide the row at the binding's position, suspended or not: the position moves to a neighbour first.
+                if (!visible && cm != null && cm.Position == row.Index && cm.Count > 1) cm.Position = row.Index + 1 < cm.Count ? row.Index + 1 : row.Index - 1;
+                if (visible || cm == null || cm.Position != row.Index) row.Visible = visible;
+            }
             cm?.ResumeBinding();
         }
 
