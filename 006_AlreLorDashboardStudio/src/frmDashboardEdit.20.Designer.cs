@@ -303,6 +303,7 @@ namespace AlreLor.DashboardStudio
 			{
 					AlreLor.DashboardStudio.DashboardWizardWizardCustomization.DataSourceWizardCustomization.OpenFilePath = path;
 				this.DashboardDesigner1.ShowDataSourceWizard();
+				AlreLor.DashboardStudio.DashboardWizardWizardCustomization.DataSourceWizardCustomization.OpenFilePath = "";
 				return;
 			}
 			string openPassword = "";

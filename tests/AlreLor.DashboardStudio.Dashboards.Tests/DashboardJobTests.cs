@@ -202,10 +202,101 @@ namespace AlreLor.DashboardStudio.Tests
                     Click<FileOpenBarItem>(editor);
                     added = designer.Dashboard.DataSources.LastOrDefault();
                 }
-                else Answer(f, answer);
+                else Answer(f, answer, "From file");
             });
             Assert.Equal("Other", opened);
+            Assert.Equal("From file", added.Name);
             Assert.Equal(csv, ((DashboardExcelDataSource)added).FileName);
+        }
+
+        /// <summary>Answers the wizard's windows: the name, file or database, the connection (a stored one by name, or a new one), the query.</summary>
+        void AnswerWizard(Form f, string name, string file, string connection, string connectionString = null)
+        {
+            var radios = All(f).OfType<RadioButton>().ToList();
+            var texts = All(f).OfType<TextBox>().ToList();
+            if (radios.Count > 0) radios[file == null ? 1 : 0].Checked = true;
+            else if (f is NamePromptForm) texts[0].Text = name;
+            else if (f.Text == "Data connection")
+            {
+                var list = All(f).OfType<ComboBox>().Single();
+                list.SelectedItem = connectionString == null ? connection : "(new connection)";
+                texts.Single(t => !t.Multiline).Text = connection;
+                texts.Single(t => t.Multiline).Text = connectionString ?? "";
+            }
+            else if (f.Text == "Query") texts[0].Text = "SELECT Region, Amount FROM Orders";
+            else
+            {
+                Answer(f, file);
+                return;
+            }
+            All(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        }
+
+        [Fact]
+        public void GridInsertedOverACsvIsSavedAndShowsItsRowsWhenReopened()
+        {
+            var saved = Path.Combine(dir, "designed.dashboardstudio");
+            Run(main => main.ExecuteCommand("Design"), f =>
+            {
+                if (f is frmDashboardEdit editor)
+                {
+                    Click<NewDataSourceBarItem>(editor);
+                    Click<InsertGridBarItem>(editor);
+                    Click<FileSaveBarItem>(editor);
+                }
+                else if (f is frmDashboardSaveOptions options) All(options).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                else if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && f.Text.StartsWith("Save")) Answer(f, saved);
+                else AnswerWizard(f, "Sales", csv, null);
+            });
+            var grid = DashboardStudioFile.OpenFile(saved, "").DashboardObjects[0].Items.OfType<GridDashboardItem>().Single();
+            Assert.Equal("Sales", grid.DataSource.Name);
+            Assert.Equal(new[] { "Region", "Amount" }, grid.Columns);
+            int rows = 0;
+            Run(main =>
+            {
+                main.OpenFile(saved);
+                rows = Table(Viewer(main), grid.Name).Rows.Count;
+            }, f => Answer(f));
+            Assert.Equal(3, rows);
+        }
+
+        [Fact]
+        public void SqliteSourceFromTheWizardSavesItsConnectionAndAnotherSourceReadsItBack()
+        {
+            string db = Path.Combine(dir, "wizard.db");
+            using (var conn = (DbConnection)Activator.CreateInstance(Type.GetType(SqliteProvider, true)))
+            {
+                conn.ConnectionString = "Data Source=" + db;
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "CREATE TABLE Orders(Region TEXT, Amount INT); INSERT INTO Orders VALUES('North', 5), ('West', 7);";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            string connection = "Wizard" + Guid.NewGuid().ToString("N");
+            string connectionString = "DataProvider=SQLite;Data Source=" + db;
+            DashboardSqlDataSource second = null;
+            int rows = 0;
+            Run(main => main.ExecuteCommand("Design"), f =>
+            {
+                if (f is frmDashboardEdit editor)
+                {
+                    var designer = AppHost.Find<DashboardDesigner>(editor, "DashboardDesigner1");
+                    Click<NewDataSourceBarItem>(editor);
+                    connectionString = null;
+                    Click<NewDataSourceBarItem>(editor);
+                    Click<InsertGridBarItem>(editor);
+                    second = (DashboardSqlDataSource)designer.Dashboard.DataSources.Last();
+                    for (int i = 0; i < 3; i++) Application.DoEvents();
+                    rows = Table(designer, "Grid 1").Rows.Count;
+                }
+                else AnswerWizard(f, connectionString == null ? "Read back" : "Saved", null, connection, connectionString);
+            });
+            Assert.True(AlreLor.WinForms.XtraDataSources.XtraDataSourcesHelpers.DefaultConnectionStorageService.Contains(connection));
+            Assert.Equal("Read back", second.Name);
+            Assert.Equal(connection, second.ConnectionName);
+            Assert.Equal(2, rows);
         }
 
         [Fact]

@@ -1,5 +1,5 @@
 // Plain stand-in for the vendor's dashboard items: a grid (a table of fields), a chart (values per
-// argument), and a text box; each writes itself to the dashboard XML.
+// argument), a text box, and the other data items (shown as a table); each writes itself to the dashboard XML.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -126,4 +126,22 @@ namespace DevExpress.DashboardCommon
             Text = (string)el.Element("Text");
         }
     }
+
+    // Items the viewer stand-in shows as a table of their data source's fields.
+    public partial class PieDashboardItem : DataDashboardItem { }
+    public partial class CardDashboardItem : DataDashboardItem { }
+    public partial class GaugeDashboardItem : DataDashboardItem { }
+    public partial class PivotDashboardItem : DataDashboardItem { }
+    public partial class ScatterChartDashboardItem : DataDashboardItem { }
+    public partial class TreemapDashboardItem : DataDashboardItem { }
+    public partial class BoundImageDashboardItem : DataDashboardItem { }
+    public partial class RangeFilterDashboardItem : DataDashboardItem { }
+    public partial class ComboBoxDashboardItem : DataDashboardItem { }
+    public partial class ListBoxDashboardItem : DataDashboardItem { }
+    public partial class TreeViewDashboardItem : DataDashboardItem { }
+    public partial class DateFilterDashboardItem : DataDashboardItem { }
+    public partial class ChoroplethMapDashboardItem : DataDashboardItem { }
+    public partial class GeoPointMapDashboardItem : DataDashboardItem { }
+    public partial class BubbleMapDashboardItem : DataDashboardItem { }
+    public partial class PieMapDashboardItem : DataDashboardItem { }
 }

@@ -246,7 +246,7 @@ namespace DevExpress.DataAccess.Sql
             Data = data;
         }
 
-        // DataProvider: SQLite (Microsoft.Data.Sqlite), PostgreSQL (Npgsql), MySql (MySqlConnector), none or
+        // DataProvider: SQLite (Mono.Data.Sqlite, which comes with Mono), PostgreSQL (Npgsql), MySql (MySqlConnector), none or
         // MSSqlServer (System.Data.SqlClient), or an assembly-qualified DbConnection type name.
         private static DbConnection CreateConnection(string provider)
         {
@@ -254,7 +254,7 @@ namespace DevExpress.DataAccess.Sql
             switch (provider.ToLowerInvariant())
             {
                 case "": case "mssqlserver": return new System.Data.SqlClient.SqlConnection();
-                case "sqlite": typeName = "Microsoft.Data.Sqlite.SqliteConnection, Microsoft.Data.Sqlite"; break;
+                case "sqlite": typeName = "Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756"; break;
                 case "postgresql": typeName = "Npgsql.NpgsqlConnection, Npgsql"; break;
                 case "mysql": typeName = "MySqlConnector.MySqlConnection, MySqlConnector"; break;
                 default: typeName = provider; break;

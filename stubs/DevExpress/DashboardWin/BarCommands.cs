@@ -1,6 +1,6 @@
 // Plain stand-in for the dashboard designer's bar controllers, command items, backstage view and pop-up menu:
-// the bar controller ties the ribbon's items to the designer, and the file (new, open, save, save as), title
-// and new-data-source items and backstage buttons run the designer's commands when clicked.
+// the bar controller ties the ribbon's items to the designer, and the file (new, open, save, save as), title,
+// data source and item commands and backstage buttons run the designer's commands when clicked.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -12,7 +12,12 @@ namespace DevExpress.DashboardWin.Commands
 {
     public enum DashboardCommandId
     {
-        None, NewDashboard, OpenDashboard, SaveDashboard, SaveAsDashboard, EditDashboardTitle, NewDataSource
+        None, NewDashboard, OpenDashboard, SaveDashboard, SaveAsDashboard, EditDashboardTitle, NewDataSource,
+        RenameDataSource, DeleteDataSource, EditSqlConnection, DeleteItem,
+        // Each adds an item of the model class named after it (InsertGrid: GridDashboardItem).
+        InsertGrid, InsertChart, InsertPie, InsertCard, InsertGauge, InsertPivot, InsertScatterChart, InsertTreemap, InsertTextBox,
+        InsertBoundImage, InsertRangeFilter, InsertComboBox, InsertListBox, InsertTreeView, InsertDateFilter, InsertChoroplethMap,
+        InsertGeoPointMap, InsertBubbleMap, InsertPieMap
     }
 }
 
@@ -54,6 +59,14 @@ namespace DevExpress.DashboardWin.Bars
                 case DashboardCommandId.SaveAsDashboard: designer.SaveDashboard(DashboardSaveCommand.SaveAs); break;
                 case DashboardCommandId.EditDashboardTitle: designer.EditTitle(); break;
                 case DashboardCommandId.NewDataSource: designer.ShowDataSourceWizard(); break;
+                case DashboardCommandId.RenameDataSource: designer.RenameDataSource(); break;
+                case DashboardCommandId.DeleteDataSource: designer.DeleteDataSource(); break;
+                case DashboardCommandId.EditSqlConnection: designer.EditSqlConnection(); break;
+                case DashboardCommandId.DeleteItem: designer.DeleteItem(); break;
+                default:
+                    if (command.ToString().StartsWith("Insert"))
+                        designer.InsertItem(typeof(DevExpress.DashboardCommon.Dashboard).Assembly.GetType("DevExpress.DashboardCommon." + command.ToString().Substring(6) + "DashboardItem", true));
+                    break;
             }
         }
     }

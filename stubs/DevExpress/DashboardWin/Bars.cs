@@ -1,6 +1,8 @@
 // Plain stand-in for the dashboard designer's ribbon items, pages, groups and categories: subclasses of the bar
 // items, pages, groups and command categories, captioned after their names, which the designer form declares and
-// sets up; the bar controller runs the commands of those in BarCommands.cs.
+// sets up; the bar controller runs the commands of those in BarCommands.cs and of the command items here
+// (insert an item, delete the selected item, rename or delete the selected data source, edit its SQL connection).
+using DevExpress.DashboardWin.Commands;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DashboardCategory = DevExpress.XtraBars.Commands.Ribbon.ControlCommandBasedRibbonPageCategory<DevExpress.DashboardWin.DashboardDesigner, DevExpress.DashboardWin.Commands.DashboardCommandId>;
@@ -90,10 +92,10 @@ namespace DevExpress.DashboardWin.Bars
     public partial class DateFilterToolsRibbonPageCategory : DashboardCategory { public DateFilterToolsRibbonPageCategory() { Text = "Date Filter Tools"; } }
     public partial class DateFilterTypeBarItem : BarSubItem { public DateFilterTypeBarItem() { Caption = "Date Filter Type"; } }
     public partial class DateFilterVerticalArrangementModeBarItem : BarButtonItem { public DateFilterVerticalArrangementModeBarItem() { Caption = "Date Filter Vertical Arrangement Mode"; } }
-    public partial class DeleteDataSourceBarItem : BarButtonItem { public DeleteDataSourceBarItem() { Caption = "Delete Data Source"; } }
+    public partial class DeleteDataSourceBarItem : DashboardCommandBarItem { public DeleteDataSourceBarItem() { Caption = "Delete Data Source"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.DeleteDataSource; } } }
     public partial class DeleteFederationQueryBarItem : BarButtonItem { public DeleteFederationQueryBarItem() { Caption = "Delete Federation Query"; } }
     public partial class DeleteGroupBarItem : BarButtonItem { public DeleteGroupBarItem() { Caption = "Delete Group"; } }
-    public partial class DeleteItemBarItem : BarButtonItem { public DeleteItemBarItem() { Caption = "Delete Item"; } }
+    public partial class DeleteItemBarItem : DashboardCommandBarItem { public DeleteItemBarItem() { Caption = "Delete Item"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.DeleteItem; } } }
     public partial class DeleteQueryBarItem : BarButtonItem { public DeleteQueryBarItem() { Caption = "Delete Query"; } }
     public partial class DeleteTabContainerBarItem : BarButtonItem { public DeleteTabContainerBarItem() { Caption = "Delete Tab Container"; } }
     public partial class DeleteTabPageBarItem : BarButtonItem { public DeleteTabPageBarItem() { Caption = "Delete Tab Page"; } }
@@ -117,7 +119,7 @@ namespace DevExpress.DashboardWin.Bars
     public partial class EditQueryBarItem : BarButtonItem { public EditQueryBarItem() { Caption = "Edit Query"; } }
     public partial class EditQueryFilterBarItem : BarButtonItem { public EditQueryFilterBarItem() { Caption = "Edit Query Filter"; } }
     public partial class EditRulesBarItem : BarButtonItem { public EditRulesBarItem() { Caption = "Edit Rules"; } }
-    public partial class EditSqlConnectionBarItem : BarButtonItem { public EditSqlConnectionBarItem() { Caption = "Edit Sql Connection"; } }
+    public partial class EditSqlConnectionBarItem : DashboardCommandBarItem { public EditSqlConnectionBarItem() { Caption = "Edit Sql Connection"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.EditSqlConnection; } } }
     public partial class EditTabPageNamesBarItem : BarButtonItem { public EditTabPageNamesBarItem() { Caption = "Edit Tab Page Names"; } }
     public partial class ExtractSourceRibbonPageGroup : RibbonPageGroup { public ExtractSourceRibbonPageGroup() { Text = "Extract Source"; } }
     public partial class FederationDataSourceQueryRibbonPageGroup : RibbonPageGroup { public FederationDataSourceQueryRibbonPageGroup() { Text = "Federation Data Source Query"; } }
@@ -186,32 +188,32 @@ namespace DevExpress.DashboardWin.Bars
     public partial class ImageSizeModeStretchBarItem : BarButtonItem { public ImageSizeModeStretchBarItem() { Caption = "Image Size Mode Stretch"; } }
     public partial class ImageSizeModeZoomBarItem : BarButtonItem { public ImageSizeModeZoomBarItem() { Caption = "Image Size Mode Zoom"; } }
     public partial class ImageToolsRibbonPageCategory : DashboardCategory { public ImageToolsRibbonPageCategory() { Text = "Image Tools"; } }
-    public partial class InsertBoundImageBarItem : BarButtonItem { public InsertBoundImageBarItem() { Caption = "Insert Bound Image"; } }
-    public partial class InsertBubbleMapBarItem : BarButtonItem { public InsertBubbleMapBarItem() { Caption = "Insert Bubble Map"; } }
-    public partial class InsertCardsBarItem : BarButtonItem { public InsertCardsBarItem() { Caption = "Insert Cards"; } }
-    public partial class InsertChartBarItem : BarButtonItem { public InsertChartBarItem() { Caption = "Insert Chart"; } }
-    public partial class InsertChoroplethMapBarItem : BarButtonItem { public InsertChoroplethMapBarItem() { Caption = "Insert Choropleth Map"; } }
-    public partial class InsertComboBoxBarItem : BarButtonItem { public InsertComboBoxBarItem() { Caption = "Insert Combo Box"; } }
-    public partial class InsertDateFilterBarItem : BarButtonItem { public InsertDateFilterBarItem() { Caption = "Insert Date Filter"; } }
+    public partial class InsertBoundImageBarItem : DashboardCommandBarItem { public InsertBoundImageBarItem() { Caption = "Insert Bound Image"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertBoundImage; } } }
+    public partial class InsertBubbleMapBarItem : DashboardCommandBarItem { public InsertBubbleMapBarItem() { Caption = "Insert Bubble Map"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertBubbleMap; } } }
+    public partial class InsertCardsBarItem : DashboardCommandBarItem { public InsertCardsBarItem() { Caption = "Insert Cards"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertCard; } } }
+    public partial class InsertChartBarItem : DashboardCommandBarItem { public InsertChartBarItem() { Caption = "Insert Chart"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertChart; } } }
+    public partial class InsertChoroplethMapBarItem : DashboardCommandBarItem { public InsertChoroplethMapBarItem() { Caption = "Insert Choropleth Map"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertChoroplethMap; } } }
+    public partial class InsertComboBoxBarItem : DashboardCommandBarItem { public InsertComboBoxBarItem() { Caption = "Insert Combo Box"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertComboBox; } } }
+    public partial class InsertDateFilterBarItem : DashboardCommandBarItem { public InsertDateFilterBarItem() { Caption = "Insert Date Filter"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertDateFilter; } } }
     public partial class InsertFilterElementSubItem : BarSubItem { public InsertFilterElementSubItem() { Caption = "Insert Filter Element"; } }
-    public partial class InsertGaugesBarItem : BarButtonItem { public InsertGaugesBarItem() { Caption = "Insert Gauges"; } }
-    public partial class InsertGeoPointMapBarItem : BarButtonItem { public InsertGeoPointMapBarItem() { Caption = "Insert Geo Point Map"; } }
+    public partial class InsertGaugesBarItem : DashboardCommandBarItem { public InsertGaugesBarItem() { Caption = "Insert Gauges"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertGauge; } } }
+    public partial class InsertGeoPointMapBarItem : DashboardCommandBarItem { public InsertGeoPointMapBarItem() { Caption = "Insert Geo Point Map"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertGeoPointMap; } } }
     public partial class InsertGeoPointMapBarSubItem : BarSubItem { public InsertGeoPointMapBarSubItem() { Caption = "Insert Geo Point Map"; } }
-    public partial class InsertGridBarItem : BarButtonItem { public InsertGridBarItem() { Caption = "Insert Grid"; } }
+    public partial class InsertGridBarItem : DashboardCommandBarItem { public InsertGridBarItem() { Caption = "Insert Grid"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertGrid; } } }
     public partial class InsertGroupBarItem : BarButtonItem { public InsertGroupBarItem() { Caption = "Insert Group"; } }
     public partial class InsertImageBarItem : BarButtonItem { public InsertImageBarItem() { Caption = "Insert Image"; } }
     public partial class InsertImagesBarSubItem : BarSubItem { public InsertImagesBarSubItem() { Caption = "Insert Images"; } }
-    public partial class InsertListBoxBarItem : BarButtonItem { public InsertListBoxBarItem() { Caption = "Insert List Box"; } }
-    public partial class InsertPieMapBarItem : BarButtonItem { public InsertPieMapBarItem() { Caption = "Insert Pie Map"; } }
-    public partial class InsertPiesBarItem : BarButtonItem { public InsertPiesBarItem() { Caption = "Insert Pies"; } }
-    public partial class InsertPivotBarItem : BarButtonItem { public InsertPivotBarItem() { Caption = "Insert Pivot"; } }
-    public partial class InsertRangeFilterBarItem : BarButtonItem { public InsertRangeFilterBarItem() { Caption = "Insert Range Filter"; } }
+    public partial class InsertListBoxBarItem : DashboardCommandBarItem { public InsertListBoxBarItem() { Caption = "Insert List Box"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertListBox; } } }
+    public partial class InsertPieMapBarItem : DashboardCommandBarItem { public InsertPieMapBarItem() { Caption = "Insert Pie Map"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertPieMap; } } }
+    public partial class InsertPiesBarItem : DashboardCommandBarItem { public InsertPiesBarItem() { Caption = "Insert Pies"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertPie; } } }
+    public partial class InsertPivotBarItem : DashboardCommandBarItem { public InsertPivotBarItem() { Caption = "Insert Pivot"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertPivot; } } }
+    public partial class InsertRangeFilterBarItem : DashboardCommandBarItem { public InsertRangeFilterBarItem() { Caption = "Insert Range Filter"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertRangeFilter; } } }
     public partial class InsertRibbonPageGroup : RibbonPageGroup { public InsertRibbonPageGroup() { Text = "Insert"; } }
-    public partial class InsertScatterChartBarItem : BarButtonItem { public InsertScatterChartBarItem() { Caption = "Insert Scatter Chart"; } }
+    public partial class InsertScatterChartBarItem : DashboardCommandBarItem { public InsertScatterChartBarItem() { Caption = "Insert Scatter Chart"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertScatterChart; } } }
     public partial class InsertTabContainerBarItem : BarButtonItem { public InsertTabContainerBarItem() { Caption = "Insert Tab Container"; } }
-    public partial class InsertTextBoxBarItem : BarButtonItem { public InsertTextBoxBarItem() { Caption = "Insert Text Box"; } }
-    public partial class InsertTreeViewBarItem : BarButtonItem { public InsertTreeViewBarItem() { Caption = "Insert Tree View"; } }
-    public partial class InsertTreemapBarItem : BarButtonItem { public InsertTreemapBarItem() { Caption = "Insert Treemap"; } }
+    public partial class InsertTextBoxBarItem : DashboardCommandBarItem { public InsertTextBoxBarItem() { Caption = "Insert Text Box"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertTextBox; } } }
+    public partial class InsertTreeViewBarItem : DashboardCommandBarItem { public InsertTreeViewBarItem() { Caption = "Insert Tree View"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertTreeView; } } }
+    public partial class InsertTreemapBarItem : DashboardCommandBarItem { public InsertTreemapBarItem() { Caption = "Insert Treemap"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.InsertTreemap; } } }
     public partial class InteractivitySettingsRibbonPageGroup : RibbonPageGroup { public InteractivitySettingsRibbonPageGroup() { Text = "Interactivity Settings"; } }
     public partial class ItemOperationRibbonPageGroup : RibbonPageGroup { public ItemOperationRibbonPageGroup() { Text = "Item Operation"; } }
     public partial class ListBoxCheckedTypeBarItem : BarButtonItem { public ListBoxCheckedTypeBarItem() { Caption = "List Box Checked Type"; } }
@@ -306,7 +308,7 @@ namespace DevExpress.DashboardWin.Bars
     public partial class RangeFilterToolsRibbonPageCategory : DashboardCategory { public RangeFilterToolsRibbonPageCategory() { Text = "Range Filter Tools"; } }
     public partial class RedoBarItem : BarButtonItem { public RedoBarItem() { Caption = "Redo"; } }
     public partial class RemoveDataItemsBarItem : BarButtonItem { public RemoveDataItemsBarItem() { Caption = "Remove Data Items"; } }
-    public partial class RenameDataSourceBarItem : BarButtonItem { public RenameDataSourceBarItem() { Caption = "Rename Data Source"; } }
+    public partial class RenameDataSourceBarItem : DashboardCommandBarItem { public RenameDataSourceBarItem() { Caption = "Rename Data Source"; } public override DashboardCommandId CommandId { get { return DashboardCommandId.RenameDataSource; } } }
     public partial class RenameFederationQueryBarItem : BarButtonItem { public RenameFederationQueryBarItem() { Caption = "Rename Federation Query"; } }
     public partial class RenameQueryBarItem : BarButtonItem { public RenameQueryBarItem() { Caption = "Rename Query"; } }
     public partial class ReorderTabsBarItem : BarButtonItem { public ReorderTabsBarItem() { Caption = "Reorder Tabs"; } }

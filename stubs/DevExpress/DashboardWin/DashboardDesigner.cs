@@ -1,14 +1,22 @@
 // Plain stand-in for the vendor's dashboard designer: a Windows Forms control that hosts a dashboard (shown as
-// the viewer shows it) and runs the commands its ribbon and backstage view send it: new, open, save, save as,
-// title and new data source. Open and save raise DashboardOpening / DashboardSaving first, and do their own work
+// the viewer shows it, beside lists of its data sources and items to select from) and runs the commands its ribbon
+// and backstage view send it: new, open, save, save as, title, new/rename/delete data source, edit SQL connection,
+// insert and delete item. Open and save raise DashboardOpening / DashboardSaving first, and do their own work
 // (a dashboard XML file) only when the program has not handled them; data connections raise
 // ConfigureDataConnection and ConnectionError as in the viewer.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.DashboardCommon;
+using DevExpress.DataAccess.Sql;
+using DevExpress.DataAccess.UI.Sql;
+using DevExpress.DataAccess.Wizard;
+using DevExpress.DataAccess.Wizard.Services;
 using DevExpress.DashboardWin.ServiceModel;
 
 namespace DevExpress.DashboardWin
@@ -18,7 +26,7 @@ namespace DevExpress.DashboardWin
     [Flags]
     public enum DashboardDesignerDataSourceType
     {
-        None = 0, Sql = 1, Olap = 2, Excel = 4, EF = 8, Object = 16, Extract = 32, Json = 64, Federation = 128, XPObject = 256
+        None = 0, Sql = 1, Olap = 2, Object = 4, EF = 8, Excel = 16, Extract = 32, Json = 64, Federation = 128, XPObject = 256
     }
 
     public partial class DashboardOpeningEventArgs : EventArgs
@@ -52,7 +60,7 @@ namespace DevExpress.DashboardWin
 
     public partial class DashboardDataSourceWizardSettings
     {
-        public DashboardDesignerDataSourceType AvailableDataSourceTypes { get; set; }
+        public DashboardDesignerDataSourceType AvailableDataSourceTypes { get; set; } = DashboardDesignerDataSourceType.Sql | DashboardDesignerDataSourceType.Excel;
         public bool ShowConnectionsFromAppConfig { get; set; }
         public bool ShowDataSourceNamePage { get; set; }
         public DashboardSqlWizardSettings SqlWizardSettings { get; } = new DashboardSqlWizardSettings();
@@ -61,6 +69,8 @@ namespace DevExpress.DashboardWin
     public partial class DashboardDesigner : UserControl, ISupportInitialize, IServiceProvider
     {
         readonly DashboardViewer surface;
+        readonly ListBox dataSourceList = new ListBox { Name = "dataSourceList", DisplayMember = "Name", Dock = DockStyle.Fill, IntegralHeight = false };
+        readonly ListBox itemList = new ListBox { Name = "itemList", DisplayMember = "Name", Dock = DockStyle.Bottom, Height = 200, IntegralHeight = false };
         string fileName;
         bool modified;
 
@@ -71,7 +81,14 @@ namespace DevExpress.DashboardWin
             surface.ConfigureDataConnection += (s, e) => ConfigureDataConnection?.Invoke(this, e);
             surface.ConnectionError += (s, e) => ConnectionError?.Invoke(this, e);
             Controls.Add(surface);
+            var browser = new Panel { Name = "browser", Dock = DockStyle.Left, Width = 180 };
+            browser.Controls.Add(dataSourceList);
+            browser.Controls.Add(new Label { Text = "Data Sources", Dock = DockStyle.Top, Height = 20 });
+            browser.Controls.Add(itemList);
+            browser.Controls.Add(new Label { Text = "Items", Dock = DockStyle.Bottom, Height = 20 });
+            Controls.Add(browser);
             surface.Dashboard = new Dashboard();
+            ShowLists();
         }
 
         public bool AllowMaximizeAnimation { get; set; }
@@ -93,8 +110,14 @@ namespace DevExpress.DashboardWin
         public Dashboard Dashboard
         {
             get { return surface.Dashboard; }
-            set { surface.Dashboard = value ?? new Dashboard(); modified = false; }
+            set { surface.Dashboard = value ?? new Dashboard(); modified = false; ShowLists(); }
         }
+
+        /// <summary>The data source selected in the list (new items are bound to it; rename, delete and edit act on it).</summary>
+        public IDashboardDataSource SelectedDataSource { get { return dataSourceList.SelectedItem as IDashboardDataSource; } }
+
+        /// <summary>The item selected in the list (Delete Item removes it).</summary>
+        public DashboardItem SelectedItem { get { return itemList.SelectedItem as DashboardItem; } }
 
         /// <summary>True when the dashboard changed since it was loaded or saved.</summary>
         public bool IsDashboardModified { get { return modified; } }
@@ -132,6 +155,24 @@ namespace DevExpress.DashboardWin
         {
             surface.Refresh();
             modified = true;
+            ShowLists();
+        }
+
+        // Lists the dashboard's data sources and items, keeping the selection (or selecting the last one added).
+        void ShowLists(object select = null)
+        {
+            ShowList(dataSourceList, Dashboard.DataSources, select);
+            ShowList(itemList, Dashboard.Items, select);
+        }
+
+        static void ShowList(ListBox list, System.Collections.IEnumerable values, object select)
+        {
+            var all = values.Cast<object>().ToArray();
+            var keep = all.Contains(select) ? select : list.SelectedItem;
+            list.Items.Clear();
+            list.Items.AddRange(all);
+            if (keep != null && all.Contains(keep)) list.SelectedItem = keep;
+            else if (all.Length > 0) list.SelectedIndex = all.Length - 1;
         }
 
         /// <summary>The New command: closes the dashboard and starts an empty one.</summary>
@@ -206,6 +247,114 @@ namespace DevExpress.DashboardWin
             if (source == null) return;
             Dashboard.DataSources.Add(source);
             UpdateDashboard();
+            ShowLists(source);
+        }
+
+        /// <summary>Adds an item of that kind, bound to the selected (or first) data source and its fields; a text box asks for its text.</summary>
+        public void InsertItem(Type itemType)
+        {
+            var item = (DashboardItem)Activator.CreateInstance(itemType);
+            string kind = itemType.Name.Replace("DashboardItem", "");
+            item.Name = Enumerable.Range(1, int.MaxValue).Select(i => kind + " " + i).First(n => Dashboard.Items.All(x => x.Name != n));
+            if (item is TextBoxDashboardItem text)
+            {
+                string value = NamePromptForm.Ask(FindForm(), "Text Box", "Text:", "");
+                if (value == null) return;
+                text.Text = value;
+            }
+            if (item is DataDashboardItem dataItem)
+            {
+                dataItem.DataSource = SelectedDataSource ?? Dashboard.DataSources.FirstOrDefault();
+                var data = dataItem.DataSource?.Data;
+                var table = data as DataTable ?? (data as DataView)?.Table ?? (data as DataSet)?.Tables.Cast<DataTable>().FirstOrDefault();
+                var fields = table == null ? new List<string>() : table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
+                if (item is GridDashboardItem grid) grid.Columns.AddRange(fields);
+                if (item is ChartDashboardItem chart && fields.Count > 0)
+                {
+                    chart.Argument = fields[0];
+                    chart.Values.AddRange(fields.Skip(1));
+                }
+            }
+            Dashboard.Items.Add(item);
+            UpdateDashboard();
+            ShowLists(item);
+        }
+
+        /// <summary>Removes the selected item.</summary>
+        public void DeleteItem()
+        {
+            if (SelectedItem == null) return;
+            Dashboard.Items.Remove(SelectedItem);
+            UpdateDashboard();
+        }
+
+        /// <summary>Asks for a new, unused name for the selected data source.</summary>
+        public void RenameDataSource()
+        {
+            var source = SelectedDataSource;
+            if (source == null) return;
+            string name = NamePromptForm.Ask(FindForm(), "Rename Data Source", "Name:", source.Name);
+            if (string.IsNullOrEmpty(name) || Dashboard.DataSources.Any(ds => ds != source && ds.Name == name)) return;
+            source.Name = name;
+            UpdateDashboard();
+        }
+
+        /// <summary>Removes the selected data source; the items bound to it are left without one.</summary>
+        public void DeleteDataSource()
+        {
+            var source = SelectedDataSource;
+            if (source == null) return;
+            Dashboard.DataSources.Remove(source);
+            foreach (var item in Dashboard.Items.OfType<DataDashboardItem>().Where(i => i.DataSource == source)) item.DataSource = null;
+            UpdateDashboard();
+        }
+
+        /// <summary>Edits the selected SQL data source's connection (a stored one or a new one) and loads its data again.</summary>
+        public void EditSqlConnection()
+        {
+            var sql = SelectedDataSource as SqlDataSource;
+            if (sql == null || !SqlDataSourceUIHelper.ConfigureConnection(sql, ConnectionContext())) return;
+            surface.ReloadData();
+            UpdateDashboard();
+        }
+
+        // How the SQL dialogs find and store named connections: the storage in the designer's service container.
+        internal ConfigureConnectionContext ConnectionContext()
+        {
+            return new ConfigureConnectionContext
+            {
+                ConnectionStorageService = ServiceContainer.GetService(typeof(IConnectionStorageService)) as IConnectionStorageService,
+                Owner = FindForm(),
+                Options = DataSourceWizard.SqlWizardSettings.EnableCustomSql ? SqlWizardOptions.EnableCustomSql : SqlWizardOptions.None,
+                DatabaseCredentialsSavingBehavior = DataSourceWizard.SqlWizardSettings.DatabaseCredentialsSavingBehavior
+            };
+        }
+    }
+
+    /// <summary>Asks for one line of text: a data source's name, a text box's text.</summary>
+    public partial class NamePromptForm : Form
+    {
+        readonly TextBox text;
+
+        public NamePromptForm(string title, string prompt, string value)
+        {
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(360, 100);
+            text = new TextBox { Name = "nameText", Text = value ?? "", Location = new Point(12, 32), Width = 336 };
+            var ok = new Button { Name = "okButton", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(192, 64) };
+            var cancel = new Button { Name = "cancelButton", Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(273, 64) };
+            Controls.AddRange(new Control[] { new Label { Text = prompt, Location = new Point(12, 10), AutoSize = true }, text, ok, cancel });
+            AcceptButton = ok;
+            CancelButton = cancel;
+        }
+
+        /// <summary>The text entered, or null when cancelled.</summary>
+        internal static string Ask(IWin32Window owner, string title, string prompt, string value)
+        {
+            using (var form = new NamePromptForm(title, prompt, value))
+                return form.ShowDialog(owner) == DialogResult.OK ? form.text.Text : null;
         }
     }
 

@@ -1,13 +1,17 @@
 // Plain stand-in for the vendor's data source wizard as the dashboard designer runs it: pages (presenters) fill
 // a data source model one after another, each naming the next; the program may put its own page in place of a
-// stock one through the wizard customization; this stand-in's wizard makes file data sources (Excel/CSV), the
-// file page asking for the file only when the model holds none.
+// stock one through the wizard customization. The name page (a name box) comes first when the designer asks for
+// it, then the kind of source: a file (Excel/CSV; the file page asks for the file only when the model holds none)
+// or a database (a stored or new connection from the designer's connection storage, then a custom SQL query).
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.DashboardCommon;
+using DevExpress.DashboardWin;
 using DevExpress.DashboardWin.ServiceModel;
+using DevExpress.DataAccess.UI.Sql;
 using DevExpress.DataAccess.UI.Wizard;
 using DevExpress.DataAccess.Wizard.Model;
 using DevExpress.DataAccess.Wizard.Presenters;
@@ -64,6 +68,7 @@ namespace DevExpress.DataAccess.Wizard.Presenters
     public abstract partial class WizardPageBase<TModel> where TModel : IDataSourceModel
     {
         public TModel Model { get; set; }
+        internal DataSourceWizardRunner Wizard { get; set; }
         public virtual void Begin() { }
         /// <summary>Takes the page's input into the model; false when the user cancels the wizard.</summary>
         public virtual bool Commit() { return true; }
@@ -95,9 +100,63 @@ namespace DevExpress.DataAccess.Wizard.Presenters
 
         public override Type GetNextPageType()
         {
-            Model.DataSourceType = DataSourceType.Excel;
-            return typeof(ChooseFilePage<TModel>);
+            return typeof(ChooseDataSourceTypePage<TModel>);
         }
+    }
+
+    /// <summary>Asks whether the data comes from a file or a database, when the designer offers both.</summary>
+    public partial class ChooseDataSourceTypePage<TModel> : WizardPageBase<TModel> where TModel : IDataSourceModel
+    {
+        public override bool Commit()
+        {
+            var types = Wizard.Designer.DataSourceWizard.AvailableDataSourceTypes;
+            bool sql = types.HasFlag(DashboardDesignerDataSourceType.Sql);
+            Model.DataSourceType = sql ? DataSourceType.Sql : DataSourceType.Excel;
+            if (!sql || !types.HasFlag(DashboardDesignerDataSourceType.Excel)) return true;
+            using (var form = new Form { Text = "New Data Source", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(300, 110) })
+            {
+                var file = new RadioButton { Name = "fileChoice", Text = "A file (Excel, CSV)", Checked = true, Location = new Point(12, 12), AutoSize = true };
+                var database = new RadioButton { Name = "databaseChoice", Text = "A database (SQL query)", Location = new Point(12, 40), AutoSize = true };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(132, 76) };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(213, 76) };
+                form.Controls.AddRange(new Control[] { file, database, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                if (form.ShowDialog(Wizard.Designer.FindForm()) != DialogResult.OK) return false;
+                Model.DataSourceType = database.Checked ? DataSourceType.Sql : DataSourceType.Excel;
+            }
+            return true;
+        }
+
+        public override Type GetNextPageType()
+        {
+            return Model.DataSourceType == DataSourceType.Sql ? typeof(ChooseConnectionPage<TModel>) : typeof(ChooseFilePage<TModel>);
+        }
+    }
+
+    /// <summary>Picks a stored connection or makes a new one (saved to the designer's connection storage).</summary>
+    public partial class ChooseConnectionPage<TModel> : WizardPageBase<TModel> where TModel : IDataSourceModel
+    {
+        public override bool Commit()
+        {
+            var model = (DashboardDataSourceModel)(object)Model;
+            model.SqlDataSource = new DashboardSqlDataSource();
+            return SqlDataSourceUIHelper.ConfigureConnection(model.SqlDataSource, Wizard.Designer.ConnectionContext());
+        }
+
+        public override Type GetNextPageType() { return typeof(ConfigureQueryPage<TModel>); }
+    }
+
+    /// <summary>Adds the query (custom SQL) whose rows the data source holds.</summary>
+    public partial class ConfigureQueryPage<TModel> : WizardPageBase<TModel> where TModel : IDataSourceModel
+    {
+        public override bool Commit()
+        {
+            var context = Wizard.Designer.ConnectionContext();
+            return SqlDataSourceUIHelper.AddQuery(((DashboardDataSourceModel)(object)Model).SqlDataSource, new EditQueryContext { Owner = context.Owner, Options = context.Options });
+        }
+
+        public override Type GetNextPageType() { return null; }
     }
 
     /// <summary>Asks for the data file (Excel or CSV) unless the model already names one.</summary>
@@ -121,12 +180,13 @@ namespace DevExpress.DataAccess.Wizard.Presenters
 
 namespace DevExpress.DashboardCommon
 {
-    /// <summary>What the data source wizard fills: the new data source's name, type and file.</summary>
+    /// <summary>What the data source wizard fills: the new data source's name, type, and file or SQL source.</summary>
     public partial class DashboardDataSourceModel : IDataSourceModel
     {
         public string DataSourceName { get; set; }
         public DataSourceType DataSourceType { get; set; }
         public string FileName { get; set; }
+        public DashboardSqlDataSource SqlDataSource { get; set; }
     }
 }
 
@@ -145,6 +205,8 @@ namespace DevExpress.DashboardWin
     {
         readonly Dictionary<Type, Type> pages = new Dictionary<Type, Type>();
         readonly DashboardDesigner designer;
+
+        internal DashboardDesigner Designer { get { return designer; } }
 
         DataSourceWizardRunner(DashboardDesigner designer)
         {
@@ -176,7 +238,7 @@ namespace DevExpress.DashboardWin
             designer.DataSourceWizardCustomization?.CustomizeDataSourceWizard(wizard);
             Type pageType = designer.DataSourceWizard.ShowDataSourceNamePage
                 ? typeof(ChooseDataSourceNamePage<DashboardDataSourceModel>)
-                : typeof(ChooseFilePage<DashboardDataSourceModel>);
+                : typeof(ChooseDataSourceTypePage<DashboardDataSourceModel>);
             while (pageType != null)
             {
                 Type shown;
@@ -184,12 +246,23 @@ namespace DevExpress.DashboardWin
                 var ctor = shown.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
                 var page = (WizardPageBase<DashboardDataSourceModel>)ctor.Invoke(ctor.GetParameters().Length == 0 ? new object[0] : new object[] { wizard, wizard });
                 page.Model = wizard.Model;
+                page.Wizard = wizard;
                 page.Begin();
+                if (page is ChooseDataSourceNamePage<DashboardDataSourceModel>)
+                {
+                    wizard.DataSourceName = NamePromptForm.Ask(designer.FindForm(), "Data Source Name", "Data source name:", wizard.DataSourceName);
+                    if (wizard.DataSourceName == null) return null;
+                }
                 if (!page.Commit()) return null;
                 pageType = page.GetNextPageType();
             }
             var model = wizard.Model;
             string name = string.IsNullOrEmpty(model.DataSourceName) ? wizard.CreateName() : model.DataSourceName;
+            if (model.DataSourceType == DataSourceType.Sql && model.SqlDataSource != null)
+            {
+                model.SqlDataSource.Name = name;
+                return model.SqlDataSource;
+            }
             if (model.DataSourceType != DataSourceType.Excel || string.IsNullOrEmpty(model.FileName)) return null;
             return new DashboardExcelDataSource(name, model.FileName);
         }
