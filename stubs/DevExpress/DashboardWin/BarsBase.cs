@@ -1,6 +1,7 @@
 // Plain stand-in for the bar and ribbon pieces that the dashboard designer's ribbon builds on (sub-item links,
 // galleries, command page categories, the backstage view, the bar-and-docking controller): they hold what the
-// designer form sets; the ribbon stand-in shows the items, the backstage buttons run the designer's commands.
+// designer form sets; the ribbon stand-in shows the items (a sub-menu's as a pop-up menu), the backstage buttons
+// run the designer's commands.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -32,6 +33,16 @@ namespace DevExpress.XtraBars
     {
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemPaintStyle PaintStyle { get; set; }
+
+        /// <summary>Clicking a sub-menu shows its items as a pop-up menu at the mouse.</summary>
+        internal override void PerformClick(BarItemLink link)
+        {
+            base.PerformClick(link);
+            if (!Enabled || LinksPersistInfo.Count == 0) return;
+            var menu = new ContextMenuStrip();
+            foreach (var l in LinksPersistInfo) menu.Items.Add(l.Item.Caption, null, (s, e) => l.Item.PerformClick());
+            menu.Show(Cursor.Position);
+        }
     }
 
     public partial class BarCheckItem

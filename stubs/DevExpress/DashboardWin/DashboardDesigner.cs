@@ -1,7 +1,7 @@
 // Plain stand-in for the vendor's dashboard designer: a Windows Forms control that hosts a dashboard (shown as
-// the viewer shows it, beside lists of its data sources and items to select from) and runs the commands its ribbon
-// and backstage view send it: new, open, save, save as, title, new/rename/delete data source, edit SQL connection,
-// insert and delete item. Open and save raise DashboardOpening / DashboardSaving first, and do their own work
+// the viewer shows it, beside lists of its data sources and items to select from; an item's right-click shows the
+// program's pop-up menu) and runs the commands its ribbon and backstage view send it: new, open, save, save as,
+// title, new/rename/delete data source, edit SQL connection, insert and delete item. Open and save raise DashboardOpening / DashboardSaving first, and do their own work
 // (a dashboard XML file) only when the program has not handled them; data connections raise
 // ConfigureDataConnection and ConnectionError as in the viewer.
 using System;
@@ -84,6 +84,7 @@ namespace DevExpress.DashboardWin
             var browser = new Panel { Name = "browser", Dock = DockStyle.Left, Width = 180 };
             browser.Controls.Add(dataSourceList);
             browser.Controls.Add(new Label { Text = "Data Sources", Dock = DockStyle.Top, Height = 20 });
+            itemList.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) ShowPopupMenu(e.Location); };
             browser.Controls.Add(itemList);
             browser.Controls.Add(new Label { Text = "Items", Dock = DockStyle.Bottom, Height = 20 });
             Controls.Add(browser);
@@ -278,6 +279,16 @@ namespace DevExpress.DashboardWin
             Dashboard.Items.Add(item);
             UpdateDashboard();
             ShowLists(item);
+        }
+
+        // Right-clicking an item selects it and shows the program's pop-up menu of item commands.
+        void ShowPopupMenu(Point at)
+        {
+            if (itemList.IndexFromPoint(at) < 0 || PopupMenu == null) return;
+            itemList.SelectedIndex = itemList.IndexFromPoint(at);
+            var menu = new ContextMenuStrip();
+            foreach (var link in PopupMenu.ItemLinks) menu.Items.Add(link.Item.Caption, null, (s, e) => link.Item.PerformClick());
+            menu.Show(itemList, at);
         }
 
         /// <summary>Removes the selected item.</summary>

@@ -58,7 +58,8 @@ namespace DevExpress.DataAccess.UI.Sql
             return form;
         }
 
-        /// <summary>Lets the user pick a stored connection or type a connection string (and a name to store it under).</summary>
+        /// <summary>Lets the user pick a stored connection or type a connection string (and a name to store it under);
+        /// the data source's own connection is shown first.</summary>
         public static bool ConfigureConnection(SqlDataSource dataSource, ConfigureConnectionContext context)
         {
             var stored = context.ConnectionStorageService?.GetConnections().ToList() ?? new List<SqlDataConnection>();
@@ -66,9 +67,10 @@ namespace DevExpress.DataAccess.UI.Sql
             var list = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
             list.Items.Add("(new connection)");
             foreach (var c in stored) list.Items.Add(c.Name);
-            list.SelectedIndex = stored.Count > 0 ? 1 : 0;
-            var name = new TextBox { Dock = DockStyle.Top, Text = "Connection" };
-            var text = new TextBox { Dock = DockStyle.Fill, Multiline = true };
+            int current = stored.FindIndex(c => c.Name == dataSource.ConnectionName);
+            list.SelectedIndex = current >= 0 ? current + 1 : stored.Count > 0 && dataSource.ConnectionParameters == null ? 1 : 0;
+            var name = new TextBox { Dock = DockStyle.Top, Text = dataSource.ConnectionName ?? "Connection" };
+            var text = new TextBox { Dock = DockStyle.Fill, Multiline = true, Text = (dataSource.ConnectionParameters as CustomStringConnectionParameters)?.ConnectionString ?? "" };
             panel.Controls.AddRange(new Control[] { text, new Label { Text = "Connection string:", Dock = DockStyle.Top }, name, new Label { Text = "Name:", Dock = DockStyle.Top }, list });
             using (var form = Dialog("Data connection", panel, new Label { Text = "Choose a stored connection or enter a new one." }))
             {
