@@ -18,11 +18,15 @@ namespace DevExpress.Diagram.Core {
 		public const double RotationSnapStep = 15;
 		#region items
 		/// <summary>
-		/// Adds a new item to the diagram's top level with the given size, in one undoable step, and selects it.
+		/// Adds a new item to the diagram's top level with the given size, in one undoable step (a connector with its
+		/// route), and selects it.
 		/// </summary>
 		public static void DrawItem(IDiagramControl diagram, IDiagramItem item, Size size) {
 			item.Size = size;
-			diagram.ExecuteWithDisabledLiveLayoutAndBeginEndUpdate(t => AddRemoveDiagramItemActions.AddItems(t, diagram, new[] { new ItemAddInfo(item, diagram.RootItem()) }));
+			diagram.ExecuteWithDisabledLiveLayoutAndBeginEndUpdate(t => {
+				AddRemoveDiagramItemActions.AddItems(t, diagram, new[] { new ItemAddInfo(item, diagram.RootItem()) });
+				(item as IDiagramConnector).Do(x => UpdateConnectorsRoute(diagram, x.Yield(), t));
+			});
 			diagram.SelectItem(item);
 		}
 		/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using DevExpress.Diagram.Core.Localization;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Internal;
 using DevExpress.Utils;
@@ -50,7 +51,11 @@ namespace DevExpress.Diagram.Core {
 			get { return selectionLayerHandler ?? (selectionLayerHandler = (diagram.RootItem().SelectionLayer ?? DefaultSelectionLayer.Instance).CreateSelectionHandler(diagram)); }
 		}
 		public IDiagramItemsSerializer CopyPasteSerializer { get; set; }
-		public InputState InputState { get; set; }
+		public InputState InputState { get; private set; }
+		/// <summary>
+		/// The drag-and-drop state while items are dragged over the diagram (then InputState is null).
+		/// </summary>
+		public DragDropState DragDropState { get; private set; }
 		/// <summary>
 		/// Ends text editing, when it runs, committing the text.
 		/// </summary>
@@ -73,6 +78,116 @@ namespace DevExpress.Diagram.Core {
 		public InputState CreateDefaultInputState(IInputArgs args, DiagramCursor cursor) {
 			return new DefaultInputState(diagram, cursor);
 		}
+		#region input dispatch
+		public static readonly DiagramTool DefaultTool = new PointerTool();
+		public static readonly DiagramTool ConnectorTool = new FactoryConnectorTool("ConnectorTool", () => DiagramControlLocalizer.GetString(DiagramControlStringId.Tool_Connector), x => x.CreateConnector(ItemUsage.Diagram));
+		DiagramTool activeTool;
+		/// <summary>
+		/// The tool a press in the default state uses; the pointer tool unless another is set.
+		/// </summary>
+		public DiagramTool ActiveTool {
+			get { return activeTool ?? DefaultTool; }
+			set { activeTool = value; }
+		}
+		public const double GripSize = 4;
+		InputState ActualInputState { get { return InputState ?? (InputState = CreateDefaultInputState(null, null)); } }
+		/// <summary>
+		/// Makes the result's state current, shows its cursor and runs its final action; returns whether the input
+		/// was handled.
+		/// </summary>
+		bool ApplyInputResult(InputResult result) {
+			result.State.Match(x => {
+				DragDropState = x;
+				InputState = null;
+			}, x => {
+				DragDropState = null;
+				InputState = x;
+				if(LayersHost != null)
+					LayersHost.SetCursor(x.Cursor.ToCursor(diagram));
+			});
+			if(result.FinalAction != null)
+				result.FinalAction();
+			return result.Handled;
+		}
+		public bool HandleMouseDown(IInputElement item, IMouseButtonArgs mouse) {
+			return ApplyInputResult(ActualInputState.HandleMouseDown(item, mouse));
+		}
+		public bool HandleMouseMove(IInputElement item, IMouseArgs mouse) {
+			return ApplyInputResult(ActualInputState.HandleMouseMove(item, mouse));
+		}
+		public bool HandleMouseUp(IInputElement item, IMouseButtonArgs mouse) {
+			return ApplyInputResult(ActualInputState.HandleMouseUp(item, mouse));
+		}
+		public bool HandleMouseLeave(IMouseArgs mouse) {
+			return ApplyInputResult(ActualInputState.HandleMouseLeave(mouse));
+		}
+		public bool HandleModifiersChanged(IMouseArgs mouse) {
+			return ApplyInputResult(ActualInputState.HandleModifiersChanged(mouse));
+		}
+		/// <summary>
+		/// Escape cancels a drag-and-drop or hands on to the input state.
+		/// </summary>
+		public bool HandleEscape(IMouseArgs mouse) {
+			return DragDropState != null ? HandleDragLeave(mouse) : ApplyInputResult(ActualInputState.HandleEscape(mouse));
+		}
+		/// <summary>
+		/// Dragged data over the diagram: the first time the input state enters the drag, then the drag-and-drop
+		/// state follows it.
+		/// </summary>
+		public bool HandleDragOver(IInputElement item, IDragArgs args) {
+			return ApplyInputResult(DragDropState != null ? DragDropState.HandleDragOver(item, args) : ActualInputState.HandleDragEnter(item, args));
+		}
+		public bool HandleDrop(IInputElement item, IDragArgs args) {
+			return DragDropState != null && ApplyInputResult(DragDropState.HandleDrop(item, args));
+		}
+		public bool HandleDragLeave(IMouseArgs mouse) {
+			return DragDropState != null && ApplyInputResult(DragDropState.HandleDragLeave(mouse));
+		}
+		/// <summary>
+		/// The element under a point: a resize grip of the selection, else the topmost item, else the root.
+		/// </summary>
+		public IInputElement FindInputElement(Point diagramPoint) {
+			double size = GripSize / diagram.ZoomFactor;
+			var selection = SelectionLayerHandler as DefaultSelectionLayerHandler;
+			foreach(KeyValuePair<ResizeMode, Point> grip in selection != null ? GetResizeGrips() : Enumerable.Empty<KeyValuePair<ResizeMode, Point>>())
+				if(Math.Abs(grip.Value.X - diagramPoint.X) <= size && Math.Abs(grip.Value.Y - diagramPoint.Y) <= size)
+					return ItemResizeInputElement.Create(grip.Key, selection);
+			IDiagramItem item = FindItem(diagramPoint);
+			return item != null ? (IInputElement)new DiagramItemInputElement(() => item, ItemInputElementKind.Default) : new RootItemInputElement(diagram);
+		}
+		/// <summary>
+		/// The grips around the bounds of the selection's resizable items (connectors have none).
+		/// </summary>
+		public IEnumerable<KeyValuePair<ResizeMode, Point>> GetResizeGrips() {
+			Rect bounds = diagram.GetResizableSelectedItems().Where(x => !(x is IDiagramConnector)).Select(x => x.RotatedDiagramBounds().BoundedRect()).GetContainingRect();
+			if(bounds.IsEmpty)
+				return Enumerable.Empty<KeyValuePair<ResizeMode, Point>>();
+			return Enum.GetValues(typeof(ResizeMode)).Cast<ResizeMode>().Select(x => new KeyValuePair<ResizeMode, Point>(x,
+				new Point(x.IsLeft() ? bounds.Left : x.IsRight() ? bounds.Right : bounds.Left + bounds.Width / 2, x.IsTop() ? bounds.Top : x.IsBottom() ? bounds.Bottom : bounds.Top + bounds.Height / 2))).ToArray();
+		}
+		/// <summary>
+		/// The topmost visible item at a point: a connector near its route, another item within its bounds.
+		/// </summary>
+		public IDiagramItem FindItem(Point diagramPoint) {
+			double size = GripSize / diagram.ZoomFactor;
+			return diagram.Items().SelectMany(x => x.GetSelfAndChildren()).Reverse().Where(x => x.Controller.IsVisible).FirstOrDefault(x => {
+				var connector = x as IDiagramConnector;
+				return connector == null ? x.GetDiagramRenderBounds().Contains(diagramPoint) : connector.Segments().Any(s => DistanceToSegment(diagramPoint, s.Start, s.End) <= size);
+			});
+		}
+		/// <summary>
+		/// The item at a point that a connector's begin or end can be attached to.
+		/// </summary>
+		public IDiagramItem FindConnectorItem(Point diagramPoint, ConnectorPointType pointType) {
+			IDiagramItem item = FindItem(diagramPoint);
+			return item != null && !(item is IDiagramConnector) && item.AllowAttachConnector(pointType) ? item : null;
+		}
+		static double DistanceToSegment(Point point, Point start, Point end) {
+			Vector segment = end - start;
+			double t = segment.LengthSquared > 0 ? Math.Max(0, Math.Min(1, Vector.Multiply(point - start, segment) / segment.LengthSquared)) : 0;
+			return (point - (start + t * segment)).Length;
+		}
+		#endregion
 		public void OnBeginInit() {
 			initCount++;
 		}

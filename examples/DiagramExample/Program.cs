@@ -8,7 +8,8 @@ using DevExpress.XtraDiagram;
 namespace DiagramExample {
 	static class Program {
 		// A small org chart: shapes joined by connectors, laid out as a tree, connectors routed at right angles.
-		// With an argument, the diagram is saved to that PNG file instead of being shown.
+		// With an argument, the diagram is saved to that PNG file instead of being shown. With the mouse, a click
+		// selects, a drag moves, the grips resize, and the connector tool draws a connector between two shapes.
 		[STAThread]
 		static void Main(string[] args) {
 			DiagramControl diagram = new DiagramControl { Dock = DockStyle.Fill, BackColor = System.Drawing.Color.White };
@@ -21,6 +22,13 @@ namespace DiagramExample {
 			diagram.ApplyTreeLayout();
 			Form form = new Form { Text = "Diagram example", Width = 640, Height = 420 };
 			form.Controls.Add(diagram);
+			// The tools a press on the diagram uses: the pointer (select, move, resize) or the connector tool.
+			ToolStrip tools = new ToolStrip();
+			foreach(DiagramTool tool in new[] { DiagramController.DefaultTool, DiagramController.ConnectorTool }) {
+				DiagramTool selected = tool;
+				tools.Items.Add(new ToolStripButton(tool.ToolName, null, (s, e) => diagram.Controller.ActiveTool = selected));
+			}
+			form.Controls.Add(tools);
 			if(args.Length > 0) {
 				using(FileStream stream = File.Create(args[0]))
 					diagram.ExportDiagram(stream, DiagramExportFormat.PNG, 96, 1);

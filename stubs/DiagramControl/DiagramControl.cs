@@ -19,7 +19,7 @@ using DevExpress.Utils.Serializing;
 using WinForms = System.Windows.Forms;
 
 namespace DevExpress.XtraDiagram {
-	public class DiagramControl : WinForms.Control, IDiagramControl {
+	public class DiagramControl : WinForms.Control, IDiagramControl, ILayersHost {
 		readonly DiagramRoot root;
 		readonly UndoManager undoManager = new UndoManager();
 		readonly List<IDiagramItem> selectedItems = new List<IDiagramItem>();
@@ -48,7 +48,9 @@ namespace DevExpress.XtraDiagram {
 			LineJumpSize = new Size(10, 8);
 			ExportDPI = 96;
 			ExportScale = 1;
-			SetStyle(WinForms.ControlStyles.OptimizedDoubleBuffer | WinForms.ControlStyles.ResizeRedraw, true);
+			SetStyle(WinForms.ControlStyles.OptimizedDoubleBuffer | WinForms.ControlStyles.ResizeRedraw | WinForms.ControlStyles.Selectable, true);
+			controller.LayersHost = this;
+			layersHostController.OffsetChanged += (s, e) => Invalidate();
 		}
 		#region items and selection
 		public DiagramController Controller { get { return controller; } }
@@ -78,6 +80,7 @@ namespace DevExpress.XtraDiagram {
 		public Type GetImageType() { return null; }
 		public IDiagramControl CreateDiagram() { return new DiagramControl(); }
 		public IAdorner CreateSnapLineAdorner() { return new DiagramAdorner(this); }
+		internal readonly List<DiagramAdorner> Adorners = new List<DiagramAdorner>();
 		public DiagramStencilCollection Stencils { get; set; }
 		#endregion
 		#region page and layout settings
@@ -274,8 +277,14 @@ namespace DevExpress.XtraDiagram {
 		public IAdornerFactory AdornerFactory() { return new DiagramAdornerFactory(this); }
 		public DiagramCommandsBase Commands() { return commands; }
 		public object CreateDataObject(IDiagramDragDropData data) { return new WinForms.DataObject(typeof(IDiagramDragDropData).FullName, data); }
+		/// <summary>
+		/// Starts a drag inside this control: until the button is released, mouse moves are drag-overs and the
+		/// release is the drop (Escape cancels). The drag goes on after this returns, so no effect is known yet.
+		/// </summary>
 		public DragDropEffectsKind DoDragDrop(DragDropEffectsKind allowedEffects, object data, Func<DragDropKeyState, bool, DragActionKind> queryContinueDrag, Func<DragDropEffectsKind, Either<bool, DiagramPlatformCursor>> giveFeedback) {
-			return (DragDropEffectsKind)(int)DoDragDrop(data, (WinForms.DragDropEffects)(int)allowedEffects);
+			drag = new DiagramMouseArgs(this, lastMouseLocation, WinForms.MouseButtons.None, 0) { Data = (WinForms.IDataObject)data, AllowedEffects = allowedEffects };
+			controller.HandleDragOver(controller.FindInputElement(drag.Position), drag);
+			return DragDropEffectsKind.None;
 		}
 		#endregion
 		#region API (the core's diagram operations, as the control's own methods)
@@ -292,9 +301,81 @@ namespace DevExpress.XtraDiagram {
 			DiagramLayoutExtensionsCore.ApplyCircularLayout(this, items);
 		}
 		#endregion
+		#region input (the Windows Forms events handed on to the core's controller)
+		readonly LayersHostController layersHostController = new LayersHostController();
+		DiagramMouseArgs drag;
+		System.Drawing.Point lastMouseLocation;
+		DiagramMouseArgs CreateArgs(WinForms.MouseEventArgs e) {
+			lastMouseLocation = e.Location;
+			return new DiagramMouseArgs(this, e.Location, e.Button, e.Clicks);
+		}
+		protected override void OnMouseDown(WinForms.MouseEventArgs e) {
+			base.OnMouseDown(e);
+			Focus();
+			DiagramMouseArgs args = CreateArgs(e);
+			controller.HandleMouseDown(controller.FindInputElement(args.Position), args);
+			Invalidate();
+		}
+		protected override void OnMouseMove(WinForms.MouseEventArgs e) {
+			base.OnMouseMove(e);
+			DiagramMouseArgs args = CreateArgs(e);
+			if(drag != null) {
+				args.Data = drag.Data;
+				args.AllowedEffects = drag.AllowedEffects;
+				controller.HandleDragOver(controller.FindInputElement(args.Position), drag = args);
+			} else
+				controller.HandleMouseMove(controller.FindInputElement(args.Position), args);
+			Invalidate();
+		}
+		protected override void OnMouseUp(WinForms.MouseEventArgs e) {
+			base.OnMouseUp(e);
+			DiagramMouseArgs args = CreateArgs(e);
+			if(drag != null) {
+				args.Data = drag.Data;
+				args.AllowedEffects = drag.AllowedEffects;
+				drag = null;
+				controller.HandleDrop(controller.FindInputElement(args.Position), args);
+			} else
+				controller.HandleMouseUp(controller.FindInputElement(args.Position), args);
+			Invalidate();
+		}
+		protected override void OnMouseLeave(EventArgs e) {
+			base.OnMouseLeave(e);
+			if(drag == null)
+				controller.HandleMouseLeave(new DiagramMouseArgs(this, PointToClient(MousePosition), WinForms.MouseButtons.None, 0));
+		}
+		protected override void OnKeyDown(WinForms.KeyEventArgs e) {
+			base.OnKeyDown(e);
+			var args = new DiagramMouseArgs(this, PointToClient(MousePosition), WinForms.MouseButtons.None, 0);
+			if(e.KeyCode == WinForms.Keys.Escape) {
+				drag = null;
+				e.Handled = controller.HandleEscape(args);
+			} else if(e.KeyCode == WinForms.Keys.ShiftKey || e.KeyCode == WinForms.Keys.ControlKey || e.KeyCode == WinForms.Keys.Menu)
+				e.Handled = controller.HandleModifiersChanged(args);
+			Invalidate();
+		}
+		protected override void OnKeyUp(WinForms.KeyEventArgs e) {
+			base.OnKeyUp(e);
+			if(e.KeyCode == WinForms.Keys.ShiftKey || e.KeyCode == WinForms.Keys.ControlKey || e.KeyCode == WinForms.Keys.Menu)
+				controller.HandleModifiersChanged(new DiagramMouseArgs(this, PointToClient(MousePosition), WinForms.MouseButtons.None, 0));
+		}
+		LayersHostController ILayersHost.Controller { get { return layersHostController; } }
+		void ILayersHost.SetCursor(DiagramPlatformCursor cursor) {
+			Cursor = cursor.Cursor as WinForms.Cursor ?? WinForms.Cursors.Default;
+		}
+		bool ILayersHost.FocusSurface() { return Focus(); }
+		IMouseArgs ILayersHost.CreatePlatformMouseArgs() {
+			return new DiagramMouseArgs(this, PointToClient(MousePosition), WinForms.MouseButtons.None, 0);
+		}
+		Size ILayersHost.ViewportSize { get { return new Size(ClientSize.Width / ZoomFactor, ClientSize.Height / ZoomFactor); } }
+		void ILayersHost.InvalidateScrollInfo() { Invalidate(); }
+		Point ILayersHost.DiagramAreaOffset { get { return new Point(); } }
+		IEnumerable<ILayer> ILayersHost.Layers { get { return Enumerable.Empty<ILayer>(); } }
+		#endregion
 		protected override void OnPaint(WinForms.PaintEventArgs e) {
 			base.OnPaint(e);
 			e.Graphics.ScaleTransform((float)ZoomFactor, (float)ZoomFactor);
+			e.Graphics.TranslateTransform(-(float)layersHostController.Offset.X, -(float)layersHostController.Offset.Y);
 			DiagramPainter.Draw(e.Graphics, this);
 		}
 	}
@@ -303,6 +384,36 @@ namespace DevExpress.XtraDiagram {
 			Items = items;
 		}
 		public IDiagramItem[] Items { get; private set; }
+	}
+	/// <summary>
+	/// A mouse or drag event as the core reads it: the point in diagram units (the control's point unzoomed and
+	/// scrolled), the modifier keys, the button and clicks; a drag also carries its data and effects.
+	/// </summary>
+	sealed class DiagramMouseArgs : IMouseButtonArgs, IDragArgs {
+		readonly DiagramControl control;
+		public DiagramMouseArgs(DiagramControl control, System.Drawing.Point point, WinForms.MouseButtons button, int clicks) {
+			this.control = control;
+			Point offset = ((ILayersHost)control).Controller.Offset;
+			Position = new Point(point.X / control.ZoomFactor + offset.X, point.Y / control.ZoomFactor + offset.Y);
+			Modifiers = ToModifierKeys(WinForms.Control.ModifierKeys);
+			ChangedButton = button == WinForms.MouseButtons.Right ? MouseButtonKind.Right : button == WinForms.MouseButtons.Middle ? MouseButtonKind.Middle : MouseButtonKind.Left;
+			ClickCount = clicks;
+		}
+		public static System.Windows.Input.ModifierKeys ToModifierKeys(WinForms.Keys keys) {
+			return ((keys & WinForms.Keys.Shift) != 0 ? System.Windows.Input.ModifierKeys.Shift : 0) | ((keys & WinForms.Keys.Control) != 0 ? System.Windows.Input.ModifierKeys.Control : 0) | ((keys & WinForms.Keys.Alt) != 0 ? System.Windows.Input.ModifierKeys.Alt : 0);
+		}
+		public Point Position { get; private set; }
+		public System.Windows.Input.ModifierKeys Modifiers { get; private set; }
+		public int ClickCount { get; private set; }
+		public MouseButtonKind ChangedButton { get; private set; }
+		public void Capture() { control.Capture = true; }
+		public void Release() { control.Capture = false; }
+		public WinForms.IDataObject Data { get; set; }
+		public DragDropEffectsKind AllowedEffects { get; set; }
+		public DragDropEffectsKind Effects { get; set; }
+		public T GetData<T>() {
+			return Data == null ? default(T) : (T)Data.GetData(typeof(T).FullName);
+		}
 	}
 	/// <summary>
 	/// Draws the items: shapes and containers as their bounds (with their text), connectors as their routes.
@@ -326,6 +437,12 @@ namespace DevExpress.XtraDiagram {
 					if(!string.IsNullOrEmpty(text))
 						graphics.DrawString(text, WinForms.Control.DefaultFont, System.Drawing.Brushes.Black, new System.Drawing.RectangleF((float)bounds.X, (float)bounds.Y, (float)bounds.Width, (float)bounds.Height), new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, LineAlignment = System.Drawing.StringAlignment.Center });
 				}
+				float grip = (float)(DiagramController.GripSize / diagram.ZoomFactor);
+				foreach(KeyValuePair<ResizeMode, Point> pair in diagram.Controller.GetResizeGrips())
+					graphics.FillRectangle(System.Drawing.Brushes.RoyalBlue, (float)pair.Value.X - grip, (float)pair.Value.Y - grip, 2 * grip, 2 * grip);
+				selectedPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+				foreach(DiagramAdorner adorner in diagram.Adorners.Where(x => !x.Bounds.IsEmpty))
+					graphics.DrawRectangle(selectedPen, (float)adorner.Bounds.X, (float)adorner.Bounds.Y, (float)adorner.Bounds.Width, (float)adorner.Bounds.Height);
 			}
 		}
 	}

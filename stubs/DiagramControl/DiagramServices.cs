@@ -1,5 +1,5 @@
 // Plain stand-in for the services of the vendor suite's WinForms diagram control: its cursors, its event
-// subscriptions and its adorners (kept as bounds, drawn by nothing), and a text editor model for in-place editing.
+// subscriptions and its adorners (kept as bounds, drawn as frames), and a text editor model for in-place editing.
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -58,18 +58,20 @@ namespace DevExpress.XtraDiagram {
 		public Subscription SubscribeSubordinatesShown(Action<IDiagramSubordinatesShownEventArgs> handler) { return Subscribe(handler); }
 	}
 	/// <summary>
-	/// An adorner of the stand-in: its bounds and angle, shown by a repaint of the control.
+	/// An adorner of the stand-in: its bounds and angle, drawn as a dashed frame by the control until destroyed.
 	/// </summary>
 	public class DiagramAdorner : IAdorner {
 		readonly DiagramControl diagram;
 		public DiagramAdorner(DiagramControl diagram) {
 			this.diagram = diagram;
+			diagram.Adorners.Add(this);
 		}
 		public Rect Bounds { get; set; }
 		public double Angle { get; set; }
 		public bool IsDestroyed { get; private set; }
 		public void Destroy() {
 			IsDestroyed = true;
+			diagram.Adorners.Remove(this);
 			diagram.Invalidate();
 		}
 		public void MakeTopmost() { }

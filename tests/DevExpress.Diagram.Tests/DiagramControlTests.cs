@@ -20,6 +20,17 @@ namespace DevExpress.Diagram.Tests {
 			connector.UpdateRoute();
 			return connector;
 		}
+		/// <summary>
+		/// Hands the control mouse events as Windows Forms raises them.
+		/// </summary>
+		sealed class MouseDiagram : DiagramControl {
+			public void Drag(params System.Drawing.Point[] points) {
+				OnMouseDown(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, points[0].X, points[0].Y, 0));
+				foreach(System.Drawing.Point point in points.Skip(1))
+					OnMouseMove(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 0, point.X, point.Y, 0));
+				OnMouseUp(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, points.Last().X, points.Last().Y, 0));
+			}
+		}
 		static bool IsOnBorder(Rect bounds, Point point) {
 			return bounds.Contains(point) && (System.Math.Abs(point.X - bounds.Left) < 1e-6 || System.Math.Abs(point.X - bounds.Right) < 1e-6 || System.Math.Abs(point.Y - bounds.Top) < 1e-6 || System.Math.Abs(point.Y - bounds.Bottom) < 1e-6);
 		}
@@ -76,6 +87,17 @@ namespace DevExpress.Diagram.Tests {
 			}
 			Assert.True(IsOnBorder(from.ActualDiagramBounds(), route.First()));
 			Assert.True(IsOnBorder(to.ActualDiagramBounds(), route.Last()));
+		}
+		[Fact]
+		public void DraggingAShapeWithTheMouseMovesItAndItsConnectorFollows() {
+			var diagram = new MouseDiagram();
+			DiagramShape shape = AddShape(diagram, 0, 0), other = AddShape(diagram, 200, 0);
+			DiagramConnector connector = Connect(diagram, shape, other, ConnectorType.Straight);
+			diagram.Drag(new System.Drawing.Point(30, 20), new System.Drawing.Point(40, 30), new System.Drawing.Point(130, 120));
+			Assert.Equal(new Point(100, 100), shape.Position);
+			Assert.Equal(new[] { shape }, diagram.SelectedItems);
+			Assert.True(IsOnBorder(shape.ActualDiagramBounds(), connector.BeginPoint));
+			Assert.True(IsOnBorder(other.ActualDiagramBounds(), connector.EndPoint));
 		}
 		[Fact]
 		public void UndoAndRedoATransactionOfItemChanges() {

@@ -5,7 +5,7 @@ namespace DevExpress.Diagram.Core.Native {
 	/// <summary>
 	/// The input behaviour of an item (or the page, or the selection): a click selects, a drag with the primary
 	/// button moves what StartDrag gives, the item tool creates an item where it is pressed and the connector
-	/// tool draws a connector from the press to the release.
+	/// tool draws a connector from the press to the release, attached to the items there that take its ends.
 	/// </summary>
 	public abstract class DefaultInputElement : IInputElement {
 		public static bool IsPrimaryButton(MouseButtonKind button) {
@@ -42,11 +42,14 @@ namespace DevExpress.Diagram.Core.Native {
 				(d, args, startPosition, button) => DragMouseActiveInputState.CreateEmpty(d, null, button));
 		}
 		InputState IInputElement.CreateConnectorToolMousePressedState(IDiagramControl diagram, IMouseButtonArgs mouseArgs, IDiagramConnector connector) {
-			if(!CanDrawFreeConnector(mouseArgs.Position, mouseArgs))
-				return ((IInputElement)this).CreatePointerToolMousePressedState(diagram, mouseArgs);
 			Point startPosition = mouseArgs.Position;
-			return DragMouseActiveInputState.Create(diagram, GetCursor(mouseArgs, x => x.Cross), mouseArgs.ChangedButton, mouseArgs, args => { },
+			IDiagramItem beginItem = diagram.Controller.FindConnectorItem(startPosition, ConnectorPointType.Begin);
+			if(beginItem == null && !CanDrawFreeConnector(startPosition, mouseArgs))
+				return ((IInputElement)this).CreatePointerToolMousePressedState(diagram, mouseArgs);
+			return DragMouseActiveInputState.Create(diagram, GetCursor(mouseArgs, x => beginItem != null ? x.DrawConnectedConnector : x.DrawFreeConnector), mouseArgs.ChangedButton, mouseArgs, args => { },
 				args => {
+					connector.BeginItem = beginItem;
+					connector.EndItem = diagram.Controller.FindConnectorItem(args.Position, ConnectorPointType.End);
 					connector.BeginPoint = startPosition;
 					connector.EndPoint = args.Position;
 					DiagramControlActions.DrawItem(diagram, connector, connector.Size);

@@ -7,7 +7,8 @@ using DevExpress.Internal;
 
 namespace DevExpress.Diagram.Core.Native {
 	/// <summary>
-	/// No button is held: the element under the mouse gives the cursor, and a press starts the state it creates.
+	/// No button is held: the active tool gives the cursor over the element under the mouse, and a press starts the
+	/// state the tool creates; items dragged in start their drag-and-drop state.
 	/// </summary>
 	public sealed class DefaultInputState : InputState {
 		readonly IDiagramControl diagram;
@@ -15,17 +16,20 @@ namespace DevExpress.Diagram.Core.Native {
 			this.diagram = diagram;
 		}
 		public override InputResult HandleMouseDown(IInputElement item, IMouseButtonArgs mouse) {
-			InputState state = item.CreatePointerToolMousePressedState(diagram, mouse);
+			InputState state = diagram.Controller.ActiveTool.CreateActiveInputState(diagram, item, mouse, null);
 			return state != null ? state.AsHandled() : this.AsUnhandled();
 		}
 		public override InputResult HandleMouseMove(IInputElement item, IMouseArgs mouse) {
-			return new DefaultInputState(diagram, item.GetPointerToolCursor(diagram, mouse)).AsUnhandled();
+			return new DefaultInputState(diagram, diagram.Controller.ActiveTool.GetDefaultInputStateCursor(diagram, item, mouse, null)).AsUnhandled();
 		}
 		public override InputResult HandleMouseUp(IInputElement item, IMouseButtonArgs mouse) { return this.AsUnhandled(); }
 		public override InputResult HandleEscape(IMouseArgs mouse) { return this.AsUnhandled(); }
 		public override InputResult HandleMouseLeave(IMouseArgs mouse) { return this.AsUnhandled(); }
 		public override InputResult HandleModifiersChanged(IMouseArgs mouse) { return this.AsUnhandled(); }
-		public override InputResult HandleDragEnter(IInputElement item, IDragArgs args) { return this.AsUnhandled(); }
+		public override InputResult HandleDragEnter(IInputElement item, IDragArgs args) {
+			DragDropState state = args.GetData<IDiagramDragDropData>().With(x => x.TryCreateDragDropState(diagram, args));
+			return state != null ? state.AsHandled() : this.AsUnhandled();
+		}
 	}
 	/// <summary>
 	/// A button is held and the mouse has not moved far: a release is a click (mouseUp); moving further than
