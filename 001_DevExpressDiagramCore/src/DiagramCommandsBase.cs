@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using DevExpress.Diagram.Core.InteractiveLayout;
 using DevExpress.Diagram.Core.Native;
+using DevExpress.Internal;
 using System.Linq;
 using System.Windows.Input;
 
@@ -97,6 +99,26 @@ namespace DevExpress.Diagram.Core {
 		public static readonly DiagramCommand SaveFileCommand = new DiagramCommand("SaveFile");
 		public static readonly DiagramCommand ShowPrintPreviewCommand = new DiagramCommand("ShowPrintPreview");
 		public static readonly DiagramCommand SelectConnectorToolCommand = new DiagramCommand("SelectConnectorTool");
+		public static readonly DiagramCommand SelectAllCommand = new DiagramCommand("SelectAll");
+		/// <summary>
+		/// What the commands do on the diagram itself: undo and redo through its undo manager, delete or select
+		/// items, start in-place text editing (which registers its own Edit and Cancel), save, take the connector tool.
+		/// </summary>
+		public ICommandHandlers RegisterDefaultHandlers() {
+			return RegisterHandlers(registrator => {
+				registrator.RegisterHandler(UndoCommand, x => x.UndoManagerCore().Undo(), x => x.UndoManagerCore().CanUndo);
+				registrator.RegisterHandler(RedoCommand, x => x.UndoManagerCore().Redo(), x => x.UndoManagerCore().CanRedo);
+				registrator.RegisterHandler(DeleteCommand, x => {
+					IDiagramItem[] items = x.SelectedItems.Where(item => item.CanDelete).GetParentsOnly().ToArray();
+					x.RaiseDeletingItems(items);
+					x.ExecuteWithDisabledLiveLayoutAndBeginEndUpdateAndSelectionRestore(t => MoveHelper.DoMoveItems(x, t, items.Select(ItemMoveInfo.Delete).ToArray()));
+				}, x => x.SelectedItems.Any(item => item.CanDelete));
+				registrator.RegisterHandler(SelectAllCommand, x => x.SelectItems(x.Items().Where(item => item.Controller.ActualCanSelect)));
+				registrator.RegisterHandler(EditCommand, x => x.Controller.FinishInplaceEditingAction = x.StartInplaceEditingCore(), x => x.CanEditPrimarySelection());
+				registrator.RegisterHandler(SaveFileCommand, x => x.SaveFile());
+				registrator.RegisterHandler(SelectConnectorToolCommand, x => x.Controller.ActiveTool = DiagramController.ConnectorTool);
+			}, true);
+		}
 		/// <summary>
 		/// A key combination and the command (with its parameter) it runs.
 		/// </summary>
@@ -121,6 +143,7 @@ namespace DevExpress.Diagram.Core {
 			new CommandHotkeys(Key.Escape, ModifierKeys.None, CancelCommand),
 			new CommandHotkeys(Key.S, ModifierKeys.Control, SaveFileCommand),
 			new CommandHotkeys(Key.P, ModifierKeys.Control, ShowPrintPreviewCommand),
+			new CommandHotkeys(Key.A, ModifierKeys.Control, SelectAllCommand),
 		};
 		/// <summary>
 		/// The command a key press runs, or null.

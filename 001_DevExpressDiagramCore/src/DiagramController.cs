@@ -144,6 +144,16 @@ namespace DevExpress.Diagram.Core {
 			return DragDropState != null && ApplyInputResult(DragDropState.HandleDragLeave(mouse));
 		}
 		/// <summary>
+		/// Runs the command whose hot key was pressed, when it can run; returns whether it ran.
+		/// </summary>
+		public bool HandleKeyDown(System.Windows.Input.Key key, System.Windows.Input.ModifierKeys modifiers) {
+			DiagramCommandWithParameter command = DiagramCommandsBase.GetKeyDownCommand(key, modifiers);
+			if(command == null || !diagram.Commands().CanExecute(command.Command, command.Parameter))
+				return false;
+			diagram.Commands().Execute(command.Command, command.Parameter);
+			return true;
+		}
+		/// <summary>
 		/// The element under a point: a resize grip of the selection, else the topmost item, else the root.
 		/// </summary>
 		public IInputElement FindInputElement(Point diagramPoint) {

@@ -33,7 +33,12 @@ namespace DevExpress.XtraDiagram {
 			root = new DiagramRoot(this);
 			controller = new DiagramController(this);
 			commands = new DiagramCommandsBase(this);
-			undoManager.Changed += (s, e) => HasChanges = true;
+			commands.RegisterDefaultHandlers();
+			selectionModel = new SelectionModel<IDiagramItem>(new SelectionPropertiesProvider(this));
+			undoManager.Changed += (s, e) => {
+				HasChanges = true;
+				Invalidate();
+			};
 			PageSize = new Size(800, 600);
 			ZoomFactor = 1;
 			TreeLayoutHorizontalSpacing = TreeLayoutVerticalSpacing = 30;
@@ -136,6 +141,7 @@ namespace DevExpress.XtraDiagram {
 		}
 		public void RaiseContainerShowHeaderChanged(IDiagramContainer container) { }
 		public void RaiseSelectionChanged() {
+			selectionModel.Refresh();
 			SelectionChanged?.Invoke(this, EventArgs.Empty);
 		}
 		public void RaiseExceptionMessage(ExceptionMessageOrigin origin, Exception exception, ref string message, ref ExceptionMessageAction action, ref MessageBoxImageKind image) { }
@@ -181,7 +187,8 @@ namespace DevExpress.XtraDiagram {
 		#endregion
 		#region platform services
 		public IDiagramCursors Cursors { get { return DiagramCursors.Instance; } }
-		public SelectionModel<IDiagramItem> SelectionModel { get { return null; } }
+		readonly SelectionModel<IDiagramItem> selectionModel;
+		public SelectionModel<IDiagramItem> SelectionModel { get { return selectionModel; } }
 		public bool IsTextEditMode { get; set; }
 		public bool HasChanges { get; private set; }
 		public object DocumentSource { get { return controller.DocumentSource; } }
@@ -219,7 +226,9 @@ namespace DevExpress.XtraDiagram {
 		}
 		public MessageBoxResultKind ShowPageSetupDialog(PageSetupViewModel model) { return MessageBoxResultKind.Cancel; }
 		public void ShowPopupMenu(DiagramMenuPlacement placement) { }
-		public void ShowEditor() { }
+		public void ShowEditor() {
+			commands.Execute(DiagramCommandsBase.EditCommand);
+		}
 		public T InstantiateViewModel<T>() where T : class { return Activator.CreateInstance<T>(); }
 		public void LoadDocument(string path) {
 			using(Stream stream = File.OpenRead(path))
@@ -352,6 +361,10 @@ namespace DevExpress.XtraDiagram {
 				e.Handled = controller.HandleEscape(args);
 			} else if(e.KeyCode == WinForms.Keys.ShiftKey || e.KeyCode == WinForms.Keys.ControlKey || e.KeyCode == WinForms.Keys.Menu)
 				e.Handled = controller.HandleModifiersChanged(args);
+			System.Windows.Input.Key key;
+			// The Windows Forms and the core's key names agree for letters, digits, function and editing keys.
+			if(!e.Handled && Enum.TryParse(e.KeyCode.ToString(), out key))
+				e.Handled = controller.HandleKeyDown(key, DiagramMouseArgs.ToModifierKeys(e.Modifiers));
 			Invalidate();
 		}
 		protected override void OnKeyUp(WinForms.KeyEventArgs e) {
@@ -384,6 +397,23 @@ namespace DevExpress.XtraDiagram {
 			Items = items;
 		}
 		public IDiagramItem[] Items { get; private set; }
+	}
+	/// <summary>
+	/// The selected items' properties for the selection model: the primary item's, set in one undo step.
+	/// </summary>
+	sealed class SelectionPropertiesProvider : IPropertiesProvider {
+		readonly DiagramControl diagram;
+		public SelectionPropertiesProvider(DiagramControl diagram) {
+			this.diagram = diagram;
+		}
+		public PropertyDescriptorCollection Properties {
+			get { return diagram.PrimarySelection == null ? PropertyDescriptorCollection.Empty : TypeDescriptor.GetProperties(diagram.PrimarySelection); }
+		}
+		public IEnumerable<object> Values { get { return diagram.SelectedItems; } }
+		public void ExecuteTransactionAction(Action<ITransaction> action) {
+			diagram.UndoManagerCore().Execute(action);
+		}
+		public void UpdateProperties() { }
 	}
 	/// <summary>
 	/// A mouse or drag event as the core reads it: the point in diagram units (the control's point unzoomed and

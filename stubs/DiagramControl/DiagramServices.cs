@@ -66,21 +66,52 @@ namespace DevExpress.XtraDiagram {
 			this.diagram = diagram;
 			diagram.Adorners.Add(this);
 		}
-		public Rect Bounds { get; set; }
+		public virtual Rect Bounds { get; set; }
 		public double Angle { get; set; }
 		public bool IsDestroyed { get; private set; }
-		public void Destroy() {
+		public virtual void Destroy() {
 			IsDestroyed = true;
 			diagram.Adorners.Remove(this);
 			diagram.Invalidate();
 		}
 		public void MakeTopmost() { }
 	}
-	public sealed class DiagramAdorner<T> : DiagramAdorner, IAdorner<T> where T : class {
-		public DiagramAdorner(DiagramControl diagram, T model) : base(diagram) {
+	/// <summary>
+	/// The in-place text editor: a text box over the edited item that keeps the editor model's text; Enter runs the
+	/// Edit command and Escape the Cancel command (both end the edit), leaving the box ends it too.
+	/// </summary>
+	public sealed class DiagramInplaceEditor : DiagramAdorner, IAdorner<IInplaceEditorAdorner> {
+		readonly DiagramControl diagram;
+		readonly WinForms.TextBox textBox;
+		public DiagramInplaceEditor(DiagramControl diagram, InplaceEditorModel model) : base(diagram) {
+			this.diagram = diagram;
 			Model = model;
+			textBox = new WinForms.TextBox { Text = model.Text };
+			textBox.TextChanged += (s, e) => model.Text = textBox.Text;
+			textBox.KeyDown += (s, e) => {
+				if(e.KeyCode == WinForms.Keys.Enter || e.KeyCode == WinForms.Keys.Escape) {
+					e.Handled = e.SuppressKeyPress = true;
+					diagram.Commands().Execute(e.KeyCode == WinForms.Keys.Enter ? DiagramCommandsBase.EditCommand : DiagramCommandsBase.CancelCommand);
+				}
+			};
+			textBox.LostFocus += (s, e) => model.RaiseLostFocus();
+			diagram.Controls.Add(textBox);
+			textBox.Focus();
 		}
-		public T Model { get; private set; }
+		public IInplaceEditorAdorner Model { get; private set; }
+		public override Rect Bounds {
+			get { return base.Bounds; }
+			set {
+				base.Bounds = value;
+				Point offset = ((ILayersHost)diagram).Controller.Offset;
+				textBox.SetBounds((int)((value.X - offset.X) * diagram.ZoomFactor), (int)((value.Y + value.Height / 2 - offset.Y) * diagram.ZoomFactor - textBox.Height / 2), (int)(value.Width * diagram.ZoomFactor), textBox.Height);
+			}
+		}
+		public override void Destroy() {
+			diagram.Controls.Remove(textBox);
+			textBox.Dispose();
+			base.Destroy();
+		}
 	}
 	public sealed class DiagramAdornerFactory : IAdornerFactory {
 		readonly DiagramControl diagram;
@@ -88,7 +119,7 @@ namespace DevExpress.XtraDiagram {
 			this.diagram = diagram;
 		}
 		public IAdorner<IInplaceEditorAdorner> CreateInplaceEditor(IDiagramItem item) {
-			return new DiagramAdorner<IInplaceEditorAdorner>(diagram, new InplaceEditorModel { Text = item.GetTextPropertyValue() });
+			return new DiagramInplaceEditor(diagram, new InplaceEditorModel { Text = item.GetTextPropertyValue() });
 		}
 		public IAdorner CreateDragPreview(IDiagramItem item) {
 			return new DiagramAdorner(diagram) { Bounds = item.ActualDiagramBounds(), Angle = item.Angle };
@@ -121,5 +152,8 @@ namespace DevExpress.XtraDiagram {
 		public void UpdateAppearance() { }
 		public event EventHandler TextChanged;
 		public event EventHandler LostFocus;
+		public void RaiseLostFocus() {
+			LostFocus?.Invoke(this, EventArgs.Empty);
+		}
 	}
 }

@@ -100,6 +100,20 @@ namespace DevExpress.Diagram.Tests {
 			Assert.True(IsOnBorder(other.ActualDiagramBounds(), connector.EndPoint));
 		}
 		[Fact]
+		public void UndoCommandTakesBackADeletion() {
+			var diagram = new DiagramControl();
+			DiagramShape shape = AddShape(diagram, 10, 20);
+			diagram.SelectItem(shape);
+			DiagramCommandsBase commands = diagram.Commands();
+			Assert.False(commands.CanExecute(DiagramCommandsBase.UndoCommand));
+			commands.Execute(DiagramCommandsBase.DeleteCommand);
+			Assert.Empty(diagram.Items);
+			Assert.True(commands.CanExecute(DiagramCommandsBase.UndoCommand));
+			commands.Execute(DiagramCommandsBase.UndoCommand);
+			Assert.Equal(new IDiagramItem[] { shape }, diagram.Items);
+			Assert.Equal(new Point(10, 20), shape.Position);
+		}
+		[Fact]
 		public void UndoAndRedoATransactionOfItemChanges() {
 			var diagram = new DiagramControl();
 			DiagramShape shape = AddShape(diagram, 10, 20);
