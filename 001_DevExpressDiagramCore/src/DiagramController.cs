@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using DevExpress.Diagram.Core.InteractiveLayout.Native;
 using DevExpress.Diagram.Core.Localization;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Internal;
@@ -280,9 +281,25 @@ namespace DevExpress.Diagram.Core {
 		public void UpdateRouteForItems(IEnumerable<IDiagramItem> items, ITransaction transaction) {
 			UpdateConnectorsRouteCore(transaction, items.SelectMany(x => x.GetSelfAndChildren()).SelectMany(GetAttachedConnectors).Distinct().ToArray());
 		}
+		/// <summary>
+		/// Reroutes the connectors; with a transaction, each new route (its ends, then its middle points) is set
+		/// through it, so that undo brings the old route back.
+		/// </summary>
 		public void UpdateConnectorsRouteCore(ITransaction transaction, IEnumerable<IDiagramConnector> connectors, Action<Routing.ConnectorProxy> afterRoute = null) {
 			foreach(IDiagramConnector connector in connectors) {
+				Point beginPoint = connector.BeginPoint, endPoint = connector.EndPoint;
+				DiagramPointCollection points = connector.Points;
 				connector.UpdateRoute();
+				if(transaction != null) {
+					Point newBeginPoint = connector.BeginPoint, newEndPoint = connector.EndPoint;
+					DiagramPointCollection newPoints = connector.Points;
+					connector.Points = points;
+					connector.BeginPoint = beginPoint;
+					connector.EndPoint = endPoint;
+					transaction.SetItemProperty(connector, newBeginPoint, DiagramConnectorItemExtensions.GetPointProperty(ConnectorPointType.Begin));
+					transaction.SetItemProperty(connector, newEndPoint, DiagramConnectorItemExtensions.GetPointProperty(ConnectorPointType.End));
+					transaction.SetItemProperty(connector, newPoints, DiagramItemProperties.ConnectorPointsProperty);
+				}
 				if(afterRoute != null)
 					afterRoute(Routing.ConnectorProxy.Create(connector));
 			}

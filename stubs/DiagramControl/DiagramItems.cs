@@ -182,12 +182,14 @@ namespace DevExpress.XtraDiagram {
 		public bool CanChangeParameter { get; set; }
 	}
 	public class DiagramConnector : DiagramItem, IDiagramConnector {
+		DiagramPointCollection points = DiagramPointCollection.Empty;
+		Point beginPoint, endPoint;
+		bool isRouting, attachEnds;
 		public DiagramConnector() {
 			Type = ConnectorType.RightAngle;
 			BeginItemPointIndex = -1;
 			EndItemPointIndex = -1;
 			CanDragBeginPoint = CanDragEndPoint = CanChangeRoute = true;
-			Points = DiagramPointCollection.Empty;
 		}
 		protected override DiagramItemController CreateController() {
 			return new DiagramConnectorController(this);
@@ -199,10 +201,54 @@ namespace DevExpress.XtraDiagram {
 		public int BeginItemPointIndex { get; set; }
 		public int EndItemPointIndex { get; set; }
 		[XtraSerializableProperty]
-		public Point BeginPoint { get; set; }
+		public Point BeginPoint {
+			get {
+				AttachEnds();
+				return beginPoint;
+			}
+			set {
+				beginPoint = value;
+				attachEnds = false;
+			}
+		}
 		[XtraSerializableProperty]
-		public Point EndPoint { get; set; }
-		public DiagramPointCollection Points { get; set; }
+		public Point EndPoint {
+			get {
+				AttachEnds();
+				return endPoint;
+			}
+			set {
+				endPoint = value;
+				attachEnds = false;
+			}
+		}
+		/// <summary>
+		/// The middle points of the route. Points set on the connector (a layout's route, an undo) are kept and the
+		/// attached ends go to where their items are when next read, unless they are set too; none (null) routes the
+		/// connector by its type.
+		/// </summary>
+		public DiagramPointCollection Points {
+			get { return points; }
+			set {
+				points = value;
+				if(isRouting)
+					return;
+				if(value == null)
+					UpdateRoute();
+				else
+					attachEnds = true;
+			}
+		}
+		void AttachEnds() {
+			if(!attachEnds)
+				return;
+			attachEnds = false;
+			var proxy = ConnectorProxy.Create(this);
+			if(BeginItem != null)
+				beginPoint = proxy.ActualPoint(ConnectorPointType.Begin);
+			if(EndItem != null)
+				endPoint = proxy.ActualPoint(ConnectorPointType.End);
+		}
 		public bool CanDragBeginPoint { get; set; }
 		public bool CanDragEndPoint { get; set; }
 		public bool CanChangeRoute { get; set; }
@@ -229,14 +275,13 @@ namespace DevExpress.XtraDiagram {
 		/// diagram's other items.
 		/// </summary>
 		public void UpdateRoute() {
-			var proxy = ConnectorProxy.Create(this);
-			if(BeginItem != null)
-				BeginPoint = proxy.ActualPoint(ConnectorPointType.Begin);
-			if(EndItem != null)
-				EndPoint = proxy.ActualPoint(ConnectorPointType.End);
+			attachEnds = true;
+			AttachEnds();
 			IDiagramControl diagram = this.GetRootDiagram();
 			IEnumerable<IDiagramItem> obstacles = diagram == null ? Enumerable.Empty<IDiagramItem>() : diagram.Items().SelectMany(x => x.GetSelfAndChildren()).Where(x => !(x is IDiagramConnector)).ToArray();
+			isRouting = true;
 			Points = new DiagramPointCollection(GetRoutingStrategy(Type).GetRoute(diagram, obstacles, ConnectorProxy.Create(this)));
+			isRouting = false;
 		}
 		public Size GetContentSize() {
 			return string.IsNullOrEmpty(Content) ? new Size() : new Size(Content.Length * FontSize * 0.6, FontSize * 1.2);

@@ -114,6 +114,18 @@ namespace DevExpress.Diagram.Tests {
 			Assert.Equal(new Point(10, 20), shape.Position);
 		}
 		[Fact]
+		public void UndoOfAMoveRestoresTheConnectorsRoute() {
+			var diagram = new MouseDiagram();
+			DiagramShape shape = AddShape(diagram, 0, 0), other = AddShape(diagram, 200, 0);
+			DiagramConnector connector = Connect(diagram, shape, other, ConnectorType.RightAngle);
+			Point[] route = connector.RoutePoints().ToArray();
+			diagram.Drag(new System.Drawing.Point(30, 20), new System.Drawing.Point(40, 30), new System.Drawing.Point(130, 220));
+			Assert.NotEqual(route, connector.RoutePoints());
+			diagram.UndoManagerCore().Undo();
+			Assert.Equal(new Point(0, 0), shape.Position);
+			Assert.Equal(route, connector.RoutePoints());
+		}
+		[Fact]
 		public void UndoAndRedoATransactionOfItemChanges() {
 			var diagram = new DiagramControl();
 			DiagramShape shape = AddShape(diagram, 10, 20);
