@@ -227,14 +227,22 @@ namespace DevExpress.Diagram.Core {
 			return items;
 		}
 		/// <summary>
-		/// Scrolls so that the rect is in view.
+		/// Scrolls as little as brings the rect into the visible area (its top left first when it does not fit);
+		/// with AllowPartialVisibility a rect partly in view stays where it is.
 		/// </summary>
 		public void BringRectIntoView(Rect rect, BringIntoViewMode viewMode) {
 			if(LayersHost == null || rect.IsEmpty)
 				return;
-			Point offset = LayersHost.Controller.Offset;
-			LayersHost.Controller.ChangeHorizontalOffset(rect.X - offset.X);
-			LayersHost.Controller.ChangeVerticalOffset(rect.Y - offset.Y);
+			Rect visible = LayersHost.Controller.VisibleArea;
+			if(viewMode == BringIntoViewMode.AllowPartialVisibility && visible.IntersectsWith(rect))
+				return;
+			LayersHost.Controller.ChangeHorizontalOffset(GetScrollDelta(rect.Left, rect.Right, visible.Left, visible.Right));
+			LayersHost.Controller.ChangeVerticalOffset(GetScrollDelta(rect.Top, rect.Bottom, visible.Top, visible.Bottom));
+		}
+		static double GetScrollDelta(double start, double end, double visibleStart, double visibleEnd) {
+			if(start < visibleStart || end - start > visibleEnd - visibleStart)
+				return start - visibleStart;
+			return end > visibleEnd ? end - visibleEnd : 0;
 		}
 		/// <summary>
 		/// Gives a new item the custom styles of the diagram's style providers.

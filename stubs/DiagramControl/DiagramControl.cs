@@ -361,11 +361,18 @@ namespace DevExpress.XtraDiagram {
 				e.Handled = controller.HandleEscape(args);
 			} else if(e.KeyCode == WinForms.Keys.ShiftKey || e.KeyCode == WinForms.Keys.ControlKey || e.KeyCode == WinForms.Keys.Menu)
 				e.Handled = controller.HandleModifiersChanged(args);
+			else if(e.KeyCode == WinForms.Keys.Tab && !controller.IsActiveInputState()) {
+				this.MoveSelection(e.Shift ? LogicalDirectionKind.Backward : LogicalDirectionKind.Forward);
+				e.Handled = true;
+			}
 			System.Windows.Input.Key key;
 			// The Windows Forms and the core's key names agree for letters, digits, function and editing keys.
 			if(!e.Handled && Enum.TryParse(e.KeyCode.ToString(), out key))
 				e.Handled = controller.HandleKeyDown(key, DiagramMouseArgs.ToModifierKeys(e.Modifiers));
 			Invalidate();
+		}
+		protected override bool IsInputKey(WinForms.Keys keyData) {
+			return (keyData & WinForms.Keys.KeyCode) == WinForms.Keys.Tab || base.IsInputKey(keyData);
 		}
 		protected override void OnKeyUp(WinForms.KeyEventArgs e) {
 			base.OnKeyUp(e);
@@ -381,6 +388,10 @@ namespace DevExpress.XtraDiagram {
 			return new DiagramMouseArgs(this, PointToClient(MousePosition), WinForms.MouseButtons.None, 0);
 		}
 		Size ILayersHost.ViewportSize { get { return new Size(ClientSize.Width / ZoomFactor, ClientSize.Height / ZoomFactor); } }
+		protected override void OnSizeChanged(EventArgs e) {
+			base.OnSizeChanged(e);
+			layersHostController.ViewportSize = ((ILayersHost)this).ViewportSize;
+		}
 		void ILayersHost.InvalidateScrollInfo() { Invalidate(); }
 		Point ILayersHost.DiagramAreaOffset { get { return new Point(); } }
 		IEnumerable<ILayer> ILayersHost.Layers { get { return Enumerable.Empty<ILayer>(); } }

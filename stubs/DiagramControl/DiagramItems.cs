@@ -343,6 +343,7 @@ namespace DevExpress.XtraDiagram {
 		public DiagramRoot(IDiagramControl diagram) {
 			this.diagram = diagram;
 			ConnectionPoints = DiagramPointCollection.Empty;
+			IsTabStop = false;
 		}
 		protected override DiagramItemController CreateController() {
 			return new DiagramRootController(this);

@@ -246,11 +246,30 @@ namespace DevExpress.Internal {
 			}
 			return new TreeWrapper<TItem, TValue>(getItem(root), getValue(children, root, rootState), children);
 		}
+		// The walk through a tree in document order from a node within it: roots is the node and its ancestors (the
+		// node first). Forward: the node, its descendants, then the later siblings of the node and of each ancestor
+		// with their descendants. Backward: the node, then the earlier nodes in reverse order, each ancestor after its
+		// earlier children.
 		public static IEnumerable<T> FlattenFromWithinForward<T>(IEnumerable<T> roots, Func<T, IList<T>> getChildren, Func<IList<T>, T, int> indexOf) {
-			return roots.Flatten(x => getChildren(x));
+			IList<T> path = roots.ToList();
+			foreach(T item in path.Take(1).Flatten(x => getChildren(x)))
+				yield return item;
+			for(int i = 1; i < path.Count; i++) {
+				IList<T> children = getChildren(path[i]);
+				foreach(T item in children.Skip(indexOf(children, path[i - 1]) + 1).Flatten(x => getChildren(x)))
+					yield return item;
+			}
 		}
 		public static IEnumerable<T> FlattenFromWithinBackward<T>(IEnumerable<T> roots, Func<T, IList<T>> getChildren, Func<IList<T>, T, int> indexOf) {
-			return FlattenFromWithinForward(roots, getChildren, indexOf).Reverse();
+			IList<T> path = roots.ToList();
+			foreach(T item in path.Take(1))
+				yield return item;
+			for(int i = 1; i < path.Count; i++) {
+				IList<T> children = getChildren(path[i]);
+				foreach(T item in children.Take(indexOf(children, path[i - 1])).Flatten(x => getChildren(x)).Reverse())
+					yield return item;
+				yield return path[i];
+			}
 		}
 	}
 }
