@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows;
 using System.Windows.Forms;
 using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
 using DevExpress.XtraDiagram;
 
 namespace DiagramExample {
@@ -28,6 +29,7 @@ namespace DiagramExample {
 				DiagramTool selected = tool;
 				tools.Items.Add(new ToolStripButton(tool.ToolName, null, (s, e) => diagram.Controller.ActiveTool = selected));
 			}
+			tools.Items.Add(new ToolStripButton("New", null, (s, e) => diagram.NewFile()));
 			form.Controls.Add(tools);
 			if(args.Length > 0) {
 				using(FileStream stream = File.Create(args[0]))

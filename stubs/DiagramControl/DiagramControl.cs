@@ -230,7 +230,14 @@ namespace DevExpress.XtraDiagram {
 			commands.Execute(DiagramCommandsBase.EditCommand);
 		}
 		public T InstantiateViewModel<T>() where T : class { return Activator.CreateInstance<T>(); }
+		/// <summary>
+		/// Loads the file; no path (a new document) leaves an empty diagram.
+		/// </summary>
 		public void LoadDocument(string path) {
+			if(path == null) {
+				LoadDocumentCore(() => { }, true, null, false);
+				return;
+			}
 			using(Stream stream = File.OpenRead(path))
 				LoadDocumentCore(stream);
 		}
@@ -256,8 +263,10 @@ namespace DevExpress.XtraDiagram {
 		/// Runs a load (the data binding's item generation) as a fresh document: no undo step, no changes.
 		/// </summary>
 		public void LoadDocumentCore(Action loadAction, bool clearExistingItems, Action afterLoadAction, bool isFitToPage) {
-			if(clearExistingItems)
+			if(clearExistingItems) {
 				root.NestedItems.Clear();
+				selectedItems.Clear();
+			}
 			loadAction();
 			afterLoadAction?.Invoke();
 			undoManager.Clear();
