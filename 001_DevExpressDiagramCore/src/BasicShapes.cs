@@ -34,6 +34,20 @@ namespace DevExpress.Diagram.Core {
 			stencil.RegisterShape(Create("Octagon", (w, h) => GetRegularPolygonPath(w, h, 8), false));
 			return stencil;
 		}
+		/// <summary>
+		/// A stencil whose shapes all have one plain outline (the sets whose own drawings are not in the part).
+		/// </summary>
+		internal static DiagramStencil CreateOutlineStencil(string id, string name, Func<double, double, PathElement> getPath, params string[] shapeIds) {
+			return new DiagramStencil(id, name, shapeIds.Select(x => Create(x, getPath, false)));
+		}
+		/// <summary>
+		/// A block arrow pointing right: a shaft of half the height and a head of a third of the width.
+		/// </summary>
+		internal static PathElement GetArrowPath(double width, double height) {
+			double head = width * 2 / 3;
+			return GetPolygonPath(new Point(0, height / 4), new Point(head, height / 4), new Point(head, 0), new Point(width, height / 2),
+				new Point(head, height), new Point(head, height * 3 / 4), new Point(0, height * 3 / 4));
+		}
 		static ShapeDescription Create(string id, Func<double, double, PathElement> getPath, bool isQuick) {
 			return ShapeDescription.Create(id, () => id, () => new Size(100, 75), (w, h, p) => getPath(w, h), null, null, null, () => DiagramShapeStyleId.Variant1, () => isQuick);
 		}

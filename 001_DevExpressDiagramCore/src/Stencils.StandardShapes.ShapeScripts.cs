@@ -10,6 +10,10 @@ namespace DevExpress.Diagram.Core {
 		/// means rebuilding them, and it must stay equal to the id the set is registered under.
 		/// </summary>
 		public const string StencilId = "ArrowShapes";
+		static ArrowShapes() {
+			DiagramToolboxRegistrator.RegisterDefaultStencil(StencilId, () => BasicShapes.CreateOutlineStencil(StencilId, "Arrow Shapes", BasicShapes.GetArrowPath,
+				"SimpleArrow", "SimpleDoubleArrow", "ModernArrow", "FlexibleArrow", "BentArrow", "UTurnArrow", "SharpBentArrow", "CurvedRightArrow", "CurvedLeftArrow", "NotchedArrow", "StripedArrow", "BlockArrow", "CircularArrow", "QuadArrow", "LeftRightUpArrow", "LeftRightArrowBlock", "QuadArrowBlock"));
+		}
 		/// <summary>
 		/// Returns whatever the registry gives for this id. The shape properties below do not go
 		/// through it.
@@ -54,6 +58,10 @@ namespace DevExpress.Diagram.Core {
 	/// </summary>
 	public static class SDLDiagramShapes {
 		public const string StencilId = "SDLDiagramShapes";
+		static SDLDiagramShapes() {
+			DiagramToolboxRegistrator.RegisterDefaultStencil(StencilId, () => BasicShapes.CreateOutlineStencil(StencilId, "SDL Diagram Shapes", BasicShapes.GetRectanglePath,
+				"Start", "VariableStart", "Procedure", "VariableProcedure", "CreateRequest", "Alternative", "Document", "Return", "Decision1", "MessageFromUser", "PrimitiveFromCallControl", "Decision2", "MessageToUser", "PrimitiveToCallControl", "Save", "OnPageReference", "OffPageReference", "DiskStorage", "DividedProcess", "DividedEvent", "Terminator"));
+		}
 		public static DiagramStencil Stencil {
 			get { return DiagramToolboxRegistrator.GetStencil(StencilId); }
 		}
@@ -95,6 +103,10 @@ namespace DevExpress.Diagram.Core {
 	/// </summary>
 	public static class SoftwareIcons {
 		public const string StencilId = "SoftwareIcons";
+		static SoftwareIcons() {
+			DiagramToolboxRegistrator.RegisterDefaultStencil(StencilId, () => BasicShapes.CreateOutlineStencil(StencilId, "Software Icons", BasicShapes.GetRectanglePath,
+				"Back", "Forward", "Expand", "Collapse", "Add", "Remove", "ZoomIn", "ZoomOut", "Lock", "Permission", "Sort", "Filter", "Tools", "Properties", "Calendar", "Document", "Database", "HardDrive", "Network"));
+		}
 		public static DiagramStencil Stencil {
 			get { return DiagramToolboxRegistrator.GetStencil(StencilId); }
 		}
@@ -130,6 +142,10 @@ namespace DevExpress.Diagram.Core {
 	/// </summary>
 	public static class DecorativeShapes {
 		public const string StencilId = "DecorativeShapes";
+		static DecorativeShapes() {
+			DiagramToolboxRegistrator.RegisterDefaultStencil(StencilId, () => BasicShapes.CreateOutlineStencil(StencilId, "Decorative Shapes", BasicShapes.GetEllipsePath,
+				"LightningBolt", "Moon", "Wave", "DoubleWave", "VerticalScroll", "HorizontalScroll", "Heart", "DownRibbon", "UpRibbon", "Cloud"));
+		}
 		public static DiagramStencil Stencil {
 			get { return DiagramToolboxRegistrator.GetStencil(StencilId); }
 		}

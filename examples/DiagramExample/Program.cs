@@ -29,6 +29,17 @@ namespace DiagramExample {
 				DiagramTool selected = tool;
 				tools.Items.Add(new ToolStripButton(tool.ToolName, null, (s, e) => diagram.Controller.ActiveTool = selected));
 			}
+			// The stencils' shape tools: a click on the diagram then places that shape.
+			ToolStripDropDownButton shapes = new ToolStripDropDownButton("Shapes");
+			foreach(DiagramStencil stencil in new[] { BasicShapes.Stencil, ArrowShapes.Stencil, SDLDiagramShapes.Stencil, SoftwareIcons.Stencil, DecorativeShapes.Stencil }) {
+				ToolStripMenuItem stencilItem = new ToolStripMenuItem(stencil.Name);
+				foreach(ItemTool tool in stencil.Tools) {
+					ItemTool selected = tool;
+					stencilItem.DropDownItems.Add(tool.ToolName, null, (s, e) => diagram.Controller.ActiveTool = selected);
+				}
+				shapes.DropDownItems.Add(stencilItem);
+			}
+			tools.Items.Add(shapes);
 			tools.Items.Add(new ToolStripButton("New", null, (s, e) => diagram.NewFile()));
 			form.Controls.Add(tools);
 			if(args.Length > 0) {

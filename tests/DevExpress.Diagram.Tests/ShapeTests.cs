@@ -23,6 +23,19 @@ namespace DevExpress.Diagram.Tests {
 			}, group => transforms.Push(group.Matrix * transforms.Peek()), group => transforms.Pop());
 			return points.ToArray();
 		}
+		[Theory]
+		[InlineData(typeof(ArrowShapes))]
+		[InlineData(typeof(SDLDiagramShapes))]
+		[InlineData(typeof(SoftwareIcons))]
+		[InlineData(typeof(DecorativeShapes))]
+		public void EveryShapeOfTheStandardStencilsHasAGeometry(System.Type stencil) {
+			foreach(var property in stencil.GetProperties().Where(x => x.PropertyType == typeof(ShapeDescription))) {
+				var shape = new DevExpress.XtraDiagram.DiagramShape { Shape = (ShapeDescription)property.GetValue(null), Size = new Size(120, 80) };
+				Point[] points = GetPoints(shape.ShapeGeometry);
+				Assert.True(points.Length > 2, property.Name);
+				Assert.True(points.All(x => x.X >= 0 && x.X <= 120 && x.Y >= 0 && x.Y <= 80), property.Name);
+			}
+		}
 		[Fact]
 		public void TemplateShapeFollowsItsSizeAndParameter() {
 			const string xml = "<Shapes><ShapeTemplate Id=\"Notch\"><Start X=\"0\" Y=\"0\"/><Line X=\"P0\" Y=\"0\"/><Line X=\"1\" Y=\"1\"/>"
