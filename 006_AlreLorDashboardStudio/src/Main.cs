@@ -51,6 +51,7 @@ namespace AlreLor.DashboardStudio
             {
                 CommonServiceProviders.Logger.Info("Application exit.");
                 MyAppSettings.SaveApplicationState();
+                ServiceProviders.Instance.GetProvider<AlreLor.Services.RunningApplication.IApplicationState>().SaveApplicationState();
             }
             catch (Exception ex)
             {

@@ -28,7 +28,9 @@ namespace AlreLor.DashboardStudio
             ExportImage,
             [MenuItem("Copy")]
             Copy,
-            [MenuGroup("Application"), MenuItem("Properties")]
+            [MenuGroup("Application"), MenuItem("Output window")]
+            OutputWindow,
+            [MenuItem("Properties")]
             Properties,
             [MenuItem("Register")]
             Register,
@@ -48,6 +50,8 @@ namespace AlreLor.DashboardStudio
         public frmMain()
         {
             InitializeComponent();
+            // The program's log lines show in the output window too.
+            AlreLor.Services.Logging.MultiLogger.GetCurrentMultiLogger()?.AddLogger(Output.CreateLoggerService());
             // Every save and export reports its file here (Helpers.ReportFileSavedSucesffuliy).
             ServiceProviders.Instance.SetProvider<AlreLor.Services.Logging.IReportFileSaved>(this);
         }
@@ -128,6 +132,10 @@ namespace AlreLor.DashboardStudio
                         break;
                     case MainCommands.Copy:
                         DashboardViewerEx1.CopyDashboardToClipboard();
+                        break;
+                    case MainCommands.OutputWindow:
+                        Output.Visible = !Output.Visible;
+                        MyAppSettings.SetPreferencesFlags(MyAppSettings.PreferencesEnum.OpenOutputWindowOnStart, Output.Visible);
                         break;
                     case MainCommands.Properties:
                         ShowProperties();

@@ -138,6 +138,8 @@ namespace DevExpress.Skins {
 		public SkinManager() {
 			RegisterSkin(DevExpress.LookAndFeel.UserLookAndFeel.DefaultSkinName);
 		}
+		// The registered skins, in the order they were registered.
+		public IEnumerable<SkinContainer> Skins { get { return containers; } }
 		public void RegisterSkin(string skinName) {
 			if(GetValidSkinName(skinName) == null) containers.Add(new SkinContainer(skinName));
 		}

@@ -19,18 +19,18 @@ namespace DevExpress.XtraWizard
     }
     public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
 
-    /// <summary>A wizard page: a panel with a header showing its title and texts.</summary>
+    /// <summary>A wizard page: a panel of its own controls; the wizard shows the page's title and texts in a header above it.</summary>
     public partial class BaseWizardPage : Panel
     {
-        readonly Label header = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 64, Padding = new Padding(8), Font = new Font(Control.DefaultFont, FontStyle.Bold) };
         string text;
-        public BaseWizardPage() { Controls.Add(header); Visible = false; }
+        public BaseWizardPage() { Visible = false; }
         public override string Text { get { return text ?? ""; } set { text = value; UpdateHeader(); } }
         public bool AllowBack { get; set; } = true;
         public bool AllowNext { get; set; } = true;
         public bool AllowCancel { get; set; } = true;
         protected virtual string HeaderText { get { return text; } }
-        protected void UpdateHeader() { header.Text = HeaderText; }
+        internal string Header { get { return HeaderText; } }
+        protected void UpdateHeader() { (Parent as WizardControl)?.ShowHeader(this); }
     }
 
     public partial class WizardPage : BaseWizardPage
@@ -66,6 +66,7 @@ namespace DevExpress.XtraWizard
     {
         BaseWizardPage selected;
         readonly Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+        readonly DevExpress.XtraEditors.LabelControl header = new DevExpress.XtraEditors.LabelControl { Dock = DockStyle.Top, AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical, Padding = new Padding(8), Font = new Font(Control.DefaultFont, FontStyle.Bold) };
         public WizardControl()
         {
             BackButton = new Button { Text = "< Back", Size = new Size(80, 26) };
@@ -77,6 +78,7 @@ namespace DevExpress.XtraWizard
             buttons.Controls.AddRange(new Control[] { BackButton, NextButton, CancelButton });
             buttons.Resize += (s, e) => LayoutButtons();
             Controls.Add(buttons);
+            Controls.Add(header);
         }
         public Button BackButton { get; }
         public Button NextButton { get; }
@@ -105,6 +107,7 @@ namespace DevExpress.XtraWizard
             page.Dock = DockStyle.Fill;
             page.Visible = true;
             page.BringToFront();
+            ShowHeader(page);
             int i = Pages.IndexOf(page);
             bool last = i == Pages.Count - 1;
             BackButton.Enabled = i > 0 && page.AllowBack;
@@ -130,6 +133,9 @@ namespace DevExpress.XtraWizard
             if (args.Cancel) return;
             Show(args.Page);
         }
+
+        /// <summary>The selected page's title and texts go above the page.</summary>
+        internal void ShowHeader(BaseWizardPage page) { if (page == selected) { header.Text = page.Header; PerformLayout(); } }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -136,33 +136,134 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A label that draws its text itself, and sizes to what it draws: AutoSizeMode Default or
+    /// Horizontal fits the text on its lines, Vertical keeps the width and wraps; with AutoSize off the text
+    /// wraps in the label's box. With AllowHtmlString the tags are left out and each href part is drawn as a
+    /// link; clicking it raises HyperlinkClick.</summary>
     public partial class LabelControl : Label
     {
         static readonly Regex href = new Regex("<href\\s*=\\s*['\"]?(?<link>[^'\">]*)['\"]?\\s*>(?<text>.*?)</href>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
+        static readonly StringFormat format = StringFormat.GenericTypographic;
         string rawText;
         bool allowHtml;
+        bool fit = true;
         LabelAutoSizeMode autoSizeMode;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowHtmlString { get { return allowHtml; } set { allowHtml = value; base.Text = Shown(rawText); } }
+        public bool AllowHtmlString { get { return allowHtml; } set { allowHtml = value; base.Text = Shown(rawText); FitToText(); } }
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { autoSizeMode = value; fit = value != LabelAutoSizeMode.None; FitToText(); }
         }
+        /// <summary>Whether the label sizes to its text (the Windows Forms label's own sizing stays off).</summary>
+        public new bool AutoSize { get { return fit; } set { fit = value; FitToText(); } }
         public event HyperlinkClickEventHandler HyperlinkClick;
         /// <summary>The text as set, markup included; the label shows it without tags when HTML is allowed.</summary>
         public override string Text
         {
             get { return rawText ?? base.Text; }
-            set { rawText = value; base.Text = Shown(value); }
+            set { rawText = value; base.Text = Shown(value); FitToText(); }
         }
         string Shown(string text) { return allowHtml ? HtmlText.Strip(text) : text; }
-        protected override void OnClick(EventArgs e)
+
+        sealed class Word
         {
-            base.OnClick(e);
-            if (!allowHtml || rawText == null) return;
-            var m = href.Match(rawText);
-            if (m.Success) HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = m.Groups["link"].Value, Text = m.Groups["text"].Value });
+            public string Text;
+            public RectangleF Bounds;
+            public Match Link;
+        }
+
+        /// <summary>The text's runs: plain text, and the href parts with their match.</summary>
+        IEnumerable<KeyValuePair<string, Match>> Runs()
+        {
+            var raw = rawText ?? "";
+            int at = 0;
+            if (allowHtml)
+                foreach (Match m in href.Matches(raw))
+                {
+                    yield return new KeyValuePair<string, Match>(HtmlText.Strip(raw.Substring(at, m.Index - at)), null);
+                    yield return new KeyValuePair<string, Match>(HtmlText.Strip(m.Groups["text"].Value), m);
+                    at = m.Index + m.Length;
+                }
+            yield return new KeyValuePair<string, Match>(allowHtml ? HtmlText.Strip(raw.Substring(at)) : raw.Substring(at), null);
+        }
+
+        /// <summary>Places the words from the top left, breaking lines at new lines and, when wrapWidth is above 0, before a word that would pass it.</summary>
+        List<Word> Layout(int wrapWidth, out SizeF size)
+        {
+            var words = new List<Word>();
+            float lineHeight = measure.MeasureString("Ag", Font, PointF.Empty, format).Height, space = measure.MeasureString("a a", Font, PointF.Empty, format).Width - measure.MeasureString("aa", Font, PointF.Empty, format).Width;
+            float x = 0, y = 0, width = 0;
+            foreach (var run in Runs())
+            {
+                var lines = run.Key.Replace("\r\n", "\n").Split('\n');
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    if (i > 0) { x = 0; y += lineHeight; }
+                    var tokens = lines[i].Split(' ');
+                    for (int j = 0; j < tokens.Length; j++)
+                    {
+                        if (j > 0) x += space;
+                        if (tokens[j].Length == 0) continue;
+                        float w = measure.MeasureString(tokens[j], Font, PointF.Empty, format).Width;
+                        if (wrapWidth > 0 && x > 0 && x + w > wrapWidth) { x = 0; y += lineHeight; }
+                        words.Add(new Word { Text = tokens[j], Bounds = new RectangleF(x, y, w, lineHeight), Link = run.Value });
+                        x += w;
+                        width = Math.Max(width, x);
+                    }
+                }
+            }
+            size = new SizeF(width, y + lineHeight);
+            return words;
+        }
+
+        int WrapWidth { get { return !fit || autoSizeMode == LabelAutoSizeMode.Vertical ? Math.Max(1, Width - Padding.Horizontal) : 0; } }
+
+        /// <summary>The size of the text laid out in wrapWidth (0: no wrapping), padding included.</summary>
+        internal Size Measure(int wrapWidth)
+        {
+            SizeF size;
+            Layout(wrapWidth, out size);
+            return new Size((int)Math.Ceiling(size.Width) + 1 + Padding.Horizontal, (int)Math.Ceiling(size.Height) + Padding.Vertical);
+        }
+
+        void FitToText()
+        {
+            if (fit) SetBoundsCore(Left, Top, Width, Height, BoundsSpecified.Size);
+            Invalidate();
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (fit && rawText != null)
+            {
+                var size = Measure(autoSizeMode == LabelAutoSizeMode.Vertical ? Math.Max(1, width - Padding.Horizontal) : 0);
+                if (autoSizeMode != LabelAutoSizeMode.Vertical) width = size.Width;
+                height = size.Height;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitToText(); }
+        protected override void OnPaddingChanged(EventArgs e) { base.OnPaddingChanged(e); FitToText(); }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            SizeF size;
+            using (var linkFont = new Font(Font, Font.Style | FontStyle.Underline))
+            using (var text = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+            using (var link = new SolidBrush(SystemColors.HotTrack))
+                foreach (var word in Layout(WrapWidth, out size))
+                    e.Graphics.DrawString(word.Text, word.Link == null ? Font : linkFont, word.Link == null ? text : link, word.Bounds.X + Padding.Left, word.Bounds.Y + Padding.Top, format);
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            SizeF size;
+            var word = Layout(WrapWidth, out size).FirstOrDefault(w => w.Link != null && w.Bounds.Contains(e.X - Padding.Left, e.Y - Padding.Top));
+            if (word != null) HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = word.Link.Groups["link"].Value, Text = word.Link.Groups["text"].Value });
         }
     }
 
@@ -305,9 +406,11 @@ namespace DevExpress.XtraEditors
                     left = 56;
                 }
                 var text = args.AllowHtmlText == DefaultBoolean.True ? HtmlText.Strip(args.Text) : args.Text;
-                var label = new Label { Text = text ?? "", Location = new Point(left, 12), AutoSize = true, MaximumSize = new Size(SmartTextWrap ? 480 : 900, 0) };
+                // The label is sized to the text as it draws it, wrapped at the box's widest text.
+                var label = new LabelControl { Text = text ?? "", Location = new Point(left, 12), AutoSize = false };
+                var textSize = label.Measure(SmartTextWrap ? 480 : 900);
+                label.Size = textSize;
                 form.Controls.Add(label);
-                var textSize = label.GetPreferredSize(new Size(label.MaximumSize.Width, 0));
                 int width = Math.Max(left + textSize.Width + 24, buttons.Length * 87 + 24);
                 int top = 12 + Math.Max(textSize.Height, 32) + 16;
                 for (int i = 0; i < buttons.Length; i++)
