@@ -141,52 +141,113 @@ namespace AlreLor.DashboardStudio.Tests
         }
 
         [Fact]
-        public void SettingsPersistAcrossARestart()
+        public void OutputWindowCommandShowsLogLinesAndIsReopenedAtTheNextStart()
         {
+            bool shown = false, shownAtStart = false, hidden = true;
+            string text = "";
             AppHost.Run(main =>
             {
-                MyAppSettings.SetPreferencesFlags(MyAppSettings.PreferencesEnum.OpenOutputWindowOnStart, true);
-                MyAppSettings.HolidaySkins = false;
-                MyAppSettings.ApplicationStyle = "Office 2019 Colorful";
-                MyAppSettings.SetSettingsPassword("secret");
+                main.ExecuteCommand("OutputWindow");
+                shown = main.Output.Visible;
+                CommonServiceProviders.Logger.Info("a line for the output window");
+                var until = DateTime.Now.AddSeconds(20);
+                while (!text.Contains("a line for the output window") && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    text = main.Output.Text;
+                }
             });
-            bool outputShown = false, holidaySkins = true;
+            AppHost.Run(main =>
+            {
+                shownAtStart = main.Output.Visible;
+                main.ExecuteCommand("OutputWindow");
+                hidden = !main.Output.Visible;
+            });
+            Assert.True(shown);
+            Assert.Contains("INFO: ", text);
+            Assert.Contains("a line for the output window", text);
+            Assert.True(shownAtStart);
+            Assert.True(hidden);
+            Assert.False(MyAppSettings.CheckPreferencesFlags(MyAppSettings.PreferencesEnum.OpenOutputWindowOnStart));
+        }
+
+        [Fact]
+        public void StyleHolidaySkinsAndPasswordSetInPropertiesAreReadBackAtTheNextStart()
+        {
+            string[] styles = null;
+            AppHost.Run(main => main.ExecuteCommand("Properties"), f => SetOptions((frmProperties)f, p =>
+            {
+                styles = p["ApplicationStyle"].Converter.GetStandardValues().Cast<string>().ToArray();
+                return new object[] { "Pumpkin", false, "secret" };
+            }));
+            bool holidaySkins = true;
             string skin = null;
             var passwords = new Queue<string>(new[] { "wrong", "secret" });
             var opened = new List<string>();
-            try
+            AppHost.Run(main =>
             {
-                AppHost.Run(main =>
+                holidaySkins = MyAppSettings.HolidaySkins;
+                skin = DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName;
+                main.ExecuteCommand("Properties");
+                main.ExecuteCommand("Properties");
+            }, f =>
+            {
+                opened.Add(f.GetType().Name);
+                var box = AppHost.AllControls(f).OfType<TextBox>().FirstOrDefault(t => t.UseSystemPasswordChar);
+                if (box != null)
                 {
-                    outputShown = main.Output.Visible;
-                    holidaySkins = MyAppSettings.HolidaySkins;
-                    skin = DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName;
-                    main.ExecuteCommand("Properties");
-                    main.ExecuteCommand("Properties");
-                }, f =>
-                {
-                    opened.Add(f.GetType().Name);
-                    var box = AppHost.AllControls(f).OfType<TextBox>().FirstOrDefault(t => t.UseSystemPasswordChar);
-                    if (box == null)
-                        return;
                     box.Text = passwords.Dequeue();
                     f.DialogResult = DialogResult.OK;
-                });
-            }
-            finally
-            {
-                AppHost.Run(main =>
-                {
-                    MyAppSettings.SetSettingsPassword("");
-                    MyAppSettings.Preferences = 0;
-                    MyAppSettings.HolidaySkins = true;
-                    MyAppSettings.ApplicationStyle = "Seven Classic";
-                });
-            }
-            Assert.True(outputShown);
+                }
+                else if (f is frmProperties properties)
+                    SetOptions(properties, p => new object[] { "Seven Classic", true, "" });
+            });
+            bool protectedAfterClear = true;
+            AppHost.Run(main => protectedAfterClear = MyAppSettings.IsSettingsDialogPasswordProtected);
+            Assert.Contains("Pumpkin", styles);
             Assert.False(holidaySkins);
-            Assert.Equal("Office 2019 Colorful", skin);
+            Assert.Equal("Pumpkin", skin);
             Assert.Equal(1, opened.Count(n => n == nameof(frmProperties)));
+            Assert.False(protectedAfterClear);
+            Assert.Equal("Seven Classic", MyAppSettings.ApplicationStyle);
+        }
+
+        /// <summary>
+        /// Sets the style, holiday skins and settings password rows of the Properties window as its grid does, then closes it.
+        /// </summary>
+        private static void SetOptions(frmProperties properties, Func<System.ComponentModel.PropertyDescriptorCollection, object[]> values)
+        {
+            var options = properties.SelectedObject;
+            var rows = System.ComponentModel.TypeDescriptor.GetProperties(options);
+            var v = values(rows);
+            rows["ApplicationStyle"].SetValue(options, v[0]);
+            rows["HolidaySkins"].SetValue(options, v[1]);
+            rows["SettingsPassword"].SetValue(options, v[2]);
+            properties.btnOk.PerformClick();
+        }
+
+        [Fact]
+        public void ShareWizardChoiceIsReadBackByANewStateServiceAfterExit()
+        {
+            AppHost.Run(main =>
+            {
+                main.ExecuteCommand("OutputWindow");
+                main.Output.Ribbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Share...").PerformClick();
+                main.ExecuteCommand("OutputWindow");
+            }, f =>
+            {
+                if (!(f is AlreLor.WinForms.frmFileSharingWizard))
+                    return;
+                var next = AppHost.AllControls(f).OfType<Button>().Single(b => b.Text == "Next");
+                next.PerformClick();
+                next.PerformClick();
+                AppHost.AllControls(f).OfType<DevExpress.XtraEditors.ListBoxControl>().Single().SelectedIndex = 1;
+                next.PerformClick();
+            });
+            var state = new AlreLor.Services.RunningApplication.SimpleApplicationPersistentState()
+                .GetState<AlreLor.WinForms.frmFileSharingWizard.SharingWizardStateClass>("ShareingWizStateClass");
+            Assert.Equal(1, state.SelectedIndex);
+            Assert.NotNull(state.SelectedServiceProperties);
         }
     }
 }
