@@ -102,7 +102,7 @@ namespace AlreLor.DashboardStudio.Tests
             grid.Selectedobject = new DevExpress.XtraGrid.Views.Grid.GridView();
             Assert.InRange(visibleRows(grid.grdProperties), 0, visibleRows(unfiltered) - 1);
             grid.Selectedobject = new ApplicationOptions();
-            Assert.Equal(2, visibleRows(grid.grdProperties));
+            Assert.Equal(5, visibleRows(grid.grdProperties));
         }
     }
 }
