@@ -260,10 +260,12 @@ namespace AlreLor.DashboardStudio.Tests
             Assert.Equal(3, rows);
         }
 
-        [Fact]
-        public void SqliteSourceFromTheWizardSavesItsConnectionAndAnotherSourceReadsItBack()
+        /// <summary>
+        /// A SQLite file with an Orders table of two rows.
+        /// </summary>
+        string CreateOrdersDatabase(string name)
         {
-            string db = Path.Combine(dir, "wizard.db");
+            string db = Path.Combine(dir, name);
             using (var conn = (DbConnection)Activator.CreateInstance(Type.GetType(SqliteProvider, true)))
             {
                 conn.ConnectionString = "Data Source=" + db;
@@ -274,6 +276,13 @@ namespace AlreLor.DashboardStudio.Tests
                     cmd.ExecuteNonQuery();
                 }
             }
+            return db;
+        }
+
+        [Fact]
+        public void SqliteSourceFromTheWizardSavesItsConnectionAndAnotherSourceReadsItBack()
+        {
+            string db = CreateOrdersDatabase("wizard.db");
             string connection = "Wizard" + Guid.NewGuid().ToString("N");
             string connectionString = "DataProvider=SQLite;Data Source=" + db;
             DashboardSqlDataSource second = null;
@@ -302,17 +311,7 @@ namespace AlreLor.DashboardStudio.Tests
         [Fact]
         public void NamedConnectionFromTheSharedStorageIsUsedAndAFailingOneIsReported()
         {
-            string db = Path.Combine(dir, "shop.db");
-            using (var conn = (DbConnection)Activator.CreateInstance(Type.GetType(SqliteProvider, true)))
-            {
-                conn.ConnectionString = "Data Source=" + db;
-                conn.Open();
-                using (var cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = "CREATE TABLE Orders(Region TEXT, Amount INT); INSERT INTO Orders VALUES('North', 5), ('West', 7);";
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            string db = CreateOrdersDatabase("shop.db");
             var placeholder = new CustomStringConnectionParameters("DataProvider=\"" + SqliteProvider + "\";Data Source=" + Path.Combine(dir, "missing", "none.db"));
             var shop = new DashboardSqlDataSource("ShopDb", placeholder) { Name = "Shop" };
             shop.Queries.Add(new CustomSqlQuery("Orders", "SELECT Region, Amount FROM Orders"));
