@@ -327,6 +327,12 @@ namespace DevExpress.XtraDiagram {
 			lastMouseLocation = e.Location;
 			return new DiagramMouseArgs(this, e.Location, e.Button, e.Clicks);
 		}
+		// The dragged data and its effects travel on with each mouse event of an item drag.
+		DiagramMouseArgs WithDragData(DiagramMouseArgs args) {
+			args.Data = drag.Data;
+			args.AllowedEffects = drag.AllowedEffects;
+			return args;
+		}
 		protected override void OnMouseDown(WinForms.MouseEventArgs e) {
 			base.OnMouseDown(e);
 			Focus();
@@ -337,11 +343,9 @@ namespace DevExpress.XtraDiagram {
 		protected override void OnMouseMove(WinForms.MouseEventArgs e) {
 			base.OnMouseMove(e);
 			DiagramMouseArgs args = CreateArgs(e);
-			if(drag != null) {
-				args.Data = drag.Data;
-				args.AllowedEffects = drag.AllowedEffects;
-				controller.HandleDragOver(controller.FindInputElement(args.Position), drag = args);
-			} else
+			if(drag != null)
+				controller.HandleDragOver(controller.FindInputElement(args.Position), drag = WithDragData(args));
+			else
 				controller.HandleMouseMove(controller.FindInputElement(args.Position), args);
 			Invalidate();
 		}
@@ -349,8 +353,7 @@ namespace DevExpress.XtraDiagram {
 			base.OnMouseUp(e);
 			DiagramMouseArgs args = CreateArgs(e);
 			if(drag != null) {
-				args.Data = drag.Data;
-				args.AllowedEffects = drag.AllowedEffects;
+				WithDragData(args);
 				drag = null;
 				controller.HandleDrop(controller.FindInputElement(args.Position), args);
 			} else

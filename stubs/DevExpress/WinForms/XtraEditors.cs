@@ -186,7 +186,7 @@ namespace DevExpress.XtraEditors
                     yield return new KeyValuePair<string, Match>(HtmlText.Strip(m.Groups["text"].Value), m);
                     at = m.Index + m.Length;
                 }
-            yield return new KeyValuePair<string, Match>(allowHtml ? HtmlText.Strip(raw.Substring(at)) : raw.Substring(at), null);
+            yield return new KeyValuePair<string, Match>(Shown(raw.Substring(at)), null);
         }
 
         /// <summary>Places the words from the top left, breaking lines at new lines and, when wrapWidth is above 0, before a word that would pass it.</summary>
