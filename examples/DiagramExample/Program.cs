@@ -10,17 +10,20 @@ namespace DiagramExample {
 	static class Program {
 		// A small org chart: shapes joined by connectors, laid out as a tree, connectors routed at right angles.
 		// With an argument, the diagram is saved to that PNG file instead of being shown. With the mouse, a click
-		// selects, a drag moves, the grips resize, and the connector tool draws a connector between two shapes.
+		// selects, a drag moves, the grips resize, and the connector tool draws a connector between two shapes;
+		// Ctrl+S saves, Open loads a saved diagram.
 		[STAThread]
 		static void Main(string[] args) {
 			DiagramControl diagram = new DiagramControl { Dock = DockStyle.Fill, BackColor = System.Drawing.Color.White };
-			DiagramShape ceo = AddShape(diagram, "CEO");
-			DiagramShape sales = AddShape(diagram, "Sales"), development = AddShape(diagram, "Development");
-			Connect(diagram, ceo, sales);
-			Connect(diagram, ceo, development);
-			Connect(diagram, development, AddShape(diagram, "Design"));
-			Connect(diagram, development, AddShape(diagram, "Testing"));
-			diagram.ApplyTreeLayout();
+			// Built as a loaded document, so the laid-out chart is the starting state: nothing to undo, no changes.
+			diagram.LoadDocumentCore(() => {
+				DiagramShape ceo = AddShape(diagram, "CEO");
+				DiagramShape sales = AddShape(diagram, "Sales"), development = AddShape(diagram, "Development");
+				Connect(diagram, ceo, sales);
+				Connect(diagram, ceo, development);
+				Connect(diagram, development, AddShape(diagram, "Design"));
+				Connect(diagram, development, AddShape(diagram, "Testing"));
+			}, true, () => diagram.ApplyTreeLayout(), false);
 			Form form = new Form { Text = "Diagram example", Width = 640, Height = 420 };
 			form.Controls.Add(diagram);
 			// The tools a press on the diagram uses: the pointer (select, move, resize) or the connector tool.
@@ -41,6 +44,7 @@ namespace DiagramExample {
 			}
 			tools.Items.Add(shapes);
 			tools.Items.Add(new ToolStripButton("New", null, (s, e) => diagram.NewFile()));
+			tools.Items.Add(new ToolStripButton("Open", null, (s, e) => diagram.OpenFile()));
 			form.Controls.Add(tools);
 			if(args.Length > 0) {
 				using(FileStream stream = File.Create(args[0]))

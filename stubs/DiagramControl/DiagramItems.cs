@@ -165,6 +165,10 @@ namespace DevExpress.XtraDiagram {
 		protected override DiagramItemController CreateController() {
 			return new DiagramShapeController(this);
 		}
+		/// <summary>
+		/// Saved as "stencil id.shape id" by the core's shape converter and looked up in the registered stencils on load.
+		/// </summary>
+		[XtraSerializableProperty]
 		public ShapeDescription Shape {
 			get { return shape; }
 			set {
@@ -344,6 +348,8 @@ namespace DevExpress.XtraDiagram {
 			this.diagram = diagram;
 			ConnectionPoints = DiagramPointCollection.Empty;
 			IsTabStop = false;
+			CanMove = CanResize = CanRotate = false;
+			CanDelete = CanCopy = false;
 		}
 		protected override DiagramItemController CreateController() {
 			return new DiagramRootController(this);

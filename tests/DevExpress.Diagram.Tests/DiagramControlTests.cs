@@ -146,6 +146,8 @@ namespace DevExpress.Diagram.Tests {
 			var diagram = new DiagramControl();
 			DiagramShape first = AddShape(diagram, 10, 20), second = AddShape(diagram, 200, 30);
 			first.Content = "First";
+			first.Shape = BasicShapes.Ellipse;
+			second.Shape = SoftwareIcons.Database;
 			second.Size = new Size(80, 50);
 			DiagramConnector connector = Connect(diagram, first, second, ConnectorType.Straight);
 			var stream = new System.IO.MemoryStream();
@@ -157,6 +159,7 @@ namespace DevExpress.Diagram.Tests {
 				Assert.Equal(diagram.Items[i].Position, loaded.Items[i].Position);
 				Assert.Equal(diagram.Items[i].Size, loaded.Items[i].Size);
 				Assert.Equal(((DiagramShape)diagram.Items[i]).Content, ((DiagramShape)loaded.Items[i]).Content);
+				Assert.Same(((DiagramShape)diagram.Items[i]).Shape, ((DiagramShape)loaded.Items[i]).Shape);
 			}
 			var loadedConnector = (DiagramConnector)loaded.Items[2];
 			Assert.Same(loaded.Items[0], loadedConnector.BeginItem);
