@@ -205,6 +205,7 @@ namespace AlreLor.DashboardStudio.Tests
             bool protectedAfterClear = true;
             AppHost.Run(main => protectedAfterClear = MyAppSettings.IsSettingsDialogPasswordProtected);
             Assert.Contains("Pumpkin", styles);
+            Assert.Contains("Seven Classic", styles);
             Assert.False(holidaySkins);
             Assert.Equal("Pumpkin", skin);
             Assert.Equal(1, opened.Count(n => n == nameof(frmProperties)));

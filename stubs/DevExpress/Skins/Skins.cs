@@ -128,6 +128,10 @@ namespace DevExpress.Skins {
 		public const string TreeMap = "TreeMap";
 	}
 	public partial class SkinManager {
+		// The standard skins' names, as the program's skin gallery lists them (set before the default manager is made).
+		static readonly string[] standardSkinNames = { "DevExpress Style", "DevExpress Dark Style", "Office 2016 Colorful", "Office 2016 Dark", "Office 2016 Black",
+			"The Bezier", "Office 2013", "Office 2019 Colorful", "Office 2013 Dark Gray", "Office 2013 Light Gray", "Office 2010 Blue", "Office 2010 Black",
+			"Office 2010 Silver", "Visual Studio 2013 Blue", "Visual Studio 2013 Dark", "Visual Studio 2013 Light", "Seven Classic", "VS2010" };
 		static readonly SkinManager defaultManager = new SkinManager();
 		readonly Dictionary<string, Dictionary<string, Skin>> skins = new Dictionary<string, Dictionary<string, Skin>>();
 		readonly List<SkinContainer> containers = new List<SkinContainer>();
@@ -137,6 +141,8 @@ namespace DevExpress.Skins {
 		public static void EnableMdiFormSkins() { }
 		public SkinManager() {
 			RegisterSkin(DevExpress.LookAndFeel.UserLookAndFeel.DefaultSkinName);
+			foreach(string skinName in standardSkinNames)
+				RegisterSkin(skinName);
 		}
 		// The registered skins, in the order they were registered.
 		public IEnumerable<SkinContainer> Skins { get { return containers; } }
