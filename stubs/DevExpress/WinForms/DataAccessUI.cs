@@ -59,7 +59,7 @@ namespace DevExpress.DataAccess.UI.Sql
         }
 
         /// <summary>Lets the user pick a stored connection or type a connection string (and a name to store it under);
-        /// the data source's own connection is shown first.</summary>
+        /// the data source's own connection is shown first, and an edited one is stored again under its name.</summary>
         public static bool ConfigureConnection(SqlDataSource dataSource, ConfigureConnectionContext context)
         {
             var stored = context.ConnectionStorageService?.GetConnections().ToList() ?? new List<SqlDataConnection>();
@@ -75,7 +75,8 @@ namespace DevExpress.DataAccess.UI.Sql
             using (var form = Dialog("Data connection", panel, new Label { Text = "Choose a stored connection or enter a new one." }))
             {
                 if (form.ShowDialog(context.Owner) != DialogResult.OK) return false;
-                if (list.SelectedIndex > 0)
+                // A stored connection is taken as it is unless the connection string shown was edited.
+                if (list.SelectedIndex > 0 && !text.Modified)
                 {
                     var c = stored[list.SelectedIndex - 1];
                     dataSource.ConnectionName = c.Name;
