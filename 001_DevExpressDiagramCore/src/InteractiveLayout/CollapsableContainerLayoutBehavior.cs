@@ -11,7 +11,7 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
     public sealed class CollapsableContainerLayoutBehavior : ILayoutBehavior<ICollapsableContainer> {
         Size? ILayoutBehavior<ICollapsableContainer>.GetMinResizingSize(ICollapsableContainer item, Sides sides, IMeasuredDiagram measuredDiagram) {
             // A child with no minimum counts as zero size, then the padding is added.
-            var minSize = item.Child().Controller.Layout.GetMinResizingSize(sides, measuredDiagram) ?? new Size();
+            var minSize = item.Child()?.Controller.Layout.GetMinResizingSize(sides, measuredDiagram) ?? new Size();
             // The minimum is the child minimum grown by padding. For example, a 100x50 child with
             // padding 10 on every side gives 120x70.
             return MathHelper.InflateRect(new Rect(minSize), item.ActualPadding).Size;
@@ -26,7 +26,8 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
             item.Child().Do(x => x.SetBounds(new Rect(MathHelper.InflateRect(new Rect(item.ActualSize), item.ActualPadding.Invert()).Size)));
         }
         ItemBoundsInfo ILayoutBehavior<ICollapsableContainer>.MeasureBounds(ICollapsableContainer item, IDesiredDiagram desiredDiagram) {
-            var childInfo = item.Child().DesiredBoundsInfo(desiredDiagram);
+            var childInfo = item.Child()?.DesiredBoundsInfo(desiredDiagram);
+            if(childInfo == null) return null;
             // Desired bounds are the child's desired bounds grown by padding, with angle always 0.
             return new ItemBoundsInfo(childInfo.StickyOrientations, item, new Rect_Angle(MathHelper.InflateRect(childInfo.DiagramBounds.Rect, item.DesiredActualPadding(desiredDiagram)), 0));
         }
