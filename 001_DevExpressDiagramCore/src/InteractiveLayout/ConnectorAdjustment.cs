@@ -20,7 +20,7 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
         #region IAdjustment
         bool IAdjustment.HasChanges {
             get {
-                if(DiagramConnectorItemExtensions.Points(connector).Zip(points, (x, y) => x != y).Where(x => x).Any() ||
+                if(!DiagramConnectorItemExtensions.Points(connector).SequenceEqual(points) ||
                     (beginPoint.HasValue && (beginPoint.Value != connector.BeginPoint || connector.Controller().BeginItemFinder != null)) ||
                     (endPoint.HasValue && (endPoint.Value != connector.EndPoint || connector.Controller().EndItemFinder != null)))
                     return true;
