@@ -136,8 +136,8 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
 				.Reverse()
 				.ToList();
 			deletedItems = diagramTreeChanges.Where(x => x.Owner == null).Select(x => x.Item).ToList();
-			movedItems = this.diagramTreeChanges.Where(x => x.Item.ParentItem() != null && x.Owner != null && x.Owner != x.Item.ParentItem()).ToList();
-			addedItems = this.diagramTreeChanges.Where(x => x.Owner != null && x.Item.ParentItem() == null).ToList();
+			movedItems = diagramTreeChanges.Where(x => x.Item.ParentItem() != null && x.Owner != null && x.Owner != x.Item.ParentItem()).ToList();
+			addedItems = diagramTreeChanges.Where(x => x.Owner != null && x.Item.ParentItem() == null).ToList();
 		}
 
 		bool ForceStopMeasure {
