@@ -15,7 +15,7 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
         public readonly IActualPaddingInfo ActualPadding;
 
         public static ItemMoveInfo Delete(IDiagramItem item) {
-            return new ItemMoveInfo(Orientations.None, item, null, default(Rect_Angle), default(int?), false);
+            return new ItemMoveInfo(Orientations.None, item, null, default(Rect_Angle?), default(int?), false);
         }
         public static ItemMoveInfo Move(IDiagramItem item, IDiagramItem owner, Rect_Angle diagramBounds, int? index = null, bool newItem = false) {
             return new ItemMoveInfo(Orientations.All, item, owner, diagramBounds, index, newItem);
@@ -26,7 +26,7 @@ namespace DevExpress.Diagram.Core.InteractiveLayout {
         public static ItemMoveInfo ChangeActualPadding(IDiagramItem item, IActualPaddingInfo actualPadding) {
             return new ItemMoveInfo(Orientations.None, item, actualPadding);
         }
-        ItemMoveInfo(Orientations stickyOrientations, IDiagramItem item, IDiagramItem owner, Rect_Angle diagramBounds, int? index, bool newItem = false) {
+        ItemMoveInfo(Orientations stickyOrientations, IDiagramItem item, IDiagramItem owner, Rect_Angle? diagramBounds, int? index, bool newItem = false) {
             this.StickyOrientations = stickyOrientations;
             this.Item = item;
             this.DiagramBounds = diagramBounds;
