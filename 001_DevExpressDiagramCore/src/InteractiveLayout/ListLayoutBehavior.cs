@@ -238,7 +238,7 @@ namespace DevExpress.Diagram.Core.InteractiveLayout
                 IDiagramItem farItem = nestedItems[itemIndex + 1];
                 Rect farItemBounds = farItem.DesiredBounds(x => x.Rect, () => farItem.ActualDiagramBounds(), measuredDiagram);
                 
-                double farMin = item.Orientation.GetSize(farItem.Controller.Layout.GetMinResizingSize(farSide.GetSides(), measuredDiagram).GetValueOrDefault());
+                double farMin = item.Orientation.GetSize(farItem.Controller.Layout.GetMinResizingSize(nearSide.GetSides(), measuredDiagram).GetValueOrDefault());
                 double farBound = farSide.GetSide(farItemBounds) - farMin;
                 result = farSide.SetSide(result, farBound);
             }
