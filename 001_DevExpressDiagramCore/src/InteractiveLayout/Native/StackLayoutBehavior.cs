@@ -41,8 +41,9 @@ namespace DevExpress.Diagram.Core.InteractiveLayout.Native {
                 .Select(nestedItem => nestedItem.DesiredBounds(x => x.Rect.Height, () => nestedItem.ActualDiagramBounds().Height, desiredDiagram)).Sum();
             Rect_Angle desiredBounds;
             var bounds = item.ActualDiagramBounds();
-            // Keeps the actual X, Y and width, takes the summed height, and uses angle 0.
-            desiredBounds = new Rect_Angle(new Rect(bounds.X, item.ActualDiagramBounds().Y, item.ActualDiagramBounds().Width, height), 0);
+            // Keeps the actual X, Y and width, takes the summed height plus the top and bottom
+            // padding, and uses angle 0.
+            desiredBounds = new Rect_Angle(new Rect(bounds.X, item.ActualDiagramBounds().Y, item.ActualDiagramBounds().Width, height + item.ActualPadding.Top + item.ActualPadding.Bottom), 0);
             return new ItemBoundsInfo(Orientations.None, item, desiredBounds);
         }
         IMeasureInfo ILayoutBehavior<IDiagramStack>.MeasureInfo(IDiagramStack item, ItemBoundsInfo info, IDesiredDiagram desiredDiagram) {
@@ -71,7 +72,7 @@ namespace DevExpress.Diagram.Core.InteractiveLayout.Native {
             // child and the minimum height is the sum of the children; for example (40,10) and
             // (60,20) give (60,30). Max throws InvalidOperationException when there are no nested
             // items.
-            IEnumerable<Size> result = item.DesiredNestedItems(measuredDiagram).Select(x => x.Controller.Layout.GetMinResizingSize(sides, measuredDiagram).GetValueOrDefault());
+            IEnumerable<Size> result = item.DesiredNestedItems(measuredDiagram).Where(x => !skipNestedItem(x)).Select(x => x.Controller.Layout.GetMinResizingSize(sides, measuredDiagram).GetValueOrDefault());
             return new Size(result.Max(x => OrientationKind.Horizontal.GetSize(x)), result.Sum(x => OrientationKind.Vertical.GetSize(x)));
         }
         #endregion
