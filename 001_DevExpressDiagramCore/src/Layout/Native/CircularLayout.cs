@@ -152,7 +152,7 @@ namespace DevExpress.Diagram.Core.Layout.Native {
 			while(remainingNodes.Any()) {
 				var node = remainingNodes.First(n => getAdjacentEdges.Invoke(n).GetAdjacentNodes().Intersect(order).Any());
 				var adjacentNodes = getAdjacentEdges(node).GetAdjacentNodes();
-				order.Insert(order.IndexOf(adjacentNodes.First()) + 1, node);
+				order.Insert(order.IndexOf(adjacentNodes.First(n => order.Contains(n))) + 1, node);
 				remainingNodes.Remove(node);
 			}
 			return order;
