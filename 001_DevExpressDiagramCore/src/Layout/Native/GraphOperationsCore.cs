@@ -149,15 +149,18 @@ namespace DevExpress.Diagram.Core.Layout.Native {
                 };
                 points.AddRange(connection.MiddlePoints);
                 points.Add(connection.EndPoint);
+                Point[] source = points.ToArray();
                 for(int i = 1; i < points.Count; i++) {
-                    var startPoint = points[i - 1];
-                    var endPoint = points[i];
+                    var startPoint = source[i - 1];
+                    var endPoint = source[i];
                     var stage = settings.Stages.ElementAtOrDefault(i - 1);
                     if(stage == null)
                         continue;
-                    startPoint = new Point(settings.Stages[0].GetHorizontalOffset(startPoint.X), settings.Stages[0].GetVerticalOffset(startPoint.Y));
-                    endPoint = new Point(settings.Stages[0].GetHorizontalOffset(endPoint.X), settings.Stages[0].GetVerticalOffset(endPoint.Y));
-                    connection.SetMiddlePoints();
+                    startPoint = new Point(stage.GetHorizontalOffset(startPoint.X), stage.GetVerticalOffset(startPoint.Y));
+                    endPoint = new Point(stage.GetHorizontalOffset(endPoint.X), stage.GetVerticalOffset(endPoint.Y));
+                    points[i - 1] = startPoint;
+                    points[i] = endPoint;
+                    connection.SetMiddlePoints(points.Skip(1).Take(points.Count - 2).ToArray());
                 }
             });
         }
