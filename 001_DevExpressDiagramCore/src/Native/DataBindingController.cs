@@ -25,6 +25,19 @@ namespace DevExpress.Diagram.Core.Native
             ListConnectorsSource.Do(x => x.ListChanged += OnConnectorsSourceChanged);
         }
 
+        protected override void OnControllerAttached()
+        {
+            base.OnControllerAttached();
+            ListConnectorsSource.Do(x => x.ListChanged -= OnConnectorsSourceChanged);
+            ListConnectorsSource.Do(x => x.ListChanged += OnConnectorsSourceChanged);
+        }
+
+        protected override void OnControllerDetaching()
+        {
+            base.OnControllerDetaching();
+            ListConnectorsSource.Do(x => x.ListChanged -= OnConnectorsSourceChanged);
+        }
+
         private void OnConnectorsSourceChanged(object sender, ListChangedEventArgs e)
         {
             OnItemsSourceChangedCore(sender, e, null, (connector, data) => connector.DataContext == data);

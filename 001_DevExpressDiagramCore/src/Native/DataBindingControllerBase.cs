@@ -89,6 +89,8 @@ namespace DevExpress.Diagram.Core.Native
         {
             OnControllerAttached();
             Diagram.Controller.RegisterStyleProvider(styleProvider);
+            ListItemsSource.Do(x => x.ListChanged -= OnItemsSourceChanged);
+            ListItemsSource.Do(x => x.ListChanged += OnItemsSourceChanged);
             PopulateDiagram(true);
         }
 
@@ -175,6 +177,7 @@ namespace DevExpress.Diagram.Core.Native
         public void OnDetaching()
         {
             OnControllerDetaching();
+            ListItemsSource.Do(x => x.ListChanged -= OnItemsSourceChanged);
             ClearOwnItems(false);
             Diagram.Controller.UnregisterStyleProvider(styleProvider);
         }
@@ -221,6 +224,7 @@ namespace DevExpress.Diagram.Core.Native
 
         internal void Destroy()
         {
+            ListItemsSource.Do(x => x.ListChanged -= OnItemsSourceChanged);
         }
 
         object GetKey(object dataItem)
