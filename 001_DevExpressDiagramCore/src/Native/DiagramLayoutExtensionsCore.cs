@@ -194,7 +194,7 @@ namespace DevExpress.Diagram.Core.Native {
 		}
 		static void RelayoutSubordinates<T>(this IDiagramControl diagram, IEnumerable<IDiagramItem> items, T settings, DiagramLayoutKind layoutKind) where T : ITreeLayoutSettings, ILayoutConnectorsSettings {
 			diagram.RelayoutDiagramItems(
-				GetSubordinatesPositions(items, gt => GraphOperations.GetItemsGraph(gt, false).LayoutGraph(GetDiagramItemSize, new GraphTreeLayoutSettings(settings, diagram.GetDiagramPageInfo(DiagramLayoutKind.Tree), SplitToConnectedComponentsMode.NonTrivialComponentsOnly))),
+				GetSubordinatesPositions(items, gt => GraphOperations.GetItemsGraph(gt, false).LayoutGraph(GetDiagramItemSize, new GraphTreeLayoutSettings(settings, diagram.GetDiagramPageInfo(layoutKind), SplitToConnectedComponentsMode.NonTrivialComponentsOnly))),
 				layoutKind,
 				(affectedConnectors, transaction) => GraphOperationsCore.UpdateConnectors(diagram, transaction, affectedConnectors, settings)
 			);
