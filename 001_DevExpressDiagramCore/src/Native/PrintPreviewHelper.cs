@@ -84,11 +84,11 @@ namespace DevExpress.Diagram.Core.Native {
         /// pair of sides.
         /// </summary>
         static Margins GetHardwareMargins(PageSettings pageSettings) {
-            Margins margins = new Margins((int)pageSettings.HardMarginY, (int)pageSettings.HardMarginY,
-                (int)pageSettings.HardMarginX, (int)pageSettings.HardMarginX);
+            Margins margins = new Margins((int)pageSettings.HardMarginX, (int)pageSettings.HardMarginX,
+                (int)pageSettings.HardMarginY, (int)pageSettings.HardMarginY);
             if (pageSettings.Landscape)
-                margins = new Margins((int)pageSettings.HardMarginX, (int)pageSettings.HardMarginX,
-                    (int)pageSettings.HardMarginY, (int)pageSettings.HardMarginY);
+                margins = new Margins((int)pageSettings.HardMarginY, (int)pageSettings.HardMarginY,
+                    (int)pageSettings.HardMarginX, (int)pageSettings.HardMarginX);
             return margins;
         }
         /// <summary>
