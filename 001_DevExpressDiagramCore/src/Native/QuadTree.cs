@@ -102,7 +102,7 @@ namespace DevExpress.Diagram.Core.Native {
                     offset.Y = -oldBounds.Height;
                 var bounds = new Rect(location.OffsetPoint(offset), oldBounds.Size.ScaleSize(2));
                 var root = new QuadNode(tree, bounds);
-                offset = oldBounds.Size.ToPoint();
+                offset = new Point(offset.X < 0 ? offset.X : oldBounds.Width, offset.Y < 0 ? offset.Y : oldBounds.Height);
                 root.childNodes = new QuadNode[] {
                     oldRoot,
                     new QuadNode(tree, MathHelper.OffsetRect(oldBounds, offset.SetY(0.0d))),
