@@ -477,11 +477,11 @@ namespace DevExpress.Diagram.Core.Native.Ribbon {
                                     },
                                     new BarButtonItem() {
                                         CommandName = "TreeLayoutForSubordinates", GlyphType = GlyphType.Large, GlyphName = "LeftRight",
-                                        CommandParameter = LayoutDirection.LeftToRight, ItemName = DefaultBarItemNames.ReLayoutPartsTreeRightToLeft
+                                        CommandParameter = LayoutDirection.LeftToRight, ItemName = DefaultBarItemNames.ReLayoutPartsTreeLeftToRight
                                     },
                                     new BarButtonItem() {
                                         CommandName = "TreeLayoutForSubordinates", GlyphType = GlyphType.Large, GlyphName = "RightLeft",
-                                        CommandParameter = LayoutDirection.RightToLeft, ItemName = DefaultBarItemNames.ReLayoutPartsTreeLeftToRight
+                                        CommandParameter = LayoutDirection.RightToLeft, ItemName = DefaultBarItemNames.ReLayoutPartsTreeRightToLeft
                                     },
                                     new BarHeaderItem() { ItemName = DefaultBarItemNames.ReLayoutPartsTipOverTreeHeader },
                                     new BarButtonItem() {
