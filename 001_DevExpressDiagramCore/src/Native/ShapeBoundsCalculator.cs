@@ -21,7 +21,10 @@ namespace DevExpress.Diagram.Core.Native {
         }
         protected override void ArcTo(Point point, Size size, double rotationAngle, bool isLargeArc, SweepDirectionKind sweepDirection, bool isStroked) {
             Rect arcBounds = MathHelper.GetArcBounds(CurrentPoint, point, size, rotationAngle, sweepDirection.Invert());
-            segmentsBounds.Add(arcBounds);
+            Rect transformedArcBounds = new Rect(Matrix.Transform(arcBounds.TopLeft), Matrix.Transform(arcBounds.BottomRight));
+            transformedArcBounds.Union(Matrix.Transform(arcBounds.TopRight));
+            transformedArcBounds.Union(Matrix.Transform(arcBounds.BottomLeft));
+            segmentsBounds.Add(transformedArcBounds);
         }
         protected override void BeginFigure(PathElement start) {
         }
