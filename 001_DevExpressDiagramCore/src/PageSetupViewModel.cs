@@ -35,7 +35,7 @@ namespace DevExpress.Diagram.Core
         /// </summary>
         private ThicknessInfo defaultPageMargin;
         /// <summary>
-        /// Also taken from PageMargin. It is written to FitToDrawingMargin on apply and on rollback
+        /// Taken from FitToDrawingMargin. It is written to FitToDrawingMargin on apply and on rollback
         /// alike.
         /// </summary>
         private ThicknessInfo defaultFitToDrawingMargin;
@@ -85,7 +85,7 @@ namespace DevExpress.Diagram.Core
                 Size size = x.PageSize;
                 defaultPageSize = size;
                 defaultPageMargin = x.PageMargin;
-                defaultFitToDrawingMargin = x.PageMargin;
+                defaultFitToDrawingMargin = x.FitToDrawingMargin;
                 defaultLineJumpSize = x.LineJumpSize;
                 defaultLineJumpStyle = x.LineJumpStyle;
                 defaultLineJumpPlacement = x.LineJumpPlacement;
@@ -191,7 +191,7 @@ namespace DevExpress.Diagram.Core
                 {
                     if (!isExternalTransaction)
                         x.UndoManagerCore().Commit(transaction, true);
-                    // FitToDrawingMargin goes back to the PageMargin captured at Init on both
+                    // FitToDrawingMargin goes back to the value captured at Init on both
                     // paths.
                     x.FitToDrawingMargin = defaultFitToDrawingMargin;
                 }
