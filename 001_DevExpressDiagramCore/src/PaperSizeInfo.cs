@@ -20,7 +20,7 @@ namespace DevExpress.Diagram.Core {
 			PixelSize = new Size(widthPixels, heightPixels);
 			// The unit is recognized by its localized name. A unit that matches none of the three
 			// leaves both strings null.
-			if(measureUnit.Name == DiagramControlLocalizer.GetString(DiagramControlStringId.MeasureUnit_Pixels)) {
+			if(measureUnit == null || measureUnit.Name == DiagramControlLocalizer.GetString(DiagramControlStringId.MeasureUnit_Pixels)) {
 				SizeString = string.Format("{0} x {1}", width, height);
 				InchesSizeString = string.Format("{0:0.##}\" x {1:0.##}\"", PixelToInches(width), PixelToInches(height));
 			}
