@@ -15,7 +15,7 @@ namespace DevExpress.Diagram.Core.Shapes.Native {
 			return other.UnitType == this.UnitType && object.Equals(other.Value, Value);
 		}
 		public override int GetHashCode() {
-			return UnitType.GetHashCode() ^ Value.GetHashCode();
+			return UnitType.GetHashCode() ^ (object.ReferenceEquals(Value, null) ? 0 : Value.GetHashCode());
 		}
 		public override string ToString() {
 			if(object.ReferenceEquals(Value, null))
