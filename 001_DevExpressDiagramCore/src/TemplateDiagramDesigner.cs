@@ -238,7 +238,7 @@ using System.Windows.Input;  namespace DevExpress.Diagram.Core.Native {
         }
         static void UpdateBindingIndicatorAdorner(IBindingIndicatorAdorner adorner, IDiagramItem item) {
             var state = !CanShowWhenItemIsBound(item) ? BindingIndicatorState.Hidden :
-                IsItemContentBound(item) ? BindingIndicatorState.HoveredBound : adorner.IsMouseOver ? BindingIndicatorState.Unbound : BindingIndicatorState.Hidden;
+                IsItemContentBound(item) ? BindingIndicatorState.Bound : adorner.IsMouseOver ? BindingIndicatorState.Unbound : BindingIndicatorState.Hidden;
             adorner.Update(state);
         }
         internal static DiagramBinding GetContentBinding(this IDiagramItem item) {
