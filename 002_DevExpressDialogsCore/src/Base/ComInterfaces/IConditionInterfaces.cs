@@ -11,6 +11,21 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces {
     [InterfaceType( ComInterfaceType.InterfaceIsIUnknown )]
     interface ICondition : IPersistStream {
         [PreserveSig]
+        int GetClassID( [Out] out Guid pClassID );
+
+        [PreserveSig]
+        int IsDirty();
+
+        [PreserveSig]
+        int Load( [In] [MarshalAs( UnmanagedType.Interface )] System.Runtime.InteropServices.ComTypes.IStream stm );
+
+        [PreserveSig]
+        int Save( [In] [MarshalAs( UnmanagedType.Interface )] System.Runtime.InteropServices.ComTypes.IStream stm, bool fRemember );
+
+        [PreserveSig]
+        int GetSizeMax( [Out] out ulong cbSize );
+
+        [PreserveSig]
         int GetConditionType( [Out] out CONDITION_TYPE pNodeType );
 
         [PreserveSig]
