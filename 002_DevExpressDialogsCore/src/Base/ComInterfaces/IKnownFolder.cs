@@ -21,7 +21,7 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces
         int GetShellItem(KNOWN_FOLDER_FLAG dwFlags, ref Guid riid, out IntPtr ppv);
 
         [PreserveSig]
-        int GetPath(KNOWN_FOLDER_FLAG dwFlags, out string ppszPath);
+        int GetPath(KNOWN_FOLDER_FLAG dwFlags, [MarshalAs(UnmanagedType.LPWStr)] out string ppszPath);
 
         [PreserveSig]
         int SetPath(KNOWN_FOLDER_FLAG dwFlags, string pszPath);
