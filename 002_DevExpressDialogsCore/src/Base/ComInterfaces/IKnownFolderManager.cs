@@ -41,6 +41,6 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces
 
         [PreserveSig]
         int Redirect(ref Guid rfid, IntPtr hwnd, KF_REDIRECT_FLAGS flags, string pszTargetPath, uint cFolders,
-            ref Guid pExclusion, out string ppszError);
+            ref Guid pExclusion, [MarshalAs(UnmanagedType.LPWStr)] out string ppszError);
     }
 }
