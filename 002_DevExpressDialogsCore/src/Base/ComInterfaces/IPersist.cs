@@ -9,6 +9,7 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces
     [Guid("0000010C-0000-0000-C000-000000000046")]
     internal interface IPersist
     {
+        [PreserveSig]
         int GetClassID(out Guid pClassID);
     }
 }
