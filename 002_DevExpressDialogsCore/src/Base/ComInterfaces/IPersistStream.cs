@@ -10,14 +10,16 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces
     [Guid("00000109-0000-0000-C000-000000000046")]
     internal interface IPersistStream
     {
+        [PreserveSig]
         int GetClassID(out Guid pClassID);
 
-        void GetSizeMax(ULARGE_INTEGER[] pcbSize);
-
+        [PreserveSig]
         int IsDirty();
 
         void Load(IStream pstm);
 
         void Save(IStream pstm, bool fClearDirty);
+
+        void GetSizeMax([Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1)] ULARGE_INTEGER[] pcbSize);
     }
 }
