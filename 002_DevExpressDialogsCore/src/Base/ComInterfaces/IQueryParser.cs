@@ -70,8 +70,26 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces
 
     [ComImport]
     [Guid("D6EBC66B-8921-4193-AFDD-A1789FB7FF57")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     internal interface IQuerySolution : IConditionFactory
     {
+        [PreserveSig]
+        new int MakeNot([MarshalAs(UnmanagedType.Interface)] ICondition pcSub, bool fSimplify,
+            [MarshalAs(UnmanagedType.Interface)] out ICondition ppcResult);
+
+        [PreserveSig]
+        new int MakeAndOr(int ct, [MarshalAs(UnmanagedType.Interface)] IEnumUnknown peuSubs, bool fSimplify,
+            [MarshalAs(UnmanagedType.Interface)] out ICondition ppcResult);
+
+        [PreserveSig]
+        new int MakeLeaf([MarshalAs(UnmanagedType.LPWStr)] string pszPropertyName, int cop,
+            [MarshalAs(UnmanagedType.LPWStr)] string pszValueType, ref PROPVARIANT ppropvar,
+            IntPtr pPropertyNameTerm, IntPtr pOperationTerm, IntPtr pValueTerm, bool fExpand,
+            [MarshalAs(UnmanagedType.Interface)] out ICondition ppcResult);
+
+        [PreserveSig]
+        new int Resolve([MarshalAs(UnmanagedType.Interface)] ICondition pc, int sqro, IntPtr pstReferenceTime,
+            [MarshalAs(UnmanagedType.Interface)] out ICondition ppcResolved);
         [PreserveSig]
         int GetQuery(
             out ICondition ppQueryNode,
