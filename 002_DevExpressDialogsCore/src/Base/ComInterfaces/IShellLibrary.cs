@@ -53,6 +53,6 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces {
         [PreserveSig]
         int Save([In] IShellItem psiFolderToSaveIn, [In, MarshalAs(UnmanagedType.LPWStr)] string pszLibraryName, [In] LIBRARYSAVEFLAGS lsf, [Out] out IShellItem ppsiSavedTo);
         [PreserveSig]
-        int SaveInKnownFolder([In] ref Guid kfidToSaveIn, [In, MarshalAs(UnmanagedType.LPWStr)] string pszLibraryName, [In] LIBRARYSAVEFLAGS lsf, IShellItem[] ppsiSavedTo);
+        int SaveInKnownFolder([In] ref Guid kfidToSaveIn, [In, MarshalAs(UnmanagedType.LPWStr)] string pszLibraryName, [In] LIBRARYSAVEFLAGS lsf, [Out] out IShellItem ppsiSavedTo);
     }
 }
