@@ -30,7 +30,7 @@ namespace DevExpress.Dialogs.Core.Base.ComInterfaces {
         [PreserveSig]
         int SetDescription([In, MarshalAs(UnmanagedType.LPWStr)] string pszName);
         [PreserveSig]
-        int GetWorkingDirectory([Out, MarshalAs(UnmanagedType.LPWStr)] string pszDir, Int32 cch);
+        int GetWorkingDirectory([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszDir, Int32 cch);
         [PreserveSig]
         int SetWorkingDirectory([In, MarshalAs(UnmanagedType.LPWStr)] string pszDir);
         [PreserveSig]
