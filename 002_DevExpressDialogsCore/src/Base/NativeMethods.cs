@@ -216,7 +216,8 @@ namespace DevExpress.Dialogs.Core.Base {
         }
         [System.Security.SecuritySafeCritical]
         public static int GetFileAttributes(string lpFileName) {
-            return GetFileAttributesInternal(@"\\?\" + lpFileName);
+            bool isDrivePath = lpFileName != null && lpFileName.Length > 2 && lpFileName[1] == ':' && lpFileName[2] == '\\';
+            return GetFileAttributesInternal(isDrivePath ? @"\\?\" + lpFileName : lpFileName);
         }
         [System.Security.SecuritySafeCritical]
         public static IBindCtx CreateBindCtx() {
@@ -302,6 +303,10 @@ namespace DevExpress.Dialogs.Core.Base {
                 EntryPoint = "StrFormatByteSizeEx")]
             private static extern int StrFormatByteSizeExInternal(ulong ull, Enums.SFBS_FLAGS flags,
                 [MarshalAs(UnmanagedType.LPWStr)] string pszBuf, uint cchBuf);
+            [DllImport("Shlwapi.dll", CharSet = CharSet.Unicode, PreserveSig = true, SetLastError = true,
+                EntryPoint = "StrFormatByteSizeEx")]
+            private static extern int StrFormatByteSizeExInternal(ulong ull, Enums.SFBS_FLAGS flags,
+                StringBuilder pszBuf, uint cchBuf);
             [DllImport("shell32.dll", EntryPoint = "SHGetSettings", SetLastError = true)]
             private static extern void SHGetSettingsInternal(out SHELLFLAGSTATE lpsfs, uint dwMask);
             [DllImport("shell32.dll", EntryPoint = "SHCreateShellFolderView", SetLastError = true)]
@@ -442,9 +447,9 @@ namespace DevExpress.Dialogs.Core.Base {
             [System.Security.SecuritySafeCritical]
             public static string StrFormatByteSizeEx(ulong ull, Enums.SFBS_FLAGS flags) {
                 int maxBuffer = 20;
-                string str = new string('\0', maxBuffer);
+                StringBuilder str = new StringBuilder(maxBuffer);
                 var result = StrFormatByteSizeExInternal(ull, flags, str, (uint)maxBuffer);
-                return result == 0 ? str : null;
+                return result == 0 ? str.ToString() : null;
             }
             [System.Security.SecuritySafeCritical]
             public static void SHGetSettings(out SHELLFLAGSTATE lpsfs, SHELLFLAGSTATE dwMask) {
