@@ -5,7 +5,7 @@ using DevExpress.Dialogs.Core.Base.Enums;
 namespace DevExpress.Dialogs.Core.Base.Structures {
 	internal struct STRRET {
 		public STRRET_TYPE uType;
-		[StructLayout(LayoutKind.Explicit)]
+		[StructLayout(LayoutKind.Explicit, Size = 260)]
 		public struct DUMMYUNIONNAME {
 			[FieldOffset(0)]
 			public IntPtr pOleStr;
