@@ -39,7 +39,9 @@ namespace DevExpress.Dialogs.Core.Collections {
         }
 
         protected virtual IEnumerator<TItem> GetEnumeratorCore() {
-            return internalCollection.GetEnumerator();
+            lock(collectionLocker) {
+                return new List<TItem>(internalCollection).GetEnumerator();
+            }
         }
 
         protected virtual void Dispose(bool disposing) {
