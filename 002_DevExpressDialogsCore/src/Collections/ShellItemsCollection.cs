@@ -42,12 +42,14 @@ namespace DevExpress.Dialogs.Core.Collections {
         }
 
         public virtual void CalculateItems() {
-            if(Interlocked.Exchange(ref isCalculatedCore, 1) == 0 && Interlocked.Exchange(ref isCalculating, 1) == 0) {
-                var newItems = new List<T>();
-                CalculateItemsCore(ref newItems, UseMessagesProvider);
-                internalCollection.AddRange(newItems);
-                
-                newItems.Clear();
+            if(Interlocked.CompareExchange(ref isCalculating, 1, 0) == 0) {
+                if(Interlocked.Exchange(ref isCalculatedCore, 1) == 0) {
+                    var newItems = new List<T>();
+                    CalculateItemsCore(ref newItems, UseMessagesProvider);
+                    internalCollection.AddRange(newItems);
+
+                    newItems.Clear();
+                }
                 Interlocked.Exchange(ref isCalculating, 0);
             }
         }
@@ -186,11 +188,13 @@ namespace DevExpress.Dialogs.Core.Collections {
 
         protected virtual void DisposeItemsCore() {
             ClearCollectionChangedEvent();
-            if(isCalculatedCore == 0)
-                return;
-            Ready = false;
-            Interlocked.Exchange(ref isCalculatedCore, 0);
-            DisposeItemCollectionAsync(internalCollection);
+            lock(collectionLocker) {
+                if(isCalculatedCore == 0 && internalCollection.Count == 0)
+                    return;
+                Ready = false;
+                Interlocked.Exchange(ref isCalculatedCore, 0);
+                DisposeItemCollectionAsync(internalCollection);
+            }
         }
 
         #region IList
@@ -258,7 +262,9 @@ namespace DevExpress.Dialogs.Core.Collections {
         }
 
         protected virtual IEnumerator<T> GetEnumeratorCore() {
-            return internalCollection.GetEnumerator();
+            lock(collectionLocker) {
+                return new List<T>(internalCollection).GetEnumerator();
+            }
         }
         #endregion
 
@@ -290,7 +296,17 @@ namespace DevExpress.Dialogs.Core.Collections {
                 token.ThrowIfCancellationRequested();
             } else {
                 SortHelper.Sort(ref collection);
-                DoAsyncAction(x => x.AddRange(collection));
+                bool added = false;
+                DoAsyncAction(x => {
+                    if(!token.IsCancellationRequested) {
+                        x.AddRange(collection);
+                        added = true;
+                    }
+                });
+                if(!added) {
+                    DisposeItemCollectionAsync(collection);
+                    token.ThrowIfCancellationRequested();
+                }
             }
         }
 
