@@ -90,8 +90,11 @@ namespace DevExpress.Dialogs.Core.ContextMenu {
                 int mapItemIndex = currentCookie.indexesMap[mapIndex].Value.FindIndex(x => x.WId == wID);
                 if(mapItemIndex < 0) {
                     int indx = (int)currentCookie.indexesMap[mapIndex].Value.Count;
-                    ModifyMenuItem(menuHandle, (uint)indx);
-                    return GetMenuItemInfoFromMap(menuHandle, wID);
+                    if(indx < NativeMethods.GetMenuItemCount(menuHandle)) {
+                        ModifyMenuItem(menuHandle, (uint)indx);
+                        return GetMenuItemInfoFromMap(menuHandle, wID);
+                    }
+                    result = CreateMenuItemInfo(ContextMenuManagerHelper.GetMenuItemInfo(menuHandle, wID, false), ItemType.Button, 0);
                 } else {
                     MenuItemMapInfo storedInfo = currentCookie.indexesMap[mapIndex].Value[mapItemIndex];
                     MenuItemInfoBase cachedInfo = currentCookie.menuItemInfoCache.FirstOrDefault(x => x.internalInfo.wID == wID && x.Index == storedInfo.IndexInMenu);
@@ -116,7 +119,7 @@ namespace DevExpress.Dialogs.Core.ContextMenu {
                 index = currentCookie.indexesMap.Count - 1;
             }
             int itemIndex = currentCookie.indexesMap[index].Value.FindIndex(x => x.WId == wID);
-            if(itemIndex < 0)
+            if(itemIndex < 0 || wID == 0)
                 currentCookie.indexesMap[index].Value.Add(new MenuItemMapInfo(wID, itemType, i));
         }
         void ModifyMenuItem(IntPtr menuHandle, uint itemIndex) {
