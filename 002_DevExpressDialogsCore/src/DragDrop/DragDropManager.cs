@@ -72,6 +72,8 @@ namespace DevExpress.Dialogs.Core.DragDrop {
 				string firstItem = items.Count == 0 ? string.Empty : items.Count > 1 ? "items" : items[0];
 				if(showDragDropConfirmationDialog(firstItem, dropTargetInfoCore.ShellObject.DisplayText))
 					allowedEffects = dropTargetInfoCore.DragDrop(e);
+				else
+					allowedEffects = ShellDragDropEffects.None;
 			}
 			else {
 				allowedEffects = dropTargetInfoCore.DragDrop(e);
