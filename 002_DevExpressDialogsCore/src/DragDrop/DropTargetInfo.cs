@@ -224,7 +224,7 @@ namespace DevExpress.Dialogs.Core.DragDrop {
 		}
 
 		public override int GetHashCode() {
-            return base.GetHashCode();
+            return ShellObject != null ? ShellObject.GetHashCode() : 0;
 		}
 
 		protected virtual void Dispose(bool disposing) {
