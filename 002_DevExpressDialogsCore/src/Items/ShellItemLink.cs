@@ -93,8 +93,8 @@ namespace DevExpress.Dialogs.Core.Items {
 			}
 		}
 		void ImageEntryAsyncCalculationCallback(CachedBitmapImageEntry entry) {
-			Interlocked.Exchange(ref asyncCalculatedImageEntryCalculated, 1);
 			asyncCalculatedImageEntry = entry;
+			Interlocked.Exchange(ref asyncCalculatedImageEntryCalculated, 1);
 		}
 		void DisposeAsyncCalculatedImageEntry() {
 			if(asyncCalculatedImageEntry != null) {
@@ -243,6 +243,8 @@ namespace DevExpress.Dialogs.Core.Items {
 			RaiseUpdated();
 		}
 		protected void RenameCore(UpdateItemInfo info) {
+			if(AbsolutePidl != info.itemPidl)
+				DevExpress.Dialogs.Core.Base.NativeMethods.CoTaskMemFree(AbsolutePidl);
 			AbsolutePidl = info.itemPidl;
 			displayTextCore = null;
 			editingTextCore = null;
