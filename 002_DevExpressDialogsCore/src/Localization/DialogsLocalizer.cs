@@ -37,7 +37,7 @@ namespace DevExpress.Dialogs.Core.Localization {
 			AddString(DialogsStringId.PromptMessagesCaption, "Confirm Save As");
 			AddString(DialogsStringId.FileIsReadOnlyMessage, "This file is set to read-only.\nTry again with a different file name.");
 			AddString(DialogsStringId.MessageBoxCaption, "Error!");
-			AddString(DialogsStringId.DragDropConfirmationDialog_Move, "Are you sure you want to move \"{0};\" to \"{1}\"?");
+			AddString(DialogsStringId.DragDropConfirmationDialog_Move, "Are you sure you want to move \"{0}\" to \"{1}\"?");
 			AddString(DialogsStringId.DragDropConfirmationDialog_CreateLink, "Are you sure you want to add a shortcut to \"{0}\" to the \"{1}\" folder?");
 			AddString(DialogsStringId.DragDropConfirmationDialog_Copy, "Are you sure you want to copy \"{0}\" to \"{1}\"?");
 			AddString(DialogsStringId.ExtraLargeViewMode, "Extra large items");
