@@ -28,6 +28,8 @@ namespace DevExpress.Dialogs.Core.Multithreading {
 		}
 		[System.Security.SecurityCritical]
 		protected override bool TryExecuteTaskInline(Task task, bool taskWasPreviouslyQueued) {
+			if(Thread.CurrentThread.GetApartmentState() != threadsApartmentState)
+				return false;
 			if(taskWasPreviouslyQueued) {
 				IActionWrapper actionWrapper;
 				threadPool.TryRemoveAction(task, out actionWrapper);
