@@ -68,7 +68,8 @@ namespace DevExpress.Dialogs.Core.Multithreading {
 		}
 		private void Wait() {
 			lock(taskAdded) {
-				Monitor.Wait(taskAdded);
+				if(tasks.IsEmpty)
+					Monitor.Wait(taskAdded);
 			}
 		}
 		#region IDisposable Support
