@@ -60,7 +60,7 @@ namespace DevExpress.Dialogs.Core.Multithreading {
 				return;
 			try {
 				tokenSource.Cancel();
-				Task[] tasks = continuationTasks.ToArray();
+				Task[] tasks = continuationTasks.ToArray().Concat(calculationTasks.ToArray().Select(p => p.Key)).ToArray();
 				Task.WaitAll(tasks);
 			}
 			catch(AggregateException) {
@@ -74,7 +74,8 @@ namespace DevExpress.Dialogs.Core.Multithreading {
 			}
 		}
 		void ClearItemPair(KeyValuePair<Task, TCalculationData> pair) {
-			ClearCalculationDataItem(pair.Value);
+			if(pair.Key.Status != TaskStatus.RanToCompletion)
+				ClearCalculationDataItem(pair.Value);
 		}
 		protected abstract TResult AsyncCalculationCore(TCalculationData data);
 		#region IDisposable Support
