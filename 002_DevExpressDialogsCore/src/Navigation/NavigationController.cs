@@ -50,7 +50,7 @@ namespace DevExpress.Dialogs.Core.Navigation
                                     RegistryValueKind valueKind = typedPathsKey.GetValueKind(obj.Name);
                                     return valueKind == RegistryValueKind.ExpandString || valueKind == RegistryValueKind.String;
                                 })
-                                .Select(x => x.Value.ToString()).Reverse());
+                                .Select(x => x.Value.ToString()));
                         }
                 }
                 return typedPathsCore;
@@ -216,13 +216,13 @@ namespace DevExpress.Dialogs.Core.Navigation
             IShellObjectFolder parentFolder = CurrentFolder.GetParentFolder();
             if (currentPositionIndex > 0 && NativeMethods.Shell.ILIsEqual((recentLocationsCore[currentPositionIndex - 1]).ShellFolder.AbsolutePidl, parentFolder.AbsolutePidl))
             {
-                UpdateCurrentFolder(recentLocationsCore[currentPositionIndex - 1].ShellFolder, true, true, true);
+                UpdateCurrentFolder(recentLocationsCore[currentPositionIndex - 1].ShellFolder, true, true, false);
                 parentFolder.Dispose();
             }
             else
             {
                 AddToDispodable(parentFolder, true);
-                CurrentFolder = parentFolder;
+                UpdateCurrentFolder(parentFolder, true, true, false);
             }
         }
 
@@ -338,7 +338,7 @@ namespace DevExpress.Dialogs.Core.Navigation
             preparedPath = GetExistDirectoryPath(preparedPath);
             if (PathNotValid(preparedPath))
             {
-                preparedPath = temp.FullPath + path;
+                preparedPath = temp.FullPath.AddEndSlash() + path;
                 preparedPath = GetExistDirectoryPath(preparedPath);
                 if (PathNotValid(preparedPath))
                     return false;
