@@ -84,7 +84,7 @@ namespace DevExpress.Dialogs.Core.Navigation
         public static IShellFolderLink<IShellObjectFolder> FindFolder(IntPtr absolutePidl, IShellObjectFolder rootFolder)
         {
             var absulutePidls = NavigationHelper.GetFullAbsolutePidlPaths(absolutePidl, rootFolder.AbsolutePidl);
-            if (!absulutePidls.Any())
+            if (absulutePidls.Count == 1 && !NativeMethods.Shell.ILIsEqual(absolutePidl, rootFolder.AbsolutePidl))
                 return null;
             IShellFolderLink<IShellObjectFolder> folder = NavigationHelper.NavigateToFolder(absulutePidls, rootFolder);
             FreePidls(absulutePidls, 1);
