@@ -71,7 +71,9 @@ namespace DevExpress.Dialogs.Core.Notifications {
             listeners.Clear();
         }
         public void UnregisterTrackFolder(IShellObjectFolder folder) {
-            UnregisterListenerCore(listeners.FirstOrDefault(info => info.Folder.Equals(folder)));
+            ListenerCookie cookie = listeners.FirstOrDefault(info => info.Folder.Equals(folder));
+            UnregisterListenerCore(cookie);
+            listeners.Remove(cookie);
         }
         public void RegisterTrackFolder(IShellObjectFolder folder) {
             SHChangeNotifyEntry notifyEntry = new SHChangeNotifyEntry();
