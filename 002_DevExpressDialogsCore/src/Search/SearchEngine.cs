@@ -44,8 +44,10 @@ namespace DevExpress.Dialogs.Core.Search {
             MarshalHelper.ReleaseComObject(queryParserManager);
             MarshalHelper.Release(ipUnknown);
 
-            if(hr != HResult.S_OK && queryParser != null)
+            if(hr != HResult.S_OK && queryParser != null) {
                 MarshalHelper.ReleaseComObject(queryParser);
+                return null;
+            }
 
             return queryParser;
         }
