@@ -95,7 +95,7 @@ namespace DevExpress.Dialogs.Core.View.Behaviors {
             var result = new List<string>();
             int index = 1;
             foreach(var name in names) {
-                string newName = string.Format("[{0}]{1}", index, name);
+                string newName = string.Format("[{0}]{1}", index++, name);
                 string newPathName = System.IO.Path.Combine(destinationFolderPath, newName);
                 int hr = sourceStorage.MoveElementTo(name, destinationStorage, newName, MoveMode.Copy);
                 if(hr == NativeMethods.S_OK)
@@ -148,9 +148,11 @@ namespace DevExpress.Dialogs.Core.View.Behaviors {
             if(info.Context == AcceptContext.Archive) {
                 IStorage sourceStorage = NativeMethods.Shell.ShellItemObjectBindToHandler<IStorage>(folder,
                     Base.Constants.BHID.Storage, Interfaces.IStorageGuid);
-                if(sourceStorage == null || workItems == null)
+                if(sourceStorage == null)
                     return new CurrentContextPreparedInfo<TItem>(info, PreparedState.Unprepared, null, null);
                 try {
+                    if(workItems == null)
+                        return new CurrentContextPreparedInfo<TItem>(info, PreparedState.Unprepared, null, null);
                     IEnumerable<string> allStorageItems = GetItemsNamesFromStorage(sourceStorage);
                     IEnumerable<Tuple<TItem, string>> resultItems = FilterItems(allStorageItems, workItems, filter, converter);
                     IEnumerable<Tuple<TItem, string>> resultedItems = resultItems;
