@@ -327,7 +327,7 @@ namespace DevExpress.XtraCharts.Designer {
 			return "Series Collection (" + Count.ToString() + ")";
 		}
 	}
-	[ModelOf(typeof(SecondaryAxisCollection))]
+	[ModelOf(typeof(ChartElementNamedCollection))]
 	public abstract class ChartElementNamedCollectionModel : ChartCollectionBaseModel {
 		protected internal ChartElementNamedCollectionModel(ChartElementNamedCollection collection, CustomModelProvider customModelProvider) : base(collection, customModelProvider) {
 		}
