@@ -20,7 +20,7 @@ namespace DevExpress.XtraCharts.Designer {
 		/// so the view must pass both casts.
 		/// </summary>
 		protected new FullStackedBar3DSeriesView SeriesView { get { return (FullStackedBar3DSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.FullStackedBar3D; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnFullStackedBar3D; } }
 
 		protected internal FullStackedBar3DSeriesViewModel(FullStackedBar3DSeriesView seriesView, CustomModelProvider customModelProvider)
 			: base(seriesView, customModelProvider) {

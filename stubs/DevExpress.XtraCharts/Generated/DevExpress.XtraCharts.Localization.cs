@@ -96,7 +96,7 @@ namespace DevExpress.XtraCharts.Localization {
 		StepLine,
 		SvnPolarPoint,
 		OverlappedRangeBar,
-		FullStackedBar3D,
+		SvnFullStackedBar3D,
 		SvnFullStackedBar,
 		FullStackedLine,
 		SvnRadarRangeArea,
