@@ -20,7 +20,7 @@ namespace DevExpress.XtraCharts.Designer {
 		/// cast.
 		/// </summary>
 		protected new FullStackedLineSeriesView SeriesView { get { return (FullStackedLineSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.FullStackedLine; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnFullStackedLine; } }
 
 		/// <summary>
 		/// Passes its view on to a base constructor that accepts any LineSeriesView.

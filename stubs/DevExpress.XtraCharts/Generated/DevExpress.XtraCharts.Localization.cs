@@ -98,7 +98,7 @@ namespace DevExpress.XtraCharts.Localization {
 		OverlappedRangeBar,
 		SvnFullStackedBar3D,
 		SvnFullStackedBar,
-		FullStackedLine,
+		SvnFullStackedLine,
 		SvnRadarRangeArea,
 		SvnArea3D,
 		SvnNestedDoughnut,
