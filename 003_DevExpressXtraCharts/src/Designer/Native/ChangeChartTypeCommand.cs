@@ -56,6 +56,7 @@ namespace DevExpress.XtraCharts.Designer.Native {
 			}
 			catch(System.Exception e) {
 				DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				chart.Container.UnlockChangeService();
 				return false;
 			}
 			chart.Container.UnlockChangeService();
