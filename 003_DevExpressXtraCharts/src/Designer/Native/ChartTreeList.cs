@@ -63,13 +63,13 @@ namespace DevExpress.XtraCharts.Designer.Native {
 			return locationPoint;
 		}
 		/// <summary>
-		/// The state image itself is moved left and given zero width, keyed on SelectImageIndex
+		/// The state image itself is moved left and given zero width, keyed on StateImageIndex
 		/// being -1.
 		/// </summary>
 		protected override void CalcStateImage(RowInfo rowInfo) {
 			base.CalcStateImage(rowInfo);
 			Size imageSize = ImageSize;
-			if (!imageSize.IsEmpty && rowInfo.Node.SelectImageIndex == DefaultImageIndex) {
+			if (!imageSize.IsEmpty && rowInfo.Node.StateImageIndex == DefaultImageIndex) {
 				rowInfo.StateImageLocation.X -= ImageSize.Width;
 				rowInfo.StateImageBounds.Width = 0;
 			}
