@@ -43,7 +43,7 @@ namespace DevExpress.XtraCharts.Designer.Native {
 		}
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
 			string name = value as string;
-			if(name != null && destinationType == typeof(string)) {
+			if(name != null && context != null && destinationType == typeof(string)) {
 				ChartModel container = context.Instance as ChartModel;
 				PropertyDescriptor property = context.PropertyDescriptor;
 				if(container != null && property != null) {
