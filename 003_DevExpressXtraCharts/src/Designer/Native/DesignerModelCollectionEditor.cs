@@ -53,6 +53,7 @@ namespace DevExpress.XtraCharts.Designer.Native {
             }
             catch {
                 MessageBox.Show(ChartDesignerLocalizer.GetString(ChartDesignerStringId.CollectionEditor_ImpossibleToCreateInstanceMessage));
+                return null;
             }
             // The new model is added to the cached collection model here.
             collection.AddNewElement(instance);
