@@ -4,9 +4,10 @@ using System.Collections.Generic;
 namespace DevExpress.XtraCharts.Designer.Native {
     public class SetDataSourceCommand : SetObjectPropertyCommand {
         /// <summary>
-        /// Undo reads the model kept by the latest execute, not one stored in the history item.
+        /// Model kept by the latest execute; undo reads the model recorded for its history item.
         /// </summary>
         ChartElementModel selectedModel;
+        readonly Dictionary<HistoryItem, ChartElementModel> historyModels = new Dictionary<HistoryItem, ChartElementModel>();
 
         public SetDataSourceCommand(CommandManager commandManager) : base(commandManager) { }
 
@@ -38,19 +39,24 @@ namespace DevExpress.XtraCharts.Designer.Native {
             // Bindings are captured before the data source is set, so undo restores them as they
             // were before this change.
             CommandUtils.SetObjectProperty(param.TargetObject as ChartElementModel, param.PropertyName, newValue);
-            return new HistoryItem(this, oldValue, newValue, AdditionalInfo) { TargetObject = param.TargetObject };
+            HistoryItem historyItem = new HistoryItem(this, oldValue, newValue, AdditionalInfo) { TargetObject = param.TargetObject };
+            historyModels[historyItem] = selectedModel;
+            return historyItem;
         }
         public override void UndoInternal(HistoryItem historyItem) {
             string[] AdditionalInfo = (string[])historyItem.Parameter;
             CommandUtils.SetObjectProperty(historyItem.TargetObject as ChartElementModel, AdditionalInfo[0], historyItem.OldValue);
 
-            List<DataMemberInfo> dataMemberInfoList = selectedModel.GetDataMembersInfo();
+            ChartElementModel model;
+            if (!historyModels.TryGetValue(historyItem, out model))
+                model = selectedModel;
+            List<DataMemberInfo> dataMemberInfoList = model.GetDataMembersInfo();
             foreach (DataMemberInfo member in dataMemberInfoList) {
                 // Index 0 holds the property name, so only later hits count. A member name is
                 // always followed by its value.
                 int index = Array.FindIndex(AdditionalInfo, x => x == member.PropertyName);
                 if (index > 0)
-                    DataMemberCommandHelper.SetModelDataMember(selectedModel, member.PropertyName, AdditionalInfo[index + 1]);
+                    DataMemberCommandHelper.SetModelDataMember(model, member.PropertyName, AdditionalInfo[index + 1]);
             }
         }
         /// <summary>
