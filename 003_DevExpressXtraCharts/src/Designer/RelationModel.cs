@@ -14,7 +14,7 @@ namespace DevExpress.XtraCharts.Designer {
 		protected Relation Relation { get { return (Relation)ChartElement; } }
 
 		[DXDisplayName(typeof(XtraChartsResFinder), "DevExpress.XtraCharts.Relation.ChildPoint")]
-		public RelationSeriesPointModel ChildPoint { get { return childPointModel; } set { SetProperty("ChildPoint", value); } }
+		public RelationSeriesPointModel ChildPoint { get { return childPointModel; } set { SetProperty("ChildPoint", value != null ? value.SeriesPointModel : null); } }
 
 		[DXDisplayName(typeof(XtraChartsResFinder), "DevExpress.XtraCharts.Relation.ParentPoint")]
 		public RelationSeriesPointModel ParentPoint { get { return parentPointModel; } }
