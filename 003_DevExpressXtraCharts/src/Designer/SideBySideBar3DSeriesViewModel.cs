@@ -26,7 +26,7 @@ namespace DevExpress.XtraCharts.Designer {
 		/// This is separate from ChartStringId.SvnSideBySideBar3D in the class display attribute,
 		/// so changing one leaves the other as it is.
 		/// </summary>
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SideBySideBar3D; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnSideBySideBar3D; } }
 
 		[DXDisplayName(typeof(XtraChartsResFinder), "DevExpress.XtraCharts.SideBySideBar3DSeriesView.BarDistance")]
 		public double BarDistance { get { return SeriesView.BarDistance; } set { SetProperty("BarDistance", value); } }

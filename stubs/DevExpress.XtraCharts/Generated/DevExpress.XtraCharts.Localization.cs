@@ -91,7 +91,7 @@ namespace DevExpress.XtraCharts.Localization {
 		TransactionScaleBreak,
 		SvnRangeArea3D,
 		StackedBar3D,
-		SideBySideBar3D,
+		SvnSideBySideBar3D,
 		SvnFunnel3D,
 		StepLine,
 		SvnPolarPoint,
