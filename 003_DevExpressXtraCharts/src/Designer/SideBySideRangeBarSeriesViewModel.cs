@@ -17,7 +17,7 @@ namespace DevExpress.XtraCharts.Designer {
 	[DXDisplayName(typeof(XtraChartsResFinder), "LocalizationRes", "ChartStringId.SvnSideBySideRangeBar", "SideBySideRangeBarSeriesView")]
 	public class SideBySideRangeBarSeriesViewModel : RangeBarSeriesViewModel {
 		protected SideBySideRangeBarSeriesView SeriesView { get { return (SideBySideRangeBarSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SideBySideRangeBar; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnSideBySideRangeBar; } }
 
 		[DXDisplayName(typeof(XtraChartsResFinder), "DevExpress.XtraCharts.SideBySideRangeBarSeriesView.BarDistance")]
 		public double BarDistance { get { return SeriesView.BarDistance; } set { SetProperty("BarDistance", value); } }

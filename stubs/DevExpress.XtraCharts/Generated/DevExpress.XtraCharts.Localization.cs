@@ -104,7 +104,7 @@ namespace DevExpress.XtraCharts.Localization {
 		SvnNestedDoughnut,
 		SvnLine3D,
 		SvnPolarLine,
-		SideBySideRangeBar,
+		SvnSideBySideRangeBar,
 		SvnStackedArea3D,
 		SvnSplineAreaFullStacked3D,
 		SvnStepArea3D,
