@@ -11,10 +11,13 @@ namespace DevExpress.XtraCharts.Designer {
 	[ModelOf(typeof(SimpleDiagramSeriesViewBase))]
 	public abstract class SimpleDiagramSeriesViewBaseModel : SeriesViewBaseModel {
 		SeriesTitleCollectionModel titlesCollectionModel;
+		readonly CustomModelProvider titlesModelProvider;
 		protected SimpleDiagramSeriesViewBase SeriesView { get { return (SimpleDiagramSeriesViewBase)base.SeriesView; } }
 		[Browsable(false)]
 		public SeriesTitleCollectionModel Titles { get { return titlesCollectionModel; } }
-		protected internal SimpleDiagramSeriesViewBaseModel(SimpleDiagramSeriesViewBase seriesView, CustomModelProvider customModelProvider) : base(seriesView, customModelProvider) { }
+		protected internal SimpleDiagramSeriesViewBaseModel(SimpleDiagramSeriesViewBase seriesView, CustomModelProvider customModelProvider) : base(seriesView, customModelProvider) {
+			titlesModelProvider = customModelProvider;
+		}
 		/// <summary>
 		/// Titles is null until the first Update, so nothing is added before then.
 		/// </summary>
@@ -28,7 +31,7 @@ namespace DevExpress.XtraCharts.Designer {
 		/// from staying in Children.
 		/// </summary>
 		internal override void Update() {
-			titlesCollectionModel = new SeriesTitleCollectionModel(SeriesView.Titles, null);
+			titlesCollectionModel = new SeriesTitleCollectionModel(SeriesView.Titles, titlesModelProvider);
 			ClearChildren();
 			AddChildren();
 			base.Update();
