@@ -14,7 +14,7 @@ namespace DevExpress.XtraCharts.Designer {
 	[DXDisplayName(typeof(XtraChartsResFinder), "LocalizationRes", "ChartStringId.SvnSpline", "SplineSeriesView")]
 	public class SplineSeriesViewModel : LineSeriesViewModel {
 		protected SplineSeriesView SeriesView { get { return (SplineSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.Spline; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnSpline; } }
 
 		/// <summary>
 		/// This model does no range check on the percent. The int is handed to SetProperty exactly

@@ -109,7 +109,7 @@ namespace DevExpress.XtraCharts.Localization {
 		SvnSplineAreaFullStacked3D,
 		SvnStepArea3D,
 		ManhattanBar,
-		Spline,
+		SvnSpline,
 		SvnStackedBar,
 		SvnSplineAreaStacked3D,
 		SvnSideBySideBar,
