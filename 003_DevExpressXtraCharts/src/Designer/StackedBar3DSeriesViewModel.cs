@@ -24,7 +24,7 @@ namespace DevExpress.XtraCharts.Designer {
 		/// every access from that subclass.
 		/// </summary>
 		protected StackedBar3DSeriesView SeriesView { get { return (StackedBar3DSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.StackedBar3D; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnStackedBar3D; } }
 
 		protected internal StackedBar3DSeriesViewModel(StackedBar3DSeriesView seriesView, CustomModelProvider customModelProvider)
 			: base(seriesView, customModelProvider) {

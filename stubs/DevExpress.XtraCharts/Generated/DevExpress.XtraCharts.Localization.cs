@@ -90,7 +90,7 @@ namespace DevExpress.XtraCharts.Localization {
 		TransactionSeriesIndicators,
 		TransactionScaleBreak,
 		SvnRangeArea3D,
-		StackedBar3D,
+		SvnStackedBar3D,
 		SvnSideBySideBar3D,
 		SvnFunnel3D,
 		StepLine,
