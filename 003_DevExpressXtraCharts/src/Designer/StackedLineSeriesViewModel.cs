@@ -20,7 +20,7 @@ namespace DevExpress.XtraCharts.Designer {
 		/// read.
 		/// </summary>
 		protected StackedLineSeriesView SeriesView { get { return (StackedLineSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.StackedLine; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnStackedLine; } }
 
 		protected internal StackedLineSeriesViewModel(LineSeriesView seriesView, CustomModelProvider customModelProvider)
 			: base(seriesView, customModelProvider) {

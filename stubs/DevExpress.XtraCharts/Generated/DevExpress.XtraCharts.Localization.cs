@@ -113,7 +113,7 @@ namespace DevExpress.XtraCharts.Localization {
 		SvnStackedBar,
 		SvnSplineAreaStacked3D,
 		SvnSideBySideBar,
-		StackedLine,
+		SvnStackedLine,
 		SvnSpline3DArea,
 		SvnDoughnut3D,
 		SvnPolarRangeArea,
