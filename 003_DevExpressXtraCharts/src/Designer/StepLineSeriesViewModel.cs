@@ -16,7 +16,7 @@ namespace DevExpress.XtraCharts.Designer {
 	[DXDisplayName(typeof(XtraChartsResFinder), "LocalizationRes", "ChartStringId.SvnStepLine", "StepLineSeriesView")]
 	public class StepLineSeriesViewModel : LineSeriesViewModel {
 		protected StepLineSeriesView SeriesView { get { return (StepLineSeriesView)base.SeriesView; } }
-		internal override ChartStringId LocalizationStringId { get { return ChartStringId.StepLine; } }
+		internal override ChartStringId LocalizationStringId { get { return ChartStringId.SvnStepLine; } }
 
 		[DXDisplayName(typeof(XtraChartsResFinder), "DevExpress.XtraCharts.StepLineSeriesView.InvertedStep")]
 		[PropertyForOptions]

@@ -93,7 +93,7 @@ namespace DevExpress.XtraCharts.Localization {
 		SvnStackedBar3D,
 		SvnSideBySideBar3D,
 		SvnFunnel3D,
-		StepLine,
+		SvnStepLine,
 		SvnPolarPoint,
 		OverlappedRangeBar,
 		SvnFullStackedBar3D,
