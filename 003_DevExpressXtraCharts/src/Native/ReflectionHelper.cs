@@ -68,7 +68,9 @@ namespace DevExpress.XtraCharts.Native {
             System.Reflection.PropertyInfo propertyInfo = type.GetProperty(names[0]);
             if(propertyInfo == null) return null;
             if(names.Length == 1) return propertyInfo.GetValue(obj, null);
-            return GetComplexPropertyValue(names[1], propertyInfo.GetValue(obj, null));
+            object value = propertyInfo.GetValue(obj, null);
+            if(value == null) return null;
+            return GetComplexPropertyValue(names[1], value);
         }
         public static System.Reflection.PropertyInfo GetProperty(string propertyName, Type type) {
             System.Reflection.PropertyInfo[] infos = type.GetProperties().Where(info => info.Name == propertyName).ToArray();
