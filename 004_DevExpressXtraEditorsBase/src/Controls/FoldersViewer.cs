@@ -327,7 +327,7 @@ namespace DevExpress.XtraEditors.Base.Controls {
 				this.DestroyDragDropHelper();
 				this.allowDragDropCore = value;
 				if(allowDragDropCore)
-					this.dragDropHelper = new DragAndDropHelper(this, this.CreateTargetInfo);
+					this.dragDropHelper = new DragAndDropHelper(this, this.CreateTargetInfo) { ShowConfirmationDialog = showConfirmationDialogCore };
 			}
 		}
 
