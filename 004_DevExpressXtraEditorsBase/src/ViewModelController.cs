@@ -23,6 +23,7 @@ namespace DevExpress.XtraEditors.Base {
 
 			InitializeComponent();
 			Initialize();
+			PostponedRenameInfos = new Queue<NewFolderInfo>();
 		}
 		void Initialize() {
 			platformNotifier = new WinShellNotifier();
