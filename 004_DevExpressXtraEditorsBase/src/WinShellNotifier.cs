@@ -10,7 +10,11 @@ namespace DevExpress.XtraEditors.Base {
 
 		protected override void WndProc(ref System.Windows.Forms.Message m) {
 			if (WndProcHandler != null) {
-				WndProcHandler(m.Msg, m.HWnd, m.WParam, m.LParam);
+				IntPtr? result = WndProcHandler(m.Msg, m.HWnd, m.WParam, m.LParam);
+				if (result.HasValue) {
+					m.Result = result.Value;
+					return;
+				}
 			}
 			base.WndProc(ref m);
 		}
