@@ -44,6 +44,8 @@ namespace DevExpress.XtraTreeMap {
 		}
 		void ResetMappings() {
 			mappings = new DataMappingCollection();
+			this.mappings.CollectionChanged += delegate(object s, CollectionChangedEventArgs<TreeMapHierarchicalDataMapping> e) { UpdateData(); };
+			UpdateData();
 		}
 		
 #endregion
