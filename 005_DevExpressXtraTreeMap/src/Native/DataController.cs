@@ -39,7 +39,7 @@ namespace DevExpress.XtraTreeMap.Native {
 			if (adapter != null) {
 				if (adapter is IOwnedElement)
 					((IOwnedElement)adapter).Owner = Owner;
-				else
+				else if (adapter.Items != null)
 					SetOwnerForItems(Owner);
 				adapter.DataAdapterChanged += OnDataAdapterDataChanged;
 			}
