@@ -39,6 +39,8 @@ namespace DevExpress.XtraTreeMap.Native {
                     result += line.EllipsisText;
                 height += drawer.FontHeight;
             }
+            gc.Dispose();
+            format.Dispose();
             return result;
         }
         static Utils.Text.FontCache GetFontCache(Font font) {
