@@ -274,6 +274,7 @@ namespace DevExpress.XtraTreeMap.Native {
 				viewData.SelectionChanged -= new EventHandler(OnSelectionChanged);
 			}
 			viewDataCollection.Clear();
+			selectedNodeCount = 0;
 		}
 	}
 }
