@@ -157,7 +157,7 @@ namespace DevExpress.XtraTreeMap.Native {
             while (Pos < Text.Length && CanAddOneMoreLine(drawTop))
             {
                 // Each line break emits a line, so consecutive breaks give empty lines.
-                for (; Pos < Text.Length && FontCache.IsNewLine(Text[Pos]); Pos++)
+                for (; Pos < Text.Length && FontCache.IsNewLine(Text[Pos]);)
                 {
                     AddNewLineToList();
                 }
