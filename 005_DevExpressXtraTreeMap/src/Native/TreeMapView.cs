@@ -264,7 +264,9 @@ namespace DevExpress.XtraTreeMap.Native {
 			RenderBorder(bounds, appearance.BorderOptions);
 			FillBackground(innerBounds, appearance.BackColor);
 			StringAlignment align = StringAlignment.Center;
-			float fontEmSize = GraphicUtils.CalcFontEmSize(new TextMeasurer(), innerBounds, EmptyTreeMapMessage, FontFamily.GenericSansSerif, align, StringAlignment.Near);
+			float fontEmSize;
+			using(TextMeasurer fitMeasurer = new TextMeasurer())
+				fontEmSize = GraphicUtils.CalcFontEmSize(fitMeasurer, innerBounds, EmptyTreeMapMessage, FontFamily.GenericSansSerif, align, StringAlignment.Near);
 			// If the fitted size is below 2, nothing is drawn. Larger sizes are capped at 11.
 			if(fontEmSize < 2)
 				return;
