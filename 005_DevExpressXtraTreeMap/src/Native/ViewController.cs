@@ -107,8 +107,10 @@ namespace DevExpress.XtraTreeMap.Native {
                 ApplyAppearance();
             if((updateActions & UpdateType.Layout) != 0)
                 UpdateLayout();
-            if((updateActions & UpdateType.NonSpecific) != 0)
+            if((updateActions & UpdateType.NonSpecific) != 0) {
+                needRedraw = true;
                 Invalidate();
+            }
             updateActions = UpdateType.None;
             return true;
         }
@@ -127,6 +129,7 @@ namespace DevExpress.XtraTreeMap.Native {
         }
         protected override void DisposeOverride() {
             base.DisposeOverride();
+            UnRegisterLayoutAlgorithm();
             if(cacheBitmap != null) {
                 cacheBitmap.Dispose();
                 cacheBitmap = null;
@@ -137,7 +140,7 @@ namespace DevExpress.XtraTreeMap.Native {
                 return new SkinMapItemStyleProvider(treeMap);
             return new TreeMapItemStyleProvider();
         }
-        internal bool ShouldSerializeLayoutAlgorithm() { return !layoutAlgorithm.Equals(defaultAlgorithm); }
+        internal bool ShouldSerializeLayoutAlgorithm() { return !object.Equals(layoutAlgorithm, defaultAlgorithm); }
         internal void ResetLayoutAlgorithm() {
             // A fresh instance differs by reference, so the setter swaps the event subscription
             // and relayouts.
