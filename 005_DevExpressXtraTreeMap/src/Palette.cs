@@ -63,7 +63,7 @@ namespace DevExpress.XtraTreeMap {
 		}
 		public new Color this[int index] { 
 			get { return base[index]; } 
-			set { InnerList[index] = value; } 
+			set { TestIsPredefined(); InnerList[index] = value; } 
 		}
 		public void Add(Color color) {
 			TestIsPredefined();
