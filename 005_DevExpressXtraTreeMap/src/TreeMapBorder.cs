@@ -150,7 +150,8 @@ namespace DevExpress.XtraTreeMap {
 		}
 		internal Rectangle CalcBorderedRect(Rectangle rect, Padding padding) {
 			RectangularBorderLayout borderLayout = new RectangularBorderLayout(this, rect, ActualThickness);
-			return ConstructBorderedRect(borderLayout);
+			Rectangle borderedRect = ConstructBorderedRect(borderLayout);
+			return new Rectangle(borderedRect.Left + padding.Left, borderedRect.Top + padding.Top, borderedRect.Width - padding.Horizontal, borderedRect.Height - padding.Vertical);
 		}
 		public override int GetHashCode() {
 			return base.GetHashCode();
