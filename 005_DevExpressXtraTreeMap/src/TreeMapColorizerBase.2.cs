@@ -333,7 +333,7 @@ namespace DevExpress.XtraTreeMap {
 			GroupColor = Color.Empty;
 		}
 		void ResetRangeStops() {
-			this.rangeStops = null;
+			this.rangeStops.Clear();
 		}
 		protected override TreeMapElement CreateColorizer() {
 			return new TreeMapRangeColorizer();
