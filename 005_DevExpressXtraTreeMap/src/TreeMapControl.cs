@@ -219,7 +219,9 @@ namespace DevExpress.XtraTreeMap {
         public ToolTipController ToolTipController {
             get { return toolTipController; }
             set {
-                if(value == ToolTipController.DefaultController || toolTipController == value)
+                if(value == ToolTipController.DefaultController)
+                    value = null;
+                if(toolTipController == value)
                     return;
                 UnsubscribeToolTipControllerEvents(ActualToolTipController);
                 UnregisterToolTipClientControl(ActualToolTipController);
