@@ -366,7 +366,7 @@ namespace DevExpress.XtraTreeMap {
 			SubGroupFont = style.SubGroupFont;
 			HeaderPadding = style.HeaderPadding;
 			SubGroupHeaderPadding = style.SubGroupHeaderPadding;
-			subGroupBorderColor = style.SubGroupBorderColor;
+			SubGroupBorderColor = style.SubGroupBorderColor;
 		}
 	}
 }
