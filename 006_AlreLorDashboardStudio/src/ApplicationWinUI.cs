@@ -184,7 +184,7 @@ namespace AlreLor.DashboardStudio
                     {
                         if (frmDashboardEdit.SaveDashboard == true)
                         {
-                            base.Dashboard = CreateCopy(frmDashboardEdit.Dashboard);
+                            this.Dashboard = CreateCopy(frmDashboardEdit.Dashboard);
                             this.Refresh();
                             return true;
                         }
@@ -217,7 +217,10 @@ namespace AlreLor.DashboardStudio
 
                 this.ExportToImage(memoryStream, options);
                 memoryStream.Seek(0, SeekOrigin.Begin);
-                Clipboard.SetImage(new System.Drawing.Bitmap(memoryStream));
+                using (var bitmap = new System.Drawing.Bitmap(memoryStream))
+                {
+                    Clipboard.SetImage(bitmap);
+                }
             }
         }
 
