@@ -105,6 +105,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if ((DataConnectionDialog.Show(dcd, Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = dcd.ConnectionString;
                             }
+                            dcd.Dispose();
                             break;
                         case DbSourceType.MsSqlServer:
                             // This dialog starts empty rather than from the current connection
@@ -116,6 +117,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if ((DataConnectionDialog.Show(dcd2, Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = dcd2.ConnectionString;
                             }
+                            dcd2.Dispose();
                             break;
                         case DbSourceType.AllAvailibleDataSources:
                             DataConnectionDialog dcd3 = new DataConnectionDialog();
@@ -125,6 +127,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if ((DataConnectionDialog.Show(dcd3, Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = dcd3.ConnectionString;
                             }
+                            dcd3.Dispose();
                             break;
                         case DbSourceType.SelectFolder:
                             FolderBrowserDialog fbd = new FolderBrowserDialog();
@@ -134,6 +137,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if ((fbd.ShowDialog(Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = fbd.SelectedPath;
                             }
+                            fbd.Dispose();
                             break;
                         case DbSourceType.SaveFile:
                             SaveFileDialog sfd = new SaveFileDialog();
@@ -146,6 +150,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if ((sfd.ShowDialog(Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = sfd.FileName;
                             }
+                            sfd.Dispose();
                             break;
                         case DbSourceType.SelectFile:
                             OpenFileDialog ofd = new OpenFileDialog();
@@ -156,6 +161,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if ((ofd.ShowDialog(Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = ofd.FileName;
                             }
+                            ofd.Dispose();
                             break;
                         case DbSourceType.SelectFiles:
                             OpenFileDialog ofd2 = new OpenFileDialog();
@@ -179,6 +185,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                                 }
                                 value = sb.ToString();
                             }
+                            ofd2.Dispose();
                             break;
                         case DbSourceType.PropertyDialogBox:
                             // Nested objects are edited in frmProperties. Its Close button always
@@ -189,6 +196,7 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             if (frmProps.ShowDialog(Form.ActiveForm) == System.Windows.Forms.DialogResult.OK) {
                                 value = frmProps.SelectedObject;
                             }
+                            frmProps.Dispose();
                             break;
                         default:
                             // An undefined kind ends here; the throw is caught below, reported,
