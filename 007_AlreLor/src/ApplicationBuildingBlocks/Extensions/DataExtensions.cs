@@ -32,7 +32,7 @@ namespace AlreLor.ApplicationBuildingBlocks.Extensions
             var props = typeof(T).GetProperties();
             foreach (var prop in props)
             {
-                tbl.Columns.Add(prop.Name, prop.PropertyType);
+                tbl.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
             }
 
             foreach (var item in collection)
@@ -72,7 +72,7 @@ namespace AlreLor.ApplicationBuildingBlocks.Extensions
                     itemType = item.GetType();
                     foreach (var prop in itemType.GetProperties())
                     {
-                        tbl.Columns.Add(prop.Name, prop.PropertyType);
+                        tbl.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
                     }
                 }
                 var props = itemType.GetProperties();
