@@ -18,7 +18,7 @@ namespace AlreLor.ApplicationBuildingBlocks
 
         public static string ReplaceString(string sourceString, string oldValue, string newValue, bool isCaseSensitive)
         {
-            return Regex.Replace(sourceString, Regex.Escape(oldValue), newValue, !isCaseSensitive ? RegexOptions.IgnoreCase : RegexOptions.None);
+            return Regex.Replace(sourceString, Regex.Escape(oldValue), m => newValue, !isCaseSensitive ? RegexOptions.IgnoreCase : RegexOptions.None);
         }
 
         public static string ReplaceNonAlphaNumericChars(string sourceString, string replaceWith)
@@ -34,6 +34,10 @@ namespace AlreLor.ApplicationBuildingBlocks
             string[] p = path.Split('\\');
             StringBuilder sb = new StringBuilder();
             sb.Append(p[0]);
+            if (p.Length == 1 && path.Length > 0 && !Directory.Exists(path))
+            {
+                Directory.CreateDirectory(path);
+            }
             for (int i = 1; i <= p.Length - 1; i++)
             {
                 sb.Append("\\");
@@ -95,7 +99,7 @@ namespace AlreLor.ApplicationBuildingBlocks
                         builder = new System.Text.StringBuilder();
                         foreach (DataColumn col in table.Columns)
                         {
-                            builder.Append(sep).Append(row[col.ColumnName]);
+                            builder.Append(sep).Append(CsvField(row[col.ColumnName], sepChar));
                             sep = sepChar;
                         }
                         writer.WriteLine(builder.ToString());
@@ -109,6 +113,16 @@ namespace AlreLor.ApplicationBuildingBlocks
                     writer.Close();
                 }
             }
+        }
+
+        private static string CsvField(object value, string sepChar)
+        {
+            string s = Convert.ToString(value);
+            if (s.Contains(sepChar) || s.Contains("\"") || s.Contains("\r") || s.Contains("\n"))
+            {
+                return "\"" + s.Replace("\"", "\"\"") + "\"";
+            }
+            return s;
         }
 
         private DataTable CsvToDataTable(string csvString, string Delimiter = ",")
