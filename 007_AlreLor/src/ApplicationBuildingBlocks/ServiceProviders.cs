@@ -32,6 +32,10 @@ namespace AlreLor.ApplicationBuildingBlocks
         public ServiceProviders()
         {
             Providers = new ConcurrentDictionary<Type, List<object>>();
+            lock_AddProviderWithoutDefault = lock_SetProvider;
+            lock_AddProviderWithDefault = lock_SetProvider;
+            lock_GetOrCreateDefault = lock_SetProvider;
+            lock_GetProvidersList = lock_SetProvider;
         }
 
         /// <summary>
@@ -128,10 +132,10 @@ namespace AlreLor.ApplicationBuildingBlocks
             lock (lock_GetOrCreateDefault)
             {
                 // TdefaultProviderType must convert to Tprovider, or the cast throws
-                // InvalidCastException. A default is added only when the key is absent, so a type
-                // left with an empty list still makes the read below throw.
-                if (!this.Providers.ContainsKey(typeof(Tprovider)))
-                    this.AddProvider<Tprovider>((Tprovider)(object)new TdefaultProviderType(), true);
+                // InvalidCastException. A default is added when the key is absent or its list is
+                // empty.
+                if (!(this.Providers.ContainsKey(typeof(Tprovider)) && this.Providers[typeof(Tprovider)].Count > 0))
+                    this.AddProvider<Tprovider>((Tprovider)(object)new TdefaultProviderType(), false);
             }
 
             return this.GetProvider<Tprovider>();
@@ -166,8 +170,8 @@ namespace AlreLor.ApplicationBuildingBlocks
 
         private ConcurrentDictionary<Type, List<object>> Providers;
         /// <summary>
-        /// Each method has its own lock object, so a lock only serializes calls to that same
-        /// method.
+        /// The constructor points every lock field at the same object, so calls to any of these
+        /// methods are serialized with one another.
         /// </summary>
         private readonly object lock_SetProvider = new object();
         private readonly object lock_AddProviderWithoutDefault = new object();
