@@ -37,7 +37,8 @@ namespace AlreLor.Services.Logging
             }
         }
 
-        private bool m_Cancel = false;
+        private volatile bool m_Cancel = false;
+        private Task m_Worker = null;
         private bool m_Writting = false;
 
         public ThreadSafeLogger(AlreLor.Services.ILogger logger)
@@ -51,7 +52,7 @@ namespace AlreLor.Services.Logging
         private void RunWorker()
         {
             this.m_Messages = new ConcurrentQueue<LogMessage>();
-            Task.Run(() =>
+            m_Worker = Task.Run(() =>
                      {
                          while (!m_Cancel)
                          {
@@ -104,6 +105,9 @@ namespace AlreLor.Services.Logging
             {
                 if (disposing)
                 {
+                    m_Cancel = true;
+                    m_Worker?.Wait(1000);
+
                     LogMessage MessageToLog;
 
                     while (this.m_Messages.TryDequeue(out MessageToLog))

@@ -30,7 +30,8 @@ namespace AlreLor.ApplicationBuildingBlocks.Services.Logging
             set { this._Logger = value; }
         }
 
-        private bool m_Cancel = false;
+        private volatile bool m_Cancel = false;
+        private Task m_Worker = null;
         private bool m_Writting = false;
 
         public ThreadSafeLogger(ILogger logger)
@@ -43,7 +44,7 @@ namespace AlreLor.ApplicationBuildingBlocks.Services.Logging
         {
             m_Messages = new ConcurrentQueue<LogMessage>();
 
-            Task.Run(() =>
+            m_Worker = Task.Run(() =>
             {
                 LogMessage x;
 
@@ -105,6 +106,9 @@ namespace AlreLor.ApplicationBuildingBlocks.Services.Logging
         {
             if (!disposedValue)
             {
+                m_Cancel = true;
+                m_Worker?.Wait();
+
                 LogMessage msg;
 
                 while (m_Messages.TryDequeue(out msg))
