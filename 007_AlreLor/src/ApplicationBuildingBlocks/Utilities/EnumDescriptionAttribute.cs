@@ -25,12 +25,13 @@ namespace AlreLor.ApplicationBuildingBlocks.Utilities
 
         /// <summary>
         /// Returns the member's EnumDescription text, otherwise its name split into words, such as
-        /// "DueDate" giving "Due Date". enumObj must equal one named member; a value with no field
-        /// of its own leaves fi null.
+        /// "DueDate" giving "Due Date". A value with no field of its own gives its plain text.
         /// </summary>
         public static string GetEnumDescription(Enum enumObj)
         {
             var fi = enumObj.GetType().GetField(enumObj.ToString());
+            if (fi == null)
+                return enumObj.ToString();
             var attArray = fi.GetCustomAttributes(false);
 
             if (attArray.Length == 0)
@@ -46,12 +47,14 @@ namespace AlreLor.ApplicationBuildingBlocks.Utilities
         }
 
         /// <summary>
-        /// Enum.GetName returns null for an undefined value, and GetField then throws
-        /// ArgumentNullException.
+        /// Enum.GetName returns null for an undefined value, whose plain text is then returned.
         /// </summary>
         public static string GetEnumDescription(Type enumType, object value)
         {
-            var fi = enumType.GetField(Enum.GetName(enumType, value));
+            var name = Enum.GetName(enumType, value);
+            if (name == null)
+                return Convert.ToString(value);
+            var fi = enumType.GetField(name);
             var attArray = fi.GetCustomAttributes(false);
 
             if (attArray.Length == 0)
@@ -63,7 +66,7 @@ namespace AlreLor.ApplicationBuildingBlocks.Utilities
                 if (descriptionAttribute != null)
                     return descriptionAttribute.Description;
             }
-            return fi.Name;
+            return FormatEnumName(fi.Name);
         }
 
         /// <summary>
