@@ -79,7 +79,7 @@ namespace AlreLor.ApplicationBuildingBlocks.Utilities
                 builder.Append(vbCode);
             }
             CompilerResults compilerResultsInternal = provider.CompileAssemblyFromSource(this.CompilerParameters, new string[] { builder.ToString() });
-            if (compilerResultsInternal.Errors.Count > 0)
+            if (compilerResultsInternal.Errors.HasErrors)
             {
                 this.CompilerErrors = compilerResultsInternal.Errors;
                 try
