@@ -33,6 +33,7 @@ namespace AlreLor
             return assembly.GetManifestResourceNames().FirstOrDefault(x => x.EndsWith("." + respath, StringComparison.OrdinalIgnoreCase));
         }
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.IO.Stream GetCallingAssemblyResourceStream(string EmbededResourcefileName)
         {
             // This is the assembly whose code called this method, not this helper's own assembly.
