@@ -158,7 +158,21 @@ namespace AlreLor.InputOutput
 
 		public string GetNextFileContent(int codepage)
 		{
-			if (_currStream == null && !OpenNextFile())
+			bool opened = _currStream != null;
+			if (!opened)
+			{
+				int savedCodepage = _Codepage;
+				_Codepage = codepage;
+				try
+				{
+					opened = OpenNextFile();
+				}
+				finally
+				{
+					_Codepage = savedCodepage;
+				}
+			}
+			if (!opened)
 			{
 				return null;
 			}
