@@ -17,8 +17,8 @@ namespace AlreLor
         private ConcurrentDictionary<Type, List<object>> Providers;
 
         /// <summary>
-        /// Every method locks its own object. A lock only serialises calls to that same method, not
-        /// calls across different methods on the same list.
+        /// All these fields refer to one shared object, so calls across different methods on the
+        /// same list are serialised.
         /// </summary>
         private object lock_SetProvider;
         private object lock_AddProviderWithoutDefault;
@@ -37,10 +37,10 @@ namespace AlreLor
         {
             Providers = new ConcurrentDictionary<Type, List<object>>();
             lock_SetProvider = new object();
-            lock_AddProviderWithoutDefault = new object();
-            lock_AddProviderWithDefault = new object();
-            lock_GetOrCreateDefault = new object();
-            lock_GetProvidersList = new object();
+            lock_AddProviderWithoutDefault = lock_SetProvider;
+            lock_AddProviderWithDefault = lock_SetProvider;
+            lock_GetOrCreateDefault = lock_SetProvider;
+            lock_GetProvidersList = lock_SetProvider;
         }
 
 
@@ -150,12 +150,12 @@ namespace AlreLor
 
             lock (lock_GetOrCreateDefault)
             {
-                if (!(Providers.ContainsKey(typeof(Tprovider))))
+                if (!(Providers.ContainsKey(typeof(Tprovider)) && Providers[typeof(Tprovider)].Count > 0))
                 {
                     // No constraint ties the two type arguments together. The cast through object
                     // throws InvalidCastException at run time if TdefaultProviderType does not
                     // derive from or implement Tprovider.
-                    AddProvider<Tprovider>((Tprovider)(object)new TdefaultProviderType(), true);
+                    AddProvider<Tprovider>((Tprovider)(object)new TdefaultProviderType(), false);
                 }
             }
 
