@@ -115,7 +115,7 @@ namespace AlreLor.Services.RunningApplication
                 CommonServiceProviders.Logger.Fatal("Unknown Error in Application Exception Handlers: " + err + "\r\n" + exc.ToString(), ex);
                 if (DebugMode)
                 {
-                    CommonServiceProviders.Logger.Fatal("FOR DEBUG: ERROR IN APPLICATIOON EXCEPTION HANDLER: " + ex.ToString() + "\r\n" + err + "\r\n" + err.ToString(), null);
+                    CommonServiceProviders.Logger.Fatal("FOR DEBUG: ERROR IN APPLICATIOON EXCEPTION HANDLER: " + ex.ToString() + "\r\n" + err + "\r\n" + Microsoft.VisualBasic.Information.Err().ToString(), null);
                     throw;
                 }
             }
