@@ -52,6 +52,7 @@ namespace AlreLor.Services.RunningApplication
                 if (StateObjects == null) return;
                 var jsonContent = Utilities.SerializationHelpers.DumpObject(StateObjects);
                 jsonContent = Cryptography.Symmetric.QuickEncrypt(jsonContent);
+                Directory.CreateDirectory(Path.GetDirectoryName(AppStatePath));
                 File.WriteAllText(AppStatePath, jsonContent);
 
             }
