@@ -21,8 +21,8 @@ namespace AlreLor.Utilities
         /// <param name="filename">a string containing the filename that we intend to create. full path included</param>
         public static void DataTable2CSV(object table, string filename)
         {
-            // Writes with a comma delimiter. Values are written exactly as ToString gives them,
-            // with no quoting.
+            // Writes with a comma delimiter. Values are written as ToString gives them, quoted
+            // when they contain the delimiter, a quote or a line break.
             DataTable2CSV(table, filename, ",");
         }
 
@@ -95,9 +95,9 @@ namespace AlreLor.Utilities
 
                         foreach (DataColumn col in table.Columns)
                         {
-                            // Append(object) uses ToString, so DBNull values come out as empty
+                            // Values are converted with ToString, so DBNull values come out as empty
                             // fields.
-                            builder.Append(seperator).Append(row[col.ColumnName]);
+                            builder.Append(seperator).Append(QuoteField(row[col.ColumnName], sepChar));
                             seperator = sepChar;
                         }
 
@@ -116,6 +116,14 @@ namespace AlreLor.Utilities
 
         }
 
+
+        private static string QuoteField(object value, string sepChar)
+        {
+            string s = Convert.ToString(value);
+            if (s.Contains(sepChar) || s.Contains("\"") || s.Contains("\r") || s.Contains("\n"))
+                return "\"" + s.Replace("\"", "\"\"") + "\"";
+            return s;
+        }
 
         /// <summary>
         /// Convert a CSV string to a  DataTable
