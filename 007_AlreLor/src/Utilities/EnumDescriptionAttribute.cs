@@ -39,8 +39,10 @@ namespace AlreLor.Utilities
         public static string GetEnumDescription(System.Enum enumObj)
         {
             // A combined flags value or an undefined value has no field of that name. GetField
-            // then returns null, and the next line throws NullReferenceException.
+            // then returns null, and the plain text of the value is returned.
             FieldInfo fi = enumObj.GetType().GetField(enumObj.ToString());
+            if (fi == null)
+                return enumObj.ToString();
 
             object[] objs = fi.GetCustomAttributes(false);
             if (objs.Length == 0)
@@ -56,9 +58,12 @@ namespace AlreLor.Utilities
 
         public static string GetEnumDescription(Type enumType, object value)
         {
-            // GetName returns null for a value with no named field, and GetField(null) then throws
-            // ArgumentNullException.
-            FieldInfo fi = enumType.GetField(System.Enum.GetName(enumType, value));
+            // GetName returns null for a value with no named field, and the plain text of the
+            // value is then returned.
+            string name = System.Enum.GetName(enumType, value);
+            if (name == null)
+                return Convert.ToString(value);
+            FieldInfo fi = enumType.GetField(name);
             object[] objs = fi.GetCustomAttributes(false);
 
             if (objs.Length == 0)
@@ -70,7 +75,7 @@ namespace AlreLor.Utilities
                 if (att is EnumDescriptionAttribute)
                     return Conversions.ToString(NewLateBinding.LateGet(att, null, "Description", new object[] { }, null, null, null));
             }
-            return fi.Name;
+            return FormatEnumName(fi.Name);
         }
 
         /// <summary>
