@@ -113,12 +113,13 @@ namespace AlreLor.Utilities
                             string absolutePath = "";
                             if ((a.GlobalAssemblyCache))
                             {
-                                absolutePath = a.GetName().Name;
+                                absolutePath = a.GetName().Name + ".dll";
                             }
                             else
                             {
                                 absolutePath = a.Location;
                             }
+                            if (string.IsNullOrEmpty(absolutePath)) continue;
 
                             object objResult;
                             object[] args1 = new object[] { absolutePath };
@@ -126,7 +127,7 @@ namespace AlreLor.Utilities
                             objResult = NewLateBinding.LateGet(NewLateBinding.LateGet(cp, null, "ReferencedAssemblies", new object[] { }, null, null, null), null, "Contains", args1, null, null, CopyBack);
                             if (CopyBack[0]) absolutePath = (string)(Conversions.ChangeType(args1[0], typeof(string)));
 
-                            if (Conversions.ToBoolean(objResult))
+                            if (!Conversions.ToBoolean(objResult))
                             {
                                 object[] args1a = new object[] { absolutePath };
                                 CopyBack = new bool[] { true };
@@ -319,9 +320,12 @@ namespace AlreLor.Utilities
             }
 
             // compile the script
-            results = VbProvider.CompileAssemblyFromSource(CompilerParameters, new string[] { sb.ToString() });
+            using (VbProvider)
+            {
+                results = VbProvider.CompileAssemblyFromSource(CompilerParameters, new string[] { sb.ToString() });
+            }
 
-            if (results.Errors.Count > 0)
+            if (results.Errors.HasErrors)
             {
                 // set errors
                 CompilerErrors = results.Errors;
