@@ -168,7 +168,15 @@ namespace DashboardStudioCommon
             }
             studiof.Path = Fname;
             studiof.TempDirName = temp;
-            studiof.LoadDahboards(studiof.DashboardLayouts);
+            try
+            {
+                studiof.LoadDahboards(studiof.DashboardLayouts);
+            }
+            catch
+            {
+                studiof.Dispose();
+                throw;
+            }
             return studiof;
         }
 
