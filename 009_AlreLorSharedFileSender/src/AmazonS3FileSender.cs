@@ -34,7 +34,7 @@ namespace AlreLor.Shared.FileSender
                   {
                       foreach (var f in Files)
                       {
-                          PutObjectRequest request = new PutObjectRequest() {BucketName= BucketName, Key = Key, FilePath = f,ContentType= NativeMethods.GetMimeFromFile(f) };
+                          PutObjectRequest request = new PutObjectRequest() {BucketName= BucketName, Key = Files.Count > 1 ? Key.TrimEnd('/') + "/" + System.IO.Path.GetFileName(f) : Key, FilePath = f,ContentType= NativeMethods.GetMimeFromFile(f) };
                           
                           PutObjectResponse response1 = await client.PutObjectAsync(request);
 
