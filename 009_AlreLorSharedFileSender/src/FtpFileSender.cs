@@ -34,7 +34,7 @@ namespace AlreLor.Shared.FileSender
              {
                  foreach (var f in Files)
                  {
-                     WebRequest request = WebRequest.Create(Uri);
+                     WebRequest request = WebRequest.Create(Overwrite && Files.Count > 1 ? new Uri(Uri.ToString().TrimEnd('/') + "/" + Uri.EscapeDataString(System.IO.Path.GetFileName(f))) : Uri);
                      request.Credentials = Credential ?? CredentialCache.DefaultNetworkCredentials;
                      request.Method = Overwrite ? WebRequestMethods.Ftp.UploadFile : WebRequestMethods.Ftp.UploadFileWithUniqueName;
 
