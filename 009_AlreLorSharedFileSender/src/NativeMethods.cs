@@ -24,7 +24,7 @@ namespace AlreLor.Shared.FileSender
 
                          System.UInt32 dwMimeFlags,
 
-                         out System.UInt32 ppwzMimeOut,
+                         out System.IntPtr ppwzMimeOut,
 
                          System.UInt32 dwReserverd
         );
@@ -55,11 +55,11 @@ namespace AlreLor.Shared.FileSender
             try
             {
 
-                System.UInt32 mimetype;
+                System.IntPtr mimetype;
 
                 FindMimeFromData(0, null, buffer, 256, null, 0, out mimetype, 0);
 
-                System.IntPtr mimeTypePtr = new IntPtr(mimetype);
+                System.IntPtr mimeTypePtr = mimetype;
 
                 string mime = Marshal.PtrToStringUni(mimeTypePtr);
 
