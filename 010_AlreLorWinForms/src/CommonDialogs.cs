@@ -6,9 +6,11 @@ namespace AlreLor.WinForms
             System.Collections.Generic.List<frmFileSharingWizard.FileExportDelegate> files
             )
         {
-            var dlg = new frmFileSharingWizard();
-            dlg.Files = files;
-            return dlg.ShowDialog();
+            using (var dlg = new frmFileSharingWizard())
+            {
+                dlg.Files = files;
+                return dlg.ShowDialog();
+            }
         }
 
     }

@@ -26,7 +26,8 @@ namespace AlreLor.WinForms
         {
             try
             {
-                return HelpersUI.ShowDialog(new frmFileSharingWizard { Files = filesExportDelegates });
+                using (var dlg = new frmFileSharingWizard { Files = filesExportDelegates })
+                    return HelpersUI.ShowDialog(dlg);
             }
             finally
             {
