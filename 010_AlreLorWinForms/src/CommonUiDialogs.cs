@@ -166,7 +166,7 @@ namespace AlreLor.WinForms
 
         public static void ShowEmailClient(string[] files, bool bDeleteFilesAfterShareing = false)
         {
-            var fileNames = files.Aggregate((string curr, string nxt) => System.IO.Path.GetFileName(curr) + ", " + System.IO.Path.GetFileName(nxt));
+            var fileNames = string.Join(", ", files.Select(f => System.IO.Path.GetFileName(f)));
             ShowEmailClient(files, "Sending files: " + fileNames, "Please view attachments. I'm sending you a copy of: " + fileNames + "\r\n\r\n" + EmailSignature, null, null, null, bDeleteFilesAfterShareing);
         }
 
