@@ -323,16 +323,16 @@ namespace AlreLor.WinForms
                 SetDateEditStyle(be1, "Value1");
                 SetDateEditStyle(be2, "Value2");
             }
-            else if (be1 != null && type.IsValueType)
+            else if (type.IsValueType)
             {
-                if (!(be1 is SpinEdit))
+                if (be1 != null && !(be1 is SpinEdit))
                 {
                     Controls.Remove(be1);
                     Controls.Remove(be2);
                     be1.Dispose();
                     be2.Dispose();
                 }
-                else
+                else if (be1 != null)
                     return;
                 be1 = new SpinEdit();
                 be2 = new SpinEdit();
@@ -365,6 +365,8 @@ namespace AlreLor.WinForms
             {
                 be1.Location = new Point(icbCondition.Location.X, lbVal1.Location.Y);
                 be2.Location = new Point(icbCondition.Location.X, lbVal2.Location.Y);
+                lbVal1.Visible = true;
+                lbVal2.Visible = true;
             }
             be1.Validated += val1_Validate;
             be2.Validated += val2_Validate;
