@@ -86,8 +86,8 @@ using System;
             cb.DataSource = dt;
             if (bIsNulable == true)
                 cb.SelectedValue = System.DBNull.Value;
-            else
-                cb.SelectedValue = Convert.ToInt32((Enum.GetValues(typeEnum)).GetValue(0));
+            else if (dt.Rows.Count > 0)
+                cb.SelectedValue = Convert.ToInt32(dt.Rows[0]["value"]);
             cb = null;
 
         }

@@ -129,9 +129,9 @@ namespace AlreLor.WinForms
 			{
 				ddl.SelectedValue = DBNull.Value;
 			}
-			else
+			else if (dataTable.Rows.Count > 0)
 			{
-				ddl.SelectedValue = Convert.ToInt32(Enum.GetValues(typeEnum).GetValue(0));
+				ddl.SelectedValue = Convert.ToInt32(dataTable.Rows[0]["value"]);
 			}
 
 			ddl = null;
