@@ -34,12 +34,27 @@ namespace AlreLor.WinForms
 		private static System.Drawing.Color ColorToGrey(System.Drawing.Color color__1)
 		{
 			int intColor = (int)(color__1.R * 0.3 + color__1.G * 0.59 + color__1.B * 0.11);
-			return System.Drawing.Color.FromArgb(intColor, intColor, intColor);
+			return System.Drawing.Color.FromArgb(color__1.A, intColor, intColor, intColor);
 		}
 
 		public static System.Drawing.Icon ConvertToGreyScale(System.Drawing.Icon Icon)
 		{
-			return System.Drawing.Icon.FromHandle(ConvertToGreyScale(Icon.ToBitmap()).GetHicon());
+			using (var bmp = Icon.ToBitmap())
+			using (var grey = ConvertToGreyScale(bmp))
+			{
+				IntPtr hIcon = grey.GetHicon();
+				try
+				{
+					using (var tmp = System.Drawing.Icon.FromHandle(hIcon))
+					{
+						return (System.Drawing.Icon)tmp.Clone();
+					}
+				}
+				finally
+				{
+					DestroyIcon(hIcon);
+				}
+			}
 		}
 
 		public static System.Drawing.Bitmap ConvertToGreyScale(System.Drawing.Bitmap b)
