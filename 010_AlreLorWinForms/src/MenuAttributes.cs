@@ -66,6 +66,7 @@ namespace AlreLor.WinForms
 			this.Caption = Caption;
 			this.ImageKey = ImageKey;
 			this.ToolTip = ToolTip;
+			this.BeginGroup = GroupSeparator;
 			this.IsCheckItem = IsCheckItem;
 		}
 
