@@ -74,7 +74,7 @@ using AlreLor.ApplicationBuildingBlocks;
 							if (attr.GroupSeparator){
 								separator = true;
 							}
-							if ((Images != null) && Images.Count >=0   && attr.ImageIndex >=0) {
+							if ((Images != null) && Images.Count > attr.ImageIndex   && attr.ImageIndex >=0) {
 								new_item.Glyph = Images[attr.ImageIndex] ;
 							}
 
@@ -110,7 +110,7 @@ using AlreLor.ApplicationBuildingBlocks;
 							if (attr.GroupSeparator){
 								separator = true;
 							}
-							if ((Images != null) && Images.Count >=0   && attr.ImageIndex >=0) {
+							if ((Images != null) && Images.Count > attr.ImageIndex   && attr.ImageIndex >=0) {
 								new_item.Glyph = Images[attr.ImageIndex] ;
 							}
 
