@@ -32,7 +32,7 @@ namespace AlreLor.WinForms
 
         public static void AppendTableHeader(StringBuilder sb)
         {
-            sb.AppendLine("<table style=\'width=100%; border-bottom: solid 1px gray;border-left: dashed 1px gray;\'>");
+            sb.AppendLine("<table style=\'width:100%; border-bottom: solid 1px gray;border-left: dashed 1px gray;\'>");
         }
 
         public static void AppendPreviewRow(StringBuilder sb, string fieldName, string fieldValue)
