@@ -6,6 +6,7 @@ namespace AlreLor.WinForms
     public class PrintingTextLink : Link
     {
         private string m_Text;
+        private static readonly Font m_Font = new Font("Arial", 12, FontStyle.Bold);
 
         public string Text
         {
@@ -33,7 +34,7 @@ namespace AlreLor.WinForms
                 BrickGraphics graph = PrintingSystem.Graph;
                 graph.BackColor = Color.White;
                 graph.BorderColor = Color.Black;
-                graph.Font = new Font("Arial", 12, FontStyle.Bold);
+                graph.Font = m_Font;
                 graph.StringFormat = graph.StringFormat.ChangeLineAlignment(StringAlignment.Near);
             }
         }
