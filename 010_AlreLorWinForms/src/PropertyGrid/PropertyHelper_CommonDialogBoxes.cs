@@ -66,6 +66,7 @@ namespace AlreLor.WinForms.PropertyGrid
                             {
                                 value = oledbDlg.ConnectionString;
                             }
+                            oledbDlg.Dispose();
                             break;
                         case DbSourceType.MsSqlServer:
                             DataConnectionDialog sqlDlg = new DataConnectionDialog();
@@ -74,11 +75,16 @@ namespace AlreLor.WinForms.PropertyGrid
                             sqlSource.Providers.Add(DataProvider.SqlDataProvider);
 
                             sqlDlg.DataSources.Add(sqlSource);
+                            if (value != null)
+                            {
+                                sqlDlg.ConnectionString = (string)value;
+                            }
 
                             if (DataConnectionDialog.Show(sqlDlg, (IWin32Window)Form.ActiveForm) == DialogResult.OK)
                             {
                                 value = sqlDlg.ConnectionString;
                             }
+                            sqlDlg.Dispose();
                             break;
                         case DbSourceType.AllAvailibleDataSources:
                             DataConnectionDialog cnnDialog = new DataConnectionDialog();
@@ -90,6 +96,7 @@ namespace AlreLor.WinForms.PropertyGrid
                             {
                                 value = cnnDialog.ConnectionString;
                             }
+                            cnnDialog.Dispose();
                             break;
                         case DbSourceType.SelectFolder:
                             string selectedPath = ServiceProviders.Instance.GetProvider<Services.UI.ICommonFileDialogs>().ShowChooseFolder((string)value, "Please select a folder:", true);
@@ -138,6 +145,7 @@ namespace AlreLor.WinForms.PropertyGrid
                             {
                                 value = frm.SelectedObject;
                             }
+                            frm.Dispose();
                             break;
                         case DbSourceType.MultilineTextBox:
                             var frmModelNotes = new frmMultilineTextBox();
@@ -146,6 +154,7 @@ namespace AlreLor.WinForms.PropertyGrid
                             {
                                 value = frmModelNotes.Text;
                             }
+                            frmModelNotes.Dispose();
                             break;
                         default:
                             throw new NotImplementedException("Property Common Dialog Helper: Not implemented ");

@@ -108,12 +108,11 @@ namespace AlreLor.DashboardStudio.UI.PropertyGrid {
                             dcd.Dispose();
                             break;
                         case DbSourceType.MsSqlServer:
-                            // This dialog starts empty rather than from the current connection
-                            // string.
                             DataConnectionDialog dcd2 = new DataConnectionDialog();
                             DataSource src2 = new DataSource("MicrosoftSqlServer", "Microsoft SQL Server");
                             src2.Providers.Add(DataProvider.SqlDataProvider);
                             dcd2.DataSources.Add(src2);
+                            dcd2.ConnectionString = Conversions.ToString(value);
                             if ((DataConnectionDialog.Show(dcd2, Form.ActiveForm) == System.Windows.Forms.DialogResult.OK)) {
                                 value = dcd2.ConnectionString;
                             }
