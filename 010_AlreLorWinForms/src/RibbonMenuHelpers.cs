@@ -116,10 +116,9 @@ namespace AlreLor.WinForms
             RibbonControl1.SelectedPage = RibbonControl1.Pages[0];
             RibbonControl1.EndInit();
 
-            if (executor != null)
+            if (executor != null || checkstatechanged != null)
             {
-                RibbonControl1.ItemClick += (sender, e) => RibbonMenuHelpers.DefaultRibbonCommandHandler(sender, e, (cmd, item) =>
-                executor(cmd, item), checkstatechanged);
+                RibbonControl1.ItemClick += (sender, e) => RibbonMenuHelpers.DefaultRibbonCommandHandler(sender, e, executor, checkstatechanged);
             }
             return RibbonControl1;
         }
@@ -166,6 +165,7 @@ namespace AlreLor.WinForms
                     else
                     {
                         RibbonControl1.Pages.Insert(insertPosition, page);
+                        insertPosition++;
                     }
                     group = null;
                 }
@@ -266,10 +266,10 @@ namespace AlreLor.WinForms
                 RibbonControl1.SelectedPage = RibbonControl1.Pages[0];
             }
             RibbonControl1.EndInit();
-            if (executor != null)
+            if (executor != null || checkstatechanged != null)
             {
                 RibbonControl1.ItemClick += async (sender, e) => await WorkingIndicator.Current.Execute(parentCtrl, true,
-                    () => RibbonMenuHelpers.DefaultRibbonCommandHandler(sender, e, (cmd, item) => executor(cmd, item), checkstatechanged), true);
+                    () => RibbonMenuHelpers.DefaultRibbonCommandHandler(sender, e, executor, checkstatechanged), true);
             }
             return RibbonControl1;
         }
@@ -299,6 +299,7 @@ namespace AlreLor.WinForms
                     else
                     {
                         RibbonControl1.Pages.Insert(insertPosition, page);
+                        insertPosition++;
                     }
                     group = null;
                     if ((cmdText.StartsWith("||")))
