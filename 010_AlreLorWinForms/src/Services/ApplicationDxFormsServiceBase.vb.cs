@@ -32,6 +32,8 @@ namespace AlreLor.WinForms.Services
          // the MDI children.
          if (MainForm == null && m_ListOfForms == null)
             m_ListOfForms = new List<Form>();
+         if (m_ListOfForms != null)
+            m_ListOfForms.RemoveAll(f => f.IsDisposed);
 
          var resForms = (MainForm == null) ? m_ListOfForms : (IEnumerable<Form>)MainForm.MdiChildren;
 
