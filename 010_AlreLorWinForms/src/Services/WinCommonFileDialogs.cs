@@ -14,17 +14,19 @@ namespace AlreLor.WinForms.Services
         public string ShowMultiLineTextEditor(string text, bool Editable = true)
         {
             string result;
-            frmMultilineTextBox frm = new frmMultilineTextBox();
-            frm.Text = text;
-            frm.ReadOnly = !Editable;
+            using (frmMultilineTextBox frm = new frmMultilineTextBox())
+            {
+                frm.Text = text;
+                frm.ReadOnly = !Editable;
 
-            if (HelpersUI.ShowDialog(frm) == System.Windows.Forms.DialogResult.OK)
-            {
-                result = frm.Text;
-            }
-            else
-            {
-                result = null;
+                if (HelpersUI.ShowDialog(frm) == System.Windows.Forms.DialogResult.OK)
+                {
+                    result = frm.Text;
+                }
+                else
+                {
+                    result = null;
+                }
             }
 
             return result;
