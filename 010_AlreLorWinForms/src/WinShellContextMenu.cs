@@ -69,7 +69,10 @@ namespace AlreLor.WinForms
                             var newname = AlreLor.WinForms.InputBox.Show("Please enter a new name for " + oldname, "Rename Shell Item", oldname);
                             if (!string.IsNullOrEmpty(newname) && oldname != newname)
                             {
-                                Microsoft.VisualBasic.FileIO.FileSystem.RenameFile(oldpath, newname);
+                                if (Directory.Exists(oldpath))
+                                    Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(oldpath, newname);
+                                else
+                                    Microsoft.VisualBasic.FileIO.FileSystem.RenameFile(oldpath, newname);
                             }
                         }
                         break;
