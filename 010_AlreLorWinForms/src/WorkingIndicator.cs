@@ -79,7 +79,8 @@ namespace AlreLor.WinForms
             }
             catch (Exception ex)
             {
-                StopAnimation();
+                if (bShowAnimation)
+                    owner.UIThread(() => StopAnimation());
                 throw;
             }
         }
