@@ -75,10 +75,11 @@ namespace AlreLor.WinForms
             if (GridView is not null && !GridView.GridControl.IsDisposed)
             {
                 GridView.Dispose();
-                Ribbon.Dispose();
+                Ribbon?.Dispose();
                 GridView.MouseUp -= View_MouseUp;
                 GridView.KeyDown -= View_KeyDown;
             }
+            base.Dispose();
         }
 
         private void ucDataGridRbnCtl_Load(object sender, EventArgs e)
@@ -353,8 +354,9 @@ namespace AlreLor.WinForms
                             {
                                 if (cellValue is not null)
                                 {
-                                    Clipboard.SetText(cellValue.ToString());
-                                    Clipboard.SetDataObject(cellValue);
+                                    var data = new DataObject(cellValue);
+                                    data.SetText(cellValue.ToString());
+                                    Clipboard.SetDataObject(data);
                                 }
 
                                 break;
