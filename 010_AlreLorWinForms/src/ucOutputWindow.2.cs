@@ -387,17 +387,11 @@ namespace AlreLor.WinForms
         /// </summary>
         void AppentTextWorker(Tuple<string, string> s)
         {
+            bool updateBegun = false;
             try
             {
-                // While the control is update-locked, the message is dropped and the pane is
-                // cleared instead of appended.
-                if (RichEditCtl.IsUpdateLocked)
-                {
-                    RichEditCtl.ResetText();
-                    return;
-                }
-
                 RichEditCtl.BeginUpdate();
+                updateBegun = true;
 
                 DevExpress.XtraRichEdit.API.Native.DocumentRange r;
 
@@ -465,13 +459,16 @@ namespace AlreLor.WinForms
                 }
 
                 RichEditCtl.ScrollToCaret();
-                RichEditCtl.EndUpdate();
             }
             catch (Exception ex)
             {
                 // Failures are reported only when a debugger is attached. Otherwise the message is
                 // lost without notice.
                 if (Debugger.IsAttached) { GlobalProperties.ExceptionHandler.HandleDebugException(ex); }
+            }
+            finally
+            {
+                if (updateBegun) { RichEditCtl.EndUpdate(); }
             }
         }
 
@@ -588,7 +585,6 @@ namespace AlreLor.WinForms
             }
 
             RichEditCtl.ScrollToCaret();
-            RichEditCtl.EndUpdate();
         }
 
         void ucOutputWindow_Load(object sender, EventArgs e)
@@ -732,7 +728,8 @@ namespace AlreLor.WinForms
         {
             CloseContextMenu();
 
-            switch ((string)sender)
+            string command = sender is DevExpress.Utils.Menu.DXMenuItem menuItem ? menuItem.Caption : (string)sender;
+            switch (command)
             {
                 // Handled here rather than in ExecuteCommand, and only when the focused control is
                 // a RichEditControl. All other captions fall through to ExecuteCommand.
@@ -750,7 +747,7 @@ namespace AlreLor.WinForms
                     }
                 default:
                     {
-                        ExecuteCommand((string)sender);
+                        ExecuteCommand(command);
                         break;
                     }
             }
