@@ -302,7 +302,7 @@ namespace AlreLor.WinForms
                 // body is the document's plain text.
                 var tempFileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), SaveAsFileName + ".html");
                 var documentToSave = RichEditCtl.Document;
-                documentToSave = GetDocumentSelection(documentToSave);
+                documentToSave = GetDocumentSelection();
                 documentToSave.SaveDocument(tempFileName, this.GetRichEditDocumentFormatFromFileName(tempFileName));
                 const bool callSync = true;
                 // callSync is true, so ShowEmailClient is called in synchronous mode.
