@@ -107,17 +107,18 @@ namespace AlreLor.WinForms
                     else if (!m_cachedSelection.Except(selectedrows).Any())
                     {
                         // Scrolling down, the rows that are maybe are below the cachedSelection
-                        rowhandlestoShow = selectedrows.Except(m_cachedSelection).Take(15);
+                        rowhandlestoShow = selectedrows.Except(m_cachedSelection).Take(15).ToArray();
                     }
                     else
                     {
                         // Scrolling up
                         ClearText();
-                        rowhandlestoShow = selectedrows.Take(15); // Don't allow too much !
+                        m_cachedSelection = new int[0];
+                        rowhandlestoShow = selectedrows.Take(15).ToArray(); // Don't allow too much !
                     }
                 }
 
-                m_cachedSelection = selectedrows;
+                m_cachedSelection = (m_cachedSelection ?? new int[0]).Union(rowhandlestoShow).ToArray();
 
                 int previewedCount = 0;
                 foreach (int rowHandle in rowhandlestoShow)
