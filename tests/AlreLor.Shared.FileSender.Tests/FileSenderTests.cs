@@ -35,6 +35,13 @@ namespace AlreLor.Shared.FileSender.Tests
             return services.OfType<T>().Single();
         }
 
+        private string OtherFile()
+        {
+            string other = Path.Combine(m_Folder, "other.csv");
+            File.WriteAllText(other, "c\n3\n");
+            return other;
+        }
+
         private static string Run(FileSenderService sender)
         {
             var task = sender.SendFilesAsync();
@@ -65,6 +72,13 @@ namespace AlreLor.Shared.FileSender.Tests
                 sender.Files.Add(m_File);
                 Run(sender);
                 Assert.Equal("a,b\n1,2\n", File.ReadAllText(Path.Combine(root, "uploaded.csv")));
+
+                // Several files overwritten under a folder URI each keep their own name.
+                sender.Uri = new Uri($"ftp://127.0.0.1:{server.Port}/");
+                sender.Files.Add(OtherFile());
+                Run(sender);
+                Assert.Equal("a,b\n1,2\n", File.ReadAllText(Path.Combine(root, "report.csv")));
+                Assert.Equal("c\n3\n", File.ReadAllText(Path.Combine(root, "other.csv")));
             }
         }
 
@@ -85,6 +99,16 @@ namespace AlreLor.Shared.FileSender.Tests
                     using (var response = client.GetObjectAsync("reports", "daily/report.csv").Result)
                     using (var reader = new StreamReader(response.ResponseStream))
                         Assert.Equal("a,b\n1,2\n", reader.ReadToEnd());
+
+                    // Several files go under the key as a prefix, each with its own name.
+                    sender = new AmazonS3FileSender { BucketName = "reports", Key = "weekly" };
+                    sender.Files.Add(m_File);
+                    sender.Files.Add(OtherFile());
+                    Run(sender);
+                    foreach (var expected in new[] { Tuple.Create("weekly/report.csv", "a,b\n1,2\n"), Tuple.Create("weekly/other.csv", "c\n3\n") })
+                        using (var response = client.GetObjectAsync("reports", expected.Item1).Result)
+                        using (var reader = new StreamReader(response.ResponseStream))
+                            Assert.Equal(expected.Item2, reader.ReadToEnd());
                 }
             }
         }
