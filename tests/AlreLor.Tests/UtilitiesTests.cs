@@ -48,13 +48,14 @@ namespace AlreLor.Tests
             t.Columns.Add("Name");
             t.Rows.Add(1, "a");
             t.Rows.Add(2, DBNull.Value);
+            t.Rows.Add(3, "Smith, J");
             string csv = Path.GetTempFileName(), tsv = Path.GetTempFileName();
             try
             {
                 DataTableHelpers.DataTable2CSV(t, csv);
                 DataTableHelpers.DataTable2TSV(t, tsv);
-                Assert.Equal(new[] { "Id,Name", "1,a", "2," }, File.ReadAllLines(csv));
-                Assert.Equal(new[] { "Id\tName", "1\ta", "2\t" }, File.ReadAllLines(tsv));
+                Assert.Equal(new[] { "Id,Name", "1,a", "2,", "3,\"Smith, J\"" }, File.ReadAllLines(csv));
+                Assert.Equal(new[] { "Id\tName", "1\ta", "2\t", "3\tSmith, J" }, File.ReadAllLines(tsv));
             }
             finally
             {
