@@ -191,6 +191,10 @@ namespace DevExpress.XtraTreeMap.Tests {
 			Render(treeMap);
 			Assert.Equal("a1 (10)", Leaf(treeMap, "a1").ActualLabel);
 			Assert.Equal("[Group A]", treeMap.TreeMap.View.Items[0].ActualLabel);
+			// A label that ends with a line break paints as its text alone.
+			treeMap.LeafTextPattern = "{L}\n";
+			Render(treeMap);
+			Assert.Equal("a1\n", Leaf(treeMap, "a1").ActualLabel);
 			treeMap.ToolTipLeafPattern = "{L} = {V:F1}";
 			Point b = Center(Leaf(treeMap, "b"));
 			Assert.Equal("b = 7.0", ((IToolTipControlClient)treeMap).GetObjectInfo(b).Text);
