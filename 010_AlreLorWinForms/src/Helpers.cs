@@ -483,9 +483,9 @@ namespace AlreLor.WinForms
 
         public Color ChangeColorBrightness(Color color, double correctionFactor)
         {
-            double red = (float)color.R;
-            double green = (float)color.G;
-            double blue = (float)color.B;
+            double red = color.R;
+            double green = color.G;
+            double blue = color.B;
 
             if (correctionFactor < 0)
             {
@@ -506,12 +506,12 @@ namespace AlreLor.WinForms
 
         public Color LightenBy(Color color, int percent)
         {
-            return ChangeColorBrightness(color, (double)percent / 100.0d);
+            return ChangeColorBrightness(color, percent / 100.0d);
         }
 
         public Color DarkenBy(Color color, int percent)
         {
-            return ChangeColorBrightness(color, (double)(-1 * percent) / 100.0d);
+            return ChangeColorBrightness(color, -1 * percent / 100.0d);
         }
 
         public static bool IsInDesignMode

@@ -205,7 +205,7 @@ namespace DevExpress.DashboardWin
         {
             if (dashboard == null) return null;
             var parts = new List<object> { dashboard.Title.Text, dashboard.Title.Visible, dashboard.LayoutOrientation };
-            parts.AddRange(dashboard.Items.Select(i => (object)System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(i) + ":" + i.Name));
+            parts.AddRange(dashboard.Items.Select(i => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(i) + ":" + i.Name));
             parts.AddRange(dashboard.DataSources.Select(d => (object)System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(d)));
             return string.Join("|", parts);
         }
