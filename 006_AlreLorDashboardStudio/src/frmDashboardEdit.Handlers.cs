@@ -219,10 +219,9 @@ namespace AlreLor.DashboardStudio
 			{
 				foreach (var conn in AlreLor.WinForms.XtraDataSources.XtraDataSourcesHelpers.DefaultConnectionStorageService.GetConnections())
 				{
-					var argConn = conn;
 					if (string.Equals(((DevExpress.DataAccess.Sql.ConfigureDataConnectionEventArgs)e).ConnectionName, conn.Name, StringComparison.OrdinalIgnoreCase))
 					{
-						((DevExpress.DataAccess.Sql.ConfigureDataConnectionEventArgs)e).ConnectionParameters = argConn.CreateDataConnectionParameters();
+						((DevExpress.DataAccess.Sql.ConfigureDataConnectionEventArgs)e).ConnectionParameters = conn.CreateDataConnectionParameters();
 					}
 				}
 			}
