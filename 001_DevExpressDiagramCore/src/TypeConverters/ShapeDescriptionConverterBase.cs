@@ -132,12 +132,12 @@ namespace DevExpress.Diagram.Core.TypeConverters
 	}
     public class ShapeDescriptionConverter : ShapeDescriptionConverterBase
     {
-        internal override string DefaultSerializationId { get { return GetSerializationId("BasicShapes", BasicShapes.Rectangle.Id); } }
+        internal override string DefaultSerializationId { get { return GetSerializationId(BasicShapes.StencilId, BasicShapes.Rectangle.Id); } }
         internal override IEnumerable<ShapeDescriptionBase> GetShapesFromCategory(DiagramStencil category) { return category.Shapes; }
     }
 	public sealed class ContainerShapeDescriptionConverter : ShapeDescriptionConverterBase
 	{
-		internal override string DefaultSerializationId { get { return GetSerializationId("StandardContainers", StandardContainers.Plain.Id); } }
+		internal override string DefaultSerializationId { get { return GetSerializationId(StandardContainers.StencilId, StandardContainers.Plain.Id); } }
 		internal sealed override IEnumerable<ShapeDescriptionBase> GetShapesFromCategory(DiagramStencil category) { return category.ContainerShapes; }
 	}
 	[Obsolete("Use the ShapeDescriptionConverter class instead."), EditorBrowsable(EditorBrowsableState.Never)]
