@@ -385,7 +385,7 @@ namespace AlreLor.WinForms
         /// Item1 is the text and Item2 is a character style name, "html" or null. The method works
         /// on the control, so the consumer loop reaches it through the UI-thread helper.
         /// </summary>
-        void AppentTextWorker(Tuple<string, string> s)
+        void AppendTextWorker(Tuple<string, string> s)
         {
             bool updateBegun = false;
             try
@@ -687,7 +687,7 @@ namespace AlreLor.WinForms
                     {
                         ExtensionsUI.UIThread(RichEditCtl, () =>
                         {
-                            AppentTextWorker(s);
+                            AppendTextWorker(s);
                         });
                     }
                 }
