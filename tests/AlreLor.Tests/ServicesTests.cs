@@ -117,5 +117,25 @@ namespace AlreLor.Tests
                 Assert.Equal(new[] { "x", "y" }, read.Items);
             }
         }
+
+        [Fact]
+        public void Logger_PlainMessageIsInfo_AndOneWithAnExceptionIsAnError()
+        {
+            var memory = new log4net.Appender.MemoryAppender();
+            log4net.Config.BasicConfigurator.Configure(memory);
+            var logger = new AlreLor.Services.Logging.Log4NetLogger("tests");
+            logger.Write("plain");
+            logger.Write("failed", new InvalidOperationException("boom"));
+            Assert.Equal(new[] { log4net.Core.Level.Info, log4net.Core.Level.Error }, Array.ConvertAll(memory.GetEvents(), e => e.Level));
+        }
+
+        [Fact]
+        public void SqlDateTime_RetriesTheOpenAfterAFailedOne()
+        {
+            var service = new AlreLor.Services.SqlDateTimeService { ConnectionString = "Data Source=127.0.0.1,1;Connect Timeout=2" };
+            var first = Record.Exception(() => service.GetTime());
+            var second = Record.Exception(() => service.GetTime());
+            Assert.IsType(first.GetType(), second);
+        }
     }
 }

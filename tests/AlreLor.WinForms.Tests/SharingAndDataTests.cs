@@ -106,6 +106,22 @@ namespace AlreLor.WinForms.Tests
             Assert.DoesNotContain("localhost", File.ReadAllText(file));
             var read = FileDataSourcesStorageSercive.GetConnectionFromFile(file);
             Assert.Equal("XpoProvider=MSSqlServer;Data Source=localhost;Initial Catalog=sales", ((CustomStringConnectionParameters)read.ConnectionParameters).ConnectionString);
+
+            // Through the wizards: a connection whose name holds a dot, then its query.
+            Ui.OnDialog<DevExpress.XtraEditors.XtraForm>(f =>
+            {
+                ((ComboBox)Ui.Find(f, c => c is ComboBox)).SelectedIndex = 0;
+                Ui.Find(f, c => c is TextBox t && !t.Multiline).Text = "Sales.eu";
+                Ui.Find(f, c => c is TextBox t && t.Multiline).Text = "Data Source=eu;Password=secret";
+                Ui.OnDialog<DevExpress.XtraEditors.XtraForm>(q => { Ui.Find(q, c => c is TextBox).Text = "select 1"; q.AcceptButton.PerformClick(); });
+                f.AcceptButton.PerformClick();
+            });
+            var created = XtraDataSourcesHelpers.CreateSqlDataSource(null);
+            Assert.Equal("select 1", created.Queries.Single().Sql);
+            Assert.Equal(new[] { "Sales db", "Sales.eu" }, storage.GetConnections().Select(c => c.Name));
+            // Saved without credentials, the connection keeps no password.
+            storage.SaveConnection("Sales.eu", created.Connection, false);
+            Assert.DoesNotContain("secret", ((CustomStringConnectionParameters)storage.GetConnections().Last().ConnectionParameters).ConnectionString);
         }
     }
 }

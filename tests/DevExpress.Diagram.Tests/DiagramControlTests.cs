@@ -100,6 +100,11 @@ namespace DevExpress.Diagram.Tests {
 			Assert.True(IsOnBorder(other.ActualDiagramBounds(), connector.EndPoint));
 		}
 		[Fact]
+		public void GeneratedEventArgsHoldTheirMixinBesideTheConstructor() {
+			string code = DevExpress.Diagram.Core.Native.Generation.EventsGenerator.GenerateDX(DevExpress.Diagram.Core.Native.Generation.CommonEvents.DataBindingBehaviorBase, "DataBindingBehavior");
+			Assert.Matches(@"\n    \}\r?\npublic void DefaultLayout\(\)", code);
+		}
+		[Fact]
 		public void UndoCommandTakesBackADeletion() {
 			var diagram = new DiagramControl();
 			DiagramShape shape = AddShape(diagram, 10, 20);

@@ -53,5 +53,19 @@ namespace DevExpress.Diagram.Tests {
 			Assert.Equal(stackBounds.Width, firstBounds.Width, 6);
 			Assert.Equal(stackBounds.Height, firstBounds.Height + secondBounds.Height, 6);
 		}
+		[Fact]
+		public void ItemBesideAnEmptyStackInAListResizes() {
+			var diagram = new DiagramControl();
+			var list = new DiagramList { Position = new Point(100, 100), Size = new Size(100, 200), Orientation = OrientationKind.Vertical };
+			var stack = new DiagramStack { Size = new Size(60, 40) };
+			var shape = new DiagramShape { Position = new Point(300, 300), Size = new Size(60, 40) };
+			diagram.Items.Add(list);
+			diagram.Items.Add(stack);
+			diagram.Items.Add(shape);
+			diagram.ExecuteDoMoveItems(null, false, new[] { ItemMoveInfo.Move(stack, list, new Rect_Angle(new Rect(110, 110, 60, 40), 0), 0), ItemMoveInfo.Move(shape, list, new Rect_Angle(new Rect(110, 160, 60, 40), 0), 1) });
+			Rect bounds = shape.ActualDiagramBounds();
+			diagram.ExecuteDoMoveItems(null, false, new[] { ItemMoveInfo.Resize(shape, list, new Rect_Angle(new Rect(bounds.X, bounds.Y - 10, bounds.Width, bounds.Height + 10), 0)) });
+			Assert.Equal(bounds.Height + 10, shape.ActualDiagramBounds().Height, 6);
+		}
 	}
 }

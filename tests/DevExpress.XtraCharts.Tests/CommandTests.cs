@@ -58,5 +58,15 @@ namespace DevExpress.XtraCharts.Tests {
 			AddDeleteUndo(() => DiagramModel.SecondaryAxesX, diagram.SecondaryAxesX, null);
 			AddDeleteUndo(() => DiagramModel.AxisX.Strips, diagram.AxisX.Strips, null);
 		}
+		[Fact]
+		public void UndoingADataSourceChangeRestoresErrorBarBindings() {
+			DataSourceBasedErrorBars errorBars = new DataSourceBasedErrorBars { PositiveErrorDataMember = "High" };
+			ChartElementModel errorBarsModel = ModelHelper.CreateModelInstance(errorBars, null);
+			// The stand-in chart has no data source property, so the command sets another of the chart's properties.
+			new SetDataSourceCommand(CommandManager).Execute(new SetDataSourceCommandParameter(controller.ChartModel, "PaletteName", "Default", errorBarsModel));
+			errorBars.PositiveErrorDataMember = "Low";
+			CommandManager.Undo();
+			Assert.Equal("High", errorBars.PositiveErrorDataMember);
+		}
 	}
 }

@@ -181,6 +181,9 @@ namespace DevExpress.XtraTreeMap.Tests {
 			Render(treeMap);
 			Assert.Equal(Color.Red.ToArgb(), Leaf(treeMap, "a1").ActualFill.ToArgb());
 			Assert.Equal(Color.Lime.ToArgb(), Leaf(treeMap, "a2").ActualFill.ToArgb());
+			// A control resized to nothing paints nothing.
+			using(Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
+				treeMap.TreeMap.DrawContent(g, new Rectangle(0, 0, 0, H), false);
 		}
 
 		[Fact]

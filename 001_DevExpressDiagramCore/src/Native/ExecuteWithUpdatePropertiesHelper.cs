@@ -4,11 +4,11 @@ using DevExpress.Utils;
 namespace DevExpress.Diagram.Core.Native {
     public static class ExecuteWithUpdatePropertiesHelper {
         public static WrappedExecuteHelper Create(IDiagramControl diagram, bool allowMerge = false, ITransactionBase rootTransaction = null) {
-            // Refreshes once per direction: through the first step going forward and through the
-            // second step on undo.
+            // Refreshes once per direction, after the action: through the second step going forward
+            // and through the first step on undo.
             return new WrappedExecuteHelper(diagram,
-                t => t.Execute(diagram, UpdateProperties, x => x),
                 t => t.Execute(diagram, x => x, UpdateProperties),
+                t => t.Execute(diagram, UpdateProperties, x => x),
                 allowMerge, rootTransaction);
         }
 

@@ -212,8 +212,8 @@ namespace DevExpress.XtraTreeMap.Native {
         }
         public BitmapCache(Rectangle bounds) {
             this.bounds = bounds;
-            // A zero width or height makes the Bitmap constructor throw.
-            image = new Bitmap(bounds.Width, bounds.Height);
+            // The Bitmap constructor throws on a zero width or height, so the image is at least 1x1.
+            image = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height));
         }
         public void Dispose() {
             DisposeGraphics();

@@ -40,10 +40,10 @@ namespace AlreLor.Services
 
                 SqlConnection cn = new SqlConnection(ConnectionString);
 
+                cn.Open();
+
                 m_cmd = cn.CreateCommand();
                 m_cmd.CommandText = "select getdate()";
-
-                cn.Open();
             }
 
             return Convert.ToDateTime(m_cmd.ExecuteScalar());

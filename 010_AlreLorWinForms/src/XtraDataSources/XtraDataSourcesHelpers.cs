@@ -127,7 +127,7 @@ namespace AlreLor.WinForms.XtraDataSources
         }
         private SqlDataConnection GetConnection(string connectionName)
         {
-            return GetConnectionFromFile(System.IO.Path.ChangeExtension(System.IO.Path.Combine(GlobalDbConnectionStorageLocation, connectionName), c_fileextensionEncrypted));
+            return GetConnectionFromFile(System.IO.Path.Combine(GlobalDbConnectionStorageLocation, connectionName) + c_fileextensionEncrypted);
         }
 
         public bool Contains(string connectionName)
@@ -189,13 +189,20 @@ namespace AlreLor.WinForms.XtraDataSources
             try
             {
                 var dcfg = (connection as SqlDataConnection).CreateDataConnectionParameters() as DataConnectionParametersBase;
+                if (!saveCredentials && dcfg is CustomStringConnectionParameters customString)
+                {
+                    var builder = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = customString.ConnectionString };
+                    builder.Remove("Password");
+                    builder.Remove("Pwd");
+                    dcfg = new CustomStringConnectionParameters(builder.ConnectionString);
+                }
 
                 var ds = new DevExpress.DataAccess.Sql.SqlDataSource(connectionName, dcfg);
                 string txt = ds.SaveToXml().ToString();
                 txt = Cryptography.Symmetric.QuickEncrypt(txt);
 
                 string fname = connectionName.ReplaceAll(System.IO.Path.GetInvalidFileNameChars(), " ");
-                fname = System.IO.Path.ChangeExtension(fname, c_fileextensionEncrypted);
+                fname = fname + c_fileextensionEncrypted;
 
                 System.IO.File.WriteAllText(System.IO.Path.Combine(GlobalDbConnectionStorageLocation, fname), txt);
             }
@@ -253,7 +260,7 @@ namespace AlreLor.WinForms.XtraDataSources
             editContext.Options = editContext.Options | SqlWizardOptions.QueryBuilderLight;
             SqlDataSourceUIHelper.AddQuery(sqlDataSource, editContext);
 
-            return null;
+            return sqlDataSource;
         }
         public static SqlDataSource CreateSqlDataSource(System.Windows.Forms.Form owner)
         {

@@ -70,9 +70,10 @@ namespace DevExpress.Diagram.Core.InteractiveLayout.Native {
         Size? ILayoutBehavior<IDiagramStack>.GetMinResizingSize(IDiagramStack item, Sides sides, IMeasuredDiagram measuredDiagram) {
             // A child with no minimum contributes a zero size. The minimum width is the widest
             // child and the minimum height is the sum of the children; for example (40,10) and
-            // (60,20) give (60,30). Max throws InvalidOperationException when there are no nested
-            // items.
+            // (60,20) give (60,30). A stack with no nested items keeps its own minimum size.
             IEnumerable<Size> result = item.DesiredNestedItems(measuredDiagram).Where(x => !skipNestedItem(x)).Select(x => x.Controller.Layout.GetMinResizingSize(sides, measuredDiagram).GetValueOrDefault());
+            if(!result.Any())
+                return item.Controller.ActualMinSize;
             return new Size(result.Max(x => OrientationKind.Horizontal.GetSize(x)), result.Sum(x => OrientationKind.Vertical.GetSize(x)));
         }
         #endregion

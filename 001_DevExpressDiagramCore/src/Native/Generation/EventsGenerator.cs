@@ -104,8 +104,8 @@ namespace DevExpress.Diagram.Core.Native.Generation {
     public {0}({1} source{3})
         " + (@event.CustomVirtualMethod == null ? ": base({1}.{2}Event, source) {{" : "{{")  + @"
 {5}
-{7}
     }}
+{7}
 {9}
 }}", eventArgsName, className, @event.Name, constructorParameters.WithString(x => ", " + x), coreProperties, storeParameters, @event.GetWpfBaseType(), @event.EventArgsMixin, args, implementInterface));
             else

@@ -55,8 +55,12 @@ namespace DevExpress.XtraCharts.Designer.Native {
                 // Index 0 holds the property name, so only later hits count. A member name is
                 // always followed by its value.
                 int index = Array.FindIndex(AdditionalInfo, x => x == member.PropertyName);
-                if (index > 0)
-                    DataMemberCommandHelper.SetModelDataMember(model, member.PropertyName, AdditionalInfo[index + 1]);
+                if (index > 0) {
+                    if (model is DataSourceBasedErrorBarsModel)
+                        DataMemberCommandHelper.SetErrorBarDataMember((DataSourceBasedErrorBarsModel)model, member.PropertyName, AdditionalInfo[index + 1]);
+                    else
+                        DataMemberCommandHelper.SetModelDataMember(model, member.PropertyName, AdditionalInfo[index + 1]);
+                }
             }
         }
         /// <summary>

@@ -52,9 +52,9 @@ namespace AlreLor.ApplicationBuildingBlocks.Services
             if (this.m_cmd == null)
             {
                 SqlConnection connection = new SqlConnection(this.ConnectionString);
+                connection.Open();
                 this.m_cmd = connection.CreateCommand();
                 this.m_cmd.CommandText = "select getdate()";
-                connection.Open();
             }
             return Conversions.ToDate(this.m_cmd.ExecuteScalar());
         }

@@ -16,11 +16,11 @@ namespace AlreLor.Services.Logging
         {
             if (Exception == null)
             {
-                this.Write(ILogger.MessageType.Error, Message, Exception);
+                this.Write(ILogger.MessageType.Info, Message, Exception);
             }
             else
             {
-                this.Write(ILogger.MessageType.Info, Message, Exception);
+                this.Write(ILogger.MessageType.Error, Message, Exception);
             }
         }
 

@@ -21,11 +21,11 @@ namespace AlreLor.ApplicationBuildingBlocks.Services.Logging
         {
             if (Exception == null)
             {
-                Write(MessageType.Error, Message, Exception);
+                Write(MessageType.Info, Message, Exception);
             }
             else
             {
-                Write(MessageType.Info, Message, Exception);
+                Write(MessageType.Error, Message, Exception);
             }
         }
 
